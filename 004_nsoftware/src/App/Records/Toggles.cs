@@ -1,0 +1,14 @@
+namespace App.Records
+{
+/* ------------------------------------------------------------------- */
+internal sealed class Toggles
+{
+    public Toggles()
+    {
+    }
+
+    public bool Enabled = false;
+}
+
+
+}

@@ -1,0 +1,21 @@
+using System; 
+using System.Runtime.InteropServices;
+using System.Windows.Forms; 
+using System.Windows.Forms.Design;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using App.Records;
+
+namespace nsoftware.InEBank {
+  /// <summary>
+  /// Design-time editor that opens the About box.
+  /// </summary>
+  [ComVisible(false)]
+  public class AboutBanktransferTypeEditor : TypeEditorBase {
+    public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) {
+      // The number 24 is passed through to ShowAbout as it stands; it is the same number the
+      // licence provider passes to GetLicenseKey.
+      return ShowAbout(24, context, provider, value);
+    }
+  } // AboutBanktransferTypeEditor
+}

@@ -1,0 +1,329 @@
+using System;
+namespace Formulas {
+    /// <summary>
+    /// A cell style made of font settings plus a ColorSpec holding format, border, fill and
+    /// protection values. Setters that write to the ColorSpec set bit 512 in its reservedCount;
+    /// font setters set their own bits in FontSettings.DirtyFlags.
+    /// </summary>
+    internal sealed class CellStyle2
+    {
+        /// <summary>
+        /// One shared instance. A caller that changes it through a setter changes it for every user
+        /// of Default.
+        /// </summary>
+        public static CellStyle2 Default = new CellStyle2();
+        private FontSettings font;
+        private ColorSpec format;
+
+        public CellStyle2()
+        {
+            font = new FontSettings();
+            format = new ColorSpec();
+        }
+
+        public CellStyle2(FontSettings c, ColorSpec i)
+        {
+            font = (c == null)? new FontSettings(): c;
+            format = (i == null) ? new ColorSpec() : i;
+            // A caller-supplied ColorSpec is treated as already changed: its reservedCount is
+            // overwritten with 512, not OR-ed. A substituted new ColorSpec is left as it is.
+            if ( i != null)
+                 format.reservedCount = 512;
+        }
+
+        public FontSettings GetFont() { return font; }
+        public ColorSpec GetFormat() { return format; }
+        /// <summary>
+        /// Merges the font change bits with the format change bit, so a non-zero result means some
+        /// field was set. For example, font bits 0x0020 with format bit 512 give 0x0220.
+        /// </summary>
+        public int GetCombinedFlags() { return font.DirtyFlags | format.reservedCount; }
+
+
+        public int GetFontId()
+        { return font.GetId(); }
+
+        public int GetWeight()
+        { return font.GetWeight(); }
+
+        public void SetFontId( int c)
+        {
+            font.SetId(c);
+        }
+
+        public void SetWeight(int c)
+        {
+            font.SetWeight(c);
+        }
+
+        public string GetBorderColor()
+        {
+            return font.GetBorderColor();
+        }
+
+        public void SetBorderColor(string c)
+        {
+            font.SetBorderColor(c);
+        }
+
+        public string GetNumberFormat()
+        {
+            return format.quaternaryColor;
+        }
+
+        public void SetNumberFormat(string c)
+        {
+            format.quaternaryColor = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetFormatId()
+        {
+            return format.quaternaryIndex;
+        }
+
+        public void SetFormatId(int c)
+        {
+            format.quaternaryIndex = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetCharset()
+        { return font.GetCharset(); }
+
+        public void SetCharset( int c)
+        {
+            font.SetCharset(c);
+        }
+
+        public string GetFontName()
+        {
+            return font.GetFontName();
+        }
+
+        public void SetFontName(string c)
+        {
+            font.SetFontName(c);
+        }
+
+
+        public double GetFontSize()
+        {
+            return font.GetFontSize();
+        }
+
+        public void SetFontSize(double c)
+        {
+            font.SetFontSize(c);
+        }
+
+        public string GetFillColor()
+        {
+            return font.GetFillColor();
+        }
+
+        public void SetFillColor(string c)
+        {
+            font.SetFillColor(c);
+        }
+
+        public int GetAlignment()
+        {
+            return font.GetAlignment();
+        }
+
+        public void SetAlignment(int c)
+        {
+            font.SetAlignment(c);
+        }
+
+        public string GetForegroundColor()
+        {
+            return font.GetForegroundColor();
+        }
+
+        public void SetForegroundColor(string c)
+        {
+            font.SetForegroundColor(c);
+        }
+
+        public string GetUnderline()
+        {
+            return font.GetUnderline();
+        }
+
+        public void SetUnderline(string c)
+        {
+            font.SetUnderline(c);
+        }
+
+        public string GetFormatCode()
+        {
+            return format.primaryColor;
+        }
+
+        public void SetFormatCode(string c)
+        {
+            format.primaryColor = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetBorderId()
+        {
+            return format.primaryIndex;
+        }
+
+        public void SetBorderId(int c)
+        {
+            format.primaryIndex = c;
+            format.reservedCount |= 512;
+        }
+
+
+        /// <summary>
+        /// The "locale" is kept in the font's numberFormat field, not in the ColorSpec, so it never
+        /// sets bit 512.
+        /// </summary>
+        public string GetLocale()
+        { return font.GetNumberFormat(); }
+
+        public void SetLocale(string c) 
+        {
+            font.SetNumberFormat(c);
+        }
+
+        public string GetProtection()
+        {
+            return format.secondaryColor;
+        }
+
+        public void SetProtection(string c)
+        {
+            format.secondaryColor = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetFillId()
+        {
+            return format.secondaryIndex;
+        }
+
+        public void SetFillId(int c)
+        {
+            format.secondaryIndex = c;
+            format.reservedCount |= 512;
+        }
+
+        public string GetPattern()
+        {
+            return format.quinaryColor;
+        }
+
+        public void SetPattern(string c)
+        {
+            format.quinaryColor = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetWrap()
+        {
+            return format.quinaryIndex;
+        }
+
+        public void SetWrap(int c)
+        {
+            format.quinaryIndex = c;
+            format.reservedCount |= 512;
+        }
+
+        public string GetRotation()
+        {
+            return format.senaryColor;
+        }
+
+        public void SetRotation(string c)
+        {
+            format.senaryColor = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetLocked()
+        {
+            return format.senaryIndex;
+        }
+
+        public void SetLocked(int c)
+        {
+            format.senaryIndex = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetScheme()
+        { return font.GetScheme(); }
+
+        public void SetScheme(int c)
+        {
+            font.SetScheme(c);
+        }
+
+        public string GetBorder()
+        {
+            return format.tertiaryColor;
+        }
+
+        public void SetBorder(string c)
+        {
+            format.tertiaryColor = c;
+            format.reservedCount |= 512;
+        }
+
+        public int GetXf()
+        {
+            return format.tertiaryIndex;
+        }
+
+        public void SetXf(int c)
+        {
+            format.tertiaryIndex = c;
+            format.reservedCount |= 512;
+        }
+
+
+        public bool GetBold()
+        { return font.GetBold(); }
+
+        public void SetBold(bool c)
+        {
+            font.SetBold(c);
+        }
+
+
+        public void SetVertAlign(int c)
+        {
+            font.SetVertAlign(c);
+        }
+
+        public int GetVertAlign()
+        { return font.GetVertAlign(); }
+
+
+        /// <summary>
+        /// Deep copy: font and format are cloned, so changes to the copy never reach this style.
+        /// </summary>
+        public CellStyle2 Clone() {
+            CellStyle2 c = new CellStyle2();
+            c.font = font.Clone();
+            c.format = format.Clone();
+            return c;
+        }
+
+        /// <summary>
+        /// Compares values, not references. A null argument returns false.
+        /// </summary>
+        public bool SameAs(CellStyle2 c)
+        {
+            if (c == null) return false;
+            return font.Equals(c.font) && format.IsSameAs(c.format);
+        }
+    }
+}

@@ -1,0 +1,217 @@
+using System;
+namespace Formulas {
+    /// <summary>
+    /// Font-related style values. Each setter ORs one bit into DirtyFlags to record which field
+    /// changed.
+    /// </summary>
+    internal sealed class FontSettings
+    {
+        public static FontSettings Default = new FontSettings();
+
+        private int id = 0;
+        private int weight = 0;
+        private string numberFormat = "0";
+
+        private int charset = 0;
+        private string fontName = "Calibri";
+
+        private double fontSize = 11;
+
+        private string fillColor = "auto=;indexed=;rgb=;tint=;theme=";
+
+        private int alignment = 0;
+        private string borderColor = "auto=;indexed=;rgb=;tint=;theme=";
+
+        private string foregroundColor = "auto=;indexed=;rgb=;tint=;theme=";
+
+        private string underline = "none";
+
+        private int scheme = 0;
+
+        private bool bold = false;
+
+        private int vertAlign = 0;
+        /// <summary>
+        /// Bits: 1 id, 2 weight, 4 numberFormat, 8 charset, 0x10 name, 0x20 size, 0x40 alignment,
+        /// 0x80 border color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
+        /// vertAlign, 0x4000 underline.
+        /// </summary>
+        public int DirtyFlags = 0;
+        public FontSettings Clone()
+        {
+            FontSettings a = new FontSettings();
+            a.id = id;
+            a.weight = weight;
+            a.numberFormat = numberFormat;
+            a.charset = charset;
+            a.fontName = fontName;
+            a.fontSize = fontSize;
+            a.fillColor = fillColor;
+            a.alignment = alignment;
+            a.borderColor = borderColor;
+            a.foregroundColor = foregroundColor;
+            a.underline = underline;
+            a.scheme = scheme;
+            a.bold = bold;
+            a.DirtyFlags = DirtyFlags;
+            a.vertAlign = vertAlign;
+            return a;
+        }
+
+        /// <summary>
+        /// Compares values only; DirtyFlags is left out. The string fields must be non-null on this
+        /// side.
+        /// </summary>
+        public bool Equals(FontSettings a)
+        {
+            return id == a.id && weight == a.weight && numberFormat.Equals(a.numberFormat) &&
+                charset == a.charset && alignment == a.alignment && fontSize == a.fontSize &&
+                fillColor.Equals(a.fillColor) && fontName.Equals(a.fontName) &&
+                foregroundColor.Equals(a.foregroundColor) && borderColor.Equals(a.borderColor) &&
+                bold == a.bold && scheme == a.scheme && vertAlign == a.vertAlign &&
+                underline.Equals(a.underline);
+        }
+
+        public int GetId ()
+        { return id; }
+
+        public void SetId(int a)
+        {
+            id = a;
+            DirtyFlags = DirtyFlags | 1;
+        }
+
+        public int GetWeight()
+        {
+            return weight;
+        }
+
+        public void SetWeight(int a)
+        {
+            weight = a;
+            DirtyFlags = DirtyFlags | 2;
+        }
+
+        public string GetBorderColor()
+        {
+            return borderColor;
+        }
+
+        public void SetBorderColor(string a)
+        {
+            borderColor = a;
+            DirtyFlags = DirtyFlags | 0x0080;
+        }
+
+        public int GetCharset()
+        { return charset; }
+
+        public void SetCharset( int a)
+        {
+            charset = a;
+            DirtyFlags = DirtyFlags | 0x0008;
+        }
+
+        public string GetFontName()
+        {
+            return fontName;
+        }
+
+        public void SetFontName(string a)
+        {
+            fontName = a;
+            DirtyFlags = DirtyFlags | 0x0010;
+        }
+
+        public double GetFontSize()
+        {
+            return fontSize;
+        }
+
+        public void SetFontSize(double a)
+        {
+            fontSize = a;
+            DirtyFlags = DirtyFlags | 0x0020;
+        }
+
+        public string GetFillColor()
+        {
+            return fillColor;
+        }
+
+        public void SetFillColor(string a)
+        {
+            fillColor = a;
+            DirtyFlags = DirtyFlags | 0x1000;
+        }
+
+        public int GetAlignment()
+        { return alignment; }
+
+        public void SetAlignment( int a)
+        {
+            alignment = a;
+            DirtyFlags = DirtyFlags | 0x0040;
+        }
+
+        public bool GetBold()
+        { return bold; }
+
+        public void SetBold(bool a)
+        {
+            bold = a;
+            DirtyFlags = DirtyFlags | 0x0800;
+        }
+
+        public int GetVertAlign()
+        { return vertAlign; }
+
+        public void SetVertAlign(int a)
+        {
+            vertAlign = a;
+            DirtyFlags = DirtyFlags | 0x2000;
+        }
+
+        public string GetForegroundColor()
+        {
+            return foregroundColor;
+        }
+
+        public void SetForegroundColor(string a)
+        {
+            foregroundColor = a;
+            DirtyFlags = DirtyFlags | 0x0100;
+        }
+
+        public string GetUnderline()
+        {
+            return underline;
+        }
+
+        public void SetUnderline(string a)
+        {
+            underline = a;
+            DirtyFlags = DirtyFlags | 0x4000;
+        }
+
+        public string GetNumberFormat()
+        {
+            return numberFormat;
+        }
+
+        public void SetNumberFormat(string a)
+        {
+            numberFormat = a;
+            DirtyFlags = DirtyFlags | 0x0004;
+        }
+
+        public int GetScheme()
+        { return scheme; }
+
+        public void SetScheme(int a)
+        {
+            scheme = a;
+            DirtyFlags = DirtyFlags | 0x0400;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace Formulas
+{
+    internal sealed class GreaterOrEqualOperator : BinaryOperator
+    {
+        public override object ApplyBinary(object[] operands, bool strict)
+        {
+            string leftText, rightText;
+            double[] leftNumber, rightNumber;
+            bool numeric = !(operands[0] is string) && !(operands[1] is string);
+            if (!numeric)
+            {
+                leftText = ValueConversion.ToText(operands[0]);
+                rightText = ValueConversion.ToText(operands[1]);
+                return leftText.CompareTo(rightText) >= 0;
+            }
+            else
+            {
+                double[] buffer = new double[1];
+                leftNumber = buffer;
+                buffer = new double[1];
+                rightNumber = buffer;
+                numeric = ValueConversion.TryGetDouble(operands[0], leftNumber, strict) && ValueConversion.TryGetDouble(operands[1], rightNumber, strict);
+                if (!numeric)
+                {
+                    return ExcelError.InvalidValue;
+                }
+                else return leftNumber[0] >= rightNumber[0];
+            }
+        }
+
+        public override string GetName()
+        {
+            return ">=";
+        }
+        public override int GetPrecedence()
+        {
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+namespace Formulas
+{
+    internal sealed class MultiplyOperator : BinaryOperator
+    {
+        /// <summary>
+        /// Conversion order and error results match AddOperator; the product is checked by
+        /// ToNumberOrError.
+        /// </summary>
+        public override object ApplyBinary(object[] operands, bool strict)
+        {
+            double[] left, right;
+            double[] buffer = new double[1];
+            left = buffer;
+            buffer = new double[1];
+            right = buffer;
+            bool ok = ValueConversion.TryGetDouble(operands[0], left, strict);
+            if (!ok)
+            {
+                return ExcelError.InvalidValue;
+            }
+            else
+            {
+                ok = ValueConversion.TryGetDouble(operands[1], right, strict);
+                if (!ok)
+                {
+                    return ExcelError.InvalidValue;
+                }
+                else return ValueConversion.ToNumberOrError(left[0] * right[0]);
+            }
+        }
+
+        public override string GetName()
+        {
+            return "*";
+        }
+        public override int GetPrecedence()
+        {
+            return 3;
+        }
+    }
+}

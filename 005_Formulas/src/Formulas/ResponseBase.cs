@@ -1,0 +1,11 @@
+using System . IO;
+
+namespace Formulas {
+/// <summary>
+/// Base for response handling; passes owner and context on unchanged.
+/// </summary>
+internal class ResponseBase : IRequestOptions {
+public ResponseBase(object owner, object context) : base(owner, context) {
+}
+}
+}
