@@ -141,6 +141,9 @@ public class Uploader
 		// request starts.
 		if((upAddress == null) || (fileName == null))throw new PropertiesError("one or more properties were not set");
 
+		// Handlers are attached before UploadFileAsync starts, so no progress or completion is missed.
+		uploaderClient.UploadProgressChanged +=new UploadProgressChangedEventHandler(WebClientUploadProgressChanged);
+		uploaderClient.UploadFileCompleted +=new UploadFileCompletedEventHandler(WebClientUploadCompleted);
 		try 
 		{
 			uploaderClient.Headers.Add("Content-Type","binary/octet-stream");
@@ -160,10 +163,6 @@ public class Uploader
 			Console.WriteLine("general exception");
 			Console.WriteLine(e.Message);
 		}
-		// Handlers are attached only after UploadFileAsync has started; an upload that finishes or
-		// reports progress before these lines runs without updating the window or closing it.
-		uploaderClient.UploadProgressChanged +=new UploadProgressChangedEventHandler(WebClientUploadProgressChanged);
-		uploaderClient.UploadFileCompleted +=new UploadFileCompletedEventHandler(WebClientUploadCompleted);
 	}
 
 	void WebClientUploadProgressChanged(object sender,UploadProgressChangedEventArgs U) 

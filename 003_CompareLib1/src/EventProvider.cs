@@ -172,6 +172,8 @@ namespace CompareLib1
                 }
             }
         }
+        event __CCompareLib_ComparingEventHandler CompareLib1.__CCompareLib_Event.Comparing { add { add_Comparing(value); } remove { remove_Comparing(value); } }
+        event __CCompareLib_ErrorOccuredEventHandler CompareLib1.__CCompareLib_Event.ErrorOccured { add { add_ErrorOccured(value); } remove { remove_ErrorOccured(value); } }
         /// <summary>
         /// The cast throws InvalidCastException when the object is not a connection point
         /// container. Nothing is connected until the first handler is added.
@@ -182,7 +184,14 @@ namespace CompareLib1
         }
         public void Dispose()
         {
-            Finalize();
+            // Disconnects every sink still advised and lets the connection point go.
+            if (m_ConnectionPoint != null)
+            {
+                foreach (CompareLib1.__CCompareLib_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -330,13 +339,22 @@ namespace CompareLib1
                 }
             }
         }
+        event __CCAccess_ComparingEventHandler CompareLib1.__CCAccess_Event.Comparing { add { add_Comparing(value); } remove { remove_Comparing(value); } }
+        event __CCAccess_ErrorOccuredEventHandler CompareLib1.__CCAccess_Event.ErrorOccured { add { add_ErrorOccured(value); } remove { remove_ErrorOccured(value); } }
         public __CCAccess_EventProvider(object objectWithEvents)
         {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objectWithEvents;
         }
         public void Dispose()
         {
-            Finalize();
+            // Disconnects every sink still advised and lets the connection point go.
+            if (m_ConnectionPoint != null)
+            {
+                foreach (CompareLib1.__CCAccess_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -430,13 +448,21 @@ namespace CompareLib1
                 }
             }
         }
+        event __CScriptRunner_OnErrorEventHandler CompareLib1.__CScriptRunner_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
         public __CScriptRunner_EventProvider(object objectWithEvents)
         {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objectWithEvents;
         }
         public void Dispose()
         {
-            Finalize();
+            // Disconnects every sink still advised and lets the connection point go.
+            if (m_ConnectionPoint != null)
+            {
+                foreach (CompareLib1.__CScriptRunner_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }

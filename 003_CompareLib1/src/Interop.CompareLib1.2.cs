@@ -21,6 +21,8 @@ namespace CompareLib1
     [ComImport()]
     public class CCompareLibClass : _CCompareLib, CCompareLib, __CCompareLib_Event
     {
+        public virtual extern event __CCompareLib_ComparingEventHandler Comparing;
+        public virtual extern event __CCompareLib_ErrorOccuredEventHandler ErrorOccured;
         
         /// <summary>
         /// InternalCall with MethodCodeType.Runtime marks a body the runtime supplies as a COM

@@ -163,6 +163,7 @@ namespace CompareLib1
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("1EA510D4-9A54-4178-8CAD-CDA366BE21E5"), System.Runtime.InteropServices.TypeLibType((short)(2)), System.Runtime.InteropServices.ClassInterface((System.Int16)(0)), System.Runtime.InteropServices.ComSourceInterfaces("CompareLib1.__CScriptRunner\0\0")]
     public class CScriptRunnerClass : CompareLib1._CScriptRunner, CompareLib1.CScriptRunner, CompareLib1.__CScriptRunner_Event
     {
+        public virtual extern event __CScriptRunner_OnErrorEventHandler OnError;
         /// <summary>
         /// Declared virtual extern with InternalCall, so the runtime forwards the call to the COM
         /// object. There is no managed body to step into.

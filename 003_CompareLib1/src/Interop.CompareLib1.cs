@@ -61,6 +61,8 @@ namespace CompareLib1
     [ComImport, Guid("32FB0FF2-CE76-45FA-B16D-6AA2C3C6B2CB"), ComSourceInterfaces("CompareLib1.__CCAccess\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CCAccessClass : _CCAccess, CCAccess, __CCAccess_Event
     {
+        public virtual extern event __CCAccess_ComparingEventHandler Comparing;
+        public virtual extern event __CCAccess_ErrorOccuredEventHandler ErrorOccured;
         /// <summary>
         /// Each get/set pair shares one DispId because the two form a single property on the native
         /// side. Changing either id breaks late-bound calls to that property.
