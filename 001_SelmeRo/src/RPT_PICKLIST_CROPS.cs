@@ -5,7 +5,7 @@ using dbAutoTrack;
 using dbAutoTrack.DataReports;
 using dbAutoTrack.DataReports.Design;
 
-namespace selmero {
+namespace selmero.CropandField.Reports {
 	public class rpt_picklist_crops : dbATReport {
 		private dbAutoTrack.DataReports.Detail Detail;
 		private dbAutoTrack.DataReports.PageHeader PageHeader;

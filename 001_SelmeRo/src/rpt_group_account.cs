@@ -3,7 +3,7 @@ using System;
 using dbAutoTrack.DataReports;
 using dbAutoTrack.DataReports.Design;
 
-namespace selmero
+namespace selmero.Reports
 {
 	public class rpt_group_account : dbATReport
 	{

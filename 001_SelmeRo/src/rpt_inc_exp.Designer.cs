@@ -1,6 +1,6 @@
 using System;
 
-namespace selmero
+namespace selmero.Reports
 {
 	/// <summary>
 	/// Summary description for rpt_inc_exp.

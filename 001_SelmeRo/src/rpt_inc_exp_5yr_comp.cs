@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using dbAutoTrack.DataReports;
 using dbAutoTrack.DataReports.Design;
 
-namespace selmero
+namespace selmero.Reports
 {
 	/// <summary>
 	/// Summary description for rpt_inc_exp_5yr_comp.

@@ -6,7 +6,7 @@ using dbAutoTrack.DataReports;
 using System.Data.SQLite;
 using System.Text.RegularExpressions;
 
-namespace selmero
+namespace selmero.Reports
 {
 	/// <summary>
 	/// Summary description for rpt_inc_exp_monthly.

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 
-namespace selmero
+namespace selmero.Reports
 {
     /// <summary>
     /// Income and expense report: each fetched row adds to or subtracts from a running net income,

@@ -5,7 +5,7 @@ using dbAutoTrack.DataReports;
 using dbAutoTrack.DataReports.Design;
 
 
-namespace selmero
+namespace selmero.CropandField.Reports
 {
 	public class rpt_picklist_fertilizers : dbATReport
 	{				

@@ -4,7 +4,7 @@ using System.Drawing;
 using dbAutoTrack.DataReports.Design;
 using dbAutoTrack.DataReports;
 
-namespace selmero
+namespace selmero.CropandField.Reports
 {
 	/// <summary>
 	/// Pick list report for fungicides.

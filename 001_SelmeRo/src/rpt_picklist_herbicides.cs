@@ -1,4 +1,4 @@
-namespace selmero 
+namespace selmero.CropandField.Reports
 {
        using System;
        using Microsoft.Win32;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using dbAutoTrack.DataReports;
 
-namespace selmero
+namespace selmero.CropandField.Reports
 {
        public class rpt_picklist_insecticides : dbAutoTrack.DataReports.Design.dbATReport
 	{

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using dbAutoTrack.DataReports;
 
 
-namespace selmero
+namespace selmero.CropandField.Reports
 {
 	/// <summary>
 	/// Report Definition Class

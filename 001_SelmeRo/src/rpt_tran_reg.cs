@@ -7,7 +7,7 @@ using dbAutoTrack.DataReports;
 using dbAutoTrack.DataReports.Design;
 using dbAutoTrack.SmartUI;
 
-namespace selmero
+namespace selmero.Reports
 {
 	/// <summary>
 	/// Summary description for rpt_tran_reg.

@@ -12,40 +12,6 @@ namespace selmero
 {
     public partial class transmainfrm : Form
     {
-        public static string g_sortkey;
-        private GridEX rawdata;
-        private UITab accttrantabs;
-        private EditBox masterid;
-        private Label inventry_addsub;
-        private Janus.Windows.EditControls.UIRadioButton inventry_decrb;
-        private Janus.Windows.EditControls.UIRadioButton inventry_incrb;
-        private UITabPage invoice;
-        private SplitContainer invoicesplitContainer;
-        private Janus.Windows.EditControls.UIButton invoicecancel;
-        private Janus.Windows.CalendarCombo.CalendarCombo invoicedate;
-        private Janus.Windows.EditControls.UIButton invoicesubmit;
-        private EditBox invoicemasterid;
-        private GridEX invoicegrid;
-        private PictureBox invoicelogo;
-        private EditBox footertext;
-        private MultiColumnCombo paymenttermlist;
-        private RichTextBox ledgeraddr;
-        private RichTextBox billtoaddr;
-        private MultiColumnCombo invoicebilltolist;
-        private GridEX invoiceinfo;
-        private MaskedEditBox invoicenum;
-        private EditBox invoiceid;
-        private Janus.Windows.EditControls.UIButton tranfindbtn;
-        private EditBox findval;
-        private MultiColumnCombo addeditmemocombo;
-        private Janus.Windows.EditControls.UIButton invoiceclosebtn;
-        private Janus.Windows.EditControls.UIButton invoiceprintbtn;
-        private PictureBox invoicelogo2;
-        public MultiColumnCombo acctlist;
-        private MultiColumnCombo invoiceshiptolist;
-        private GridEX invoicestaxinfo;
-        private EditBox invoicepaystatus;
-        private MultiColumnCombo invquotecombo;
 
         //INVOICE & QUOTES/ESTIMATES START
 

@@ -14,40 +14,6 @@ namespace selmero
 {
     public partial class transmainfrm : System.Windows.Forms.Form
     {
-        private GridEX rawdata;
-        private Janus.Windows.CalendarCombo.CalendarCombo trn_date;
-        private System.Windows.Forms.Label addedittranaddsub;
-        private NumericEditBox addeditamt;
-        private EditBox detailid;
-        private EditBox acctid;
-        private NumericEditBox addeditqty;
-        private EditBox masterid;
-        private MultiColumnCombo addedittaxtype;
-        private NumericEditBox detail1_addedit_prretirement;
-        private NumericEditBox detail1_addedit_prmisc;
-        private NumericEditBox detail1_addedit_prmedicare;
-        private NumericEditBox detail1_addedit_prfica;
-        private NumericEditBox detail1_addedit_prstate;
-        private NumericEditBox detail1_addedit_prfederal;
-        private NumericEditBox detail1_addedit_prwage;
-        private NumericEditBox detail1_addedit_prexemptions;
-        private GridEX empinfo;
-        private GridEX prinfo;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_protrate;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_empmedi;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_empfica;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_pradvancamt;
-        private GridEX pr_totaladvances;
-        private GridEX pr_totalchecks;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo addeditcostcenter;
-        private Janus.Windows.EditControls.UICheckBox detail1_addedit_prhourly;
-        private GridEX checkprefs;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo addeditmemocombo;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo invpaymntnumlist;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_prcounty;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_prficaemployer;
-        public  MultiColumnCombo acctlist;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox detail1_addedit_prmedicareemployer;
 
         //populate payroll information based upon the employee account
 

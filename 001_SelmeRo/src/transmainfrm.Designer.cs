@@ -1,6 +1,10 @@
 namespace selmero {
     public partial class transmainfrm : System.Windows.Forms.Form {
         public static string g_sortkey;
+        public static string currentacctseq;
+        public static string g_dist_trndate = "";
+        public static string g_dist_starttrnnum = "";
+        private string currenttrantype;
         private System.ComponentModel.IContainer components;
         private Janus.Windows.UI.Dock.UIPanelManager uiPanelManager1;
         private Janus.Windows.UI.Dock.UIPanelGroup transtypepanel;

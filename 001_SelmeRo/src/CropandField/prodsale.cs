@@ -805,7 +805,7 @@ namespace selmero.CropandField
 
 		private void cropadd_Click (System.Object sender, System.EventArgs e)
 		{
-			selmero.config.picklist_crop picklistfrm=new selmero.config.picklist_crop(); 
+			picklist_crop picklistfrm=new picklist_crop(); 
 			picklistfrm.StartPosition=FormStartPosition.CenterParent; 
 			picklistfrm.Controls["cropid"].Text="";
 			try { 
@@ -822,7 +822,7 @@ namespace selmero.CropandField
 		private void truckadd_Click (System.Object sender, System.EventArgs e)
 		{ 
 			string seq="";
-			selmero.config.picklist_powerequip powerequipfrm=new selmero.config.picklist_powerequip();
+			picklist_powerequip powerequipfrm=new picklist_powerequip();
 			powerequipfrm.Text="Power Equipment..."; 
 			powerequipfrm.Controls["powerequipid"].Text="";
 			powerequipfrm.StartPosition=FormStartPosition.CenterParent;
@@ -842,7 +842,7 @@ namespace selmero.CropandField
 
 		private void driveradd_Click (System.Object sender, System.EventArgs e)
 		{
-			selmero.config.picklist_operator operatorfrm=new selmero.config.picklist_operator();
+			picklist_operator operatorfrm=new picklist_operator();
 			operatorfrm.Text="Driver...";
 			operatorfrm.StartPosition=FormStartPosition.CenterParent;
 			if (driverlist.SelectedIndex>=0) { 
@@ -859,7 +859,7 @@ namespace selmero.CropandField
 
 		private void binadd_Click (System.Object sender, System.EventArgs e)
 		{ 
-			selmero.config.picklist_elevator assignfrm=new selmero.config.picklist_elevator(); 
+			picklist_elevator assignfrm=new picklist_elevator(); 
 			assignfrm.StartPosition=FormStartPosition.CenterParent;
 			assignfrm.Controls["elevatorid"].Text=""; 
 			assignfrm.Text="Add Elevator...";
@@ -919,7 +919,7 @@ namespace selmero.CropandField
 
 		private void operatoradd_Click (System.Object sender, System.EventArgs e)
 		{ 
-			selmero.config.picklist_operator operatorfrm=new selmero.config.picklist_operator();
+			picklist_operator operatorfrm=new picklist_operator();
 			operatorfrm.Text="Operator...";
 			operatorfrm.StartPosition=FormStartPosition.CenterParent;
 			if (operatorlist.SelectedIndex>=0) { 
@@ -937,7 +937,7 @@ namespace selmero.CropandField
 		private void equipadd_Click (System.Object sender, System.EventArgs e)
 		{
 		
-			selmero.config.picklist_powerequip powerequipfrm=new selmero.config.picklist_powerequip();
+			picklist_powerequip powerequipfrm=new picklist_powerequip();
 			powerequipfrm.Text="Power Equipment...";
 			powerequipfrm.StartPosition=FormStartPosition.CenterParent;
 			if (pwrequiplist.SelectedIndex>=0)
@@ -1095,7 +1095,7 @@ namespace selmero.CropandField
 
 		private void pullequipadd_Click (System.Object sender, System.EventArgs e)
 		{
-			selmero.config.picklist_pullequip pullequipfrm=new selmero.config.picklist_pullequip();
+			picklist_pullequip pullequipfrm=new picklist_pullequip();
 			pullequipfrm.Text="Pull Equipment...";
 			pullequipfrm.StartPosition=FormStartPosition.CenterParent;
 			if (pullequiplist.SelectedIndex>=0){ 
@@ -1111,7 +1111,7 @@ namespace selmero.CropandField
 
 		private void worktypeadd_Click (System.Object sender, System.EventArgs e)
 		{
-			selmero.config.picklist_worktype worktypefrm=new selmero.config.picklist_worktype();
+			picklist_worktype worktypefrm=new picklist_worktype();
 			worktypefrm.Text="Work Type...";
 			worktypefrm.StartPosition=FormStartPosition.CenterParent;
 			if (worktypelist.SelectedIndex>=0) { 

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-namespace SelmeRo.Reports
+namespace selmero
 {
 	public class rpt_viewer : System.Windows.Forms.Form
 	{

@@ -484,7 +484,7 @@ namespace selmero.Reports
 			myrpt.Document.LicenseKey="XXXX-XXXX-XXXX";
 			myrpt.Document.LicenseHash="%LICENSE_HASH_PLACEHOLDER%";
 			myrpt.Generate();
-			selmero.Reports.rpt_viewer printviewer = new selmero.Reports.rpt_viewer();
+			rpt_viewer printviewer = new rpt_viewer();
 			printviewer.printViewer1.Document=myrpt.Document;
 			printviewer.MinimizeBox=false;
 			printviewer.MaximizeBox=false;	

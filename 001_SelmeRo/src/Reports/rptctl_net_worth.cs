@@ -79,7 +79,7 @@ namespace selmero.Reports
 			this.Cursor=Cursors.Default;
 			// ShowDialog blocks, so the temp tables below are dropped only after the viewer is
 			// closed.
-			new Reports.rpt_viewer(){printViewer1={Document= rpt.Document},MinimizeBox=false,MaximizeBox=false}.ShowDialog();
+			new rpt_viewer(){printViewer1={Document= rpt.Document},MinimizeBox=false,MaximizeBox=false}.ShowDialog();
 
 			dbUtil.droptmptables();
 

@@ -1203,7 +1203,7 @@ namespace selmero.Reports
 			{
 				if (currentsubaccttable == "Asset" || currentsubaccttable == "Liability")
 				{
-					report = new selmero.Reports.rpt_tran_reg_dtl(rptdate.Text,startdate.Text,enddate.Text,mainfrm.currentledgerdba,currentsubaccttable + " Transaction Detail",connection ,sql,alternatecolors.Checked);
+					report = new rpt_tran_reg_dtl(rptdate.Text,startdate.Text,enddate.Text,mainfrm.currentledgerdba,currentsubaccttable + " Transaction Detail",connection ,sql,alternatecolors.Checked);
 				}
 				else
 					report = new selmero.Reports.rpt_tran_reg(rptdate.Text,startdate.Text,enddate.Text,mainfrm.currentledgerdba,currentsubaccttable + " Transaction Register",connection ,sql,alternatecolors.Checked);
@@ -1243,7 +1243,7 @@ namespace selmero.Reports
 			// modally.
 			report.Generate();
 			this.Cursor=Cursors.Default;
-			System.Windows.Forms.Form rptviewer = new selmero.Reports.rpt_viewer();
+			System.Windows.Forms.Form rptviewer = new rpt_viewer();
 			rptviewer.MinimizeBox = false;
 			rptviewer.MaximizeBox = false;
 			(rptviewer as rpt_viewer).printViewer1.Document= report.Document;
