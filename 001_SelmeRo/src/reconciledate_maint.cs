@@ -570,7 +570,7 @@ namespace selmero
             this.uiGroupBox1.Controls.Add(this.editprevrb);
             this.uiGroupBox1.Controls.Add(this.changedaterb);
             this.uiGroupBox1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.uiGroupBox1.FrameStyle = FrameStyle.None;
+            this.uiGroupBox1.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
             this.uiGroupBox1.Location = new Point(9, 5);
             this.uiGroupBox1.Name = "uiGroupBox1";
             this.uiGroupBox1.Size = new Size(0x15b, 0x67);

@@ -873,7 +873,7 @@ void loadoperatorinfo()
 			
 			
 			
-			operatorinfo.SelectionMode=SelectionMode.SingleSelection;
+			operatorinfo.SelectionMode=Janus.Windows.GridEX.SelectionMode.SingleSelection;
 			operatorinfo.GridLines=GridLines.Horizontal;
 			operatorinfo.AlternatingColors=false;
 			operatorinfo.HideSelection=HideSelection.WhenFocusLost;

@@ -285,7 +285,7 @@ namespace selmero.Reports
         private void fillrpttypelist()
         {
             rpttypelist.Items.Clear();
-            rpttypelist.ComboStyle = ComboStyle.DropDownList;
+            rpttypelist.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
 
             rpttypelist.Items.Add("MTD/YTD", 0);
             rpttypelist.Items.Add("MTD/YTD by Cost Center", 1);

@@ -953,7 +953,7 @@ namespace selmero.Reports
 			string currentsubaccttable="";
 			string vendorseqlist = "";
 
-			this.Cursor = Janus.Windows.UI.AdvancedCursors.Create(Application.StartupPath + @"\busy.ani");
+			this.Cursor = AdvancedCursors.Create(Application.StartupPath + @"\busy.ani");
 			int r;
 			string orderbystring="";
 			// SelectedValue holds the int given to Items.Add, so a direct cast works.

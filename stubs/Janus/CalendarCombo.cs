@@ -1,0 +1,63 @@
+// Stands in for the Janus WinForms suite (Janus.Windows.CalendarCombo): a date box built on
+// DateTimePicker. Value is the date chosen; a Nullable box may hold no date (IsNullDate).
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Janus.Windows.CalendarCombo
+{
+    public enum BorderStyle { None }
+    public enum DateFormat { Custom, Long }
+
+    public class DropDownCalendar
+    {
+        public string Name { get; set; }
+        public DateTime FirstMonth { get; set; }
+    }
+
+    public class CalendarCombo : DateTimePicker, ISupportInitialize
+    {
+        DateFormat? dateFormat;
+        bool nullable;
+
+        public CalendarCombo() { Format = DateTimePickerFormat.Short; }
+
+        public DropDownCalendar DropDownCalendar { get; } = new DropDownCalendar();
+        public BorderStyle BorderStyle { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool ShowDropDown { get; set; } = true;
+        public bool ShowNullButton { get; set; }
+        public string NullButtonText { get; set; }
+        public int DropDownColumns { get; set; }
+        public int DropDownRows { get; set; }
+        public Janus.Windows.UI.VisualStyle VisualStyle { get; set; }
+
+        public DateFormat DateFormat
+        {
+            get => dateFormat ?? DateFormat.Custom;
+            set { dateFormat = value; Format = value == DateFormat.Long ? DateTimePickerFormat.Long : DateTimePickerFormat.Custom; }
+        }
+
+        /// <summary>Whether the box may hold no date; its check box then says whether it holds one.</summary>
+        public bool Nullable { get => nullable; set { nullable = value; ShowCheckBox = value; } }
+
+        public bool IsNullDate
+        {
+            get => nullable && !Checked;
+            set { if (nullable) Checked = !value; }
+        }
+
+        /// <summary>The date, or null when the box holds none.</summary>
+        public object BindableValue
+        {
+            get => IsNullDate ? null : (object)Value;
+            set { if (value == null || value is DBNull) IsNullDate = true; else { Value = (DateTime)value; IsNullDate = false; } }
+        }
+
+        public override string Text { get => IsNullDate ? "" : base.Text; set => base.Text = value; }
+
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -1,0 +1,544 @@
+// Stands in for the Janus WinForms suite (Janus.Windows.GridEX.GridEX): a grid built on a
+// DataGridView in virtual mode. Bound through DataSource and DataMember it shows the rows of that
+// table's view; unbound it holds the rows that AddItem gives it. Its columns come from
+// RetrieveStructure, Columns.Add or the layout, else from the bound table.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Janus.Windows.GridEX
+{
+    public class GridEX : UserControl, ISupportInitialize
+    {
+        readonly DataGridView dgv = new DataGridView();
+        readonly List<RowData> rows = new List<RowData>();
+        readonly Dictionary<DataRow, RowData> byDataRow = new Dictionary<DataRow, RowData>();
+        object dataSource;
+        string dataMember;
+        DataView view;
+        int row = -1;
+        bool structureDirty, syncPending, syncing;
+        GridEXLayout designTimeLayout;
+
+        public GridEX()
+        {
+            RootTable = new GridEXTable(this);
+            Layouts = new GridEXLayoutCollection { Grid = this };
+            dgv.Dock = DockStyle.Fill;
+            dgv.VirtualMode = true;
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.AllowUserToResizeRows = false;
+            dgv.RowHeadersVisible = false;
+            dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgv.MultiSelect = false;
+            dgv.BackgroundColor = SystemColors.Window;
+            dgv.CellValueNeeded += (s, e) => e.Value = DisplayValue(e.RowIndex, e.ColumnIndex);
+            dgv.CellValuePushed += OnCellValuePushed;
+            dgv.CellBeginEdit += OnCellBeginEdit;
+            dgv.CellFormatting += OnCellFormatting;
+            dgv.RowPrePaint += (s, e) => { if (e.RowIndex < rows.Count) FormattingRow?.Invoke(this, new RowLoadEventArgs(MakeRow(e.RowIndex))); };
+            dgv.CurrentCellChanged += OnDgvCurrentCellChanged;
+            dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            dgv.ColumnHeaderMouseClick += OnColumnHeaderClick;
+            dgv.DataError += (s, e) => e.ThrowException = false;
+            dgv.Click += (s, e) => OnClick(e);
+            dgv.DoubleClick += (s, e) => OnDoubleClick(e);
+            dgv.KeyDown += (s, e) => OnKeyDown(e);
+            dgv.GotFocus += (s, e) => OnGotFocus(e);
+            Controls.Add(dgv);
+        }
+
+        #region Settings kept for the layout
+
+        public View View { get; set; }
+        public int CardWidth { get; set; }
+        public bool GroupByBoxVisible { get; set; }
+        public bool ColumnAutoResize { get; set; }
+        public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
+        public bool AlternatingColors { get; set; }
+        public BoundMode BoundMode { get; set; }
+        public InheritableBoolean ColumnHeaders { get; set; }
+        public InheritableBoolean ColumnSetHeaders { get; set; }
+        public InheritableBoolean RowHeaders { get; set; }
+        public InheritableBoolean AllowDelete { get; set; }
+        public InheritableBoolean TotalRow { get; set; }
+        public TotalRowPosition TotalRowPosition { get; set; }
+        public TabKeyBehavior TabKeyBehavior { get; set; }
+        public EnterKeyBehavior EnterKeyBehavior { get; set; }
+        public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
+        public NewRowPosition NewRowPosition { get; set; }
+        public bool AutomaticSort { get; set; } = true;
+        public bool AllowColumnDrag { get; set; }
+        public ScrollBars? ScrollBars { get; set; }
+        public new BorderStyle BorderStyle { get; set; }
+        public GridLines GridLines { get; set; }
+        public HideSelection HideSelection { get; set; }
+        public SelectionMode SelectionMode { get; set; }
+        public bool RecordNavigator { get; set; }
+        public bool CurrentCellDroppedDown { get; set; }
+        public int FrozenColumns { get; set; }
+        public Color BlendColor { get; set; }
+        public bool CardBorders { get; set; }
+        public bool CardHeaders { get; set; }
+        public int CardSpacing { get; set; }
+        public int TableSpacing { get; set; }
+        public GridEXFormatStyle RowFormatStyle { get; } = new GridEXFormatStyle();
+        public GridEXFormatStyle AlternatingRowFormatStyle { get; } = new GridEXFormatStyle();
+        public GridEXFormatStyle SelectedFormatStyle { get; } = new GridEXFormatStyle { BackColor = SystemColors.Highlight, ForeColor = SystemColors.HighlightText };
+        public GridEXFormatStyle SelectedInactiveFormatStyle { get; } = new GridEXFormatStyle { BackColor = SystemColors.InactiveCaption, ForeColor = SystemColors.InactiveCaptionText };
+        public GridEXLayoutCollection Layouts { get; }
+
+        /// <summary>The layout the designer saved: kept, and its columns read when the grid has none.</summary>
+        public GridEXLayout DesignTimeLayout
+        {
+            get => designTimeLayout;
+            set { designTimeLayout = value; if (value != null && RootTable.Columns.Count == 0) value.ApplyTo(RootTable); }
+        }
+
+        public void ResetComponentSettings() { }
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        #endregion
+
+        #region Structure and data
+
+        GridEXTable rootTable;
+
+        /// <summary>The table of columns and sort keys; a new one replaces the structure.</summary>
+        public GridEXTable RootTable
+        {
+            get => rootTable;
+            set { rootTable = value; value.Grid = this; foreach (var r in rows) r.Values.Clear(); StructureChanged(); }
+        }
+
+        public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+        public string DataMember { get => dataMember; set { dataMember = value; Bind(); } }
+
+        /// <summary>The view that DataSource and DataMember name, as WinForms binding resolves them.</summary>
+        DataView ResolveView()
+        {
+            switch (dataSource)
+            {
+                case DataView dv: return dv;
+                case DataTable t: return t.DefaultView;
+                case DataViewManager m:
+                    var mt = string.IsNullOrEmpty(dataMember) ? null : m.DataSet.Tables[dataMember];
+                    return mt == null ? null : m.CreateDataView(mt);
+                case DataSet ds:
+                    var dt = string.IsNullOrEmpty(dataMember) ? null : ds.Tables[dataMember];
+                    return dt?.DefaultView;
+            }
+            return null;
+        }
+
+        void Bind()
+        {
+            if (view != null) view.ListChanged -= OnListChanged;
+            view = ResolveView();
+            if (view != null) view.ListChanged += OnListChanged;
+            byDataRow.Clear();
+            rows.Clear();
+            LoadRows();
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged) InvalidateRows();
+            else LoadRows();
+        }
+
+        /// <summary>Reads the rows again from the bound view (keeping each row's check and unbound
+        /// values), then sorts them by the sort keys.</summary>
+        void LoadRows()
+        {
+            if (view != null)
+            {
+                var fresh = new Dictionary<DataRow, RowData>();
+                rows.Clear();
+                foreach (DataRowView drv in view)
+                {
+                    if (!byDataRow.TryGetValue(drv.Row, out var rd)) rd = new RowData();
+                    rd.View = drv;
+                    fresh[drv.Row] = rd;
+                    rows.Add(rd);
+                }
+                byDataRow.Clear();
+                foreach (var kv in fresh) byDataRow.Add(kv.Key, kv.Value);
+            }
+            SortRows();
+            if (row >= rows.Count || (row < 0 && rows.Count > 0)) SetRow(rows.Count > 0 ? 0 : -1);
+            RowsChanged();
+        }
+
+        void SortRows()
+        {
+            var keys = RootTable.SortKeys.ToList();
+            if (keys.Count == 0) return;
+            var sorted = rows.Select((r, i) => (r, i)).ToList();
+            sorted.Sort((a, b) =>
+            {
+                foreach (var k in keys)
+                {
+                    object x = ReadValue(a.r, k), y = ReadValue(b.r, k);
+                    int c = k.SortComparer != null ? k.SortComparer.Compare(x, y) : CompareValues(x, y);
+                    if (c != 0) return k.Descending ? -c : c;
+                }
+                return a.i.CompareTo(b.i);
+            });
+            rows.Clear();
+            rows.AddRange(sorted.Select(p => p.r));
+        }
+
+        static int CompareValues(object x, object y)
+        {
+            bool nx = x == null || x is DBNull, ny = y == null || y is DBNull;
+            if (nx || ny) return nx == ny ? 0 : nx ? -1 : 1;
+            if (x.GetType() == y.GetType() && x is IComparable cx) return cx.CompareTo(y);
+            return string.Compare(x.ToString(), y.ToString(), StringComparison.CurrentCulture);
+        }
+
+        /// <summary>Makes a column for each column of the bound table.</summary>
+        public void RetrieveStructure()
+        {
+            RootTable.Columns.Clear();
+            if (view == null) return;
+            foreach (DataColumn dc in view.Table.Columns)
+            {
+                var c = RootTable.Columns.Add(dc.ColumnName, dc.DataType == typeof(bool) ? ColumnType.CheckBox : ColumnType.Text);
+                c.DataTypeCode = Type.GetTypeCode(dc.DataType);
+            }
+        }
+
+        public void ClearStructure()
+        {
+            RootTable.SortKeys.Clear();
+            RootTable.Columns.Clear();
+            if (view == null) ClearItems();
+        }
+
+        /// <summary>Adds an unbound row: the values go to the columns in the order they were added.</summary>
+        public void AddItem(params object[] values)
+        {
+            var rd = new RowData();
+            for (int i = 0; i < values.Length && i < RootTable.Columns.Count; i++) rd.Values[RootTable.Columns[i]] = values[i];
+            rows.Add(rd);
+            if (row < 0) SetRow(0);
+            RowsChanged();
+        }
+
+        public void ClearItems()
+        {
+            rows.RemoveAll(r => r.View == null);
+            SetRow(rows.Count > 0 ? 0 : -1);
+            RowsChanged();
+        }
+
+        internal void DeleteRow(RowData rd)
+        {
+            if (rd.View != null) { rd.View.Row.Delete(); return; }
+            rows.Remove(rd);
+            if (row >= rows.Count) SetRow(rows.Count - 1);
+            RowsChanged();
+        }
+
+        internal GridEXColumn ColumnFor(string key)
+        {
+            var c = RootTable.Columns[key];
+            if (c != null) return c;
+            if (view != null && view.Table.Columns.Contains(key)) return new GridEXColumn(RootTable, key);
+            throw new ArgumentException("No column with the key " + key, nameof(key));
+        }
+
+        bool IsBound(GridEXColumn c, RowData rd)
+        {
+            return rd.View != null && c.BoundMode == ColumnBoundMode.Bound && rd.View.Row.Table.Columns.Contains(c.DataMember);
+        }
+
+        internal object ReadValue(RowData rd, GridEXColumn c)
+        {
+            if (c.ActAsSelector) return rd.Checked;
+            if (IsBound(c, rd)) return rd.View.Row.RowState == DataRowState.Deleted ? null : rd.View.Row[c.DataMember];
+            return rd.Values.TryGetValue(c, out var v) ? v : c.DefaultValue;
+        }
+
+        internal void WriteValue(RowData rd, GridEXColumn c, object value)
+        {
+            if (c.ActAsSelector) rd.Checked = value is bool b && b;
+            else if (IsBound(c, rd))
+            {
+                var dc = rd.View.Row.Table.Columns[c.DataMember];
+                rd.View.Row[dc] = value == null || value is DBNull || (value is string s && s.Length == 0 && dc.DataType != typeof(string))
+                    ? DBNull.Value : dc.DataType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, dc.DataType);
+            }
+            else rd.Values[c] = value;
+            InvalidateRows();
+        }
+
+        #endregion
+
+        #region Rows
+
+        public int RowCount => rows.Count;
+
+        /// <summary>The position of the current row, -1 when there is none.</summary>
+        public int Row { get => row; set { if (value >= -1 && value < rows.Count) SetRow(value); } }
+
+        public int Col
+        {
+            get => dgv.CurrentCell?.ColumnIndex ?? -1;
+            set { if (row >= 0 && value >= 0 && value < dgv.ColumnCount && dgv.RowCount > row) dgv.CurrentCell = dgv[value, row]; }
+        }
+
+        public GridEXColumn CurrentColumn => dgv.CurrentCell == null ? null : dgv.Columns[dgv.CurrentCell.ColumnIndex].Tag as GridEXColumn;
+        public GridEXRow CurrentRow => row >= 0 ? MakeRow(row) : null;
+
+        public event EventHandler SelectionChanged;
+        public event EventHandler CurrentCellChanged;
+
+        void SetRow(int value)
+        {
+            if (value == row) return;
+            row = value;
+            if (!syncing && row >= 0 && row < dgv.RowCount && dgv.ColumnCount > 0)
+            {
+                syncing = true;
+                try { dgv.CurrentCell = dgv[dgv.CurrentCell?.ColumnIndex ?? FirstVisibleColumn(), row]; }
+                catch (InvalidOperationException) { }
+                finally { syncing = false; }
+            }
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        int FirstVisibleColumn()
+        {
+            foreach (DataGridViewColumn c in dgv.Columns) if (c.Visible) return c.Index;
+            return 0;
+        }
+
+        void OnDgvCurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing || dgv.CurrentCell == null) return;
+            syncing = true;
+            try { SetRow(dgv.CurrentCell.RowIndex); }
+            finally { syncing = false; }
+            CurrentCellChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        GridEXRow MakeRow(int position) { return new GridEXRow(this, rows[position], position); }
+
+        public object GetValue(string key) { return row < 0 ? null : ReadValue(rows[row], ColumnFor(key)); }
+        public object GetValue(GridEXColumn column) { return row < 0 ? null : ReadValue(rows[row], column); }
+        public void SetValue(string key, object value) { if (row >= 0) WriteValue(rows[row], ColumnFor(key), value); }
+        public void SetValue(GridEXColumn column, object value) { if (row >= 0) WriteValue(rows[row], column, value); }
+
+        public GridEXRow GetRow() { return CurrentRow; }
+        public GridEXRow GetRow(int position) { return MakeRow(position); }
+        public GridEXRow[] GetRows() { return Enumerable.Range(0, rows.Count).Select(MakeRow).ToArray(); }
+        public GridEXRow[] GetCheckedRows() { return Enumerable.Range(0, rows.Count).Where(i => rows[i].Checked).Select(MakeRow).ToArray(); }
+
+        public void CheckAllRecords() { foreach (var r in rows) r.Checked = true; InvalidateRows(); }
+        public void UnCheckAllRecords() { foreach (var r in rows) r.Checked = false; InvalidateRows(); }
+
+        public void MoveFirst() { Row = rows.Count > 0 ? 0 : -1; }
+        public void MoveLast() { Row = rows.Count - 1; }
+
+        /// <summary>Moves to the next row, from startRow in the given direction (1 or -1), whose value
+        /// in the column meets the condition; false when none does.</summary>
+        public bool Find(GridEXColumn column, ConditionOperator condition, object value, int startRow, int direction)
+        {
+            int step = direction < 0 ? -1 : 1;
+            for (int i = startRow < 0 ? (step > 0 ? 0 : rows.Count - 1) : startRow; i >= 0 && i < rows.Count; i += step)
+            {
+                string cell = Convert.ToString(ReadValue(rows[i], column)), wanted = Convert.ToString(value);
+                bool hit = condition == ConditionOperator.Contains
+                    ? cell.IndexOf(wanted, StringComparison.CurrentCultureIgnoreCase) >= 0
+                    : Equals(ReadValue(rows[i], column), value) || string.Equals(cell, wanted, StringComparison.CurrentCultureIgnoreCase);
+                if (hit) { Row = i; return true; }
+            }
+            return false;
+        }
+
+        /// <summary>A row whose cells hold the sums of the columns that total by Sum.</summary>
+        public GridEXRow GetTotalRow()
+        {
+            var rd = new RowData();
+            foreach (var c in RootTable.Columns)
+            {
+                if (c.AggregateFunction == null) continue;
+                decimal sum = 0; object first = null;
+                foreach (var r in rows)
+                {
+                    var v = ReadValue(r, c);
+                    if (v == null || v is DBNull) continue;
+                    first = first ?? v;
+                    sum += Convert.ToDecimal(v);
+                }
+                rd.Values[c] = first == null ? (object)sum : Convert.ChangeType(sum, first.GetType());
+            }
+            return new GridEXRow(this, rd, -1);
+        }
+
+        /// <summary>Commits the cell being edited.</summary>
+        public void UpdateData() { dgv.EndEdit(); }
+
+        #endregion
+
+        #region Events of the user's actions
+
+        public event RowLoadEventHandler FormattingRow;
+        public event ColumnActionEventHandler CellValueChanged;
+        public event ColumnActionEventHandler CellUpdated;
+        public event ColumnActionEventHandler CellEdited;
+        public event ColumnActionEventHandler ColumnHeaderClick;
+        public event EditingCellEventHandler EditingCell;
+        public event RowCheckStateChangeEventHandler RowCheckStateChanged;
+
+        GridEXColumn ColumnAt(int index) { return index >= 0 && index < dgv.ColumnCount ? dgv.Columns[index].Tag as GridEXColumn : null; }
+
+        object DisplayValue(int r, int c)
+        {
+            var col = ColumnAt(c);
+            if (col == null || r >= rows.Count) return null;
+            var v = ReadValue(rows[r], col);
+            if (dgv.Columns[c] is DataGridViewCheckBoxColumn)
+                return col.ActAsSelector ? v : Equals(v, col.CheckBoxTrueValue) || (v is bool b && b);
+            return col.Format(v);
+        }
+
+        void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var col = ColumnAt(e.ColumnIndex);
+            if (col == null || col.ActAsSelector) return;
+            var a = new EditingCellEventArgs(col, ReadValue(rows[e.RowIndex], col));
+            EditingCell?.Invoke(this, a);
+            e.Cancel = a.Cancel;
+        }
+
+        void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var col = ColumnAt(e.ColumnIndex);
+            if (col == null || e.RowIndex >= rows.Count) return;
+            var rd = rows[e.RowIndex];
+            if (col.ActAsSelector)
+            {
+                rd.Checked = e.Value is bool b && b;
+                RowCheckStateChanged?.Invoke(this, new RowCheckStateChangeEventArgs(MakeRow(e.RowIndex)));
+                return;
+            }
+            object value = e.Value;
+            if (dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) value = value is bool on && on ? col.CheckBoxTrueValue : col.CheckBoxFalseValue;
+            else if (col.HasValueList) value = col.ValueList.FirstOrDefault(i => i.Value == Convert.ToString(e.Value)).Key;
+            try { WriteValue(rd, col, value); }
+            catch (FormatException) { return; }
+            catch (InvalidCastException) { return; }
+            var a = new ColumnActionEventArgs(col);
+            CellValueChanged?.Invoke(this, a);
+            CellUpdated?.Invoke(this, a);
+            CellEdited?.Invoke(this, a);
+        }
+
+        void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var col = ColumnAt(e.ColumnIndex);
+            if (col == null) return;
+            if (col.ActAsSelector && col.UseHeaderSelector)
+            {
+                bool all = rows.Any(r => !r.Checked);
+                foreach (var r in rows) r.Checked = all;
+                InvalidateRows();
+            }
+            ColumnHeaderClick?.Invoke(this, new ColumnActionEventArgs(col));
+            if (AutomaticSort && col.AllowSort && !col.ActAsSelector)
+            {
+                bool desc = RootTable.SortKeys.Count == 1 && RootTable.SortKeys[0] == col && !col.Descending;
+                RootTable.SortKeys.Clear();
+                if (desc) RootTable.SortKeys.Add(col.Key, SortOrder.Descending); else RootTable.SortKeys.Add(col.Key);
+            }
+        }
+
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var col = ColumnAt(e.ColumnIndex);
+            if (!RowFormatStyle.BackColor.IsEmpty) e.CellStyle.BackColor = RowFormatStyle.BackColor;
+            if (AlternatingColors && e.RowIndex % 2 == 1 && !AlternatingRowFormatStyle.BackColor.IsEmpty) e.CellStyle.BackColor = AlternatingRowFormatStyle.BackColor;
+            if (col != null && !col.CellStyle.BackColor.IsEmpty) e.CellStyle.BackColor = col.CellStyle.BackColor;
+            var sel = ContainsFocus ? SelectedFormatStyle : SelectedInactiveFormatStyle;
+            if (!sel.BackColor.IsEmpty) e.CellStyle.SelectionBackColor = sel.BackColor;
+            if (!sel.ForeColor.IsEmpty) e.CellStyle.SelectionForeColor = sel.ForeColor;
+        }
+
+        #endregion
+
+        #region Showing
+
+        /// <summary>Widens each visible column to its caption and longest text.</summary>
+        public void AutoSizeColumns() { foreach (var c in RootTable.Columns) if (c.Visible) c.AutoSize(); }
+
+        internal void StructureChanged() { structureDirty = true; ScheduleSync(); }
+
+        internal void RowsChanged()
+        {
+            if (structureDirty || syncing) { ScheduleSync(); return; }
+            int n = dgv.ColumnCount == 0 ? 0 : rows.Count;
+            if (dgv.RowCount != n) { syncing = true; try { dgv.RowCount = n; } finally { syncing = false; } }
+            InvalidateRows();
+        }
+
+        internal void InvalidateRows() { dgv.Invalidate(); }
+
+        void ScheduleSync()
+        {
+            if (syncPending || !IsHandleCreated || IsDisposed) return;
+            syncPending = true;
+            BeginInvoke((Action)SyncNow);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            structureDirty = true;
+            ScheduleSync();
+        }
+
+        /// <summary>Rebuilds the view's columns from RootTable (from the bound table when it has
+        /// none), in their positions, then its row count.</summary>
+        void SyncNow()
+        {
+            syncPending = false;
+            if (IsDisposed) return;
+            if (RootTable.Columns.Count == 0 && view != null) RetrieveStructure();
+            structureDirty = false;
+            syncing = true;
+            try
+            {
+                dgv.RowCount = 0;
+                dgv.Columns.Clear();
+                foreach (var c in RootTable.Columns.Order)
+                {
+                    if (!c.Visible) continue;
+                    DataGridViewColumn dc = c.IsCheckBox || c.ActAsSelector ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    dc.HeaderText = c.Caption;
+                    dc.Tag = c;
+                    dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dc.ReadOnly = !c.Selectable || c.EditType == EditType.NoEdit;
+                    if (c.Width > 0) dc.Width = c.Width;
+                    dgv.Columns.Add(dc);
+                }
+                dgv.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False && RootTable.ColumnHeaders != InheritableBoolean.False;
+                dgv.AutoSizeColumnsMode = ColumnAutoResize ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                dgv.RowCount = dgv.ColumnCount == 0 ? 0 : rows.Count;
+                if (row >= 0 && row < dgv.RowCount) dgv.CurrentCell = dgv[FirstVisibleColumn(), row];
+            }
+            finally { syncing = false; }
+        }
+
+        #endregion
+    }
+}
