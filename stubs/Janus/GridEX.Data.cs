@@ -197,10 +197,10 @@ namespace Janus.Windows.GridEX
             var c = table.Columns[key] ?? table.Columns.Add(key);
             c.Descending = descending;
             Add(c);
-            table.Grid?.RowsChanged();
+            table.Grid?.Resort();
         }
 
-        public new void Clear() { base.Clear(); table.Grid?.RowsChanged(); }
+        public new void Clear() { base.Clear(); table.Grid?.Resort(); }
     }
 
     public class GridEXTable

@@ -159,7 +159,7 @@ namespace Janus.Windows.GridEX.EditControls
         {
             DropDownList.Size = new Size(250, 160);
             dropDown.Items.Add(new ToolStripControlHost(DropDownList) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = DropDownList.Size });
-            DropDownList.DoubleClick += (s, e) => { SelectedIndex = DropDownList.Row; dropDown.Close(); };
+            DropDownList.Click += (s, e) => { SelectedIndex = DropDownList.Row; dropDown.Close(); };
             DropDownList.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { SelectedIndex = DropDownList.Row; dropDown.Close(); } };
             button.Click += (s, e) => DroppedDown = !DroppedDown;
             box.TextChanged += OnBoxTextChanged;

@@ -177,6 +177,12 @@ namespace Janus.Windows.GridEX
             RowsChanged();
         }
 
+        internal void Resort()
+        {
+            if (view != null) LoadRows();
+            else { SortRows(); RowsChanged(); }
+        }
+
         void SortRows()
         {
             var keys = RootTable.SortKeys.ToList();
