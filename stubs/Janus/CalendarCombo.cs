@@ -18,9 +18,35 @@ namespace Janus.Windows.CalendarCombo
     public class CalendarCombo : DateTimePicker, ISupportInitialize
     {
         DateFormat? dateFormat;
-        bool nullable;
+        bool nullable, setting;
+        DateTime value;
 
-        public CalendarCombo() { Format = DateTimePickerFormat.Short; }
+        public CalendarCombo() { Format = DateTimePickerFormat.Short; value = base.Value; }
+
+        /// <summary>The date chosen. Any date is kept; the picker shows it within its range.</summary>
+        public new DateTime Value
+        {
+            get => value;
+            set
+            {
+                if (value == this.value) return;
+                this.value = value;
+                var shown = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value;
+                setting = true;
+                try
+                {
+                    if (base.Value == shown) base.OnValueChanged(EventArgs.Empty);
+                    else base.Value = shown;
+                }
+                finally { setting = false; }
+            }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            if (!setting) value = base.Value;
+            base.OnValueChanged(e);
+        }
 
         public DropDownCalendar DropDownCalendar { get; } = new DropDownCalendar();
         public BorderStyle BorderStyle { get; set; }

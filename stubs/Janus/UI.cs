@@ -93,7 +93,7 @@ namespace Janus.Windows.UI.Tab
         public UITabStateStyles TabsStateStyles { get; } = new UITabStateStyles();
         public int TabStripOffset { get; set; }
         public VisualStyle VisualStyle { get; set; }
-        public new UITabPage SelectedTab { get => base.SelectedTab as UITabPage; set => base.SelectedTab = value; }
+        public new UITabPage SelectedTab { get => base.SelectedTab as UITabPage; set { if (value == null || value.TabVisible) base.SelectedTab = value; } }
 
         public event TabEventHandler SelectedTabChanged;
         public event TabCancelEventHandler ChangingSelectedTab;
