@@ -162,6 +162,7 @@ namespace Janus.Windows.GridEX.EditControls
             DropDownList.Click += (s, e) => { SelectedIndex = DropDownList.Row; dropDown.Close(); };
             DropDownList.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { SelectedIndex = DropDownList.Row; dropDown.Close(); } };
             button.Click += (s, e) => DroppedDown = !DroppedDown;
+            DropDownList.RowsReloaded += FindValue;
             box.TextChanged += OnBoxTextChanged;
             box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && e.Alt) DroppedDown = true; };
             Controls.Add(box);
@@ -246,6 +247,16 @@ namespace Janus.Windows.GridEX.EditControls
                 if (found >= 0) SelectedIndex = found;
                 else { selectedIndex = -1; SetValue(value is DBNull ? null : value, comboStyle == ComboStyle.DropDown ? System.Convert.ToString(value) : ""); }
             }
+        }
+
+        /// <summary>Finds the chosen value again when the list's rows change.</summary>
+        void FindValue()
+        {
+            selectedIndex = IndexOf(value);
+            if (selectedIndex < 0) return;
+            settingText = true;
+            box.Text = System.Convert.ToString(RowValue(selectedIndex, DisplayMember ?? ValueMember));
+            settingText = false;
         }
 
         int IndexOf(object v)

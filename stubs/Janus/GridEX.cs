@@ -489,8 +489,12 @@ namespace Janus.Windows.GridEX
 
         internal void StructureChanged() { structureDirty = true; ScheduleSync(); }
 
+        /// <summary>Raised when the rows have been read again, added or removed.</summary>
+        internal event Action RowsReloaded;
+
         internal void RowsChanged()
         {
+            RowsReloaded?.Invoke();
             if (structureDirty || syncing) { ScheduleSync(); return; }
             int n = dgv.ColumnCount == 0 ? 0 : rows.Count;
             if (dgv.RowCount != n) { syncing = true; try { dgv.RowCount = n; } finally { syncing = false; } }
