@@ -56,7 +56,6 @@ namespace Janus.Windows.CalendarCombo
         public string NullButtonText { get; set; }
         public int DropDownColumns { get; set; }
         public int DropDownRows { get; set; }
-        public Janus.Windows.UI.VisualStyle VisualStyle { get; set; }
 
         public DateFormat DateFormat
         {

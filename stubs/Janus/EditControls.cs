@@ -57,7 +57,6 @@ namespace Janus.Windows.EditControls
         public int TextOffset { get; set; }
         public Color BorderColor { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public VisualStyle VisualStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -67,13 +66,11 @@ namespace Janus.Windows.EditControls
         public object CheckedValue { get; set; } = true;
         public object UncheckedValue { get; set; } = false;
         public bool ShowFocusRectangle { get; set; } = true;
-        public VisualStyle VisualStyle { get; set; }
     }
 
     public class UIRadioButton : RadioButton
     {
         public bool ShowFocusRectangle { get; set; } = true;
-        public VisualStyle VisualStyle { get; set; }
     }
 
     public class UIProgressBar : ProgressBar
@@ -97,7 +94,7 @@ namespace Janus.Windows.EditControls
     public class UIComboBoxItem
     {
         public UIComboBoxItem() { }
-        public UIComboBoxItem(string text, object value) { Text = text; Value = value; }
+        internal UIComboBoxItem(string text, object value) { Text = text; Value = value; }
         public string Text { get; set; }
         public object Value { get; set; }
         public bool IsSeparator { get; set; }
@@ -134,7 +131,6 @@ namespace Janus.Windows.EditControls
         public new UIComboBoxItemCollection Items { get; }
         public ComboStyle? ComboStyle { get => comboStyle; set { comboStyle = value; DropDownStyle = ComboBoxStyle.DropDownList; } }
         public bool SelectInDataSource { get; set; }
-        public VisualStyle VisualStyle { get; set; }
         public new UIComboBoxItem SelectedItem { get => base.SelectedItem as UIComboBoxItem; set => base.SelectedItem = value; }
 
         /// <summary>The value of the chosen item; set, it chooses the item holding the value.</summary>

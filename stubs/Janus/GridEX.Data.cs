@@ -83,7 +83,7 @@ namespace Janus.Windows.GridEX
         internal GridEXColumn(GridEXTable table, string key) { Table = table; Key = key; }
 
         public string Key { get; }
-        /// <summary>The field of the bound table that the column shows; its key unless a layout said otherwise.</summary>
+        /// <summary>The field of the bound table that the column shows: its key.</summary>
         internal string DataMember => Key;
         public string Caption { get => caption ?? Key; set { caption = value; Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
@@ -178,8 +178,6 @@ namespace Janus.Windows.GridEX
 
         public GridEXColumn GetColumnInPosition(int position) { return Order[position]; }
 
-        internal int IndexOf(GridEXColumn c) { return list.IndexOf(c); }
-
         public IEnumerator<GridEXColumn> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
@@ -262,7 +260,7 @@ namespace Janus.Windows.GridEX
     {
         readonly GridEXRow row;
         internal GridEXCell(GridEXRow row, GridEXColumn column) { this.row = row; Column = column; }
-        public GridEXColumn Column { get; }
+        internal GridEXColumn Column { get; }
         public object Value
         {
             get => row.GridEX.ReadValue(row.Data, Column);
@@ -271,7 +269,7 @@ namespace Janus.Windows.GridEX
         public string Text => Column.Format(Value);
     }
 
-    public class GridEXCellCollection : IEnumerable<GridEXCell>
+    public class GridEXCellCollection
     {
         readonly GridEXRow row;
         internal GridEXCellCollection(GridEXRow row) { this.row = row; }
@@ -280,8 +278,6 @@ namespace Janus.Windows.GridEX
         public GridEXCell this[int index] => new GridEXCell(row, Columns[index]);
         public GridEXCell this[string key] => new GridEXCell(row, row.GridEX.ColumnFor(key));
         public GridEXCell this[GridEXColumn column] => new GridEXCell(row, column);
-        public IEnumerator<GridEXCell> GetEnumerator() { foreach (var c in Columns) yield return new GridEXCell(row, c); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class RowLoadEventArgs : EventArgs
@@ -300,8 +296,7 @@ namespace Janus.Windows.GridEX
 
     public class EditingCellEventArgs : System.ComponentModel.CancelEventArgs
     {
-        public EditingCellEventArgs(GridEXColumn column, object value) { Column = column; Value = value; }
-        public GridEXColumn Column { get; }
+        public EditingCellEventArgs(object value) { Value = value; }
         public object Value { get; }
     }
     public delegate void EditingCellEventHandler(object sender, EditingCellEventArgs e);

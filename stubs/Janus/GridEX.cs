@@ -422,7 +422,7 @@ namespace Janus.Windows.GridEX
         {
             var col = ColumnAt(e.ColumnIndex);
             if (col == null || col.ActAsSelector) return;
-            var a = new EditingCellEventArgs(col, ReadValue(rows[e.RowIndex], col));
+            var a = new EditingCellEventArgs(ReadValue(rows[e.RowIndex], col));
             EditingCell?.Invoke(this, a);
             e.Cancel = a.Cancel;
         }

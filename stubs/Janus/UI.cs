@@ -52,7 +52,7 @@ namespace Janus.Windows.UI.Tab
         }
     }
 
-    public class UITabPageCollection : IEnumerable<UITabPage>
+    public class UITabPageCollection
     {
         readonly UITab tab;
         internal readonly List<UITabPage> List = new List<UITabPage>();
@@ -62,11 +62,8 @@ namespace Janus.Windows.UI.Tab
         public UITabPage this[int index] => List[index];
         public UITabPage this[string key] => List.FirstOrDefault(p => p.Key == key) ?? List.FirstOrDefault(p => p.Name == key);
 
-        public void Add(UITabPage page) { page.Tab = tab; List.Add(page); tab.ShowPages(); }
         public void AddRange(UITabPage[] pages) { foreach (var p in pages) { p.Tab = tab; List.Add(p); } tab.ShowPages(); }
 
-        public IEnumerator<UITabPage> GetEnumerator() { return List.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return List.GetEnumerator(); }
     }
 
     public class TabEventArgs : EventArgs
@@ -92,7 +89,6 @@ namespace Janus.Windows.UI.Tab
         public new UITabPageCollection TabPages { get; }
         public UITabStateStyles TabsStateStyles { get; } = new UITabStateStyles();
         public int TabStripOffset { get; set; }
-        public VisualStyle VisualStyle { get; set; }
         public new UITabPage SelectedTab { get => base.SelectedTab as UITabPage; set { if (value == null || value.TabVisible) base.SelectedTab = value; } }
 
         public event TabEventHandler SelectedTabChanged;
@@ -293,7 +289,6 @@ namespace Janus.Windows.UI.Dock
         public PanelSettings DefaultPanelSettings { get; } = new PanelSettings();
         public UIPanelCollection Panels { get; }
         public UIPanelBase ActivePanel { get; private set; }
-        public VisualStyle VisualStyle { get; set; }
 
         public event PanelActionEventHandler PanelActivated;
 
