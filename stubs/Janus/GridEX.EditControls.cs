@@ -164,7 +164,10 @@ namespace Janus.Windows.GridEX.EditControls
             button.Click += (s, e) => DroppedDown = !DroppedDown;
             DropDownList.RowsReloaded += FindValue;
             box.TextChanged += OnBoxTextChanged;
-            box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && e.Alt) DroppedDown = true; };
+            box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && e.Alt) DroppedDown = true; OnKeyDown(e); };
+            box.LostFocus += (s, e) => OnLostFocus(e);
+            box.Click += (s, e) => OnClick(e);
+            box.DoubleClick += (s, e) => OnDoubleClick(e);
             Controls.Add(box);
             Controls.Add(button);
             Size = new Size(120, 20);
@@ -297,6 +300,8 @@ namespace Janus.Windows.GridEX.EditControls
             selectedIndex = -1;
             if (value != null) { value = null; ValueChanged?.Invoke(this, EventArgs.Empty); }
         }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
 
         /// <summary>Empties the choice and the text.</summary>
         public void Clear() { selectedIndex = -1; SetValue(null, ""); }
