@@ -1,0 +1,42 @@
+-- blankvsi.edb: the empty registration database (jaldanix.edb).
+-- Every table and column that the program's SQL uses on jaldanix.edb; no rows.
+
+CREATE TABLE FEDACH (
+  [ADDRESS] TEXT(255),
+  [CITY] TEXT(255),
+  [CUSTOMER_NAME] TEXT(255),
+  [ROUTING_NUMBER] TEXT(255),
+  [STATE] TEXT(255),
+  [TELEPHONE_AREA_CODE] TEXT(255),
+  [TELEPHONE_PREFIX] TEXT(255),
+  [TELEPHONE_SUFFIX] TEXT(255),
+  [ZIPCODE] TEXT(255)
+);
+
+CREATE TABLE PROFILES (
+  [NAME] TEXT(255),
+  [PATH] TEXT(255)
+);
+
+CREATE TABLE REGINFO (
+  [ADDR1] TEXT(255),
+  [ADDR2] TEXT(255),
+  [CITY] TEXT(255),
+  [COUNTRY] TEXT(255),
+  [EMAIL] TEXT(255),
+  [LICENSEKEY] TEXT(255),
+  [MACHINEID] TEXT(255),
+  [NAME] TEXT(255),
+  [OTHERINFO] MEMO,
+  [PHONE] TEXT(255),
+  [PRINTED] YESNO,
+  [STATE] TEXT(255),
+  [ZIP] TEXT(255)
+);
+
+CREATE TABLE SCHEDF (
+  [CASHACC] DOUBLE,
+  [DESC] TEXT(255),
+  [ID] DOUBLE,
+  [LINE] TEXT(255)
+);
