@@ -200,7 +200,7 @@ namespace App.Records
 			if (this.rawData.r() > 0)
 			{
 				this.reader = new IOfxReader(null, new object());
-				this.reader.NZ();
+				this.reader.Reset();
 				this.reader.wQ(true);
 				this.reader.wS(true);
 				this.reader.wj(true);

@@ -12,9 +12,9 @@ internal sealed class Cookie :
     public static Cookie FromHeader(string header)
     {
         ObjectList fields = HeaderField.Parse(header);
-        if (fields.Size() > 0)
+        if (fields.r() > 0)
         {
-            HeaderField first = (HeaderField)fields.GetItem(0);
+            HeaderField first = (HeaderField)fields.Z(0);
             string name = first.GetName();
             string value = first.GetValue();
             string expires = HeaderField.FindValue(fields, "expires");

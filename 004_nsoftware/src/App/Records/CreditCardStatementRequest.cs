@@ -256,7 +256,7 @@ namespace App.Records
 						Document.we(path.S());
 					}
 					catch (OfxException ex) {
-						result = ex.x();
+						result = ex.GetCode();
 						flag = !(result == 207);
 						if (!flag) {
 							throw new OfxException(432, "Invalid StatementIndex.");

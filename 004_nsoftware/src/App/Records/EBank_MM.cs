@@ -48,7 +48,7 @@ internal sealed class StatementTransaction : OfxElementBase {
   }
   public void ReadTransaction(IOfxReader reader, OfxSession session) {
     this.session = session;
-    rawElement.Set(reader.GetRawXml());
+    rawElement.H(reader.wo());
     OfxElementBase.ReadRequiredField(reader, "TRNAMT", amount);
     OfxElementBase.ReadField(reader, "CHECKNUM", this.checkNumber, false);
     OfxElementBase.ReadField(reader, "DTUSER", this.userDate, false);
@@ -59,64 +59,64 @@ internal sealed class StatementTransaction : OfxElementBase {
     OfxElementBase.ReadField(reader, "MEMO", this.memo, false);
     TextBuffer typeCode;
     int index;
-    bool skip = !reader.Exists("IMAGEDATA");
+    bool skip = !reader.wf("IMAGEDATA");
     if (!skip) {
-      reader.MoveTo("IMAGEDATA");
+      reader.we("IMAGEDATA");
       OfxElementBase.ReadField(reader, "IMAGEREF", this.imageRef, false);
       OfxElementBase.ReadField(reader, "IMAGEREFTYPE", this.imageRefType, false);
-      reader.MoveTo("..");
+      reader.we("..");
     } else {
-      this.imageRef.Set("");
-      this.imageRefType.Set("");
+      this.imageRef.H("");
+      this.imageRefType.H("");
     }
     OfxElementBase.ReadField(reader, "NAME", this.name, false);
-    skip = !(this.name.Length() == 0);
+    skip = !(this.name.r() == 0);
     if (!skip) {
       OfxElementBase.ReadField(reader, "PAYEE/NAME", this.name, false);
-      skip = this.name.Length() <= 0;
-      if (!skip) { reader.MoveTo(".."); }
+      skip = this.name.r() <= 0;
+      if (!skip) { reader.we(".."); }
     }
     typeCode = new TextBuffer();
-    skip = !reader.Exists("TRNTYPE");
+    skip = !reader.wf("TRNTYPE");
     if (!skip) {
       OfxElementBase.ReadField(reader, "TRNTYPE", typeCode, true);
     } else {
-      skip = !reader.Exists("");
+      skip = !reader.wf("");
       if (!skip) { OfxElementBase.ReadField(reader, "LOANTRNTYPE", typeCode, true); }
     }
-    skip = !typeCode.Matches("OTHER");
+    skip = !typeCode.P("OTHER");
     if (!skip) {
       typeIndex = 255;
     } else {
       for (index = 0; index < 19; index++) {
-        skip = !typeCode.Matches(StatementTransaction.TypeCodes[index]);
+        skip = !typeCode.P(StatementTransaction.TypeCodes[index]);
         if (!skip) { typeIndex = index; break; }
       }
     }
-    skip = !reader.Exists("LOANTRNAMT");
+    skip = !reader.wf("LOANTRNAMT");
     if (!skip) {
       OfxElementBase.ReadField(reader, "LOANTRNAMT/PRINAMT", this.principalAmount, true);
       OfxElementBase.ReadField(reader, "INTAMT", this.interestAmount, true);
       OfxElementBase.ReadField(reader, "ESCRWAMT/ESCRWTOTAL", this.escrowAmount, false);
-      reader.MoveTo("..");
+      reader.we("..");
     }
   }
   public int GetTypeIndex() { return typeIndex; }
-  public string GetRawElement() { return rawElement.GetText(); }
-  public string GetCheckNumber() { return this.checkNumber.GetText(); }
-  public string GetFitId() { return this.fitId.GetText(); }
-  public string GetCorrectFitId() { return this.correctFitId.GetText(); }
-  public string GetCorrectAction() { return this.correctAction.GetText(); }
-  public string GetImageRef() { return this.imageRef.GetText(); }
-  public string GetImageRefType() { return this.imageRefType.GetText(); }
-  public string GetMemo() { return this.memo.GetText(); }
-  public string GetName() { return this.name.GetText(); }
-  public string GetAmount() { if (session == null) return ""; else return session.FormatAmount(amount.GetText()); }
-  public string GetPrincipalAmount() { if (session == null) return ""; else return session.FormatAmount(this.principalAmount.GetText()); }
-  public string GetInterestAmount() { if (session == null) return ""; else return session.FormatAmount(this.interestAmount.GetText()); }
-  public string GetEscrowAmount() { if (session == null) return ""; else return session.FormatAmount(this.escrowAmount.GetText()); }
-  public string GetUserDate() { if (session == null) return ""; else return session.FormatDateInto(this.userDateBuffer, this.userDate.GetText()); }
-  public string GetDatePosted() { if (session == null) return ""; else return session.FormatDateInto(this.datePostedBuffer, this.datePosted.GetText()); }
+  public string GetRawElement() { return rawElement.S(); }
+  public string GetCheckNumber() { return this.checkNumber.S(); }
+  public string GetFitId() { return this.fitId.S(); }
+  public string GetCorrectFitId() { return this.correctFitId.S(); }
+  public string GetCorrectAction() { return this.correctAction.S(); }
+  public string GetImageRef() { return this.imageRef.S(); }
+  public string GetImageRefType() { return this.imageRefType.S(); }
+  public string GetMemo() { return this.memo.S(); }
+  public string GetName() { return this.name.S(); }
+  public string GetAmount() { if (session == null) return ""; else return session.FormatAmount(amount.S()); }
+  public string GetPrincipalAmount() { if (session == null) return ""; else return session.FormatAmount(this.principalAmount.S()); }
+  public string GetInterestAmount() { if (session == null) return ""; else return session.FormatAmount(this.interestAmount.S()); }
+  public string GetEscrowAmount() { if (session == null) return ""; else return session.FormatAmount(this.escrowAmount.S()); }
+  public string GetUserDate() { if (session == null) return ""; else return session.FormatDateInto(this.userDateBuffer, this.userDate.S()); }
+  public string GetDatePosted() { if (session == null) return ""; else return session.FormatDateInto(this.datePostedBuffer, this.datePosted.S()); }
   public string GetTypeName() { if (typeIndex == 255) { return "Other"; } else return TypeNames[typeIndex]; }
   static private string[] TypeCodes = new string[19];
   static private string[] TypeNames = new string[19];
@@ -126,16 +126,16 @@ internal sealed partial class AccountTransfer : OfxElementBase, System.ICloneabl
   private int destinationAccountType;
   public static int GetLength(string value) {
     TextBuffer c = new TextBuffer();
-    c.Set(value);
-    bool l = !c.Matches("CHECKING");
+    c.H(value);
+    bool l = !c.P("CHECKING");
     if (!l) return 0; else {
-      l = !c.Matches("SAVINGS");
+      l = !c.P("SAVINGS");
       if (!l) return 1; else {
-        l = !c.Matches("MONEYMRKT");
+        l = !c.P("MONEYMRKT");
         if (!l) return 2; else {
-          l = !c.Matches("CREDITLINE");
+          l = !c.P("CREDITLINE");
           if (!l) return 3; else {
-            l = !c.Matches("CREDITCARD");
+            l = !c.P("CREDITCARD");
             if (!l) return 4; else return 0;
           }
         }
@@ -167,81 +167,81 @@ internal sealed partial class AccountTransfer : OfxElementBase, System.ICloneabl
   private TextBuffer accountTypeBuffer = new TextBuffer();
   private OfxSession session = null;
   public AccountTransfer() {
-    this.requestId.Clear(); this.amount.Clear(); this.currency.Clear(); originBankId.Clear(); originBranchId.Clear();
-    this.originAccountId.Clear(); this.originAccountKey.Clear(); this.originAccountType = 0; this.destinationBankId.Clear();
-    this.destinationBranchId.Clear(); this.destinationAccountId.Clear(); this.destinationAccountKey.Clear(); this.destinationAccountType = 1;
-    this.serverTransactionId.Clear(); this.processCode.Clear(); this.dueDate.Clear(); this.dueDateBuffer.Clear(); this.datePosted.Clear();
-    this.datePostedBuffer.Clear(); this.projectedDate.Clear(); this.projectedDateBuffer.Clear(); this.processedDate.Clear();
-    this.processedDateBuffer.Clear(); this.status.Clear();
+    this.requestId.f(); this.amount.f(); this.currency.f(); originBankId.f(); originBranchId.f();
+    this.originAccountId.f(); this.originAccountKey.f(); this.originAccountType = 0; this.destinationBankId.f();
+    this.destinationBranchId.f(); this.destinationAccountId.f(); this.destinationAccountKey.f(); this.destinationAccountType = 1;
+    this.serverTransactionId.f(); this.processCode.f(); this.dueDate.f(); this.dueDateBuffer.f(); this.datePosted.f();
+    this.datePostedBuffer.f(); this.projectedDate.f(); this.projectedDateBuffer.f(); this.processedDate.f();
+    this.processedDateBuffer.f(); this.status.f();
   }
   public void ReadTransfer(IOfxReader reader, OfxSession session) {
     this.session = session;
-    this.requestId.Set(reader.GetRawXml());
-    bool flag = !reader.Exists("INTRARS") && !reader.Exists("INTRAMODRS") && !reader.Exists("INTERRS") && !reader.Exists("INTERMODRS");
+    this.requestId.H(reader.wo());
+    bool flag = !reader.wf("INTRARS") && !reader.wf("INTRAMODRS") && !reader.wf("INTERRS") && !reader.wf("INTERMODRS");
     if (!flag) {
-      flag = !reader.Exists("INTRARS") && !reader.Exists("INTERRS");
+      flag = !reader.wf("INTRARS") && !reader.wf("INTERRS");
       if (!flag) {
-        flag = !reader.Exists("INTRARS");
-        if (!flag) { reader.MoveTo("INTRARS"); } else { reader.MoveTo("INTERRS"); }
-        this.status.Set("ADDED");
+        flag = !reader.wf("INTRARS");
+        if (!flag) { reader.we("INTRARS"); } else { reader.we("INTERRS"); }
+        this.status.H("ADDED");
       } else {
-        flag = !reader.Exists("INTRAMODRS");
-        if (!flag) { reader.MoveTo("INTRAMODRS"); } else { reader.MoveTo("INTERMODRS"); }
-        this.status.Set("MODIFIED");
+        flag = !reader.wf("INTRAMODRS");
+        if (!flag) { reader.we("INTRAMODRS"); } else { reader.we("INTERMODRS"); }
+        this.status.H("MODIFIED");
       }
       OfxElementBase.ReadRequiredField(reader, "SRVRTID", this.serverTransactionId);
       OfxElementBase.ReadField(reader, "DTPOSTED", this.datePosted, false);
       OfxElementBase.ReadField(reader, "DTXFERPRJ", this.projectedDate, false);
       OfxElementBase.ReadField(reader, "CURDEF", this.currency, false);
-      reader.MoveTo("XFERINFO");
+      reader.we("XFERINFO");
       OfxElementBase.ReadRequiredField(reader, "TRNAMT", this.amount);
       OfxElementBase.ReadField(reader, "DTDUE", this.dueDate, false);
-      this.dueDate.Set(session.AppendFormattedDate(this.dueDateBuffer, this.dueDate));
-      flag = !reader.Exists("BANKACCTTO");
+      this.dueDate.H(session.AppendFormattedDate(this.dueDateBuffer, this.dueDate));
+      flag = !reader.wf("BANKACCTTO");
       if (!flag) {
-        reader.MoveTo("BANKACCTTO");
+        reader.we("BANKACCTTO");
         OfxElementBase.ReadRequiredField(reader, "BANKID", this.destinationBankId);
         OfxElementBase.ReadField(reader, "BRANCHID", this.destinationBranchId, false);
         OfxElementBase.ReadRequiredField(reader, "ACCTTYPE", accountTypeBuffer);
-        this.destinationAccountType = GetLength(accountTypeBuffer.GetText());
+        this.destinationAccountType = GetLength(accountTypeBuffer.S());
       } else {
-        reader.MoveTo("CCACCTTO");
+        reader.we("CCACCTTO");
       }
       OfxElementBase.ReadRequiredField(reader, "ACCTID", this.destinationAccountId);
       OfxElementBase.ReadField(reader, "ACCTKEY", this.destinationAccountKey, false);
-      reader.MoveTo("..");
-      flag = !reader.Exists("");
+      reader.we("..");
+      flag = !reader.wf("");
       if (!flag) {
-        reader.MoveTo("");
+        reader.we("");
         OfxElementBase.ReadRequiredField(reader, "BANKID", originBankId);
         OfxElementBase.ReadField(reader, "BRANCHID", originBranchId, false);
         OfxElementBase.ReadRequiredField(reader, "ACCTTYPE", accountTypeBuffer);
-        this.originAccountType = GetLength(accountTypeBuffer.GetText());
+        this.originAccountType = GetLength(accountTypeBuffer.S());
       } else {
-        reader.MoveTo("");
+        reader.we("");
       }
       OfxElementBase.ReadRequiredField(reader, "ACCTID", this.originAccountId);
       OfxElementBase.ReadField(reader, "ACCTKEY", this.originAccountKey, false);
-      reader.MoveTo("../..");
-      flag = !reader.Exists("");
+      reader.we("../..");
+      flag = !reader.wf("");
       if (!flag) {
-        reader.MoveTo("");
+        reader.we("");
         OfxElementBase.ReadField(reader, "XFERPRCCODE", this.processCode, false);
         OfxElementBase.ReadField(reader, "DTXFERPRC", this.processedDate, false);
-        reader.MoveTo("..");
+        reader.we("..");
       }
     } else {
-      flag = !reader.Exists("INTRACANRS") && !reader.Exists("INTERCANRS");
+      flag = !reader.wf("INTRACANRS") && !reader.wf("INTERCANRS");
       if (!flag) {
-        flag = !reader.Exists("INTRACANRS");
-        if (!flag) { reader.MoveTo("INTRACANRS"); } else { reader.MoveTo("INTERCANRS"); }
-        this.status.Set("CANCELLED");
-        this.processCode.Set("CANCELLED");
+        flag = !reader.wf("INTRACANRS");
+        if (!flag) { reader.we("INTRACANRS"); } else { reader.we("INTERCANRS"); }
+        this.status.H("CANCELLED");
+        this.processCode.H("CANCELLED");
         OfxElementBase.ReadRequiredField(reader, "SRVRTID", this.serverTransactionId);
-        reader.MoveTo("..");
+        reader.we("..");
       }
     }
-    reader.MoveTo("..");
+    reader.we("..");
   }
   public AccountTransfer(string serverTransactionId) { this.SetServerTransactionId(serverTransactionId); }
   public AccountTransfer(string originBankId, string originAccountId, int originAccountType) {
@@ -284,17 +284,17 @@ internal sealed partial class AccountTransfer : OfxElementBase, System.ICloneabl
     this.SetOriginBankId(originBankId); this.SetOriginAccountId(originAccountId); this.SetOriginAccountType(originAccountType);
     this.SetDestinationAccountId(destinationAccountId); this.SetDestinationAccountType(destinationAccountType); this.SetAmount(amount);
   }
-  public int SetOriginBankId(string value) { originBankId.Set(value); return 0; }
-  public int SetOriginBranchId(string value) { originBranchId.Set(value); return 0; }
-  public int SetOriginAccountId(string value) { this.originAccountId.Set(value); return 0; }
-  public int SetOriginAccountKey(string value) { this.originAccountKey.Set(value); return 0; }
-  public int SetDestinationBankId(string value) { this.destinationBankId.Set(value); return 0; }
-  public int SetDestinationBranchId(string value) { this.destinationBranchId.Set(value); return 0; }
-  public int SetDestinationAccountId(string value) { this.destinationAccountId.Set(value); return 0; }
-  public int SetDestinationAccountKey(string value) { this.destinationAccountKey.Set(value); return 0; }
-  public int SetAmount(string value) { this.amount.Set(value); return 0; }
-  public int SetDueDate(string value) { this.dueDate.Set(value); return 0; }
-  public int SetServerTransactionId(string value) { this.serverTransactionId.Set(value); return 0; }
+  public int SetOriginBankId(string value) { originBankId.H(value); return 0; }
+  public int SetOriginBranchId(string value) { originBranchId.H(value); return 0; }
+  public int SetOriginAccountId(string value) { this.originAccountId.H(value); return 0; }
+  public int SetOriginAccountKey(string value) { this.originAccountKey.H(value); return 0; }
+  public int SetDestinationBankId(string value) { this.destinationBankId.H(value); return 0; }
+  public int SetDestinationBranchId(string value) { this.destinationBranchId.H(value); return 0; }
+  public int SetDestinationAccountId(string value) { this.destinationAccountId.H(value); return 0; }
+  public int SetDestinationAccountKey(string value) { this.destinationAccountKey.H(value); return 0; }
+  public int SetAmount(string value) { this.amount.H(value); return 0; }
+  public int SetDueDate(string value) { this.dueDate.H(value); return 0; }
+  public int SetServerTransactionId(string value) { this.serverTransactionId.H(value); return 0; }
   public void SetOriginAccountType(int value) {
     if (!(value < 0 ? false : value < 5)) throw new OfxException(202, "Origin AccountType is invalid.");
     this.originAccountType = value;
@@ -303,23 +303,23 @@ internal sealed partial class AccountTransfer : OfxElementBase, System.ICloneabl
     if (!(value < 0 ? false : value < 5)) throw new OfxException(202, "Destination AccountType is invalid.");
     this.destinationAccountType = value;
   }
-  public string GetOriginBankId() { return originBankId.GetText(); }
-  public string GetOriginBranchId() { return originBranchId.GetText(); }
-  public string GetOriginAccountId() { return this.originAccountId.GetText(); }
+  public string GetOriginBankId() { return originBankId.S(); }
+  public string GetOriginBranchId() { return originBranchId.S(); }
+  public string GetOriginAccountId() { return this.originAccountId.S(); }
   public int GetOriginAccountType() { return this.originAccountType; }
-  public string GetOriginAccountKey() { return this.originAccountKey.GetText(); }
-  public string GetDestinationBankId() { return this.destinationBankId.GetText(); }
-  public string GetDestinationBranchId() { return this.destinationBranchId.GetText(); }
-  public string GetDestinationAccountId() { return this.destinationAccountId.GetText(); }
+  public string GetOriginAccountKey() { return this.originAccountKey.S(); }
+  public string GetDestinationBankId() { return this.destinationBankId.S(); }
+  public string GetDestinationBranchId() { return this.destinationBranchId.S(); }
+  public string GetDestinationAccountId() { return this.destinationAccountId.S(); }
   public int GetDestinationAccountType() { return this.destinationAccountType; }
-  public string GetDestinationAccountKey() { return this.destinationAccountKey.GetText(); }
-  public string GetAmount() { return this.amount.GetText(); }
-  public string GetCurrency() { return this.currency.GetText(); }
-  public string GetRequestId() { return this.requestId.GetText(); }
-  public string GetServerTransactionId() { return this.serverTransactionId.GetText(); }
-  public string GetTransferProcessCode() { return this.processCode.GetText(); }
-  public string GetStatusText() { return this.status.GetText(); }
-  public string GetDueDate() { return this.dueDate.GetText(); }
+  public string GetDestinationAccountKey() { return this.destinationAccountKey.S(); }
+  public string GetAmount() { return this.amount.S(); }
+  public string GetCurrency() { return this.currency.S(); }
+  public string GetRequestId() { return this.requestId.S(); }
+  public string GetServerTransactionId() { return this.serverTransactionId.S(); }
+  public string GetTransferProcessCode() { return this.processCode.S(); }
+  public string GetStatusText() { return this.status.S(); }
+  public string GetDueDate() { return this.dueDate.S(); }
   public string GetFormattedDatePosted() { if (session == null) return ""; else return session.AppendFormattedDate(this.datePostedBuffer, this.datePosted); }
   public string GetFormattedProcessedDate() { if (session == null) return ""; else return session.AppendFormattedDate(this.processedDateBuffer, this.processedDate); }
   public string GetFormattedProjectedDate() { if (session == null) return ""; else return session.AppendFormattedDate(this.projectedDateBuffer, this.projectedDate); }
@@ -339,23 +339,23 @@ internal sealed class BankAccount : OfxElementBase {
   private TextBuffer holderName = new TextBuffer();
   private TextBuffer ownerDescription = new TextBuffer();
   public BankAccount() {
-    this.bankId.Clear(); this.branchId.Clear(); this.accountId.Clear(); this.accountKey.Clear(); this.accountType.Clear();
-    this.accountSubtype.Clear(); this.routingCode.Clear(); this.secondaryKey.Clear(); this.countryCode.Set("US");
-    this.addressLine.Clear(); this.memoText.Clear(); this.holderName.Clear(); this.ownerDescription.Clear();
+    this.bankId.f(); this.branchId.f(); this.accountId.f(); this.accountKey.f(); this.accountType.f();
+    this.accountSubtype.f(); this.routingCode.f(); this.secondaryKey.f(); this.countryCode.H("US");
+    this.addressLine.f(); this.memoText.f(); this.holderName.f(); this.ownerDescription.f();
   }
-  public string GetBankId() { return this.bankId.GetText(); }
-  public string GetBranchId() { return this.branchId.GetText(); }
-  public string GetAccountId() { return this.accountId.GetText(); }
-  public string GetAccountKey() { return this.accountKey.GetText(); }
-  public string GetAccountType() { return this.accountType.GetText(); }
-  public string GetAccountSubtype() { return this.accountSubtype.GetText(); }
-  public string GetRoutingCode() { return this.routingCode.GetText(); }
-  public string GetSecondaryKey() { return this.secondaryKey.GetText(); }
-  public string GetCountryCode() { return this.countryCode.GetText(); }
-  public string GetAddressLine() { return this.addressLine.GetText(); }
-  public string GetMemoText() { return this.memoText.GetText(); }
-  public string GetHolderName() { return this.holderName.GetText(); }
-  public string GetOwnerDescription() { return this.ownerDescription.GetText(); }
+  public string GetBankId() { return this.bankId.S(); }
+  public string GetBranchId() { return this.branchId.S(); }
+  public string GetAccountId() { return this.accountId.S(); }
+  public string GetAccountKey() { return this.accountKey.S(); }
+  public string GetAccountType() { return this.accountType.S(); }
+  public string GetAccountSubtype() { return this.accountSubtype.S(); }
+  public string GetRoutingCode() { return this.routingCode.S(); }
+  public string GetSecondaryKey() { return this.secondaryKey.S(); }
+  public string GetCountryCode() { return this.countryCode.S(); }
+  public string GetAddressLine() { return this.addressLine.S(); }
+  public string GetMemoText() { return this.memoText.S(); }
+  public string GetHolderName() { return this.holderName.S(); }
+  public string GetOwnerDescription() { return this.ownerDescription.S(); }
 }
 internal sealed class OfxDateTime {
   static private string[] ZoneNames;
@@ -412,11 +412,11 @@ internal sealed class OfxDateTime {
     int hour12 = 0;
     int offset = 0;
     TextBuffer pattern = new TextBuffer();
-    pattern.Set(format);
-    for (int v = 0; v < pattern.Length(); v++) {
+    pattern.H(format);
+    for (int v = 0; v < pattern.r(); v++) {
       int count = 1;
-      char ch = pattern.CharAt(v);
-      while (v + 1 < pattern.Length() && pattern.CharAt(v + 1) == ch) { v++; count++; }
+      char ch = pattern.Go(v);
+      while (v + 1 < pattern.r() && pattern.Go(v + 1) == ch) { v++; count++; }
       switch (ch) {
         case 'y': case 'Y':
           switch (count) {
@@ -427,17 +427,17 @@ internal sealed class OfxDateTime {
         case 'M':
           switch (count) {
             case 1: case 2: this.AppendNumberTruncated(output, month, Min(count, 2), '0'); break;
-            case 3: output.Append(ShortMonthNames[month - 1]); break;
-            default: output.Append(LongMonthNames[month - 1]); break;
+            case 3: output.U(ShortMonthNames[month - 1]); break;
+            default: output.U(LongMonthNames[month - 1]); break;
           }
           break;
         case 'm': this.AppendNumber(output, minute, Min(count, 2), '0', false); break;
         case 'd': this.AppendNumber(output, day, Min(count, 2), '0', false); break;
         case 'D':
           switch (count) {
-            case 1: output.Append(MinDayNames[dayOfWeek]); break;
-            case 2: output.Append(ShortDayNames[dayOfWeek]); break;
-            default: output.Append(LongDayNames[dayOfWeek]); break;
+            case 1: output.U(MinDayNames[dayOfWeek]); break;
+            case 2: output.U(ShortDayNames[dayOfWeek]); break;
+            default: output.U(LongDayNames[dayOfWeek]); break;
           }
           break;
         case 'h':
@@ -447,22 +447,22 @@ internal sealed class OfxDateTime {
           break;
         case 'a': case 'A':
           switch (count) {
-            case 1: output.Append(isAm ? "A" : "P"); break;
-            default: output.Append(isAm ? "AM" : "PM"); break;
+            case 1: output.U(isAm ? "A" : "P"); break;
+            default: output.U(isAm ? "AM" : "PM"); break;
           }
           break;
         case 'H': this.AppendNumber(output, hour, Min(count, 2), '0', false); break;
         case 'G':
           offset = this.utcOffset;
-          if (!(offset >= 0)) { output.AppendChar('-'); offset = -offset; } else { output.AppendChar('+'); }
+          if (!(offset >= 0)) { output.V('-'); offset = -offset; } else { output.V('+'); }
           this.AppendNumber(output, offset, Min(count, 2), '0', false);
-          if (!(count <= 2)) output.Append("00");
+          if (!(count <= 2)) output.U("00");
           break;
-        case 'Z': output.Append(this.GetZoneAbbreviation()); break;
+        case 'Z': output.U(this.GetZoneAbbreviation()); break;
         case 's': this.AppendNumber(output, this.second, Min(count, 2), '0', false); break;
         case 'x': this.AppendNumber(output, this.millisecond, 3, '0', false); break;
         default:
-          for (; count-- > 0;) { output.AppendChar(ch); }
+          for (; count-- > 0;) { output.V(ch); }
           break;
       }
     }
@@ -479,11 +479,11 @@ internal sealed class OfxDateTime {
   private int AppendNumber(TextBuffer output, int value, int width, char pad, bool truncate) {
     TextBuffer digits = new TextBuffer();
     int l;
-    if (value < 0) { output.Append("-"); value = -value; }
-    digits.SetInt(value);
-    for (l = 0; l < width - digits.Length(); l++) { output.AppendChar(pad); }
-    if (truncate && width < digits.Length()) { digits.RemoveFirst(digits.Length() - width); }
-    return output.Append(digits.GetText());
+    if (value < 0) { output.U("-"); value = -value; }
+    digits.K(value);
+    for (l = 0; l < width - digits.r(); l++) { output.V(pad); }
+    if (truncate && width < digits.r()) { digits.RemoveFirst(digits.r() - width); }
+    return output.U(digits.S());
   }
   public System.DateTime ToLocalDateTime() {
     System.DateTime value = new System.DateTime(year, month, day, hour, minute, this.second, this.millisecond);
@@ -521,26 +521,26 @@ internal sealed class TildeEscaper {
   private char escapeChar;
   private TextBuffer pattern = new TextBuffer();
   public TildeEscaper() { this.escapeChar = '~'; }
-  public int SetPattern(string value) { return pattern.Set(value); }
+  public int SetPattern(string value) { return pattern.H(value); }
   public void ExpandTokens(TextBuffer output, string[] values, int count, bool clear) {
     int position = 0;
     TextBuffer token;
     char ch;
     int index;
-    if (clear) output.Clear();
+    if (clear) output.f();
     token = new TextBuffer();
-    while (position < pattern.Length()) {
-      ch = pattern.CharAt(position++);
+    while (position < pattern.r()) {
+      ch = pattern.Go(position++);
       if (ch == this.escapeChar) {
-        if (pattern.CharAt(position) == this.escapeChar) {
-          output.AppendChar(pattern.CharAt(position++));
+        if (pattern.Go(position) == this.escapeChar) {
+          output.V(pattern.Go(position++));
         } else {
-          token.Clear();
-          while (position < pattern.Length() && !(pattern.CharAt(position++) == this.escapeChar)) { token.AppendChar(pattern.CharAt(position - 1)); }
-          if (position == pattern.Length()) { output.Append(token.GetText()); } else { index = token.ToInt(); output.Append(values[index]); }
+          token.f();
+          while (position < pattern.r() && !(pattern.Go(position++) == this.escapeChar)) { token.V(pattern.Go(position - 1)); }
+          if (position == pattern.r()) { output.U(token.S()); } else { index = token.e(); output.U(values[index]); }
         }
       } else {
-        output.AppendChar(ch);
+        output.V(ch);
       }
     }
   }

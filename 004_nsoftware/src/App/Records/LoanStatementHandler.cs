@@ -343,7 +343,7 @@ namespace App.Records
 			}
 			for (int index = 0; index < 9; index++)
 			{
-				skip = !accountTypeText.Y(LoanStatementHandler.AccountTypeNames[index]);
+				skip = !accountTypeText.P(LoanStatementHandler.AccountTypeNames[index]);
 				if (!skip)
 				{
 					this.accountType = index;

@@ -1,6 +1,6 @@
 namespace App.Records
 {
-	internal class OfxElementBase
+	internal class OfxElementBase : IDescriptiveProps
 	{
 		public int GetLength(string value)
 		{
@@ -42,6 +42,16 @@ namespace App.Records
 		public virtual object Clone()
 		{
 			return base.MemberwiseClone();
+		}
+
+		public virtual string[] GetDescriptiveProps()
+		{
+			return new string[0];
+		}
+
+		public virtual bool GetShouldSerialize()
+		{
+			return false;
 		}
 	}
 }

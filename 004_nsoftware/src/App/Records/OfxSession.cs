@@ -638,7 +638,7 @@ namespace App.Records
 											other = !option.f();
 											if (!other)
 											{
-												return OfxConstants.Gx(this.wK());
+												return OfxDecoder.Y(this.wK());
 											}
 											this.ProcessSignonResponse(option.e());
 										}
@@ -732,7 +732,7 @@ namespace App.Records
 																		other = Document == null;
 																		if (!other)
 																		{
-																			Document.H(option);
+																			Document.ApplyOption(option);
 																		}
 																		return base.ApplyOption(option);
 																	}
@@ -1069,12 +1069,12 @@ namespace App.Records
 			}
 			catch (OfxException error)
 			{
-				bool other = !(error.x() == 207);
+				bool other = !(error.GetCode() == 207);
 				if (!other)
 				{
 					throw new OfxException(error, 2002, "Invalid OFX response.");
 				}
-				other = !(error.x() == 201);
+				other = !(error.GetCode() == 201);
 				if (!other)
 				{
 					throw new OfxException(error, 2003, "OFX response contains unknown element tags.");
@@ -1632,7 +1632,7 @@ namespace App.Records
 			}
 			catch (OfxException error)
 			{
-				int code = error.x();
+				int code = error.GetCode();
 				bool other = !(code == 207);
 				if (!other)
 				{
@@ -1841,7 +1841,7 @@ namespace App.Records
 			}
 			catch (OfxException error)
 			{
-				code = error.x();
+				code = error.GetCode();
 				flag = !(code == 207);
 				if (!flag)
 				{

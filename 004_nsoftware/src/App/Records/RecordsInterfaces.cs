@@ -233,11 +233,11 @@ internal interface IRequestEvents {
 	void w(string name, string value);
 }
 internal interface ICertificateCollector {
-	void t(byte[] data, string subject, string issuer, string status, int code, int flags);
-	void t(byte[] data, string subject, string issuer, string status, bool accept);
-	void t(string connectionEvent, int statusCode, string description, int flags);
-	void t(int code, string message);
-	void t(string message);
+	void AddCert(byte[] data, string subject, string issuer, string status, int code, int flags);
+	void AddCert(byte[] data, string subject, string issuer, string status, bool accept);
+	void AddCert(string connectionEvent, int statusCode, string description, int flags);
+	void ItemBySubject(int code, string message);
+	void AddStore(string message);
 }
 
 internal interface IPaymentEvents : ISslEvents {

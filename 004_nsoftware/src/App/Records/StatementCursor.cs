@@ -18,13 +18,13 @@ namespace App.Records
 		}
 		public void SetValue(string value)
 		{
-			this.ClearState();
+			this.Reset();
 			this.content.H(value);
 			this.wx(this.content.S());
 		}
-		public override void ClearState()
+		public override void Reset()
 		{
-			base.ClearState();
+			base.Reset();
 			this.wQ(true);
 			this.wS(true);
 			this.wj(true);

@@ -416,7 +416,7 @@ namespace App.Records
 				}
 				for (int i = 0; i < 4; i++)
 				{
-					if (typeName.Y(StatementRequest.accountTypes[i]))
+					if (typeName.P(StatementRequest.accountTypes[i]))
 					{
 						this.accountType = i;
 						break;

@@ -22,7 +22,7 @@ namespace App.Records
 			this.trnUid.f();
 			this.accountId.f();
 			this.accountType.f();
-			this.tagWriter.NZ();
+			this.tagWriter.Reset();
 			this.tagWriter.wQ(true);
 			this.tagWriter.wS(true);
 			this.tagWriter.wj(true);

@@ -419,7 +419,7 @@ namespace App.Records
 					if (Document.wf("<!--")) this.ProcessStatusBlock("INTERTRNRS/");
 					else this.ProcessStatusBlock("/INTERTRNRS");
 				}
-				Transfer.V(Document, this);
+				Transfer.ReadTransfer(Document, this);
 			}
 			else if (this.GetServerUrl() == 4)
 			{
@@ -434,7 +434,7 @@ namespace App.Records
 
 				this.ReadElementInto(token, Document, "TOKEN", true);
 				this.ReadElementInto(lostSyncValue, Document, "../LOSTSYNC", false);
-				lostSync = lostSyncValue.Y("Y");
+				lostSync = lostSyncValue.P("Y");
 				Document.we("../");
 
 				path = new TextBuffer();
@@ -455,7 +455,7 @@ namespace App.Records
 						syncResults.Add(new AccountTransfer());
 						item = (AccountTransfer) syncResults.e();
 						Document.we(path.S());
-						item.V(Document, this);
+						item.ReadTransfer(Document, this);
 						Document.we("..");
 					}
 				}

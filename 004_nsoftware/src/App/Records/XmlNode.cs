@@ -70,9 +70,9 @@ internal sealed class XmlNode :
 
     public string FindAttributeName(string key)
     {
-        for (int index = 0; index < Attributes.Size(); index++)
+        for (int index = 0; index < Attributes.r(); index++)
         {
-            XmlNamespaceDecl decl = (XmlNamespaceDecl)Attributes.ItemAt(index);
+            XmlNamespaceDecl decl = (XmlNamespaceDecl)Attributes.Z(index);
             if (decl.GetPrefix().Equals(key) ||
                 decl.GetValue().Equals(key))
             {
@@ -310,9 +310,9 @@ internal sealed class XmlNode :
             prefix = DataConverter.SubstringRange(name, 0, colon);
             name = DataConverter.SubstringFrom(name, colon + 1);
         }
-        for (int index = 0; index < this.Namespaces.Size(); index++)
+        for (int index = 0; index < this.Namespaces.r(); index++)
         {
-            XmlAttribute attribute = (XmlAttribute)this.Namespaces.GetItem(index);
+            XmlAttribute attribute = (XmlAttribute)this.Namespaces.Z(index);
             if (prefix.Length > 0 &&
                 !attribute.GetPrefix().Equals(prefix))
             {
@@ -394,7 +394,7 @@ internal sealed class XmlNode :
 
     public string GetText()
     {
-        return TextBuilder.GetText();
+        return TextBuilder.S();
     }
 
     public override object Clone()

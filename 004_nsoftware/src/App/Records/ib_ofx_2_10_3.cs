@@ -418,7 +418,7 @@ internal sealed class MessageTagWriter : IOfxReader {
       if (ch == '>') {
         // If the next tag is not this element's own closing tag, "/name><" is written first. That
         // closes the element before the buffered tag name is written.
-        if (!this.pendingTag.Y("/" + this.currentTag.S())) {
+        if (!this.pendingTag.P("/" + this.currentTag.S())) {
           // This goes through base.WriteChar, so the inserted text does not pass through this
           // state machine again.
           this.WriteString("/");

@@ -1,5 +1,4 @@
 namespace nsoftware.InEBank {
-  using nsoftware.InEBank.System;
 	#if !NETWINMENU
 	using System;
 	using System.ComponentModel;
@@ -15,7 +14,7 @@ namespace nsoftware.InEBank {
 	public class AboutAccountTypeEditor : TypeEditorBase {
 
 		public override Object EditValue( ITypeDescriptorContext context, IServiceProvider provider, Object value) {
-			return base.EditAbout(25, context, provider, value);
+			return base.ShowAboutBox(25, context, provider, value);
 		}
 	}
 	#endif

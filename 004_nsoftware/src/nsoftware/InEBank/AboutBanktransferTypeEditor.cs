@@ -13,9 +13,9 @@ namespace nsoftware.InEBank {
   [ComVisible(false)]
   public class AboutBanktransferTypeEditor : TypeEditorBase {
     public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) {
-      // The number 24 is passed through to ShowAbout as it stands; it is the same number the
-      // licence provider passes to GetLicenseKey.
-      return ShowAbout(24, context, provider, value);
+      // The number 24 is passed through to ShowAboutBox as it stands; it is the same number the
+      // licence provider passes to GetRuntimeKey.
+      return ShowAboutBox(24, context, provider, value);
     }
   } // AboutBanktransferTypeEditor
 }

@@ -9,7 +9,7 @@ namespace nsoftware.InEBank {
 		public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, System.IServiceProvider provider, object value)
 		{
 			// Shows the About dialog for product code 32, the same code the license checks use.
-			return ShowAbout(32, context, provider, value);
+			return ShowAboutBox(32, context, provider, value);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 namespace nsoftware.InEBank {
-	using nsoftware.InEBank.System;
 	using System;
 #if !NETWINMENU
 	using System.ComponentModel.Design;
@@ -105,14 +104,14 @@ namespace nsoftware.InEBank {
 			}catch(OfxException) {
 			}
 			
-			if(IConfigurable.IsLicensingDisabled()) {
+			if(IConfigurable.IsLicensed()) {
 				rtk_pass = true;
 				return;
 			}
 
 			if(rtk != null) {
 				this.rtk = rtk;
-				LicenseHelper.CheckRuntimeKey(25, typeof(Account), rtk);
+				LicenseHelper.ValidateRuntimeKey(25, typeof(Account), rtk);
 				rtk_pass = true;
 			}else if (GetHttpContext() != null && System.ComponentModel.LicenseManager.CurrentContext.UsageMode == System.ComponentModel.LicenseUsageMode.Runtime) {
 				lock(typeof(System.ComponentModel.LicenseManager)) {
@@ -225,7 +224,7 @@ namespace nsoftware.InEBank {
 					err._Description = ex.GetDescription();
 					bar(this, err);
 				}
-				obj.ReportError(ex);
+				obj.P(ex);
 			}
 		}
 		
@@ -251,7 +250,7 @@ namespace nsoftware.InEBank {
 					bar(this, e);
 			}catch(Exception exc){
 				OfxException ex = new OfxException(exc, -1, "External application error: " + exc.Message);
-				obj.ReportError(ex);
+				obj.P(ex);
 			}
 		}
 		
@@ -287,7 +286,7 @@ namespace nsoftware.InEBank {
 					err._Description = ex.GetDescription();
 					bar(this, err);
 				}
-				obj.ReportError(ex);
+				obj.P(ex);
 			}
 			accept[0] = e._Accept;
 		}
@@ -319,7 +318,7 @@ namespace nsoftware.InEBank {
 					err._Description = ex.GetDescription();
 					bar(this, err);
 				}
-				obj.ReportError(ex);
+				obj.P(ex);
 			}
 		}
 #endregion
@@ -742,7 +741,7 @@ namespace nsoftware.InEBank {
 #region Methods
 		public string Config(string configurationString) {
 			if(!rtk_pass) {
-				LicenseHelper.CheckRuntimeKey(25, typeof(Account), rtk);
+				LicenseHelper.ValidateRuntimeKey(25, typeof(Account), rtk);
 				rtk_pass = true;
 			}
 			if(configurationString == "NodeID") return NodeIdProvider.GetNodeId();
@@ -755,7 +754,7 @@ namespace nsoftware.InEBank {
 
 		public void GetInfo() {
 			if(!rtk_pass) {
-				LicenseHelper.CheckRuntimeKey(25, typeof(Account), rtk);
+				LicenseHelper.ValidateRuntimeKey(25, typeof(Account), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -767,7 +766,7 @@ namespace nsoftware.InEBank {
 
 		public void ReadOFXDataFile(string fileName) {
 			if(!rtk_pass) {
-				LicenseHelper.CheckRuntimeKey(25, typeof(Account), rtk);
+				LicenseHelper.ValidateRuntimeKey(25, typeof(Account), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -779,7 +778,7 @@ namespace nsoftware.InEBank {
 
 		public void Reset() {
 			if(!rtk_pass) {
-				LicenseHelper.CheckRuntimeKey(25, typeof(Account), rtk);
+				LicenseHelper.ValidateRuntimeKey(25, typeof(Account), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -791,7 +790,7 @@ namespace nsoftware.InEBank {
 
 		public void WriteOFXDataFile(string fileName) {
 			if(!rtk_pass) {
-				LicenseHelper.CheckRuntimeKey(25, typeof(Account), rtk);
+				LicenseHelper.ValidateRuntimeKey(25, typeof(Account), rtk);
 				rtk_pass = true;
 			}
 			try {

@@ -1,5 +1,4 @@
 namespace nsoftware.InEBank {
-	using nsoftware.InEBank.System;
 	using System;
 	using App.Records;
 	internal sealed class AccountExtraValues : System.ComponentModel.LicenseProvider {

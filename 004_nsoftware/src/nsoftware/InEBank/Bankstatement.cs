@@ -92,9 +92,9 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 	rtk_pass = true;
 	} else if (rtk != null) {
 		this.rtk = rtk;
-		// Verify runs before rtk_pass is set, so a key that throws here leaves rtk_pass false and
+		// ValidateRuntimeKey runs before rtk_pass is set, so a key that throws here leaves rtk_pass false and
 		// the exception leaves the constructor.
-		LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+		LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
 		rtk_pass = true;
 	} else if(GetHttpContext() != null && LicenseManager.CurrentContext.UsageMode == LicenseUsageMode.Runtime) {
      // Locking on typeof(LicenseManager) keeps two constructors from swapping
@@ -147,7 +147,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
   public String RuntimeLicense {
    // The key is fetched lazily once and cached in rtk. A failed lookup is ignored and the getter
    // returns "" instead of null, so designer serialization never sees a null.
-   get { if(!(rtk == null || rtk.Length <= 0)) return rtk; try { int status = 0; rtk = LicenseHelper.GetKey(11, typeof(Bankstatement), ref status); }catch(Exception e){} return rtk == null ? "" : rtk; }
+   get { if(!(rtk == null || rtk.Length <= 0)) return rtk; try { int status = 0; rtk = LicenseHelper.GetRuntimeKey(11, typeof(Bankstatement), ref status); }catch(Exception e){} return rtk == null ? "" : rtk; }
    // Null or empty input is ignored and leaves the current key in place. "-" is the only way to
    // clear it, and it sets rtk back to null so the next get looks the key up again.
    set { if(value != null && value.Length > 0) rtk = value; if(value == "-") rtk = null; }
@@ -272,7 +272,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
       this.OnError(this, eo);
      }
 
-      obj.ReportError(fe);
+      obj.P(fe);
     }
    }
 
@@ -303,7 +303,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
     }
     catch (Exception ex) {
      OfxException fe = new OfxException(ex, -1, "External application error: " + ex.Message);
-      obj.ReportError(fe);
+      obj.P(fe);
     }
    }
 
@@ -344,7 +344,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
       this.OnError(this, eo);
      }
 
-      obj.ReportError(fe);
+      obj.P(fe);
     }
 
     // Copies the handler's choice back into the one-element array. The caller reads accept[0]
@@ -384,7 +384,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
       this.OnError(this, eo);
      }
 
-      obj.ReportError(fe);
+      obj.P(fe);
     }
    }
 
@@ -458,11 +458,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		public Certificate SSLAcceptServerCert {
 		get {
    // A null certificate maps to null, in the same way as Firewall.
-   try { CertificateData un = obj.GetAcceptServerCert(); return un == null ? null : new Certificate(un); }
+   try { CertificateData un = obj.GetSslAcceptServerCert(); return un == null ? null : new Certificate(un); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { obj.SetAcceptServerCert(value == null ? null : value.Unwrap()); }
+   try { obj.SetSslAcceptServerCert(value == null ? null : value.Unwrap()); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
   [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
@@ -519,7 +519,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		public Certificate SSLServerCert {
 		get {
    // This is read-only and is filled by the inner object after a connection.
-   try { CertificateData un = obj.GetServerCert(); return un == null ? null : new Certificate(un); }
+   try { CertificateData un = obj.GetSslServerCert(); return un == null ? null : new Certificate(un); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
   [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
@@ -985,12 +985,12 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
     catch (OfxException e) { throw new InEBankBankstatementException(e); }
    }}
   public String Config(string configurationString) {
-  // Each public method checks the license once per instance. The first call that passes Verify
+  // Each public method checks the license once per instance. The first call that passes ValidateRuntimeKey
   // sets rtk_pass, and later calls skip the check. When the constructor validated through
-  // LicenseManager, rtk_pass is still false, so the first method call also runs Verify with rtk,
+  // LicenseManager, rtk_pass is still false, so the first method call also runs ValidateRuntimeKey with rtk,
   // which may be null.
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
 
@@ -1013,7 +1013,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
   /// </remarks>
   public void GetClosingInfo() {
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
    // The request is sent by the inner object. Results are read afterwards through ClosingDetails,
@@ -1031,7 +1031,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
   /// </remarks>
   public byte[] GetImage(string imageRef, string imageRefType) {
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
    // Both arguments go to the inner object unchanged, with no null or empty check here.
@@ -1052,7 +1052,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
   /// </remarks>
   public void GetStatement() {
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
    // After this returns, Transactions and ClosingDetails both read the newly filled data.
@@ -1069,7 +1069,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		/// </remarks>
   public void ReadOFXDataFile(string fileName) {
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
    // The file is parsed as a server response, so the result properties read afterwards show the
@@ -1087,7 +1087,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
   /// </remarks>
   public void Reset() {
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
    // Reset is routed through the inner object's Disconnect. It runs the same one-time license
@@ -1105,7 +1105,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		/// </remarks>
   public void WriteOFXDataFile(string fileName) {
   if(rtk_pass == false) {
-   LicenseHelper.Verify(11, typeof(Bankstatement), rtk);
+   LicenseHelper.ValidateRuntimeKey(11, typeof(Bankstatement), rtk);
    rtk_pass = true;
   }
    // The current response is written to fileName. Any exception other than OfxException, such as

@@ -50,7 +50,7 @@ namespace nsoftware.InEBank {
 				if (licenseobj == null) {
 					keytemp = null;
 					try {
-						keytemp = LicenseHelper.GetDesignTimeKey(11,type,ref retCode);
+						keytemp = LicenseHelper.GetRuntimeKey(11,type,ref retCode);
 					} catch (System.Exception) {
 					}
 
@@ -79,10 +79,11 @@ namespace nsoftware.InEBank {
 	public class AboutBankstatementTypeEditor : TypeEditorBase
 	{
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) {
-			return this.ShowAboutDialog(11, context, provider, value);
+			return this.ShowAboutBox(11, context, provider, value);
 		}
 	}
 
+#if BANKTRANSFER_EVENTARGS_REPEAT // Banktransfer.cs holds the built copy of these five classes.
 #if !LITE
 	// ********************************************
 	// * BanktransferConnectionStatusEventArgs Class
@@ -291,6 +292,7 @@ namespace nsoftware.InEBank {
 		}
 	}
 
+#endif
 #endif
 
 

@@ -62,16 +62,16 @@ bool rtk_pass = false;
 		((OfxSession)addr).SetVersion("102");
 		// An OfxException during seeding is swallowed, so construction still succeeds and any
 		// field after the failing call keeps its prior value.
-		addr.Z(60);
+		addr.SetTimeout(60);
 		} catch (OfxException) {}
 
 		// The license branches are tried in order: a static flag, then an explicit runtime key,
 		// then a runtime context with no designer, and finally normal LicenseManager validation,
 		// which may throw.
-		if (IConfigurable.x())	rtk_pass = true;
+		if (IConfigurable.IsLicensed())	rtk_pass = true;
 		else if (rtk != null) {
 			this.rtk = rtk;
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 		else if (GetHttpContext() != null && LicenseManager.CurrentContext.UsageMode == LicenseUsageMode.Runtime) {
@@ -121,7 +121,7 @@ bool rtk_pass = false;
 		get { if ((rtk != null) && (rtk.Length > 0)) return rtk; 
 			else { try
 { int status=0;
-rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
+rtk = LicenseHelper.GetRuntimeKey(24,typeof(Banktransfer), ref status);
 } catch (Exception) { } return (rtk == null) ? "" : rtk; }
 }
 
@@ -247,7 +247,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 	[Description("Gets or sets an object that can be used to synchronize access to this component.")]
 
 
-	public object SyncRoot { get { return addr.f(); } set { addr.b(value); } }
+	public object SyncRoot { get { return addr.GetSyncRoot(); } set { addr.SetSyncRoot(value); } }
 
 	[EditorBrowsable(EditorBrowsableState.Never)]
 
@@ -255,7 +255,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 		if (connectionStatusHandler != null) {
 			BanktransferConnectionStatusEventArgs args =
 			    new BanktransferConnectionStatusEventArgs(connectionEvent, statusCode, description);
-			args.Charset = addr.M();
+			args.Charset = addr.GetCharset();
 			try {
 				if (invoker != null && invoker.InvokeRequired) {
 					// When a marshaled call is needed, it is posted with BeginInvoke while syncObj
@@ -264,7 +264,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 					// sees it.
 					lock (syncObj) {
 						IAsyncResult result = invoker.BeginInvoke(connectionStatusHandler, new object[] { this, args});
-						while (!result.IsCompleted) ThreadWaiter.i(syncObj, 10);
+						while (!result.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 						invoker.EndInvoke(result);
 					}
 				}
@@ -277,7 +277,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 				// addr.P.
 				OfxException ex = new OfxException(e, -1, "External application error: " + e.Message);
 				if (errorHandler != null)
-					errorHandler(this, new BanktransferErrorEventArgs(ex.x(), ex.f()));
+					errorHandler(this, new BanktransferErrorEventArgs(ex.GetCode(), ex.GetDescription()));
 				addr.P(ex);
 				return;
 			}
@@ -290,12 +290,12 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 	public void FireError(int errorCode, string description) {
 		if (errorHandler != null) {
 			BanktransferErrorEventArgs args = new BanktransferErrorEventArgs(errorCode, description);
-			args.Charset = addr.M();
+			args.Charset = addr.GetCharset();
 			try {
 				if (invoker != null && invoker.InvokeRequired) {
 					lock (syncObj) {
 						IAsyncResult result = invoker.BeginInvoke(errorHandler, new object[] { this, args});
-						while (!result.IsCompleted) ThreadWaiter.i(syncObj, 10);
+						while (!result.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 						invoker.EndInvoke(result);
 					}
 				}
@@ -317,12 +317,12 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 		if (sslServerAuthenticationHandler != null) {
 			BanktransferSSLServerAuthenticationEventArgs args =
 			    new BanktransferSSLServerAuthenticationEventArgs(certEncoded, certSubject, certIssuer, status, accept[0]);
-			args.Charset = addr.M();
+			args.Charset = addr.GetCharset();
 			try {
 				if (invoker != null && invoker.InvokeRequired) {
 					lock (syncObj) {
 						IAsyncResult result = invoker.BeginInvoke(sslServerAuthenticationHandler, new object[] { this, args});
-						while (!result.IsCompleted) ThreadWaiter.i(syncObj, 10);
+						while (!result.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 						invoker.EndInvoke(result);
 					}
 				}
@@ -332,7 +332,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 			catch (Exception e) {
 				OfxException ex = new OfxException(e, -1, "External application error: " + e.Message);
 				if (errorHandler != null)
-					errorHandler(this, new BanktransferErrorEventArgs(ex.x(), ex.f()));
+					errorHandler(this, new BanktransferErrorEventArgs(ex.GetCode(), ex.GetDescription()));
 				addr.P(ex);
 			}
 			// This runs even after a handler exception, so an Accept value set before the throw is
@@ -347,12 +347,12 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 	public void FireSSLStatus(string message) {
 		if (sslStatusHandler != null) {
 			BanktransferSSLStatusEventArgs args = new BanktransferSSLStatusEventArgs(message);
-			args.Charset = addr.M();
+			args.Charset = addr.GetCharset();
 			try {
 				if (invoker != null && invoker.InvokeRequired) {
 					lock (syncObj) {
 						IAsyncResult result = invoker.BeginInvoke(sslStatusHandler, new object[] { this, args});
-						while (!result.IsCompleted) ThreadWaiter.i(syncObj, 10);
+						while (!result.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 						invoker.EndInvoke(result);
 					}
 				}
@@ -362,7 +362,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 			catch (Exception e) {
 				OfxException ex = new OfxException(e, -1, "External application error: " + e.Message);
 				if (errorHandler != null)
-					errorHandler(this, new BanktransferErrorEventArgs(ex.x(), ex.f()));
+					errorHandler(this, new BanktransferErrorEventArgs(ex.GetCode(), ex.GetDescription()));
 				addr.P(ex);
 				return;
 			}
@@ -375,12 +375,12 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 	public void FireSyncTransfers(string transferAggregate, string transferTxType, string transferId, string transferAmount, string fromAccountId, string toAccountId, string transferStatus, string transferDatePosted) {
 		if (syncTransfersHandler != null) {
 			BanktransferSyncTransfersEventArgs args = new BanktransferSyncTransfersEventArgs(transferAggregate, transferTxType, transferId, transferAmount, fromAccountId, toAccountId, transferStatus, transferDatePosted);
-			args.Charset = addr.M();
+			args.Charset = addr.GetCharset();
 			try {
 				if (invoker != null && invoker.InvokeRequired) {
 					lock (syncObj) {
 						IAsyncResult result = invoker.BeginInvoke(syncTransfersHandler, new object[] { this, args});
-						while (!result.IsCompleted) ThreadWaiter.i(syncObj, 10);
+						while (!result.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 						invoker.EndInvoke(result);
 					}
 				}
@@ -390,7 +390,7 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 			catch (Exception e) {
 				OfxException ex = new OfxException(e, -1, "External application error: " + e.Message);
 				if (errorHandler != null)
-					errorHandler(this, new BanktransferErrorEventArgs(ex.x(), ex.f()));
+					errorHandler(this, new BanktransferErrorEventArgs(ex.GetCode(), ex.GetDescription()));
 				addr.P(ex);
 				return;
 			}
@@ -407,13 +407,13 @@ rtk = LicenseHelper.N(24,typeof(Banktransfer), ref status);
 		// null, so does this getter. OfxException is converted to the component's public exception
 		// type, as in the accessors below.
 		get { try {
-FirewallSettings settings=addr.GV();
+FirewallSettings settings=addr.GetFirewall();
 return (settings == null) ? null : new nsoftware.InEBank.Firewall(settings);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-addr.GZ((value == null) ? null : value.Unwrap());
+addr.SetFirewall((value == null) ? null : value.Unwrap());
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -430,13 +430,13 @@ addr.GZ((value == null) ? null : value.Unwrap());
 
 	public nsoftware.InEBank.Certificate SSLAcceptServerCert {
 		get { try {
-CertificateData cert=addr.GA();
+CertificateData cert=addr.GetSslAcceptServerCert();
 return (cert == null) ? null : new nsoftware.InEBank.Certificate(cert);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-addr.GH((value == null) ? null : value.Unwrap());
+addr.SetSslAcceptServerCert((value == null) ? null : value.Unwrap());
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -453,13 +453,13 @@ addr.GH((value == null) ? null : value.Unwrap());
 
 	public nsoftware.InEBank.Certificate SSLCert {
 		get { try {
-CertificateData cert=addr.GG();
+CertificateData cert=addr.GetSslCert();
 return (cert == null) ? null : new nsoftware.InEBank.Certificate(cert);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-addr.GL((value == null) ? null : value.Unwrap());
+addr.SetSslCert((value == null) ? null : value.Unwrap());
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -476,7 +476,7 @@ addr.GL((value == null) ? null : value.Unwrap());
 
 	public nsoftware.InEBank.Certificate SSLServerCert {
 		get { try {
-CertificateData cert=addr.GU();
+CertificateData cert=addr.GetSslServerCert();
 return (cert == null) ? null : new nsoftware.InEBank.Certificate(cert);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
@@ -757,12 +757,12 @@ return ((OfxSession)addr).GetVersion();
 
 	public int Timeout {
 		get { try {
-return ((ITimeoutSettings)addr).Gf();
+return ((ITimeoutSettings)addr).GetTimeout();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-addr.Z(value);
+addr.SetTimeout(value);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -777,7 +777,7 @@ addr.Z(value);
 	/// </summary>
 	public void CancelTransfer(string transferId) {
 		if(!rtk_pass)	{
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 try {
@@ -787,20 +787,20 @@ addr.SetAppVersion(transferId);
 
 	public string Config(string configurationString) {
 		if(!rtk_pass)	{
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 		// "NodeID" is answered locally, before the handler's config lookup runs, so the handler
 		// never sees this key.
-		if(configurationString == "NodeID") return NodeIdProvider.t();
+		if(configurationString == "NodeID") return NodeIdProvider.GetNodeId();
 try {
-return ((IConfigurable)addr).wN(configurationString);
+return ((IConfigurable)addr).Config(configurationString);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }
 	}
 
 	public void ModifyTransfer(string transferId) {
 		if(!rtk_pass)	{
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 try {
@@ -810,7 +810,7 @@ addr.SetAppId(transferId);
 
 	public void Reset() {
 		if(!rtk_pass)	{
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 try {
@@ -823,7 +823,7 @@ addr.Disconnect();
 	/// </summary>
 	public string SynchronizeTransfers(string token) {
 		if(!rtk_pass)	{
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 try {
@@ -833,7 +833,7 @@ return addr.SetVersion(token);
 
 	public void TransferFunds() {
 		if(!rtk_pass)	{
-			LicenseHelper.t(24, typeof(Banktransfer),rtk);
+			LicenseHelper.ValidateRuntimeKey(24, typeof(Banktransfer),rtk);
 			rtk_pass = true;
 		}
 try {

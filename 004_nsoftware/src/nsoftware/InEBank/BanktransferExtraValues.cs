@@ -40,7 +40,7 @@ namespace nsoftware.InEBank {
         if (license == null) {
           licenseKey = null;
           try {
-            licenseKey = LicenseHelper.GetLicenseKey(24, type, ref hr);
+            licenseKey = LicenseHelper.GetRuntimeKey(24, type, ref hr);
           } catch(Exception) {
           }
           if (licenseKey != null) {

@@ -57,20 +57,20 @@ namespace nsoftware.InEBank {
 				obj.SetVersion("102");
 				// The same call is used by the Timeout setter; 60 matches that property's
 				// DefaultValue.
-				obj.Z(60);
+				obj.SetTimeout(60);
 			}
 			catch (OfxException) { /* Should not happen. */ }
 
-				// Licence checks run in priority order: a condition from IConfigurable.x, then an
+				// Licence checks run in priority order: a condition from IConfigurable.IsLicensed, then an
 				// explicit runtime key, then a simulated runtime context when hosted under a web
 				// context, and finally normal LicenseManager validation.
-				if (IConfigurable.x()) {
+				if (IConfigurable.IsLicensed()) {
 					rtk_pass = true;
 				} else if (rtk != null) {				// accept instantiation with given key
 					// A supplied key is kept so RuntimeLicense returns it and later method calls
 					// skip the deferred check.
 					this.rtk = rtk;
-					LicenseHelper.t(21, typeof(Billpayment), rtk);
+					LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 					rtk_pass = true;
 				} else if (GetHttpContext() != null && 
 					(LicenseManager.CurrentContext.UsageMode == LicenseUsageMode.Runtime)) {	// use simulated context
@@ -127,7 +127,7 @@ namespace nsoftware.InEBank {
 			get { 
 				// When no key is held, one is derived from the development licence; a failure is
 				// ignored and the getter returns the empty string rather than throwing.
-				if (rtk == null || rtk.Length <= 0) try { Int32 rtk_len = 0; rtk = LicenseHelper.N(21, typeof(Billpayment), ref rtk_len); } catch (Exception) {}
+				if (rtk == null || rtk.Length <= 0) try { Int32 rtk_len = 0; rtk = LicenseHelper.GetRuntimeKey(21, typeof(Billpayment), ref rtk_len); } catch (Exception) {}
 				return rtk == null ? "" : rtk;}
 			// Null or empty input leaves the stored key unchanged, and "-" is the only way to
 			// clear it back to null.
@@ -212,10 +212,10 @@ namespace nsoftware.InEBank {
 		Description("Gets or sets an object that can be used to synchronize access to this component.")]
 		public Object SyncRoot {
 			get {
-				return this.obj.f();
+				return this.obj.GetSyncRoot();
 			}
 			set {
-				this.obj.b(value);
+				this.obj.SetSyncRoot(value);
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace nsoftware.InEBank {
 		public void FireConnectionStatus(string connectionEvent, int statusCode, string description) {
 			if (OnConnectionStatus != null) {
 				BillpaymentConnectionStatusEventArgs e = new BillpaymentConnectionStatusEventArgs();
-				e.Charset = obj.M();
+				e.Charset = obj.GetCharset();
 							e._ConnectionEvent = connectionEvent;
 				e._StatusCode = statusCode;
 				e._Description = description;
@@ -233,7 +233,7 @@ namespace nsoftware.InEBank {
 					if(invoker != null && invoker.InvokeRequired) {
 						lock(syncObj) {
 							IAsyncResult async = invoker.BeginInvoke(OnConnectionStatus, new object[] {this, e});
-							while (!async.IsCompleted) ThreadWaiter.i(syncObj, 10);
+							while (!async.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 							invoker.EndInvoke(async);
 						}
 					}
@@ -246,8 +246,8 @@ namespace nsoftware.InEBank {
 					OfxException xibe = new OfxException(ex, -1, "External application error: " + ex.Message);
 					if (OnError != null) {
 						BillpaymentErrorEventArgs f = new BillpaymentErrorEventArgs();
-						f._ErrorCode = xibe.x();
-						f._Description = xibe.f();
+						f._ErrorCode = xibe.GetCode();
+						f._Description = xibe.GetDescription();
 						OnError(this, f);
 					}
 					obj.P(xibe);
@@ -259,14 +259,14 @@ namespace nsoftware.InEBank {
 		public void FireError(int errorCode, string description) {
 			if (OnError != null) {
 				BillpaymentErrorEventArgs e = new BillpaymentErrorEventArgs();
-				e.Charset = obj.M();
+				e.Charset = obj.GetCharset();
 							e._ErrorCode = errorCode;
 				e._Description = description;
 				try {
 					if(invoker != null && invoker.InvokeRequired) {
 						lock(syncObj) {
 							IAsyncResult async = invoker.BeginInvoke(OnError, new object[] {this, e});
-							while (!async.IsCompleted) ThreadWaiter.i(syncObj, 10);
+							while (!async.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 							invoker.EndInvoke(async);
 						}
 					}
@@ -285,7 +285,7 @@ namespace nsoftware.InEBank {
 		public void FireSSLServerAuthentication(byte[] certEncoded, string certSubject, string certIssuer, string status, bool[] accept) {
 			if (OnSSLServerAuthentication != null) {
 				BillpaymentSSLServerAuthenticationEventArgs e = new BillpaymentSSLServerAuthenticationEventArgs();
-				e.Charset = obj.M();
+				e.Charset = obj.GetCharset();
 										e._CertEncodedB = certEncoded;
 				e._CertSubject = certSubject;
 				e._CertIssuer = certIssuer;
@@ -297,7 +297,7 @@ namespace nsoftware.InEBank {
 					if(invoker != null && invoker.InvokeRequired) {
 						lock(syncObj) {
 							IAsyncResult async = invoker.BeginInvoke(OnSSLServerAuthentication, new object[] {this, e});
-							while (!async.IsCompleted) ThreadWaiter.i(syncObj, 10);
+							while (!async.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 							invoker.EndInvoke(async);
 						}
 					}
@@ -307,8 +307,8 @@ namespace nsoftware.InEBank {
 					OfxException xibe = new OfxException(ex, -1, "External application error: " + ex.Message);
 					if (OnError != null) {
 						BillpaymentErrorEventArgs f = new BillpaymentErrorEventArgs();
-						f._ErrorCode = xibe.x();
-						f._Description = xibe.f();
+						f._ErrorCode = xibe.GetCode();
+						f._Description = xibe.GetDescription();
 						OnError(this, f);
 					}
 					obj.P(xibe);
@@ -324,13 +324,13 @@ namespace nsoftware.InEBank {
 		public void FireSSLStatus(string message) {
 			if (OnSSLStatus != null) {
 				BillpaymentSSLStatusEventArgs e = new BillpaymentSSLStatusEventArgs();
-				e.Charset = obj.M();
+				e.Charset = obj.GetCharset();
 							e._Message = message;
 				try {
 					if(invoker != null && invoker.InvokeRequired) {
 						lock(syncObj) {
 							IAsyncResult async = invoker.BeginInvoke(OnSSLStatus, new object[] {this, e});
-							while (!async.IsCompleted) ThreadWaiter.i(syncObj, 10);
+							while (!async.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 							invoker.EndInvoke(async);
 						}
 					}
@@ -340,8 +340,8 @@ namespace nsoftware.InEBank {
 					OfxException xibe = new OfxException(ex, -1, "External application error: " + ex.Message);
 					if (OnError != null) {
 						BillpaymentErrorEventArgs f = new BillpaymentErrorEventArgs();
-						f._ErrorCode = xibe.x();
-						f._Description = xibe.f();
+						f._ErrorCode = xibe.GetCode();
+						f._Description = xibe.GetDescription();
 						OnError(this, f);
 					}
 					obj.P(xibe);
@@ -353,7 +353,7 @@ namespace nsoftware.InEBank {
 		public void FireSyncPayees(string payeeAggregate, string payeeTxType, string payeeId, string payeeIdScope, string payeeListId, string payeeAccount, string payeeName, string payeeAddr1, string payeeAddr2, string payeeAddr3, string payeeCity, string payeeState, string payeePostalCode, string payeeCountry, string payeePhone) {
 			if (OnSyncPayees != null) {
 				BillpaymentSyncPayeesEventArgs e = new BillpaymentSyncPayeesEventArgs();
-				e.Charset = obj.M();
+				e.Charset = obj.GetCharset();
 							e._PayeeAggregate = payeeAggregate;
 				e._PayeeTxType = payeeTxType;
 				e._PayeeId = payeeId;
@@ -373,7 +373,7 @@ namespace nsoftware.InEBank {
 					if(invoker != null && invoker.InvokeRequired) {
 						lock(syncObj) {
 							IAsyncResult async = invoker.BeginInvoke(OnSyncPayees, new object[] {this, e});
-							while (!async.IsCompleted) ThreadWaiter.i(syncObj, 10);
+							while (!async.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 							invoker.EndInvoke(async);
 						}
 					}
@@ -383,8 +383,8 @@ namespace nsoftware.InEBank {
 					OfxException xibe = new OfxException(ex, -1, "External application error: " + ex.Message);
 					if (OnError != null) {
 						BillpaymentErrorEventArgs f = new BillpaymentErrorEventArgs();
-						f._ErrorCode = xibe.x();
-						f._Description = xibe.f();
+						f._ErrorCode = xibe.GetCode();
+						f._Description = xibe.GetDescription();
 						OnError(this, f);
 					}
 					obj.P(xibe);
@@ -396,7 +396,7 @@ namespace nsoftware.InEBank {
 		public void FireSyncPayments(string paymentAggregate, string paymentTxType, string paymentId, string payeeId, string payeeListId, string payeeAccount, string payeeAggregate, string paymentAmount, string fromAccountId, string paymentStatus, string paymentDate) {
 			if (OnSyncPayments != null) {
 				BillpaymentSyncPaymentsEventArgs e = new BillpaymentSyncPaymentsEventArgs();
-				e.Charset = obj.M();
+				e.Charset = obj.GetCharset();
 							e._PaymentAggregate = paymentAggregate;
 				e._PaymentTxType = paymentTxType;
 				e._PaymentId = paymentId;
@@ -412,7 +412,7 @@ namespace nsoftware.InEBank {
 					if(invoker != null && invoker.InvokeRequired) {
 						lock(syncObj) {
 							IAsyncResult async = invoker.BeginInvoke(OnSyncPayments, new object[] {this, e});
-							while (!async.IsCompleted) ThreadWaiter.i(syncObj, 10);
+							while (!async.IsCompleted) ThreadWaiter.Wait(syncObj, 10);
 							invoker.EndInvoke(async);
 						}
 					}
@@ -422,8 +422,8 @@ namespace nsoftware.InEBank {
 					OfxException xibe = new OfxException(ex, -1, "External application error: " + ex.Message);
 					if (OnError != null) {
 						BillpaymentErrorEventArgs f = new BillpaymentErrorEventArgs();
-						f._ErrorCode = xibe.x();
-						f._Description = xibe.f();
+						f._ErrorCode = xibe.GetCode();
+						f._Description = xibe.GetDescription();
 						OnError(this, f);
 					}
 					obj.P(xibe);
@@ -441,7 +441,7 @@ namespace nsoftware.InEBank {
 		public Firewall Firewall {
 			get {
 				try {
-					FirewallSettings val = obj.GV();
+					FirewallSettings val = obj.GetFirewall();
 					// A null setting from the engine gives a null property, and
 					// ShouldSerializeFirewall relies on that to skip designer serialization.
 					return (val == null) ? null : new Firewall(val);
@@ -451,7 +451,7 @@ namespace nsoftware.InEBank {
 				try {
 					// Null is forwarded to the engine unchanged, so assigning null clears the
 					// setting instead of throwing here.
-					obj.GZ((value == null) ? null : value.Unwrap());
+					obj.SetFirewall((value == null) ? null : value.Unwrap());
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 		}
@@ -518,13 +518,13 @@ namespace nsoftware.InEBank {
 		public Certificate SSLAcceptServerCert {
 			get {
 				try {
-					CertificateData val = obj.GA();
+					CertificateData val = obj.GetSslAcceptServerCert();
 					return (val == null) ? null : new Certificate(val);
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 			set {
 				try {
-					obj.GH((value == null) ? null : value.Unwrap());
+					obj.SetSslAcceptServerCert((value == null) ? null : value.Unwrap());
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 		}
@@ -543,13 +543,13 @@ namespace nsoftware.InEBank {
 		public Certificate SSLCert {
 			get {
 				try {
-					CertificateData val = obj.GG();
+					CertificateData val = obj.GetSslCert();
 					return (val == null) ? null : new Certificate(val);
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 			set {
 				try {
-					obj.GL((value == null) ? null : value.Unwrap());
+					obj.SetSslCert((value == null) ? null : value.Unwrap());
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 		}
@@ -568,7 +568,7 @@ namespace nsoftware.InEBank {
 		public Certificate SSLServerCert {
 			get {
 				try {
-					CertificateData val = obj.GU();
+					CertificateData val = obj.GetSslServerCert();
 					return (val == null) ? null : new Certificate(val);
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
@@ -858,13 +858,13 @@ namespace nsoftware.InEBank {
 				try {
 					// Reading goes through the ITimeoutSettings interface, while writing calls the
 					// engine directly.
-					return ((ITimeoutSettings)this.obj).Gf();
+					return ((ITimeoutSettings)this.obj).GetTimeout();
 				}
 				catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 			set {
 				try {
-					this.obj.Z(value);
+					this.obj.SetTimeout(value);
 				}
 				catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
@@ -877,7 +877,7 @@ namespace nsoftware.InEBank {
 			// Each operation re-checks the licence lazily when the constructor did not pass it;
 			// after one successful check the flag stays set for the life of the instance.
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -891,7 +891,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void CancelPayment(string paymentId) {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -905,16 +905,16 @@ namespace nsoftware.InEBank {
 				/// </summary>
 				public string Config(string configurationString) {
 					if (!rtk_pass) {
-						LicenseHelper.t(21, typeof(Billpayment), rtk);
+						LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 						rtk_pass = true;
 					}
 					// "NodeID" is answered locally and never reaches the engine's configuration
 					// handler.
-					if (configurationString == "NodeID") return NodeIdProvider.t();
+					if (configurationString == "NodeID") return NodeIdProvider.GetNodeId();
 					try {
 						// Every other configuration string, including unknown ones, is passed to
 						// the engine, which decides whether it is a read or a write.
-						return ((IConfigurable)obj).wN(configurationString);
+						return ((IConfigurable)obj).Config(configurationString);
 					}
 					catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 				}
@@ -924,7 +924,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void DeletePayee(string listId) {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -938,7 +938,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void GetStatus(string paymentId) {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -952,7 +952,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void ModifyPayee(string payeeListId) {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -966,7 +966,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void ModifyPayment(string paymentId) {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -980,7 +980,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void PayBill() {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -994,7 +994,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public void Reset() {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -1013,7 +1013,7 @@ namespace nsoftware.InEBank {
 			// the response to changes after it, and LostSync reports when the server treats the
 			// token as older.
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}	
 			try {
@@ -1026,7 +1026,7 @@ namespace nsoftware.InEBank {
 		/// </summary>
 		public string SynchronizePayments(string token) {
 			if (!rtk_pass) {
-				LicenseHelper.t(21, typeof(Billpayment), rtk);
+				LicenseHelper.ValidateRuntimeKey(21, typeof(Billpayment), rtk);
 				rtk_pass = true;
 			}	
 			try {

@@ -274,7 +274,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
      // thread.
      bbo(this, errArgs);
     }
-    this.obj.SetPendingError(exci);
+    this.obj.P(exci);
    }
   }
  }
@@ -300,7 +300,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
     } else bbo(this, e);
    } catch(Exception exc) {
     OfxException exci = new OfxException(exc, -1, "External application error: " + exc.Message );
-    this.obj.SetPendingError(exci);
+    this.obj.P(exci);
    }
   }
  }
@@ -337,7 +337,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
      errArgs._Description = exci.GetDescription();
      bbo(this, errArgs);
     }
-    this.obj.SetPendingError(exci);
+    this.obj.P(exci);
    }
    // This runs even when the handler threw, so the caller gets whatever the handler last set on e
    // before failing, or the value first passed in.
@@ -371,7 +371,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
      errArgs._Description = exci.GetDescription();
      bbo(this, errArgs);
     }
-    this.obj.SetPendingError(exci);
+    this.obj.P(exci);
    }
   }
  }
@@ -461,7 +461,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public Certificate SSLAcceptServerCert { 
   get {
    try {
-    CertificateData inst = this.obj.GetAcceptServerCert();
+    CertificateData inst = this.obj.GetSslAcceptServerCert();
     return inst == null ? null : new Certificate(inst);
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
@@ -470,7 +470,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
   set {
    try {
     // Null clears the accepted certificate.
-    this.obj.SetAcceptServerCert(value == null ? null : value.Unwrap());
+    this.obj.SetSslAcceptServerCert(value == null ? null : value.Unwrap());
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -517,7 +517,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public Certificate SSLServerCert { 
   get {
    try {
-    CertificateData inst = this.obj.GetServerCert();
+    CertificateData inst = this.obj.GetSslServerCert();
     return inst == null ? null : new Certificate(inst);
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);

@@ -86,7 +86,7 @@ public Invstatement(IContainer container, string rtk) {
 
 	// A process-wide runtime license clears the per-call key checks for this instance without
 	// storing any key.
-	if (App.Records.IConfigurable.IsRuntimeLicensed())
+	if (App.Records.IConfigurable.IsLicensed())
 	{
 		rtk_pass = true;
 	}
@@ -334,9 +334,9 @@ public void FireConnectionStatus(string connectionEvent, int statusCode, string 
 			if (bbs != null) {
 				InvstatementErrorEventArgs x = new InvstatementErrorEventArgs();
 					x._ErrorCode = iex.GetCode();
-					x._Description = iex.GetMessage();
+					x._Description = iex.GetDescription();
 			bbs(this, x);}
-			obj.HandleError(iex);
+			obj.P(iex);
 		}
 
 		}
@@ -364,7 +364,7 @@ public void FireError(int errorCode, string description) {
 		bbs(this, e);}
 		catch (Exception exc) {
 			App.Records.OfxException iex = new App.Records.OfxException(exc, -1, "External application error: " + exc.Message);
-			obj.HandleError(iex);
+			obj.P(iex);
 		}
 
 		}
@@ -396,9 +396,9 @@ public void FireSSLServerAuthentication(byte[] certEncoded, string certSubject, 
 			if (bbs != null) {
 				InvstatementErrorEventArgs x = new InvstatementErrorEventArgs();
 					x._ErrorCode = iex.GetCode();
-					x._Description = iex.GetMessage();
+					x._Description = iex.GetDescription();
 			bbs(this, x);}
-			obj.HandleError(iex);
+			obj.P(iex);
 		}
 
 			// The handler's decision is written back to accept[0] for the session to read after
@@ -432,9 +432,9 @@ public void FireSSLStatus(string message) {
 			if (bbs != null) {
 				InvstatementErrorEventArgs x = new InvstatementErrorEventArgs();
 					x._ErrorCode = iex.GetCode();
-					x._Description = iex.GetMessage();
+					x._Description = iex.GetDescription();
 			bbs(this, x);}
-			obj.HandleError(iex);
+			obj.P(iex);
 		}
 
 			}

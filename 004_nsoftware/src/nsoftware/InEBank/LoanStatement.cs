@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using nsoftware.InEBank.System;
 using App.Records;
 
 namespace nsoftware.InEBank {
@@ -82,7 +81,7 @@ private static readonly object licenseManagerLock = new object();
 						// invoker, even when InvokeThrough is set.
 						bbw(this, e2);
 					}
-					obj.ReportError(error);
+					obj.P(error);
 				}
 			}
 		}
@@ -105,7 +104,7 @@ private static readonly object licenseManagerLock = new object();
 				}
 				catch (Exception ex) {
 					OfxException error = new OfxException(ex, -1, "External application error: " + ex.Message);
-					obj.ReportError(error);
+					obj.P(error);
 				}
 			}
 		}
@@ -134,7 +133,7 @@ private static readonly object licenseManagerLock = new object();
 						nsoftware.InEBank.LoanstatementErrorEventArgs e2 = new nsoftware.InEBank.LoanstatementErrorEventArgs(error.GetCode(), error.GetDescription());
 						bbw(this, e2);
 					}
-					obj.ReportError(error);
+					obj.P(error);
 				}
 				// This runs after the catch, so the Accept value is copied back even when the
 				// handler threw. Whatever the handler set before failing, or the initial value if
@@ -164,7 +163,7 @@ private static readonly object licenseManagerLock = new object();
 						nsoftware.InEBank.LoanstatementErrorEventArgs e2 = new nsoftware.InEBank.LoanstatementErrorEventArgs(error.GetCode(), error.GetDescription());
 						bbw(this, e2);
 					}
-					obj.ReportError(error);
+					obj.P(error);
 				}
 			}
 		}
@@ -219,7 +218,7 @@ private static readonly object licenseManagerLock = new object();
 			// License checks run in order. A runtime-licensed environment passes at once. An
 			// explicit key is validated immediately and throws on failure. Otherwise the
 			// LicenseManager is used.
-			if (IConfigurable.IsRuntimeLicensed()) {
+			if (IConfigurable.IsLicensed()) {
 				rtk_pass = true;
 			} else if (rtk != null) {
 				this.rtk = rtk;

@@ -39,7 +39,7 @@ namespace nsoftware.InEBank {
       if (license == null) {
                 String req = null;
                 try {
-                    req = LicenseHelper.RequestKey(14, type, ref status);
+                    req = LicenseHelper.GetRuntimeKey(14, type, ref status);
                 } catch (Exception) {
                 }
 

@@ -70,7 +70,7 @@ namespace nsoftware.InEBank {
               this.rtk = rtk;
               // The explicit key is stored before verification so RuntimeLicense returns it even
               // if this check throws.
-              LicenseHelper.VerifyKey(30, typeof(InEBank.Ofxaggregate), rtk);
+              LicenseHelper.ValidateRuntimeKey(30, typeof(InEBank.Ofxaggregate), rtk);
               rtk_pass = true;
               return;
             }
@@ -114,7 +114,7 @@ namespace nsoftware.InEBank {
                 if((rtk == null || rtk.Length <= 0)) {
                     try {
                         int r_status = 0;
-                        rtk = LicenseHelper.RequestKey(30, typeof(InEBank.Ofxaggregate), ref r_status);
+                        rtk = LicenseHelper.GetRuntimeKey(30, typeof(InEBank.Ofxaggregate), ref r_status);
                     } catch(System.Exception) {}
                 }
                 return (rtk == null) ? "" : rtk;
@@ -277,7 +277,7 @@ namespace nsoftware.InEBank {
         public string Config(string configurationString) {
            // Verifies the runtime key once on first use when the constructor did not pass; a
            // failed check throws and leaves rtk_pass false.
-           if(!rtk_pass) { LicenseHelper.VerifyKey(30, typeof(InEBank.Ofxaggregate), rtk); rtk_pass = true; }
+           if(!rtk_pass) { LicenseHelper.ValidateRuntimeKey(30, typeof(InEBank.Ofxaggregate), rtk); rtk_pass = true; }
             // "NodeID" is answered locally and never reaches the cursor.
             if(configurationString == "NodeID")
                 return NodeIdProvider.GetNodeId();
@@ -295,7 +295,7 @@ namespace nsoftware.InEBank {
         /// Tests a path without moving the cursor, so XPath keeps its value.
         /// </summary>
         public bool HasXPath(string XPath) {
-           if(!rtk_pass) { LicenseHelper.VerifyKey(30, typeof(InEBank.Ofxaggregate), rtk); rtk_pass = true; }
+           if(!rtk_pass) { LicenseHelper.ValidateRuntimeKey(30, typeof(InEBank.Ofxaggregate), rtk); rtk_pass = true; }
             try {
                 return obj.HasElement(XPath);
             }

@@ -74,7 +74,7 @@ namespace nsoftware.InEBank {
 		try {
 		int blen = 0;
 		// Lookup failures are swallowed; the getter then returns an empty string and never null.
-		rtk = Interfaces.LicenseHelper.GetRuntimeLicense(32, typeof(Ofxbatch), ref blen);
+		rtk = Interfaces.LicenseHelper.GetRuntimeKey(32, typeof(Ofxbatch), ref blen);
 		} catch (Exception ) { };
 		if (rtk != null)
 		return rtk;
@@ -142,14 +142,14 @@ namespace nsoftware.InEBank {
 			}
 
 	        // if they passed in a valid RuntimeLicense key, just set up the object
-			if (Interfaces.IConfigurable.HasValidLicense()) {
+			if (Interfaces.IConfigurable.IsLicensed()) {
 				rtk_pass=true;
 			}
 			else {  
 			// "trick" the framework to think we're running from within a DesignMode context
 		        if (rtk != null) {
 			        this.rtk = rtk;
-                    Interfaces.LicenseHelper.CheckRuntimeLicense(32, typeof(Ofxbatch), rtk);
+                    Interfaces.LicenseHelper.ValidateRuntimeKey(32, typeof(Ofxbatch), rtk);
 					rtk_pass=true;
 				}
 				else if (
@@ -275,7 +275,7 @@ namespace nsoftware.InEBank {
 						e2._Description = ie.GetDescription();
 						bca(this, e2);
 					}
-					obj.ReportError(ie);
+					obj.P(ie);
 				}
 			}
 		}
@@ -322,7 +322,7 @@ namespace nsoftware.InEBank {
 					// OnError is not raised again here, so a handler that throws inside OnError
 					// cannot loop back into itself.
 					Interfaces.OfxException ie = new Interfaces.OfxException(ex, -1, ("External application error: " + ex.Message));
-					obj.ReportError(ie);
+					obj.P(ie);
 				}
 			}
 		}
@@ -378,7 +378,7 @@ namespace nsoftware.InEBank {
 						e2._Description = ie.GetDescription();
 						bca(this, e2);
 					}
-					obj.ReportError(ie);
+					obj.P(ie);
 				}
 				// Copied back even when the handler threw, so a handler that set Accept before
 				// failing still decides the outcome; with no handler subscribed, accept[0] is left
@@ -432,7 +432,7 @@ namespace nsoftware.InEBank {
 						e2._Description = ie.GetDescription();
 						bca(this, e2);
 					}
-					obj.ReportError(ie);
+					obj.P(ie);
 				}
 			}
 		}
@@ -886,7 +886,7 @@ namespace nsoftware.InEBank {
 			// Runs the deferred license check on first use, with whatever key was stored; this
 			// applies when the constructor set no pass.
 			if (!rtk_pass) {
-				Interfaces.LicenseHelper.CheckRuntimeLicense(32, typeof(Ofxbatch), rtk);
+				Interfaces.LicenseHelper.ValidateRuntimeKey(32, typeof(Ofxbatch), rtk);
 				rtk_pass=true;
 			}
 			// "NodeID" is answered here without consulting the session.
@@ -902,7 +902,7 @@ namespace nsoftware.InEBank {
 		}
 		public void PostRequest() {
 			if (!rtk_pass) {
-				Interfaces.LicenseHelper.CheckRuntimeLicense(32, typeof(Ofxbatch), rtk);
+				Interfaces.LicenseHelper.ValidateRuntimeKey(32, typeof(Ofxbatch), rtk);
 				rtk_pass=true;
 			}
 			try {
@@ -916,7 +916,7 @@ namespace nsoftware.InEBank {
 		}
 		public void ReadOFXDataFile(string fileName) {
 			if (!rtk_pass) {
-				Interfaces.LicenseHelper.CheckRuntimeLicense(32, typeof(Ofxbatch), rtk);
+				Interfaces.LicenseHelper.ValidateRuntimeKey(32, typeof(Ofxbatch), rtk);
 				rtk_pass=true;
 			}
 			try {
@@ -928,7 +928,7 @@ namespace nsoftware.InEBank {
 		}
 		public void Reset() {
 			if (!rtk_pass) {
-				Interfaces.LicenseHelper.CheckRuntimeLicense(32, typeof(Ofxbatch), rtk);
+				Interfaces.LicenseHelper.ValidateRuntimeKey(32, typeof(Ofxbatch), rtk);
 				rtk_pass=true;
 			}
 			try {
@@ -940,7 +940,7 @@ namespace nsoftware.InEBank {
 		}
 		public void WriteOFXDataFile(string fileName) {
 			if (!rtk_pass) {
-				Interfaces.LicenseHelper.CheckRuntimeLicense(32, typeof(Ofxbatch), rtk);
+				Interfaces.LicenseHelper.ValidateRuntimeKey(32, typeof(Ofxbatch), rtk);
 				rtk_pass=true;
 			}
 			try {
@@ -988,7 +988,7 @@ namespace nsoftware.InEBank {
 			if (outlic == null) {
 				tmp = null;
 				try {
-				tmp = Interfaces.LicenseHelper.GetRuntimeLicense(32, type, ref blen);
+				tmp = Interfaces.LicenseHelper.GetRuntimeKey(32, type, ref blen);
 				} catch (Exception ) {}
 				if (tmp != null) {
 

@@ -18,7 +18,7 @@ namespace nsoftware.InEBank {
 		public string CertEncoded {
 			// Decoded on each read using Charset, which starts null and is set only by the
 			// component; the result depends on what ByteStringConverter does with that value.
-			get { return ByteStringConverter.Decode(CertEncodedB, Charset); }
+			get { return ByteStringConverter.BytesToString(CertEncodedB, Charset); }
 		}
 
 		/// <summary>
