@@ -1,6 +1,6 @@
 namespace App.Records
 {
-	internal class OfxElementBase : IDescriptiveProps
+	internal class OfxElementBase : IDescriptiveProps, System.IDisposable
 	{
 		public int GetLength(string value)
 		{
@@ -52,6 +52,10 @@ namespace App.Records
 		public virtual bool GetShouldSerialize()
 		{
 			return false;
+		}
+
+		public virtual void Dispose()
+		{
 		}
 	}
 }

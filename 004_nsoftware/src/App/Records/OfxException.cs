@@ -22,7 +22,11 @@ namespace App.Records
 			this.description = description;
 		}
 
-		public OfxException(OfxException error) : this(error, error.GetCode(), error.GetDescription())
+		/// <summary>
+		/// Wraps another error: an OfxException keeps its code and description, any other gets
+		/// code -1 and its message.
+		/// </summary>
+		public OfxException(System.Exception error) : this(error, error is OfxException ? ((OfxException)error).GetCode() : -1, error is OfxException ? ((OfxException)error).GetDescription() : error.Message)
 		{
 		}
 

@@ -227,7 +227,7 @@ namespace App.Records
 
 		public int GetCurrencyFormat()
 		{
-			arr = true;
+			SendMfaAnswers = true;
 			ValidateMfaAnswers();
 			return SendRequest();
 		}

@@ -1288,7 +1288,7 @@ private static readonly object licenseManagerLock = new object();
 		/// <summary>
 		/// Charset is assigned after construction by the Fire method, from the handler object.
 		/// </summary>
-		public int Charset;
+		public string Charset;
 
 		public LoanstatementConnectionStatusEventArgs(string connectionEvent, int statusCode, string description) {
 			this._ConnectionEvent = connectionEvent;
@@ -1311,7 +1311,7 @@ private static readonly object licenseManagerLock = new object();
 		public string Description { get { return _Description; } }
 		internal string _Description;
 
-		public int Charset;
+		public string Charset;
 
 		public LoanstatementErrorEventArgs(int errorCode, string description) {
 			this._ErrorCode = errorCode;
@@ -1352,7 +1352,7 @@ private static readonly object licenseManagerLock = new object();
 		/// </summary>
 		internal bool _Accept;
 
-		public int Charset;
+		public string Charset;
 
 		public LoanstatementSSLServerAuthenticationEventArgs(byte[] certEncoded, string certSubject, string certIssuer, string status, bool accept) {
 			this._CertEncodedB = certEncoded;
@@ -1372,7 +1372,7 @@ private static readonly object licenseManagerLock = new object();
 		public string Message { get { return _Message; } }
 		internal string _Message;
 
-		public int Charset;
+		public string Charset;
 
 		public LoanstatementSSLStatusEventArgs(string message) {
 			this._Message = message;

@@ -23,4 +23,11 @@ namespace App.Records
 	internal interface SA
 	{
 	}
+
+	/// <summary>
+	/// Marks the component (Ofxaggregate) that owns a StatementCursor.
+	/// </summary>
+	internal interface IAggregateComponent
+	{
+	}
 }
