@@ -1,0 +1,88 @@
+// Stands in for the Janus WinForms suite (Janus.Windows.CalendarCombo): a date box built on
+// DateTimePicker. Value is the date chosen; a Nullable box may hold no date (IsNullDate).
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Janus.Windows.CalendarCombo
+{
+    public enum BorderStyle { None }
+    public enum DateFormat { Custom, Long }
+
+    public class DropDownCalendar
+    {
+        public string Name { get; set; }
+        public DateTime FirstMonth { get; set; }
+    }
+
+    public class CalendarCombo : DateTimePicker, ISupportInitialize
+    {
+        DateFormat? dateFormat;
+        bool nullable, setting;
+        DateTime value;
+
+        public CalendarCombo() { Format = DateTimePickerFormat.Short; value = base.Value; }
+
+        /// <summary>The date chosen. Any date is kept; the picker shows it within its range.</summary>
+        public new DateTime Value
+        {
+            get => value;
+            set
+            {
+                if (value == this.value) return;
+                this.value = value;
+                var shown = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value;
+                setting = true;
+                try
+                {
+                    if (base.Value == shown) base.OnValueChanged(EventArgs.Empty);
+                    else base.Value = shown;
+                }
+                finally { setting = false; }
+            }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            if (!setting) value = base.Value;
+            base.OnValueChanged(e);
+        }
+
+        public DropDownCalendar DropDownCalendar { get; } = new DropDownCalendar();
+        public BorderStyle BorderStyle { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool ShowDropDown { get; set; } = true;
+        public bool ShowNullButton { get; set; }
+        public string NullButtonText { get; set; }
+        public int DropDownColumns { get; set; }
+        public int DropDownRows { get; set; }
+
+        public DateFormat DateFormat
+        {
+            get => dateFormat ?? DateFormat.Custom;
+            set { dateFormat = value; Format = value == DateFormat.Long ? DateTimePickerFormat.Long : DateTimePickerFormat.Custom; }
+        }
+
+        /// <summary>Whether the box may hold no date; its check box then says whether it holds one.</summary>
+        public bool Nullable { get => nullable; set { nullable = value; ShowCheckBox = value; } }
+
+        public bool IsNullDate
+        {
+            get => nullable && !Checked;
+            set { if (nullable) Checked = !value; }
+        }
+
+        /// <summary>The date, or null when the box holds none.</summary>
+        public object BindableValue
+        {
+            get => IsNullDate ? null : (object)Value;
+            set { if (value == null || value is DBNull) IsNullDate = true; else { Value = (DateTime)value; IsNullDate = false; } }
+        }
+
+        public override string Text { get => IsNullDate ? "" : base.Text; set => base.Text = value; }
+
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
