@@ -27,7 +27,6 @@ using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.CommandBars;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
-using AxCompareLib;         // note, requires interop file
 using CompareLib;           // note, requires interop file
 using Pair = System.Collections.Generic.KeyValuePair<object,object>; 
 using nsoftware.InEBank;

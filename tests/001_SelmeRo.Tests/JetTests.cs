@@ -1,0 +1,222 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using selmero;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// The data layer as the program runs it: databases made by the build step from schema scripts,
+	/// brought up to their template by CompareLibfrm, and the program's Jet SQL run through the
+	/// System.Data.OleDb classes that selmero is built with (reached by name, since the test also
+	/// sees System.Data's).
+	/// </summary>
+	public class JetTests : IDisposable
+	{
+		static readonly Assembly app = typeof(CompareLibfrm).Assembly;
+		readonly string dir = Path.Combine(Path.GetTempPath(), "jettests-" + Guid.NewGuid().ToString("N"));
+
+		public JetTests()
+		{
+			Directory.CreateDirectory(dir);
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(dir, true);
+		}
+
+		/// <summary>The build step: MakeEdb runs a schema script into a new database.</summary>
+		string MakeEdb(string name, string script)
+		{
+			string sql = Path.Combine(dir, name + ".sql"), edb = Path.Combine(dir, name + ".edb");
+			File.WriteAllText(sql, script);
+			string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+			string exe = Path.Combine(bin, "..", "..", "..", "..", "stubs", "CompareLib", "bin", Path.GetFileName(bin), "MakeEdb.exe");
+			var start = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + sql + "\" \"" + edb + "\"") { UseShellExecute = false, RedirectStandardError = true };
+			using (Process p = Process.Start(start))
+			{
+				string error = p.StandardError.ReadToEnd();
+				p.WaitForExit();
+				Assert.True(p.ExitCode == 0, error);
+			}
+			return edb;
+		}
+
+		static DbConnection Open(string edb, string password = "DB_PASSWORD_PLACEHOLDER")
+		{
+			var c = (DbConnection)Activator.CreateInstance(app.GetType("System.Data.OleDb.OleDbConnection"), "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + edb + ";Jet OLEDB:Database Password=" + password);
+			c.Open();
+			return c;
+		}
+
+		static DbCommand Command(DbConnection c, string sql, object[] values)
+		{
+			DbCommand cmd = c.CreateCommand();
+			cmd.CommandText = sql;
+			foreach (object v in values)
+			{
+				DbParameter p = cmd.CreateParameter();
+				p.ParameterName = "?";
+				p.Value = v;
+				cmd.Parameters.Add(p);
+			}
+			return cmd;
+		}
+
+		static int Run(DbConnection c, string sql, params object[] values)
+		{
+			return Command(c, sql, values).ExecuteNonQuery();
+		}
+
+		/// <summary>Fills a DataSet through OleDbDataAdapter, as the forms do.</summary>
+		static DataTable Fill(DbConnection c, string sql, params object[] values)
+		{
+			var da = (DbDataAdapter)Activator.CreateInstance(app.GetType("System.Data.OleDb.OleDbDataAdapter"));
+			((IDbDataAdapter)da).SelectCommand = Command(c, sql, values);
+			var ds = new DataSet();
+			da.Fill(ds, "result");
+			return ds.Tables["result"];
+		}
+
+		[Fact]
+		public void CompareLibfrm_brings_an_old_database_up_to_its_template()
+		{
+			string template = MakeEdb("template", @"
+-- the structure the program expects
+CREATE TABLE ACOUNT ([SEQUENCE] TEXT(20) NOT NULL PRIMARY KEY, ACCT TEXT(10), BEG_BAL DOUBLE, INSERTED DATETIME);
+CREATE UNIQUE INDEX ACCT ON ACOUNT (ACCT);
+CREATE TABLE VENDOR ([SEQUENCE] TEXT(20) NOT NULL PRIMARY KEY, NAME TEXT(50), ACTIVE YESNO);
+");
+			string old = MakeEdb("old", "CREATE TABLE ACOUNT ([SEQUENCE] TEXT(20) NOT NULL PRIMARY KEY, ACCT TEXT(10), BEG_BAL DOUBLE);");
+			using (DbConnection c = Open(old))
+				Run(c, "INSERT INTO ACOUNT ([SEQUENCE], ACCT, BEG_BAL) VALUES (?, ?, ?)", "A1", "4000", 12.5);
+
+			using (var frm = new CompareLibfrm())
+			{
+				Assert.True(frm.compare_and_update_db(old, template, false));
+				// a second pass finds nothing to add; this one shows its progress
+				Assert.True(frm.compare_and_update_db(old, template, true));
+				Assert.False(frm.compare_and_update_db(Path.Combine(dir, "missing.edb"), template, false));
+			}
+			using (DbConnection c = Open(old))
+			{
+				Run(c, "UPDATE ACOUNT SET INSERTED = ? WHERE [SEQUENCE] = ?", new DateTime(2024, 3, 1), "A1");
+				Run(c, "INSERT INTO VENDOR ([SEQUENCE], NAME, ACTIVE) VALUES (?, ?, ?)", "V1", "Feed Mill", true);
+				DataRow r = Fill(c, "SELECT ACCT, BEG_BAL, INSERTED FROM ACOUNT").Rows[0];
+				Assert.Equal(12.5, r["BEG_BAL"]);
+				Assert.Equal(new DateTime(2024, 3, 1), r["INSERTED"]);
+				// the template's unique index came along
+				Assert.ThrowsAny<DbException>(() => Run(c, "INSERT INTO ACOUNT ([SEQUENCE], ACCT) VALUES ('A2', '4000')"));
+			}
+		}
+
+		[Fact]
+		public void Cash_flow_query_with_IIf_date_literals_and_concatenation_gives_the_right_rows()
+		{
+			string ledger = MakeEdb("ledger", @"
+CREATE TABLE ACOUNT ([SEQUENCE] TEXT(20), ACCT TEXT(10), SUB_ACCT TEXT(50), ACCT_TYPE LONG);
+CREATE TABLE TRANDETL ([SEQUENCE] TEXT(20), ACCT_SEQ TEXT(20), [DATE] DATETIME, AMOUNT DOUBLE, DEBITCREDI YESNO);
+");
+			using (DbConnection c = Open(ledger))
+			{
+				Run(c, "INSERT INTO ACOUNT VALUES (?, ?, ?, ?)", "A1", "4000", "Corn", 1);
+				Run(c, "INSERT INTO ACOUNT VALUES (?, ?, ?, ?)", "A2", "5100", "Feed", 2);
+				Run(c, "INSERT INTO ACOUNT VALUES (?, ?, ?, ?)", "A3", "4500", "Transfer", 14);
+				Run(c, "INSERT INTO TRANDETL VALUES (?, ?, ?, ?, ?)", "T1", "A1", new DateTime(2024, 1, 10), 100.0, false);
+				Run(c, "INSERT INTO TRANDETL VALUES (?, ?, ?, ?, ?)", "T2", "A1", new DateTime(2024, 12, 31, 15, 0, 0), 30.0, true);
+				Run(c, "INSERT INTO TRANDETL VALUES (?, ?, ?, ?, ?)", "T3", "A1", new DateTime(2023, 12, 31), 999.0, false);
+				Run(c, "INSERT INTO TRANDETL VALUES (?, ?, ?, ?, ?)", "T4", "A2", new DateTime(2024, 6, 1), 40.0, false);
+				Run(c, "INSERT INTO TRANDETL VALUES (?, ?, ?, ?, ?)", "T5", "A3", new DateTime(2024, 6, 1), 5.0, false);
+
+				// rptctl_cash_flow.cs, the year-to-date cash flow
+				string sqlbegdate = new DateTime(2024, 1, 1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				string sqlenddate = new DateTime(2024, 12, 31).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+				string sqlstat2="select 'CASHFLOW' as rpttitle,IIf(val(acct)>=4000 and val(acct)<=4999,'Inflows','Outflows') as accttype,acct& ' '&sub_acct as acctname,SUM(IIf(TRANDETL.[DATE] BETWEEN #" + sqlbegdate+ "# AND #" + sqlenddate+ "#,IIf(val(acct)>=4000 and val(acct)<=4999,iif(debitcredi=false,[amount],[amount]*-1),iif(debitcredi=false,[amount],[amount]*-1)),0)) as YTDval from trandetl,acount where ((val(acct)>=4000 and val(acct)<=4999 AND ACOUNT.ACCT_TYPE<>14) OR (val(acct)>=5000 AND ACOUNT.ACCT_TYPE<>36)) and trandetl.acct_seq=acount.sequence and (trandetl.[DATE] BETWEEN #" +  sqlbegdate+ "# AND #" + sqlenddate+ "#) group by acct,sub_acct";
+
+				DataRow[] rows = Fill(c, sqlstat2).Select("", "acctname");
+				Assert.Equal(2, rows.Length);
+				Assert.Equal(new object[] { "CASHFLOW", "Inflows", "4000 Corn", 100.0 }, rows[0].ItemArray);
+				Assert.Equal(new object[] { "CASHFLOW", "Outflows", "5100 Feed", 40.0 }, rows[1].ItemArray);
+			}
+		}
+
+		[Fact]
+		public void Values_written_with_parameters_read_back_unchanged()
+		{
+			string db = MakeEdb("values", "CREATE TABLE T (NAME TEXT(50), NOTE MEMO, QTY LONG, SMALL SHORT, B BYTE, AMT DOUBLE, RATE SINGLE, PRICE CURRENCY, [DATE] DATETIME, DONE YESNO, PIC LONGBINARY);");
+			var date = new DateTime(2024, 2, 29, 13, 45, 10);
+			object[] values = { "O'Brien \"Farms\" & Sons?", new string('x', 1000), 123456, (short)-5, (byte)200, 1234.5678, 2.5f, 19.99m, date, true, new byte[] { 0, 1, 255 } };
+			using (DbConnection c = Open(db))
+			{
+				Run(c, "INSERT INTO T VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values);
+				DataRow r = Assert.Single(Fill(c, "SELECT * FROM T WHERE NAME = ? AND [DATE] = ?", values[0], date).Rows.Cast<DataRow>());
+				Assert.Equal(values, r.ItemArray);
+			}
+		}
+
+		[Fact]
+		public void Jet_expressions_keep_their_Jet_meaning()
+		{
+			using (DbConnection c = Open(MakeEdb("expr", "CREATE TABLE V (NAME TEXT(50), TERM TEXT(10), AMT DOUBLE, QTY LONG, [DATE] DATETIME, PAID YESNO);")))
+			{
+				Run(c, "INSERT INTO V VALUES ('Smith', '30', 10, 4, #1/31/2024#, TRUE)");
+				// a date as the forms send it, from a text box
+				Run(c, "INSERT INTO V (NAME, QTY, [DATE], PAID) VALUES (?, ?, ?, ?)", "Jones", 3, "2/15/2024", false);
+
+				DataRow r = Fill(c, "SELECT NAME & NULL & '-' & QTY + 1 AS A, QTY / 8 AS B, Val('12.5 bu') AS C, FORMAT(DATEADD('d', TERM, [DATE]), 'MM/DD/YYYY') AS D, Len(AMT) AS E, IIf(IsNull(TERM), 'none', 'Net ' & TERM) AS F FROM V WHERE NAME = 'smith' AND PAID = TRUE").Rows[0];
+				Assert.Equal("Smith-5", r["A"]);
+				Assert.Equal(0.5, r["B"]);
+				Assert.Equal(12.5, r["C"]);
+				Assert.Equal("03/01/2024", r["D"]);
+				Assert.Equal(2, r["E"]);
+				Assert.Equal("Net 30", r["F"]);
+
+				// a date given as text compares as a date, not as text
+				DataTable later = Fill(c, "SELECT NAME, IIf(IsNull(TERM), 'none', TERM) AS T FROM V WHERE [DATE] >= ?", "2/1/2024");
+				Assert.Equal(new object[] { "Jones", "none" }, Assert.Single(later.Rows.Cast<DataRow>()).ItemArray);
+			}
+		}
+
+		[Fact]
+		public void Jet_statements_run_as_Jet_runs_them()
+		{
+			using (DbConnection c = Open(MakeEdb("statements", "CREATE TABLE F_FARM ([SEQUENCE] TEXT(20), LEDGER LONG, ACRES DOUBLE);")))
+			{
+				Run(c, "INSERT INTO F_FARM VALUES ('F1', 7, 80.5)");
+				Run(c, "INSERT INTO F_FARM VALUES ('F2', 8, 20)");
+				// picklist_farm.changeledgerwidth
+				Run(c, "ALTER TABLE F_FARM ALTER COLUMN LEDGER TEXT(50)");
+				Run(c, "UPDATE F_FARM SET LEDGER = ? WHERE [SEQUENCE] = ?", "North ledger", "F1");
+
+				Assert.Equal(2, Run(c, "select [SEQUENCE],LEDGER,ACRES into TMPRPT1 from F_FARM where ACRES>0"));
+				DataRow top = Assert.Single(Fill(c, "SELECT TOP 1 * FROM TMPRPT1 ORDER BY ACRES").Rows.Cast<DataRow>());
+				Assert.Equal(new object[] { "F2", "8", 20.0 }, top.ItemArray);
+
+				Assert.Equal(2, Run(c, "delete * from TMPRPT1;"));
+				Assert.Empty(Fill(c, "SELECT * FROM TMPRPT1").Rows);
+				Assert.ThrowsAny<DbException>(() => Run(c, "SELECT * FROM F_FARM WHERE LEDGER = ?"));
+				Assert.ThrowsAny<DbException>(() => Run(c, "DELETE FROM TMPRPT1; DROP TABLE F_FARM"));
+			}
+		}
+
+		[Fact]
+		public void Database_password_is_checked_on_open()
+		{
+			string db = MakeEdb("password", "CREATE TABLE SYSDATA ([KEY] TEXT(50), [VALUE] MEMO);");
+			// without a password the database opens with any
+			using (DbConnection c = Open(db, "anything"))
+				Run(c, "ALTER DATABASE PASSWORD [DB_PASSWORD_PLACEHOLDER] NULL");
+			Assert.ThrowsAny<DbException>(() => Open(db, "wrong"));
+			using (DbConnection c = Open(db))
+				Run(c, "ALTER DATABASE PASSWORD NULL [DB_PASSWORD_PLACEHOLDER]");
+			Open(db, "wrong").Dispose();
+		}
+	}
+}
