@@ -30,8 +30,10 @@ namespace selmero
 		/// </summary>
 		public bool compare_and_update_db(string targetdb, string templatedb, bool showprogress)
 		{
-			string template = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + templatedb + ";Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
-			string target = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + targetdb + ";Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+			// The passwords that dbutil gives a ledger and the other databases; the templates have none.
+			string passwd = targetdb.ToUpper().Contains("\\LEDGERS\\") ? "DB_PASSWORD" : "DB_PASSWORD_PLACEHOLDER";
+			string template = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + templatedb + ";Jet OLEDB:Database Password=";
+			string target = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + targetdb + ";Jet OLEDB:Database Password=" + passwd;
 			bool yes = true, no = false;
 			Comparer comparer = new Comparer();
 			comparer.set_SourceDatabaseConnectionString(ref template);

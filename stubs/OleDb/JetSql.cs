@@ -247,7 +247,8 @@ namespace System.Data.OleDb
 					continue;
 				}
 				string w = t.Kind == K.Word ? t.Text.ToUpperInvariant() : null;
-				if (w == null || !clauses.Contains(w) || (w == "LEFT" || w == "RIGHT") && IsSym("(", 1))
+				// Jet takes GROUP and ORDER as names too, as in select ACCT,GROUP from ASSETS.
+				if (w == null || !clauses.Contains(w) || (w == "LEFT" || w == "RIGHT") && IsSym("(", 1) || (w == "GROUP" || w == "ORDER") && !IsWord("BY", 1))
 				{
 					Expr e = Parse(0);
 					if (union && order && e.Column != null)
@@ -523,7 +524,7 @@ namespace System.Data.OleDb
 						return new Expr { Sql = w == "TRUE" ? "-1" : "0", Type = "YESNO" };
 					if (IsSym("("))
 						return Call(w);
-					if (clauses.Contains(w) || Prec(w) > 0 || w == "NOT")
+					if (clauses.Contains(w) && !((w == "GROUP" || w == "ORDER") && !IsWord("BY")) || Prec(w) > 0 || w == "NOT")
 						break;
 					return Ref(t.Text);
 				case K.Name:

@@ -96,7 +96,11 @@ CREATE TABLE VENDOR ([SEQUENCE] TEXT(20) NOT NULL PRIMARY KEY, NAME TEXT(50), AC
 ");
 			string old = MakeEdb("old", "CREATE TABLE ACOUNT ([SEQUENCE] TEXT(20) NOT NULL PRIMARY KEY, ACCT TEXT(10), BEG_BAL DOUBLE);");
 			using (DbConnection c = Open(old))
+			{
 				Run(c, "INSERT INTO ACOUNT ([SEQUENCE], ACCT, BEG_BAL) VALUES (?, ?, ?)", "A1", "4000", 12.5);
+				// as dbutil.setdbpasswd gives selmero.edb its password
+				Run(c, "ALTER DATABASE PASSWORD [DB_PASSWORD_PLACEHOLDER] NULL");
+			}
 
 			using (var frm = new CompareLibfrm())
 			{
