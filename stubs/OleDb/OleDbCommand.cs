@@ -508,6 +508,15 @@ namespace System.Data.OleDb
 
 	public sealed class OleDbDataAdapter : DbDataAdapter, IDbDataAdapter
 	{
+		public OleDbDataAdapter()
+		{
+		}
+
+		public OleDbDataAdapter(OleDbCommand selectCommand)
+		{
+			SelectCommand = selectCommand;
+		}
+
 		public new OleDbCommand SelectCommand { get; set; }
 		public new OleDbCommand InsertCommand { get; set; }
 		public new OleDbCommand UpdateCommand { get; set; }
