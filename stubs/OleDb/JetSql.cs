@@ -55,7 +55,7 @@ namespace System.Data.OleDb
 		readonly List<Tok> toks;
 		int pos;
 		readonly OleDbConnection schema;
-		readonly List<string> used = new List<string>();
+		List<string> used = new List<string>();
 		readonly JetStatement st = new JetStatement();
 
 		internal static JetStatement Translate(string sql, OleDbConnection schema)
@@ -67,9 +67,24 @@ namespace System.Data.OleDb
 		{
 			toks = Lex(sql);
 			this.schema = schema;
-			foreach (Tok t in toks)
-				if ((t.Kind == K.Word || t.Kind == K.Name) && schema.Columns(t.Text) != null && !used.Contains(t.Text, StringComparer.OrdinalIgnoreCase))
-					used.Add(t.Text);
+			// The tables that the statement names, those of its FROM, JOIN, UPDATE and INTO first.
+			var named = new List<string>();
+			bool from = false;
+			for (int i = 0; i < toks.Count; i++)
+			{
+				Tok t = toks[i];
+				string w = t.Kind == K.Word ? t.Text.ToUpperInvariant() : "";
+				if (w == "FROM" || w == "JOIN" || w == "UPDATE" || w == "INTO")
+					from = true;
+				else if (clauses.Contains(w) || t.Kind == K.Sym && t.Text != ",")
+					from = false;
+				else if ((t.Kind == K.Word || t.Kind == K.Name) && schema.Columns(t.Text) != null)
+				{
+					Tok p = toks[i - 1];
+					(from && (p.Kind == K.Word || p.Kind == K.Sym) ? used : named).Add(t.Text);
+				}
+			}
+			used = used.Concat(named).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
 		}
 
 		static OleDbException Error(string message)
