@@ -1,0 +1,388 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Windows.Forms;
+
+namespace selmero
+{
+	/// <summary>
+	/// dbutil: backups, the crop and livestock lookups of selmero.edb, the mobile data exchange and
+	/// the pictures.
+	/// </summary>
+	public partial class dbutil
+	{
+		//****************************************************************
+		// backup and restore: an .ebk file is a zip of the data folder's selmero.edb and Ledgers
+		//****************************************************************
+
+		/// <summary>
+		/// Backs up the current profile's selmero.edb and the listed ledgers (with their closed years
+		/// when history is set) into dir; returns the backup file's name.
+		/// </summary>
+		public string backupfiles(string dir, List<string> ledgers, bool history, bool appenddate)
+		{
+			string path = getdatapath(null);
+			string name = dir + "\\SelmeRo8" + (appenddate ? "_" + DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture) : "") + ".ebk";
+			Directory.CreateDirectory(dir);
+			if (File.Exists(name))
+				File.Delete(name);
+			using (ZipArchive zip = ZipFile.Open(name, ZipArchiveMode.Create))
+			{
+				zip.CreateEntryFromFile(path + "\\selmero.edb", "selmero.edb");
+				foreach (string ledger in ledgers)
+				{
+					foreach (string file in Directory.GetFiles(path + "\\Ledgers", "*.edb"))
+					{
+						string fname = Path.GetFileNameWithoutExtension(file);
+						if (fname.ToUpper() == ledger.ToUpper() || (history && fname.ToUpper().EndsWith("__" + ledger.ToUpper())))
+							zip.CreateEntryFromFile(file, "Ledgers/" + Path.GetFileName(file));
+					}
+				}
+			}
+			logmessage("Backup written to " + name);
+			return name;
+		}
+
+		/// <summary>
+		/// Restores a backup into the current profile: selmero.edb when withsystem is set, and the
+		/// listed ledgers (with their closed years).
+		/// </summary>
+		public bool restorefiles(string backupfile, bool withsystem, List<string> ledgers)
+		{
+			string path = getdatapath(null);
+			try
+			{
+				Directory.CreateDirectory(path + "\\Ledgers");
+				using (ZipArchive zip = ZipFile.OpenRead(backupfile))
+				{
+					foreach (ZipArchiveEntry entry in zip.Entries)
+					{
+						string name = entry.FullName.Replace('\\', '/');
+						if (name.ToUpper() == "SELMERO.EDB")
+						{
+							if (withsystem)
+								entry.ExtractToFile(path + "\\selmero.edb", true);
+							continue;
+						}
+						if (!name.ToUpper().StartsWith("LEDGERS/"))
+							continue;
+						string ledger = Path.GetFileNameWithoutExtension(name);
+						if (ledger.Contains("__"))
+							ledger = ledger.Substring(ledger.IndexOf("__") + 2);
+						if (ledgers == null || ledgers.Exists(delegate(string l) { return l.ToUpper() == ledger.ToUpper(); }))
+							entry.ExtractToFile(path + "\\Ledgers\\" + Path.GetFileName(name), true);
+					}
+				}
+				logmessage("Restored " + backupfile);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				logmessage("Restore of " + backupfile + " failed: " + ex.Message);
+				MessageBox.Show(ex.Message, "Restore");
+				return false;
+			}
+		}
+
+		/// <summary>unpacks a compressed (zip) file into its own folder</summary>
+		public void uncompressfile(string file)
+		{
+			string dir = Path.GetDirectoryName(file.Replace('\\', Path.DirectorySeparatorChar));
+			using (ZipArchive zip = ZipFile.OpenRead(file))
+			{
+				foreach (ZipArchiveEntry entry in zip.Entries)
+				{
+					if (entry.Name.Length == 0)
+						continue;
+					string target = Path.Combine(dir, entry.FullName.Replace('\\', '/'));
+					Directory.CreateDirectory(Path.GetDirectoryName(target));
+					entry.ExtractToFile(target, true);
+				}
+			}
+		}
+
+		//****************************************************************
+		// crop and field (selmero.edb)
+		//****************************************************************
+
+		/// <summary>the crops planted (F_TRANS type 1) on a field in a crop year: all of them, comma separated, or only the first</summary>
+		public string getfieldcrop(string farm, string field, string year, bool allcrops)
+		{
+			List<string> crops = new List<string>();
+			foreach (DataRow row in gettable(systemconnection(), "SELECT DISTINCT CROP FROM F_TRANS WHERE TRANS_TYPE=1 AND FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "").Rows)
+			{
+				if (row[0].ToString().Trim().Length > 0)
+					crops.Add(row[0].ToString().Trim());
+			}
+			if (crops.Count == 0)
+				return "";
+			return allcrops ? string.Join(", ", crops.ToArray()) : crops[0];
+		}
+
+		/// <summary>the acres planted on a field in a crop year; its crop acres (C_ACRES) when nothing is planted</summary>
+		public double getfieldcropacres(string farm, string field, string year)
+		{
+			double acres = getnumber(systemconnection(), "SELECT SUM(ACRE_APPLD) FROM F_TRANS WHERE TRANS_TYPE=1 AND FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "");
+			if (acres == 0)
+				acres = tonumber(getfielddatavalue(farm, field, year, "C_ACRES"));
+			return acres;
+		}
+
+		public string getfieldvariety(string farm, string field, string year, string crop)
+		{
+			return getvalue(systemconnection(), "SELECT VARIETY FROM F_TRANS WHERE TRANS_TYPE=1 AND FARM=? AND FIELD=? AND [YEAR]=? AND CROP=?", farm ?? "", field ?? "", year ?? "", crop ?? "");
+		}
+
+		/// <summary>a column of a field's row (F_FLDATA) of a crop year</summary>
+		public string getfielddatavalue(string farm, string field, string year, string column)
+		{
+			try
+			{
+				return getvalue(systemconnection(), "SELECT [" + column + "] FROM F_FLDATA WHERE FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "");
+			}
+			catch (Exception ex)
+			{
+				debugmessage(ex.Message);
+				return "";
+			}
+		}
+
+		/// <summary>a column of a farm's row (F_FARM)</summary>
+		public string getfarmdatavalue(string farm, string column)
+		{
+			try
+			{
+				return getvalue(systemconnection(), "SELECT [" + column + "] FROM F_FARM WHERE FARM=?", farm ?? "");
+			}
+			catch (Exception ex)
+			{
+				debugmessage(ex.Message);
+				return "";
+			}
+		}
+
+		/// <summary>the share of a cost or income column (CHEMICALS, PRODUCTION ...) of a share agreement (F_SHARE)</summary>
+		public string getsharevalue(string agreeno, string column)
+		{
+			try
+			{
+				return getvalue(systemconnection(), "SELECT [" + column + "] FROM F_SHARE WHERE AGREE_NO=?", agreeno ?? "");
+			}
+			catch (Exception ex)
+			{
+				debugmessage(ex.Message);
+				return "";
+			}
+		}
+
+		public bool chemicalexists(string name)
+		{
+			return getvalue(systemconnection(), "SELECT COUNT(*) FROM F_CHEM WHERE UCASE(ITEMNAME)=?", (name ?? "").ToUpper()) != "0";
+		}
+
+		/// <summary>deletes every crop year row (F_TRANS, F_FLDATA) of a year</summary>
+		public void removecropyear(string year)
+		{
+			execute(systemconnection(), "DELETE FROM F_TRANS WHERE [YEAR]=?", year ?? "");
+			execute(systemconnection(), "DELETE FROM F_FLDATA WHERE [YEAR]=?", year ?? "");
+		}
+
+		static readonly Dictionary<string, double> unitsize = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
+		{
+			// volume in fluid ounces
+			{ "GAL", 128 }, { "GALLON", 128 }, { "QT", 32 }, { "QUART", 32 }, { "PT", 16 }, { "PINT", 16 }, { "OZ", 1 }, { "FLOZ", 1 }, { "FL OZ", 1 },
+			{ "L", 33.814 }, { "LITER", 33.814 }, { "ML", 0.033814 },
+			// weight in pounds (ounces of weight only as "OZ WT")
+			{ "LB", 1 }, { "LBS", 1 }, { "POUND", 1 }, { "OZ WT", 0.0625 }, { "TON", 2000 }, { "KG", 2.20462 }, { "G", 0.00220462 }
+		};
+
+		static readonly string[] weightunits = { "LB", "LBS", "POUND", "OZ WT", "TON", "KG", "G" };
+
+		/// <summary>how many application units (to) one purchase unit (from) holds, times qty; qty when the units can't be compared</summary>
+		public double convertunits(string from, string to, double qty)
+		{
+			double f, t;
+			from = (from ?? "").Trim();
+			to = (to ?? "").Trim();
+			if (!unitsize.TryGetValue(from, out f) || !unitsize.TryGetValue(to, out t))
+				return qty;
+			bool fromweight = Array.IndexOf(weightunits, from.ToUpper()) >= 0;
+			bool toweight = Array.IndexOf(weightunits, to.ToUpper()) >= 0;
+			if (fromweight != toweight)
+				return qty;
+			return qty * f / t;
+		}
+
+		/// <summary>copies the current ledger's storage (GRAIN CONTRACT and other inventory) assets into selmero.edb's A_STORAG for the crop side and the mobile data</summary>
+		public void copyassetstoragetable()
+		{
+			droptable("A_STORAG", systemconnection());
+			DataTable rows = gettable(ledgerconnection(), "SELECT [SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,LOCATION FROM ASSETS WHERE ACCT_TYPE NOT IN (1,2,3) ORDER BY ACCT");
+			execute(systemconnection(), "CREATE TABLE A_STORAG ([SEQUENCE] TEXT(50),ACCT TEXT(10),SUB_ACCT TEXT(50),ACCT_TYPE INTEGER,LOCATION TEXT(50))");
+			using (OleDbConnection conn = new OleDbConnection(systemconnection()))
+			{
+				conn.Open();
+				insertrows(conn, "A_STORAG", rows);
+			}
+		}
+
+		//****************************************************************
+		// the mobile data exchange: the tables the handheld uses go out as one XML file and its
+		// field work comes back as another, in the default data folder's System\Update
+		//****************************************************************
+
+		static readonly string[] mobiletables = { "F_FARM", "F_FLDATA", "F_CROP", "F_CHEM", "F_LIST", "A_STORAG" };
+
+		string mobilefile(string suffix)
+		{
+			string key = getsysdatavalue("mobilekey");
+			int tilde = key.IndexOf('~');
+			if (tilde >= 0)
+				key = key.Substring(tilde + 1);
+			string dir = getdatapath("DEFAULT") + "\\System\\Update";
+			Directory.CreateDirectory(dir);
+			return dir + "\\mobile_" + scrubstr(key) + suffix + ".xml";
+		}
+
+		public void exporttocloud()
+		{
+			DataSet data = new DataSet("MOBILE");
+			foreach (string table in mobiletables)
+			{
+				try
+				{
+					DataTable t = gettable(systemconnection(), "SELECT * FROM [" + table + "]");
+					t.TableName = table;
+					data.Tables.Add(t);
+				}
+				catch (Exception ex)
+				{
+					debugmessage(table + ":" + ex.Message);
+				}
+			}
+			data.WriteXml(mobilefile(""), XmlWriteMode.WriteSchema);
+			logmessage("Mobile data written to " + mobilefile(""));
+		}
+
+		/// <summary>adds the field work (F_TRANS rows) sent back from the handheld that isn't here yet; returns how many</summary>
+		public int importfromcloud()
+		{
+			string file = mobilefile("_in");
+			if (!File.Exists(file))
+				return 0;
+			DataSet data = new DataSet();
+			data.ReadXml(file);
+			if (!data.Tables.Contains("F_TRANS"))
+				return 0;
+			DataTable incoming = data.Tables["F_TRANS"];
+			DataTable rows = incoming.Clone();
+			foreach (DataRow row in incoming.Rows)
+			{
+				if (getvalue(systemconnection(), "SELECT COUNT(*) FROM F_TRANS WHERE [SEQUENCE]=?", row["SEQUENCE"].ToString()) == "0")
+					rows.ImportRow(row);
+			}
+			using (OleDbConnection conn = new OleDbConnection(systemconnection()))
+			{
+				conn.Open();
+				insertrows(conn, "F_TRANS", rows);
+			}
+			File.Delete(file);
+			return rows.Rows.Count;
+		}
+
+		//****************************************************************
+		// livestock
+		//****************************************************************
+
+		/// <summary>the next item code of a picklist type: the highest numeric code of that type plus 1</summary>
+		public string getnextitemcode(string dbname, string table, string column, string type)
+		{
+			double max = getnumber(getconnectionstring(dbname, false), "SELECT MAX(VAL([" + column + "])) FROM [" + table + "] WHERE ITEMTYPE=?", type ?? "");
+			return (max + 1).ToString(CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>fills the livestock lists on first use: the breeding methods, as lsmgr_common's update does</summary>
+		public void populate_lsmgr_tables()
+		{
+			string connstr = systemconnection();
+			if (getrowcount("LSMGR_LISTTYPES", false, "WHERE LISTCODE=19") == 0)
+				execute(connstr, "INSERT INTO LSMGR_LISTTYPES (LISTNAME,LISTCODE) VALUES (?,?)", "Breeding Method", "19");
+			if (getrowcount("LSMGR_PICKLIST", false, "WHERE ITEMTYPE=19") == 0)
+			{
+				string[,] items = { { "Natural Mating", "NAT" }, { "Artificial Insemination", "AI" }, { "Multiple ovulation embryo transfer", "MOET" } };
+				for (int i = 0; i < items.GetLength(0); i++)
+					execute(connstr, "INSERT INTO LSMGR_PICKLIST ([SEQUENCE],ITEMTYPE,ITEMCODE,ITEMNAME,ITEMDETAIL,COST) VALUES (?,?,?,?,?,?)",
+						getnextsequence(), "19", getnextitemcode("selmero", "LSMGR_PICKLIST", "ITEMCODE", "19"), items[i, 0], items[i, 1], "0.0");
+			}
+		}
+
+		/// <summary>a column of the row number rownum (1 the first) of a table of jaldanix.edb that matches where</summary>
+		public string getcontatovalue(string table, int rownum, string column, string where)
+		{
+			try
+			{
+				DataTable t = gettable(getreginfoconnectionstring(), "SELECT [" + column + "] FROM [" + table + "] WHERE " + where);
+				if (rownum < 1 || t.Rows.Count < rownum)
+					return "";
+				return t.Rows[rownum - 1][0].ToString();
+			}
+			catch (Exception ex)
+			{
+				debugmessage(ex.Message);
+				return "";
+			}
+		}
+
+		//****************************************************************
+		// pictures
+		//****************************************************************
+
+		/// <summary>shows a picture as the background of the program's main window</summary>
+		public void Change_BackgroundImage(string file)
+		{
+			Image image = null;
+			try
+			{
+				if (!string.IsNullOrEmpty(file) && File.Exists(file))
+					image = Image.FromFile(file);
+			}
+			catch (Exception ex)
+			{
+				debugmessage(ex.Message);
+			}
+			foreach (Form form in Application.OpenForms)
+			{
+				if (!form.IsMdiContainer)
+					continue;
+				foreach (Control c in form.Controls)
+				{
+					if (c is MdiClient)
+					{
+						c.BackgroundImage = image;
+						c.BackgroundImageLayout = ImageLayout.Stretch;
+					}
+				}
+			}
+		}
+
+		/// <summary>a copy of a picture scaled to fit size, keeping its proportions</summary>
+		public Image resizeImage(Image image, Size size)
+		{
+			float scale = Math.Min((float)size.Width / image.Width, (float)size.Height / image.Height);
+			int width = Math.Max(1, (int)(image.Width * scale));
+			int height = Math.Max(1, (int)(image.Height * scale));
+			Bitmap bmp = new Bitmap(width, height);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+				g.DrawImage(image, 0, 0, width, height);
+			}
+			return bmp;
+		}
+	}
+}
