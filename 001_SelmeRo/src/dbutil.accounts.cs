@@ -361,12 +361,12 @@ namespace selmero
 		// balances
 		//****************************************************************
 
-		// the change of a balance account by its register (TRANMSTR): a deposit type 2 adds, the
+		// the change of a balance account by its register (TRANMSTR): a deposit (type 2) adds, the
 		// rest takes away; for a line of credit (LIABILTY type 7) the other way round
-		string balancesum(string table)
+		string balancesum(string table, string seq)
 		{
-			if (table.ToUpper() == "LIABILTY")
-				return "SUM(IIF((SELECT ACCT_TYPE FROM LIABILTY WHERE [SEQUENCE]=?)=7,IIF(TRANS_TYPE=2,-AMOUNT,AMOUNT),IIF(TRANS_TYPE=2,AMOUNT,-AMOUNT)))";
+			if (table.ToUpper() == "LIABILTY" && getvalue(ledgerconnection(), "SELECT ACCT_TYPE FROM LIABILTY WHERE [SEQUENCE]=?", seq ?? "") == "7")
+				return "SUM(IIF(TRANS_TYPE=2,-AMOUNT,AMOUNT))";
 			return "SUM(IIF(TRANS_TYPE=2,AMOUNT,-AMOUNT))";
 		}
 
@@ -403,23 +403,19 @@ namespace selmero
 		}
 
 		/// <summary>
-		/// The balance of an account: its beginning balance and the register's transactions up to
-		/// the end date (from the start date too when one is given, and then without the beginning
-		/// balance). trantype is the caller's transaction type and doesn't change the sum.
+		/// The balance of an account at the end date (at the last transaction without one): its
+		/// beginning balance and its register's transactions up to that date. A ledger holds one
+		/// year, so the start date doesn't change it; trantype is the caller's transaction type and
+		/// doesn't either. where limits the transactions further.
 		/// </summary>
 		public double getacctbal(string seq, string table, string trantype, string start, string end, string where)
 		{
 			if (table == null || table.Length == 0)
 				table = accttable(seq);
 			List<object> values = new List<object>();
-			if (table.ToUpper() == "LIABILTY")
-				values.Add(seq);
-			values.Add(seq);
-			string sql = "SELECT " + balancesum(table) + " FROM TRANMSTR WHERE ACCT_SEQ=?" + daterange("[DATE]", start, end, values) + (string.IsNullOrEmpty(where) ? "" : " AND " + where);
-			double bal = getnumber(ledgerconnection(), sql, values.ToArray());
-			if (datevalue(start) == DBNull.Value)
-				bal += getbegbal(table, seq);
-			return bal;
+			values.Add(seq ?? "");
+			string sql = "SELECT " + balancesum(table, seq) + " FROM TRANMSTR WHERE ACCT_SEQ=?" + daterange("[DATE]", null, end, values) + (string.IsNullOrEmpty(where) ? "" : " AND " + where);
+			return getbegbal(table, seq) + getnumber(ledgerconnection(), sql, values.ToArray());
 		}
 
 		/// <summary>the sum of the balances of a table's accounts numbered from..to</summary>
