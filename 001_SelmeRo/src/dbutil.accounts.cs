@@ -171,17 +171,31 @@ namespace selmero
 		// account types and the account classes of the transaction window
 		//****************************************************************
 
+		/// <summary>the class (ACCTTYPES.PARENTID) of an account number: 1 assets, 2 liabilities, 3 equity, 4 income, 5 expense</summary>
+		static int acctparent(string acct)
+		{
+			acct = (acct ?? "").Trim();
+			if (acct.Length > 0 && acct[0] >= '1' && acct[0] <= '5')
+				return acct[0] - '0';
+			return 0;
+		}
+
 		/// <summary>
-		/// The class of an account for the transaction window: its ACCTTYPES.TYPE in capitals without
-		/// blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME below account
-		/// 5000 and CONTRAEXPENSE from it; OTHER when the type is unknown.
+		/// The class of an account for the transaction window: the TYPE of its ACCTTYPES row (the
+		/// type ids are counted within each class, which the account number tells) in capitals
+		/// without blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME or
+		/// CONTRAEXPENSE; OTHER when the type is unknown.
 		/// </summary>
 		public string tranclass(string accttype, string acct)
 		{
 			string type = "";
+			int parent = acctparent(acct);
 			try
 			{
-				type = getvalue(ledgerconnection(), "SELECT [TYPE] FROM ACCTTYPES WHERE ID=?", (int)tonumber(accttype));
+				if (parent > 0)
+					type = getvalue(ledgerconnection(), "SELECT [TYPE] FROM ACCTTYPES WHERE ID=? AND PARENTID=?", (int)tonumber(accttype), parent);
+				else
+					type = getvalue(ledgerconnection(), "SELECT [TYPE] FROM ACCTTYPES WHERE ID=? AND PARENTID>0", (int)tonumber(accttype));
 			}
 			catch (Exception ex)
 			{
@@ -189,53 +203,57 @@ namespace selmero
 			}
 			type = type.ToUpper().Replace(" ", "");
 			if (type == "CONTRA")
-				return string.Compare(acct ?? "", "5000", StringComparison.Ordinal) < 0 ? "CONTRAINCOME" : "CONTRAEXPENSE";
+				return parent == 5 ? "CONTRAEXPENSE" : "CONTRAINCOME";
 			return type.Length == 0 ? "OTHER" : type;
 		}
 
-		/// <summary>adds an account type under a class (1 assets .. 5 expense) unless one of that name is there</summary>
-		void checkaccttype(int parentid, string type)
+		/// <summary>
+		/// Adds an account type to a class (1 assets .. 5 expense) unless one of that name is there:
+		/// with the id that the forms use for it when that id is free, else the next id of the class.
+		/// </summary>
+		void checkaccttype(int parentid, int id, string type)
 		{
 			string connstr = ledgerconnection();
 			if (getvalue(connstr, "SELECT COUNT(*) FROM ACCTTYPES WHERE PARENTID=? AND UCASE([TYPE])=?", parentid, type.ToUpper()) != "0")
 				return;
-			int id = (int)getnumber(connstr, "SELECT MAX(ID) FROM ACCTTYPES") + 1;
+			if (id <= 0 || getvalue(connstr, "SELECT COUNT(*) FROM ACCTTYPES WHERE PARENTID=? AND ID=?", parentid, id) != "0")
+				id = (int)getnumber(connstr, "SELECT MAX(ID) FROM ACCTTYPES WHERE PARENTID=?", parentid) + 1;
 			execute(connstr, "INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (?,?,?)", id, parentid, type);
 		}
 
 		public void checkreceivableaccttypes()
 		{
-			checkaccttype(1, "A/R");
-			checkaccttype(4, "RECEIVABLE");
+			checkaccttype(1, 22, "A/R");
+			checkaccttype(4, 0, "RECEIVABLE");
 		}
 
 		public void checkforwardcontractaccttypes()
 		{
-			checkaccttype(1, "GRAIN CONTRACT");
+			checkaccttype(1, 0, "GRAIN CONTRACT");
 		}
 
 		public void checkincexpaccttypes()
 		{
-			checkaccttype(4, "CONTRA");
-			checkaccttype(5, "CONTRA");
+			checkaccttype(4, 0, "CONTRA");
+			checkaccttype(5, 0, "CONTRA");
 		}
 
 		public void checkchemcoopaccttypes()
 		{
-			checkaccttype(5, "CHEM COOP");
+			checkaccttype(1, 0, "CHEM COOP");
 		}
 
 		public void checkinvoiceincomeaccttypes()
 		{
-			checkaccttype(4, "INVOICE");
+			checkaccttype(4, 0, "INVOICE");
 		}
 
 		public void checkinvoiceexpenseaccttypes()
 		{
-			checkaccttype(5, "INVOICE");
+			checkaccttype(5, 0, "INVOICE");
 		}
 
-		/// <summary>the account types that the transaction window needs</summary>
+		/// <summary>the account types that the transaction window's classes need, with the ids the forms list them by</summary>
 		public void updateaccttypes()
 		{
 			checkreceivableaccttypes();
@@ -244,9 +262,11 @@ namespace selmero
 			checkchemcoopaccttypes();
 			checkinvoiceincomeaccttypes();
 			checkinvoiceexpenseaccttypes();
-			checkaccttype(2, "PAYROLL");
-			checkaccttype(2, "SALES TAX");
-			checkaccttype(5, "FARM TAXES");
+			checkaccttype(1, 13, "MACHINERY");
+			checkaccttype(2, 3, "PAYROLL");
+			checkaccttype(2, 7, "LINE OF CREDIT");
+			checkaccttype(2, 8, "SALES TAX");
+			checkaccttype(5, 0, "FARM TAXES");
 		}
 
 		public void updatelists()
@@ -263,7 +283,7 @@ namespace selmero
 
 		public bool iscontraacct(string seq)
 		{
-			return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM ACOUNT,ACCTTYPES WHERE ACOUNT.ACCT_TYPE=ACCTTYPES.ID AND UCASE(ACCTTYPES.[TYPE])='CONTRA' AND ACOUNT.[SEQUENCE]=?", seq ?? "") != "0";
+			return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM ACOUNT,ACCTTYPES WHERE ACOUNT.ACCT_TYPE=ACCTTYPES.ID AND ACCTTYPES.PARENTID=IIF(ACOUNT.ACCT<'5000',4,5) AND UCASE(ACCTTYPES.[TYPE])='CONTRA' AND ACOUNT.[SEQUENCE]=?", seq ?? "") != "0";
 		}
 
 		/// <summary>the missing contra accounts, one line each</summary>
@@ -305,7 +325,7 @@ namespace selmero
 			return missing;
 		}
 
-		/// <summary>puts an expense account that was given an income number (below 4000) or no type right: its type is the first expense type</summary>
+		/// <summary>gives an expense account without a known expense type the first expense type</summary>
 		public void checkexpenseaccts()
 		{
 			string connstr = ledgerconnection();
@@ -313,7 +333,7 @@ namespace selmero
 			{
 				string other = getvalue(connstr, "SELECT MIN(ID) FROM ACCTTYPES WHERE PARENTID=5");
 				if (other.Length > 0)
-					execute(connstr, "UPDATE ACOUNT SET ACCT_TYPE=? WHERE ACCT>='5000' AND (ACCT_TYPE IS NULL OR ACCT_TYPE NOT IN (SELECT ID FROM ACCTTYPES))", int.Parse(other));
+					execute(connstr, "UPDATE ACOUNT SET ACCT_TYPE=? WHERE ACCT>='5000' AND (ACCT_TYPE IS NULL OR ACCT_TYPE NOT IN (SELECT ID FROM ACCTTYPES WHERE PARENTID=5))", int.Parse(other));
 			}
 			catch (Exception ex)
 			{
