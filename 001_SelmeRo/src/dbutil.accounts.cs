@@ -313,13 +313,13 @@ namespace selmero
 			return missing;
 		}
 
-		/// <summary>the missing employer's payroll tax expenses (FICA and MEDICARE, of a FARM TAXES type), one line each</summary>
+		/// <summary>the missing employer's payroll tax expenses: FARM TAXES expense accounts named for FICA and MEDICARE, one line each</summary>
 		public string checkpayrollexpenseaccts()
 		{
 			string missing = "";
 			foreach (string name in new string[] { "FICA", "MEDICARE" })
 			{
-				if (getsysdatavalue(name).Length == 0 && get_acct_seq("ACOUNT", null, name).Length == 0)
+				if (getvalue(ledgerconnection(), "SELECT COUNT(*) FROM ACOUNT,ACCTTYPES WHERE ACOUNT.ACCT_TYPE=ACCTTYPES.ID AND ACCTTYPES.PARENTID=5 AND UCASE(ACCTTYPES.[TYPE])='FARM TAXES' AND UCASE(ACOUNT.SUB_ACCT) LIKE ?", "%" + name + "%") == "0")
 					missing += name + "\n";
 			}
 			return missing;
@@ -616,12 +616,14 @@ namespace selmero
 			return DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 		}
 
-		/// <summary>whether a transaction has rows of that special table (PAYROLL, MILKTRAN, LVSTKTRN, INVOICE) behind its detail lines</summary>
+		/// <summary>whether a transaction has rows of that special table (PAYROLL, MILKTRAN, LVSTKTRN, INVOICE) behind it</summary>
 		public bool isspecialtran(string table, string tmseq)
 		{
 			try
 			{
-				return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM " + table + " WHERE TD_SEQ IN (SELECT [SEQUENCE] FROM TRANDETL WHERE TM_SEQ=?) OR TD_SEQ IN (SELECT TD_SEQ FROM TRANDETL WHERE TM_SEQ=?)", tmseq ?? "", tmseq ?? "") != "0";
+				if (table.ToUpper() == "INVOICE" || table.ToUpper() == "LVSTKTRN")
+					return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM " + table + " WHERE TM_SEQ=?", tmseq ?? "") != "0";
+				return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM " + table + " WHERE TD_SEQ IN (SELECT [SEQUENCE] FROM TRANDETL WHERE TM_SEQ=?)", tmseq ?? "") != "0";
 			}
 			catch (Exception ex)
 			{
