@@ -350,31 +350,24 @@ namespace selmero
 			return seq;
 		}
 
-		/// <summary>the Schedule F lines of a tax year, copied from jaldanix.edb into the ledger's SCHEDF (the latest year when none is given)</summary>
+		/// <summary>
+		/// Copies the Schedule F lines kept in jaldanix.edb into the current ledger's SCHEDF, made
+		/// as the tax report makes it when it isn't there, marked with the tax year.
+		/// </summary>
 		public void updateschedftable(string year)
 		{
-			DataTable lines;
+			DataTable lines = gettable(getreginfoconnectionstring(), "SELECT CASHACC,[DESC],[ID],[LINE] FROM SCHEDF ORDER BY CASHACC,[ID]");
+			string connstr = ledgerconnection();
 			try
 			{
-				if (year == null || year.Length == 0)
-					year = getvalue(getreginfoconnectionstring(), "SELECT MAX(TAXYEAR) FROM SCHEDF");
-				lines = gettable(getreginfoconnectionstring(), "SELECT ACCTTYPE,CASHACC,[DESC],[ID],[LINE],TAXYEAR FROM SCHEDF WHERE TAXYEAR=?", year);
+				execute(connstr, "CREATE TABLE schedF (ACCTTYPE NUMBER,CASHACC NUMBER,[DESC] TEXT(255),[ID] NUMBER,[LINE] TEXT(255),TAXYEAR TEXT(255))");
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				debugmessage(ex.Message);
-				return;
 			}
-			if (lines.Rows.Count == 0)
-				return;
-			using (OleDbConnection conn = new OleDbConnection(ledgerconnection()))
-			{
-				conn.Open();
-				OleDbCommand cmd = conn.CreateCommand();
-				cmd.CommandText = "DELETE FROM SCHEDF";
-				cmd.ExecuteNonQuery();
-				insertrows(conn, "SCHEDF", lines);
-			}
+			execute(connstr, "DELETE FROM SCHEDF");
+			foreach (DataRow row in lines.Rows)
+				execute(connstr, "INSERT INTO SCHEDF (CASHACC,[DESC],[ID],[LINE],TAXYEAR) VALUES (?,?,?,?,?)", row["CASHACC"], row["DESC"], row["ID"], row["LINE"], year ?? "");
 		}
 
 		//****************************************************************

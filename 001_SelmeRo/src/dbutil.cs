@@ -271,14 +271,26 @@ namespace selmero
 		// value stores
 		//****************************************************************
 
+		/// <summary>a column of the one SYSDATA row of the profile's selmero.edb (the payroll and printer settings are its columns too)</summary>
 		public string getsysdatavalue(string key)
 		{
-			return getkeyvalue(systemconnection(), "SYSDATA", key);
+			try
+			{
+				return getvalue(systemconnection(), "SELECT [" + key + "] FROM SYSDATA");
+			}
+			catch (Exception ex)
+			{
+				debugmessage("SYSDATA:" + ex.Message);
+				return "";
+			}
 		}
 
 		public void setsysdatavalue(string key, string value)
 		{
-			setkeyvalue(systemconnection(), "SYSDATA", key, value);
+			if (getvalue(systemconnection(), "SELECT COUNT(*) FROM SYSDATA") == "0")
+				execute(systemconnection(), "INSERT INTO SYSDATA ([" + key + "]) VALUES (?)", value ?? "");
+			else
+				execute(systemconnection(), "UPDATE SYSDATA SET [" + key + "]=?", value ?? "");
 		}
 
 		public string getmiscvalue(string key)
@@ -346,12 +358,12 @@ namespace selmero
 			}
 		}
 
-		/// <summary>a column of the list table's row whose SEQUENCE or CODE is key (selmero.edb)</summary>
+		/// <summary>a column of the LISTS row of that TYPE whose CODE or ID is key (selmero.edb)</summary>
 		public string getlistvalue(string list, string key, string column)
 		{
 			try
 			{
-				return getvalue(systemconnection(), "SELECT [" + column + "] FROM [" + list + "] WHERE [SEQUENCE]=? OR [CODE]=?", key ?? "", key ?? "");
+				return getvalue(systemconnection(), "SELECT [" + column + "] FROM LISTS WHERE [TYPE]=? AND (CODE=? OR ID=?)", list, key ?? "", tonumber(key));
 			}
 			catch (Exception ex)
 			{
@@ -430,11 +442,18 @@ namespace selmero
 			return ledgers;
 		}
 
-		/// <summary>puts the ledger first in the LASTUSED order that the ledger lists sort by</summary>
+		/// <summary>puts the ledger first in the LASTUSED order that the ledger lists sort by: 0 for it, 1, 2 .. for the others as they were</summary>
 		public void updatelastusedledger(string seq)
 		{
-			execute(systemconnection(), "UPDATE LEDGER SET LASTUSED=IIF(LASTUSED IS NULL,1,LASTUSED+1)");
-			execute(systemconnection(), "UPDATE LEDGER SET LASTUSED=0 WHERE [SEQUENCE]=?", seq ?? "");
+			List<string> order = new List<string>();
+			foreach (DataRow row in gettable(systemconnection(), "SELECT [SEQUENCE] FROM LEDGER ORDER BY LASTUSED").Rows)
+			{
+				if (row[0].ToString() != seq)
+					order.Add(row[0].ToString());
+			}
+			order.Insert(0, seq ?? "");
+			for (int i = 0; i < order.Count; i++)
+				execute(systemconnection(), "UPDATE LEDGER SET LASTUSED=? WHERE [SEQUENCE]=?", i, order[i]);
 		}
 
 		/// <summary>drops the LEDGER rows whose file is gone</summary>
@@ -453,8 +472,8 @@ namespace selmero
 		{
 			string seq = getnextsequence();
 			execute(systemconnection(), "INSERT INTO LEDGER ([SEQUENCE],DBA,[ADDRESS],CITY,STATE,ZIP,TELEPHONE,CITYSTZIP,SSN,EIN,STEIN,YEARTYPE,BEGDATE,ENDDATE,GST,DIRNAME,CASHACC,COATYPE,PAAC,LASTUSED) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,0)",
-				seq, dba ?? "", address ?? "", city ?? "", state ?? "", zip ?? "", telephone ?? "", citystzip ?? "", ssn ?? "", ein ?? "", stein ?? "", yeartype ?? "",
-				datevalue(begdate), datevalue(enddate), gst ?? "", dirname ?? "", cashacc ?? "", coatype ?? "", paac ?? "");
+				seq, dba ?? "", address ?? "", city ?? "", state ?? "", zip ?? "", telephone ?? "", citystzip ?? "", ssn ?? "", ein ?? "", stein ?? "", numbervalue(yeartype),
+				datevalue(begdate), datevalue(enddate), (gst ?? "").ToUpper() == "TRUE", dirname ?? "", numbervalue(cashacc), coatype ?? "", paac ?? "");
 			return seq;
 		}
 
@@ -469,7 +488,7 @@ namespace selmero
 			{
 				int year = DateTime.Now.Year;
 				execute(connstr, "INSERT INTO LEDGER ([SEQUENCE],DBA,DIRNAME,YEARTYPE,BEGDATE,ENDDATE,LASTUSED) VALUES (?,?,?,?,?,?,0)",
-					getnextsequence(), "Sample Ledger", "SAMPLE", "C", new DateTime(year, 1, 1), new DateTime(year, 12, 31));
+					getnextsequence(), "Sample Ledger", "SAMPLE", 1, new DateTime(year, 1, 1), new DateTime(year, 12, 31));
 			}
 		}
 
@@ -812,6 +831,15 @@ namespace selmero
 			if (double.TryParse(value.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out d))
 				return d;
 			return 0;
+		}
+
+		/// <summary>a number as the forms give it as text; DBNull when empty</summary>
+		static object numbervalue(string num)
+		{
+			double d;
+			if (num != null && double.TryParse(num, NumberStyles.Any, CultureInfo.InvariantCulture, out d))
+				return d;
+			return DBNull.Value;
 		}
 
 		/// <summary>a date as the forms give it (MM/dd/yyyy text); DBNull when empty or not a date</summary>

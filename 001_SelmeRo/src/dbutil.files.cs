@@ -269,7 +269,7 @@ namespace selmero
 			logmessage("Mobile data written to " + mobilefile(""));
 		}
 
-		/// <summary>adds the field work (F_TRANS rows) sent back from the handheld that isn't here yet; returns how many</summary>
+		/// <summary>adds the field work (F_TRANS rows) sent back from the handheld; the file is removed once read. Returns how many rows came in.</summary>
 		public int importfromcloud()
 		{
 			string file = mobilefile("_in");
@@ -279,13 +279,7 @@ namespace selmero
 			data.ReadXml(file);
 			if (!data.Tables.Contains("F_TRANS"))
 				return 0;
-			DataTable incoming = data.Tables["F_TRANS"];
-			DataTable rows = incoming.Clone();
-			foreach (DataRow row in incoming.Rows)
-			{
-				if (getvalue(systemconnection(), "SELECT COUNT(*) FROM F_TRANS WHERE [SEQUENCE]=?", row["SEQUENCE"].ToString()) == "0")
-					rows.ImportRow(row);
-			}
+			DataTable rows = data.Tables["F_TRANS"];
 			using (OleDbConnection conn = new OleDbConnection(systemconnection()))
 			{
 				conn.Open();
