@@ -121,13 +121,19 @@ namespace selmero
 			return getdatapath("DEFAULT") + "\\SYSTEM\\SelmeRo8.ini";
 		}
 
+		/// <summary>an empty database that ships beside the program (the program's base folder, where selmero.exe is)</summary>
+		static string templatefile(string name)
+		{
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+		}
+
 		/// <summary>makes a data folder: the folder, its Ledgers folder and an empty selmero.edb</summary>
 		public void createprofiledir(string path)
 		{
 			Directory.CreateDirectory(path);
 			Directory.CreateDirectory(path + "\\Ledgers");
 			if (!File.Exists(path + "\\selmero.edb"))
-				File.Copy(Application.StartupPath + "\\blankselmero.edb", path + "\\selmero.edb");
+				File.Copy(templatefile("blankselmero.edb"), path + "\\selmero.edb");
 		}
 
 		/// <summary>makes the hidden jaldanix.edb of the default data folder, with its DEFAULT profile and REGINFO rows</summary>
@@ -136,11 +142,11 @@ namespace selmero
 			string file = path + "\\jaldanix.edb";
 			Directory.CreateDirectory(path);
 			if (!File.Exists(file))
-				File.Copy(Application.StartupPath + "\\blankvsi.edb", file);
+				File.Copy(templatefile("blankvsi.edb"), file);
 			File.SetAttributes(file, FileAttributes.Hidden);
 			string connstr = jetconnectionstring(file, SYSTEMPASSWD);
 			if (getvalue(connstr, "SELECT COUNT(*) FROM PROFILES WHERE UCASE([NAME])='DEFAULT'") == "0")
-				execute(connstr, "INSERT INTO PROFILES ([NAME],[PATH],PASSWD) VALUES (?,?,?)", "DEFAULT", path, "");
+				execute(connstr, "INSERT INTO PROFILES ([NAME],[PATH]) VALUES (?,?)", "DEFAULT", path);
 			if (getvalue(connstr, "SELECT COUNT(*) FROM REGINFO") == "0")
 				execute(connstr, "INSERT INTO REGINFO (LICENSEKEY) VALUES (?)", "");
 		}
@@ -149,7 +155,7 @@ namespace selmero
 		public void createnewledger(string path, string filename, string type)
 		{
 			Directory.CreateDirectory(path);
-			File.Copy(Application.StartupPath + "\\blank" + type + ".edb", path + "\\" + filename, true);
+			File.Copy(templatefile("blank" + type + ".edb"), path + "\\" + filename, true);
 		}
 
 		//****************************************************************
@@ -167,7 +173,7 @@ namespace selmero
 			{
 				if (profileexists(name))
 					return false;
-				execute(getreginfoconnectionstring(), "INSERT INTO PROFILES ([NAME],[PATH],PASSWD) VALUES (?,?,?)", name, path, "");
+				execute(getreginfoconnectionstring(), "INSERT INTO PROFILES ([NAME],[PATH]) VALUES (?,?)", name, path);
 				return true;
 			}
 			catch (Exception ex)
@@ -198,11 +204,21 @@ namespace selmero
 			}
 		}
 
+		/// <summary>sets a column of a profile's row; a column that an older jaldanix.edb lacks is added first</summary>
 		public void setprofilevalue(string name, string column, string value)
 		{
-			if (getvalue(getreginfoconnectionstring(), "SELECT COUNT(*) FROM PROFILES WHERE UCASE([NAME])=?", name.ToUpper()) == "0")
-				execute(getreginfoconnectionstring(), "INSERT INTO PROFILES ([NAME],[PATH]) VALUES (?,?)", name, getdatapath(name));
-			execute(getreginfoconnectionstring(), "UPDATE PROFILES SET [" + column + "]=? WHERE UCASE([NAME])=?", value ?? "", name.ToUpper());
+			string connstr = getreginfoconnectionstring();
+			try
+			{
+				getvalue(connstr, "SELECT [" + column + "] FROM PROFILES WHERE 1=0");
+			}
+			catch (Exception)
+			{
+				addtablecolumn(connstr, "PROFILES", "[" + column + "] TEXT(255)");
+			}
+			if (getvalue(connstr, "SELECT COUNT(*) FROM PROFILES WHERE UCASE([NAME])=?", name.ToUpper()) == "0")
+				execute(connstr, "INSERT INTO PROFILES ([NAME],[PATH]) VALUES (?,?)", name, getdatapath(name));
+			execute(connstr, "UPDATE PROFILES SET [" + column + "]=? WHERE UCASE([NAME])=?", value ?? "", name.ToUpper());
 		}
 
 		/// <summary>the profile names, the last used first, DEFAULT always among them</summary>
@@ -482,7 +498,7 @@ namespace selmero
 		{
 			string path = getdatapath(profile);
 			Directory.CreateDirectory(path + "\\Ledgers");
-			File.Copy(Application.StartupPath + "\\sample.edb", path + "\\Ledgers\\SAMPLE.edb", true);
+			File.Copy(templatefile("sample.edb"), path + "\\Ledgers\\SAMPLE.edb", true);
 			string connstr = jetconnectionstring(path + "\\selmero.edb", SYSTEMPASSWD);
 			if (getvalue(connstr, "SELECT COUNT(*) FROM LEDGER WHERE UCASE(DIRNAME)='SAMPLE'") == "0")
 			{

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.IO;
-using System.Windows.Forms;
 using selmero;
 using Xunit;
 
@@ -10,9 +9,9 @@ namespace SelmeRo.Tests
 {
 	/// <summary>
 	/// dbutil as the forms call it, on a data folder made for the test: the user's data folder is
-	/// moved under a temporary folder (XDG_DATA_HOME), and the tables dbutil uses are made there.
+	/// moved under a temporary folder (XDG_DATA_HOME) and made as the start makes it, from the
+	/// empty databases that ship beside the program.
 	/// </summary>
-	[Collection("data folder")]
 	public class dbutilTests
 	{
 		static readonly string datahome;
@@ -23,26 +22,26 @@ namespace SelmeRo.Tests
 			Directory.CreateDirectory(datahome);
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", datahome);
 			dbutil db = new dbutil();
-			string path = db.getdatapath("DEFAULT");
-			Directory.CreateDirectory(path + "\\Ledgers");
-			run(db.getconnectionstring("selmero", false),
-				"CREATE TABLE SYSDATA (KEYNAME TEXT(50) PRIMARY KEY, KEYVALUE MEMO)",
-				"CREATE TABLE MISC (KEYNAME TEXT(50) PRIMARY KEY, KEYVALUE MEMO)",
-				"CREATE TABLE LEDGER ([SEQUENCE] TEXT(50) PRIMARY KEY, DBA TEXT(80), [ADDRESS] TEXT(80), CITY TEXT(50), STATE TEXT(2), ZIP TEXT(10), TELEPHONE TEXT(20), CITYSTZIP TEXT(80), SSN TEXT(11), EIN TEXT(11), STEIN TEXT(20), YEARTYPE TEXT(1), BEGDATE DATETIME, ENDDATE DATETIME, GST TEXT(20), DIRNAME TEXT(50), CASHACC TEXT(10), COATYPE TEXT(10), PAAC TEXT(10), LASTUSED INTEGER)",
-				"CREATE TABLE VENDOR ([SEQUENCE] TEXT(50), NAME TEXT(80))");
-			run(db.getreginfoconnectionstring(),
-				"CREATE TABLE REGINFO (LICENSEKEY MEMO, NAME TEXT(80), EMAIL TEXT(80), ZIP TEXT(10), PRINTED TEXT(10), OTHERINFO MEMO)",
-				"CREATE TABLE PROFILES ([NAME] TEXT(50), [PATH] MEMO, PASSWD MEMO, LASTTRANACCTCLASS TEXT(50), LASTTRANACCTSEQ TEXT(50))");
+			string datapath = db.getdatapath("DEFAULT");
+			db.createprofiledir(datapath);
+			db.createnewvsifile(datapath);
+		}
+
+		/// <summary>a connection of the System.Data.OleDb that selmero is built with (the test also sees System.Data's)</summary>
+		static DbConnection open(string connstr)
+		{
+			DbConnection conn = (DbConnection)Activator.CreateInstance(typeof(dbutil).Assembly.GetType("System.Data.OleDb.OleDbConnection"), connstr);
+			conn.Open();
+			return conn;
 		}
 
 		static void run(string connstr, params string[] sqls)
 		{
-			using (OleDbConnection conn = new OleDbConnection(connstr))
+			using (DbConnection conn = open(connstr))
 			{
-				conn.Open();
 				foreach (string sql in sqls)
 				{
-					OleDbCommand cmd = conn.CreateCommand();
+					DbCommand cmd = conn.CreateCommand();
 					cmd.CommandText = sql;
 					cmd.ExecuteNonQuery();
 				}
@@ -51,13 +50,17 @@ namespace SelmeRo.Tests
 
 		static object scalar(string connstr, string sql, params object[] values)
 		{
-			using (OleDbConnection conn = new OleDbConnection(connstr))
+			using (DbConnection conn = open(connstr))
 			{
-				conn.Open();
-				OleDbCommand cmd = conn.CreateCommand();
+				DbCommand cmd = conn.CreateCommand();
 				cmd.CommandText = sql;
 				foreach (object value in values)
-					cmd.Parameters.AddWithValue("?", value);
+				{
+					DbParameter p = cmd.CreateParameter();
+					p.ParameterName = "?";
+					p.Value = value;
+					cmd.Parameters.Add(p);
+				}
 				return cmd.ExecuteScalar();
 			}
 		}
@@ -95,11 +98,11 @@ namespace SelmeRo.Tests
 			db.setsysdatavalue("F_LSTFARM", "North 40");
 			db.setsysdatavalue("F_LSTFARM", "South 80");
 			Assert.Equal("South 80", new dbutil().getsysdatavalue("F_LSTFARM"));
-			Assert.Equal(1, Convert.ToInt32(scalar(db.getconnectionstring("selmero", false), "SELECT COUNT(*) FROM SYSDATA WHERE KEYNAME='F_LSTFARM'")));
+			Assert.Equal(1, Convert.ToInt32(scalar(db.getconnectionstring("selmero", false), "SELECT COUNT(*) FROM SYSDATA")));
 
 			db.setmiscvalue("STARTMODULE", "CF");
 			Assert.Equal("CF", new dbutil().getmiscvalue("STARTMODULE"));
-			Assert.Equal("", new dbutil().getsysdatavalue("STARTMODULE"));
+			Assert.Equal("", new dbutil().getmiscvalue("F_LSTFARM"));
 
 			db.setreginfovalue("LICENSEKEY", "ABC-123");
 			db.setreginfovalue("name", "Jane Farmer");
@@ -126,19 +129,23 @@ namespace SelmeRo.Tests
 		{
 			dbutil db = new dbutil();
 			string ledgers = db.getdatapath("DEFAULT") + "\\Ledgers\\";
-			string current = db.getconnectionstring("CROPS", true);
-			string archive = db.getconnectionstring("2019__CROPS", true);
-			Assert.Contains("Data Source=" + ledgers + "CROPS.edb;", current);
-			Assert.Contains("Data Source=" + ledgers + "2019__CROPS.edb;", archive);
+			db.createsampleledger("default");
+			Assert.True(db.ledgerexists("SAMPLE"));
+			Assert.Contains("SAMPLE|Sample Ledger|" + db.getledgerseq("SAMPLE"), db.getledgerlist(null));
+			// a closed year is a copy of the ledger's file, as the year-end reports make it
+			File.Copy((ledgers + "SAMPLE.edb").Replace('\\', Path.DirectorySeparatorChar), (ledgers + "2019__SAMPLE.edb").Replace('\\', Path.DirectorySeparatorChar));
+			string current = db.getconnectionstring("SAMPLE", true);
+			string archive = db.getconnectionstring("2019__SAMPLE", true);
+			Assert.Contains("Data Source=" + ledgers + "SAMPLE.edb;", current);
+			Assert.Contains("Data Source=" + ledgers + "2019__SAMPLE.edb;", archive);
 			Assert.StartsWith("Provider=Microsoft.Jet.OLEDB.4.0;", current);
 			Assert.Contains("Data Source=" + db.getdatapath("DEFAULT") + "\\selmero.edb;", db.getconnectionstring("selmero"));
 			Assert.Contains("Data Source=" + db.getdatapath("DEFAULT") + "\\jaldanix.edb;", db.getreginfoconnectionstring());
 
-			run(current, "CREATE TABLE TRANMSTR ([SEQUENCE] TEXT(50), AMOUNT DOUBLE)", "INSERT INTO TRANMSTR VALUES ('1', 10)");
-			run(archive, "CREATE TABLE TRANMSTR ([SEQUENCE] TEXT(50), AMOUNT DOUBLE)", "INSERT INTO TRANMSTR VALUES ('1', 20)", "INSERT INTO TRANMSTR VALUES ('2', 30)");
+			run(current, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('1',2,10)");
+			run(archive, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('1',2,20)", "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('2',2,30)");
 			Assert.Equal(10.0, Convert.ToDouble(scalar(current, "SELECT SUM(AMOUNT) FROM TRANMSTR")));
 			Assert.Equal(50.0, Convert.ToDouble(scalar(archive, "SELECT SUM(AMOUNT) FROM TRANMSTR")));
-			Assert.True(File.Exists((ledgers + "2019__CROPS.edb").Replace('\\', Path.DirectorySeparatorChar)) || File.Exists(ledgers + "2019__CROPS.edb"));
 		}
 
 		[Fact]
@@ -146,21 +153,14 @@ namespace SelmeRo.Tests
 		{
 			dbutil db = new dbutil();
 			string connstr = db.getconnectionstring("selmero", false);
-			string name = "O'Brien's Feed'; DELETE FROM VENDOR; --\r\nline";
+			string name = "O'Brien's Bank'; DELETE FROM BANKS; --\r\nline";
 			string clean = db.cleanstr(name);
 			Assert.DoesNotContain("'", clean);
 			Assert.DoesNotContain("\n", clean);
 			// built into the statement, as transmainfrm does, and passed as a parameter: the same text
-			run(connstr, "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES ('V1','" + clean + "')");
-			using (OleDbConnection conn = new OleDbConnection(connstr))
-			{
-				conn.Open();
-				OleDbCommand cmd = conn.CreateCommand();
-				cmd.CommandText = "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES ('V2',?)";
-				cmd.Parameters.AddWithValue("?", clean);
-				cmd.ExecuteNonQuery();
-			}
-			Assert.Equal(2, Convert.ToInt32(scalar(connstr, "SELECT COUNT(*) FROM VENDOR WHERE NAME='" + db.cleanstr(name) + "'")));
+			run(connstr, "INSERT INTO BANKS ([SEQUENCE],NAME) VALUES ('B1','" + clean + "')");
+			scalar(connstr, "INSERT INTO BANKS ([SEQUENCE],NAME) VALUES ('B2',?)", clean);
+			Assert.Equal(2, Convert.ToInt32(scalar(connstr, "SELECT COUNT(*) FROM BANKS WHERE NAME='" + db.cleanstr(name) + "'")));
 			Assert.Equal("", db.cleanstr(null));
 			Assert.Equal("-1234.50", db.cleannum("($1,234.50)"));
 			Assert.Equal("0", db.cleannum(" "));
