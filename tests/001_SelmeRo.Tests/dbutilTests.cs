@@ -179,5 +179,92 @@ namespace SelmeRo.Tests
 			int debug = log.IndexOf("DEBUG select " + marker);
 			Assert.True(start >= 0 && debug > start, log);
 		}
+
+		static string ledgerfile(dbutil db, string name)
+		{
+			return (db.getdatapath("DEFAULT") + "\\Ledgers\\" + name + ".edb").Replace('\\', Path.DirectorySeparatorChar);
+		}
+
+		/// <summary>a new ledger as the ledger form makes one: a copy of sample.edb and its LEDGER row</summary>
+		static string newledger(dbutil db, string dirname)
+		{
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.edb"), ledgerfile(db, dirname));
+			db.insertledgerrecord(dirname + " Farm", "", "", "", "", "", "", "", "", "", "1", "01/01/2020", "12/31/2020", "", dirname, "", "", "");
+			return db.getledgerseq(dirname);
+		}
+
+		[Fact]
+		public void TheLastUsedLedgerAndProfileComeFirst()
+		{
+			dbutil db = new dbutil();
+			string east = newledger(db, "EAST");
+			string west = newledger(db, "WEST");
+			db.updatelastusedledger(west);
+			Assert.StartsWith("WEST|", db.getledgerlist(null)[0]);
+			db.updatelastusedledger(east);
+			Assert.StartsWith("EAST|", db.getledgerlist(null)[0]);
+			Assert.StartsWith("WEST|", db.getledgerlist(null)[1]);
+
+			db.createprofiledir(db.getdatapath("DEFAULT") + "\\Profiles\\Annex");
+			Assert.True(db.createprofileentry("Annex", db.getdatapath("DEFAULT") + "\\Profiles\\Annex"));
+			db.updatelastusedprofile("Annex");
+			Assert.Equal("Annex", db.getlastusedprofile());
+			Assert.Equal("Annex", db.getprofilelist()[0]);
+			Assert.Contains("default", db.getprofilelist());
+			db.setmiscvalue("ALWAYSDEFPROFILE", "TRUE");
+			Assert.Equal("DEFAULT", db.getlastusedprofile());
+			db.setmiscvalue("ALWAYSDEFPROFILE", "FALSE");
+		}
+
+		[Fact]
+		public void CleanledgerDropsDetailLinesWhoseTransactionIsGone()
+		{
+			dbutil db = new dbutil();
+			newledger(db, "CLEAN");
+			string connstr = db.getconnectionstring("CLEAN", true);
+			run(connstr, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('M1',1,5)",
+				"INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,AMOUNT) VALUES ('D1','M1',5)",
+				"INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,AMOUNT) VALUES ('D2','GONE',7)");
+			db.cleanledger("CLEAN");
+			Assert.Equal("D1", scalar(connstr, "SELECT [SEQUENCE] FROM TRANDETL"));
+			Assert.Equal(1, Convert.ToInt32(scalar(connstr, "SELECT COUNT(*) FROM TRANDETL")));
+		}
+
+		[Fact]
+		public void ABackupRestoresTheProfileAndItsLedgers()
+		{
+			dbutil db = new dbutil();
+			newledger(db, "SAFE");
+			File.Copy(ledgerfile(db, "SAFE"), ledgerfile(db, "2019__SAFE"));
+			run(db.getconnectionstring("SAFE", true), "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('KEEP',2,100)");
+			db.setsysdatavalue("DEFPTR", "Office Printer");
+			string dir = Path.Combine(datahome, "backups");
+			string backup = db.backupfiles(dir, new List<string> { "SAFE" }, true, false);
+			// the closed years travel with their ledger, but only the ledger is offered for restore
+			Assert.Equal(new List<string> { "SAFE" }, db.getrestoreledgerlist(backup));
+
+			run(db.getconnectionstring("SAFE", true), "DELETE FROM TRANMSTR");
+			File.Delete(ledgerfile(db, "2019__SAFE"));
+			db.setsysdatavalue("DEFPTR", "Barn Printer");
+			Assert.True(db.restorefiles(backup, true, new List<string> { "SAFE" }));
+			Assert.Equal("KEEP", scalar(db.getconnectionstring("SAFE", true), "SELECT [SEQUENCE] FROM TRANMSTR"));
+			Assert.True(File.Exists(ledgerfile(db, "2019__SAFE")));
+			Assert.Equal("Office Printer", db.getsysdatavalue("DEFPTR"));
+		}
+
+		[Fact]
+		public void ADatabasePasswordKeepsOthersOutButNotTheProgram()
+		{
+			dbutil db = new dbutil();
+			string file = db.getdatapath("DEFAULT") + "\\Profiles\\Locked\\selmero.edb";
+			db.createprofiledir(db.getdatapath("DEFAULT") + "\\Profiles\\Locked");
+			string program = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+			string other = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Jet OLEDB:Database Password=guess";
+			db.setdbpasswd(file, "DB_PASSWORD_PLACEHOLDER");
+			Assert.Equal("0", scalar(program, "SELECT COUNT(*) FROM SYSDATA").ToString());
+			Assert.ThrowsAny<Exception>(() => open(other));
+			db.setdbpasswd(file, null);
+			Assert.Equal("0", scalar(other, "SELECT COUNT(*) FROM SYSDATA").ToString());
+		}
 	}
 }
