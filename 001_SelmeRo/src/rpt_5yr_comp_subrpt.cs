@@ -39,7 +39,7 @@ namespace selmero {
         private void rpt_5yr_comp_subrpt_ReportStart(object sender, System.EventArgs e) {
             dbutil dbu = new dbutil();
 
-            _reader = new dbAutoTrack.DataReports.DataReader();
+            _reader = new DataReader();
 
             dbu.debugmessage("_querystring:" + _querystring);
 

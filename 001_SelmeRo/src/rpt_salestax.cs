@@ -138,7 +138,7 @@ namespace selmero
 			this._altRow = false;
 			this._datetime = System.DateTime.Now;
 			//connect to db, run query
-			this._reader = new dbAutoTrack.DataReports.DataReader();
+			this._reader = new DataReader();
 			// Only the query is set here; the reader is opened later in DataInitialize and closed
 			// in ReportEnd, so these three handlers must keep that order.
 			this._reader.SetQueryString(this._connstring,  this._querystring);

@@ -617,7 +617,7 @@ namespace selmero.Reports
 			myreport.Document.LicenseHash = "YOUR-LICENSE-HASH";
 
 			myreport.Generate();
-			PrintViewerRibbonStyle prntview=new PrintViewerRibbonStyle();
+			global::PrintViewerRibbonStyle prntview=new global::PrintViewerRibbonStyle();
 			prntview.PrintViewer.Document=myreport.Document;
 			prntview.MinimizeBox=false;
 			prntview.MaximizeBox=false;
