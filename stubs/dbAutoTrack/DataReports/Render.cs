@@ -49,7 +49,7 @@ namespace dbAutoTrack.DataReports
 
 	internal class TextItem : DrawItem
 	{
-		private static readonly Font DefaultFont = new Font("Microsoft Sans Serif", 8.25F);
+		internal static readonly Font DefaultFont = new Font("Microsoft Sans Serif", 8.25F);
 		private readonly RectangleF _r;
 		internal string Text;
 		private readonly Font _font;
@@ -95,7 +95,7 @@ namespace dbAutoTrack.DataReports
 			if (Text.Length > 0)
 				using (Brush b = new SolidBrush(_fore.A == 0 ? Color.Black : _fore))
 				using (StringFormat f = Format(_align, _wrap))
-					g.DrawString(Text, _font, b, _r, f);
+					g.DrawString(Text, Render.Scaled(_font), b, _r, f);
 			PointF[,] sides = {
 				{ new PointF(_r.Left, _r.Top), new PointF(_r.Right, _r.Top) },
 				{ new PointF(_r.Left, _r.Bottom), new PointF(_r.Right, _r.Bottom) },
@@ -229,12 +229,23 @@ namespace dbAutoTrack.DataReports
 	internal static class Render
 	{
 		private static Graphics _measure;
+		private static readonly Dictionary<Font, Font> _fonts = new Dictionary<Font, Font>();
 
-		/// <summary>Sets a Graphics to draw in 1/96 inch, times zoom.</summary>
-		internal static void Setup(Graphics g, float zoom)
+		/// <summary>The font sized in 1/96 inch, so that it scales with the drawing and not with
+		/// the device's resolution.</summary>
+		internal static Font Scaled(Font f)
 		{
-			g.PageUnit = GraphicsUnit.Inch;
-			g.PageScale = zoom / 96F;
+			Font s;
+			if (!_fonts.TryGetValue(f, out s)) _fonts[f] = s = new Font(f.FontFamily, f.SizeInPoints * 96F / 72F, f.Style, GraphicsUnit.Pixel);
+			return s;
+		}
+
+		/// <summary>Sets a Graphics to draw in 1/96 inch: pixels, scaled by the pixels one such unit
+		/// takes. (libgdiplus misplaces text drawn in page units other than pixels.)</summary>
+		internal static void Setup(Graphics g, float pixels)
+		{
+			g.PageUnit = GraphicsUnit.Pixel;
+			g.ScaleTransform(pixels, pixels);
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 		}
@@ -251,7 +262,7 @@ namespace dbAutoTrack.DataReports
 				Setup(_measure, 1F);
 			}
 			using (StringFormat f = TextItem.Format(ContentAlignment.TopLeft, wrap))
-				return _measure.MeasureString(text, font ?? new Font("Microsoft Sans Serif", 8.25F), new SizeF(width, 100000F), f).Height;
+				return _measure.MeasureString(text, Scaled(font ?? TextItem.DefaultFont), new SizeF(width, 100000F), f).Height;
 		}
 
 		internal static string RtfText(RTFStreamer rtf)
@@ -301,10 +312,9 @@ namespace dbAutoTrack.DataReports
 		internal Bitmap PageImage(int index, float dpi)
 		{
 			Bitmap b = new Bitmap((int)Math.Ceiling(PageSize.Width * dpi / 96F), (int)Math.Ceiling(PageSize.Height * dpi / 96F));
-			b.SetResolution(dpi, dpi);
 			using (Graphics g = Graphics.FromImage(b))
 			{
-				Render.Setup(g, 1F);
+				Render.Setup(g, dpi / 96F);
 				DrawPage(g, index);
 			}
 			return b;
@@ -321,7 +331,7 @@ namespace dbAutoTrack.DataReports
 			{
 				if (Pages.Count == 0) return;
 				// The page's origin is the printable area's corner; hard margins are in 1/100 inch.
-				Render.Setup(e.Graphics, 1F);
+				Render.Setup(e.Graphics, e.Graphics.DpiX / 96F);
 				e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX * 0.96F, -e.PageSettings.HardMarginY * 0.96F);
 				DrawPage(e.Graphics, next);
 				next++;

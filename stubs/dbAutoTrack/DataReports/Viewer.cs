@@ -113,11 +113,8 @@ namespace dbAutoTrack.DataReports.Viewer
 				System.Drawing.Drawing2D.GraphicsState s = g.Save();
 				g.SetClip(new RectangleF(x, y, w, h));
 				// World units of 1/96 inch at this zoom, from this page's corner in pixels.
-				g.PageUnit = GraphicsUnit.Inch;
-				g.PageScale = 1F / 96F;
-				g.TranslateTransform(x * 96F / g.DpiX, y * 96F / g.DpiY);
-				g.ScaleTransform(_zoom, _zoom);
-				g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+				g.TranslateTransform(x, y);
+				Render.Setup(g, _zoom * g.DpiX / 96F);
 				_document.DrawPage(g, _page + i);
 				g.Restore(s);
 			}
