@@ -165,13 +165,17 @@ namespace dbAutoTrack.DataReports.Viewer
 		{
 			View.Dock = DockStyle.Fill;
 			View.PageChanged += delegate { ShowPageInfo(); };
-			foreach (string t in new[] { "Print", "Export", "Find", "HandTool", "P1", "P2", "P4", "ZoomDown", "ZoomUp", "PageUp", "PageDown" })
+			string[] tags = { "Print", "Export", "Find", "HandTool", "P1", "P2", "P4", "ZoomUp", "ZoomDown", "PageUp", "PageDown" };
+			string[] texts = { "Print", "PDF", "Find", "Hand", "1", "2", "4", "-", "+", "<", ">" };
+			for (int i = 0; i < tags.Length; i++)
 			{
-				ToolStripButton b = new ToolStripButton(t);
-				b.Tag = t;
+				ToolStripButton b = new ToolStripButton(texts[i]);
+				b.Tag = tags[i];
+				b.ToolTipText = tags[i];
 				b.Click += delegate(object sender, EventArgs e) { Act((string)((ToolStripItem)sender).Tag); };
 				Bar.Items.Add(b);
 			}
+			_pages.Size = new Size(60, _pages.Height);
 			_pages.KeyPress += delegate(object sender, KeyPressEventArgs e) { PagesKeyPress(_pages.Text, e); };
 			_zoom.Items.AddRange(Zooms);
 			_zoom.SelectedIndexChanged += delegate { View.SetZoom(_zoom.Text); };
@@ -257,11 +261,12 @@ namespace dbAutoTrack.DataReports.Viewer
 				case "P1": case "P2": case "P3": case "P4": case "P6":
 					View.SetPagesPerView(tag[1] - '0');
 					break;
+				// The forms' tooltips call ZoomUp "Zoom Out" and ZoomDown "Zoom In".
 				case "ZoomUp":
-					ZoomText = Math.Min(View.Zoom * 125F, 1600F).ToString("0", CultureInfo.InvariantCulture) + "%";
+					ZoomText = Math.Max(View.Zoom * 80F, 5F).ToString("0", CultureInfo.InvariantCulture) + "%";
 					break;
 				case "ZoomDown":
-					ZoomText = Math.Max(View.Zoom * 80F, 5F).ToString("0", CultureInfo.InvariantCulture) + "%";
+					ZoomText = Math.Min(View.Zoom * 125F, 1600F).ToString("0", CultureInfo.InvariantCulture) + "%";
 					break;
 				case "PageUp":
 					View.GoTo(View.Page - 1);

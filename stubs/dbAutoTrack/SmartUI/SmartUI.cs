@@ -73,7 +73,8 @@ namespace dbAutoTrack.SmartUI
 
 		protected void Wire(ToolStripItem t, ImageList images)
 		{
-			t.Text = Regex.Replace(Text ?? "", "<[^>]*>", "");
+			// A button with no text shows its tooltip beside its image, which may be blank.
+			t.Text = Regex.Replace(string.IsNullOrEmpty(Text) ? Tooltip ?? "" : Text, "<[^>]*>", "");
 			t.ToolTipText = Tooltip;
 			t.Visible = Visible;
 			t.Tag = this;
@@ -148,8 +149,6 @@ namespace dbAutoTrack.SmartUI
 			else _item = new ToolStripButton();
 			Wire(_item, images);
 			_item.Image = Image ?? (images != null && ImageIndex >= 0 && ImageIndex < images.Images.Count ? images.Images[ImageIndex] : null);
-			if (_item.Image != null && ButtonStyle != eButtonStyle.ImageAndText && !menu && Text.Length == 0)
-				_item.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			ToolStripDropDownItem drop = _item as ToolStripDropDownItem;
 			if (drop != null) AddTo(drop.DropDownItems, SubItems, images, true);
 			ToolStripMenuItem mi = _item as ToolStripMenuItem;
@@ -329,7 +328,6 @@ namespace dbAutoTrack.SmartUI
 		{
 			Strip.Dock = DockStyle.Fill;
 			Strip.GripStyle = ToolStripGripStyle.Hidden;
-			Strip.LayoutStyle = ToolStripLayoutStyle.Flow;
 			Controls.Add(Strip);
 		}
 
@@ -369,6 +367,7 @@ namespace dbAutoTrack.SmartUI
 
 		public RibbonBar()
 		{
+			Strip.LayoutStyle = ToolStripLayoutStyle.Flow;
 			_title.Dock = DockStyle.Bottom;
 			_title.TextAlign = ContentAlignment.MiddleCenter;
 			_title.Height = 16;
@@ -428,7 +427,6 @@ namespace dbAutoTrack.SmartUI
 		public RibbonControl()
 		{
 			Strip.Dock = DockStyle.Top;
-			Strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
 		}
 
 		public SubItemsCollection QuickToolbarItems { get; } = new SubItemsCollection();
