@@ -324,6 +324,9 @@ namespace dbAutoTrack.DataReports
 		{
 			PrintDocument pd = new PrintDocument();
 			pd.PrinterSettings = PrinterSettings;
+			// The paper in 1/100 inch, before it is turned for landscape.
+			SizeF paper = Landscape ? new SizeF(PageSize.Height, PageSize.Width) : PageSize;
+			pd.DefaultPageSettings.PaperSize = new PaperSize("Report", (int)(paper.Width / 0.96F), (int)(paper.Height / 0.96F));
 			pd.DefaultPageSettings.Landscape = Landscape;
 			int next = 0;
 			pd.BeginPrint += delegate { next = 0; };
