@@ -77,6 +77,7 @@ namespace dbAutoTrack.DataReports.Viewer
 			get
 			{
 				SizeF s = _document == null ? new SizeF(816, 1056) : _document.PageSize;
+				if (!IsHandleCreated) return s;
 				using (Graphics g = CreateGraphics()) return new SizeF(s.Width * g.DpiX / 96F, s.Height * g.DpiY / 96F);
 			}
 		}
@@ -90,6 +91,12 @@ namespace dbAutoTrack.DataReports.Viewer
 				_zoom = Math.Max(0.05F, Math.Min((ClientSize.Width - Gap * (Columns + 1)) / (p.Width * Columns), (ClientSize.Height - Gap * (Rows + 1)) / (p.Height * Rows)));
 			AutoScrollMinSize = new Size((int)(p.Width * _zoom * Columns) + Gap * (Columns + 1), (int)(p.Height * _zoom * Rows) + Gap * (Rows + 1));
 			Invalidate();
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			Relayout();
 		}
 
 		protected override void OnResize(EventArgs e)
