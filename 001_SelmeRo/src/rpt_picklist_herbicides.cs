@@ -13,7 +13,7 @@ namespace selmero
        /// Herbicide pick list; the header and detail columns share Left offsets, so move both
        /// together.
        /// </summary>
-       public class rpt_picklist_herbicides : dbATReport
+       public class rpt_picklist_herbicides : dbAutoTrack.DataReports.Design.dbATReport
 		{
 			private dbAutoTrack.DataReports.Detail Detail;
 			private dbAutoTrack.DataReports.PageHeader PageHeader;
