@@ -30,8 +30,6 @@ namespace dbAutoTrack.DataReports
 	/// <summary>Base of every report control: geometry, its section, borders and colours.</summary>
 	public abstract class dbATControl
 	{
-		private dbATControl _parent;
-
 		public string Name { get; set; }
 		public float Left { get; set; }
 		public float Top { get; set; }
@@ -50,22 +48,10 @@ namespace dbAutoTrack.DataReports
 		public Color BorderLeftColor { get; set; } = Color.Black;
 		public Color BorderRightColor { get; set; } = Color.Black;
 
-		/// <summary>Setting the section adds the control to its Controls, as a control's parent
-		/// in WinForms does; the reports set Parent on controls they don't list.</summary>
-		public dbATControl Parent
-		{
-			get { return _parent; }
-			set
-			{
-				if (_parent == value) return;
-				if (_parent is Section) ((Section)_parent).Controls.Remove(this);
-				_parent = value;
-				Section s = value as Section;
-				if (s != null && !s.Controls.Contains(this)) s.Controls.Add(this);
-			}
-		}
-
-		internal void SetParent(Section s) { _parent = s; }
+		/// <summary>The section the control was put in. Only a section's Controls are laid out: the
+		/// reports leave Parent set on controls taken out of a section (some with fields that no
+		/// longer exist, some on top of the controls that replaced them).</summary>
+		public dbATControl Parent { get; set; }
 	}
 
 	/// <summary>Text shown as it is.</summary>
@@ -167,7 +153,7 @@ namespace dbAutoTrack.DataReports
 		public void Add(dbATControl c)
 		{
 			if (!List.Contains(c)) List.Add(c);
-			c.SetParent(_owner);
+			c.Parent = _owner;
 		}
 
 		public void AddRange(dbATControl[] controls)
@@ -175,9 +161,6 @@ namespace dbAutoTrack.DataReports
 			foreach (dbATControl c in controls) Add(c);
 		}
 
-		public void Remove(dbATControl c) { List.Remove(c); }
-
-		public bool Contains(dbATControl c) { return List.Contains(c); }
 	}
 
 	/// <summary>A band of the report, holding controls; its Initialize fires each time it is laid
