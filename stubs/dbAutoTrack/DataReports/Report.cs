@@ -84,16 +84,16 @@ namespace dbAutoTrack.DataReports
 		void ISupportInitialize.EndInit() { }
 
 		/// <summary>The value of a field in the current row; while a group footer is laid out,
-		/// in the last row of its group.</summary>
+		/// in the last row of its group. A name the schema lacks reads as a database null.</summary>
 		public object GetCurrentDBValue(string name)
 		{
 			if (_footerRow != null)
 			{
 				object v;
-				return _footerRow.TryGetValue(name.ToUpperInvariant(), out v) ? v : null;
+				return _footerRow.TryGetValue(name.ToUpperInvariant(), out v) ? v : DBNull.Value;
 			}
 			dbATField f = _fields.Find(name);
-			return f == null ? null : f.Value;
+			return f == null ? DBNull.Value : f.Value;
 		}
 
 		/// <summary>Runs the report and leaves its pages in Document.</summary>
