@@ -110,11 +110,11 @@ namespace selmero
 		// crop and field (selmero.edb)
 		//****************************************************************
 
-		/// <summary>the crops planted (F_TRANS type 1) on a field in a crop year: all of them, comma separated, or only the first</summary>
+		/// <summary>the crops planted (F_TRANS types 1 and 17) on a field in a crop year: all of them, comma separated, or only the first</summary>
 		public string getfieldcrop(string farm, string field, string year, bool allcrops)
 		{
 			List<string> crops = new List<string>();
-			foreach (DataRow row in gettable(systemconnection(), "SELECT DISTINCT CROP FROM F_TRANS WHERE TRANS_TYPE=1 AND FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "").Rows)
+			foreach (DataRow row in gettable(systemconnection(), "SELECT DISTINCT CROP FROM F_TRANS WHERE TRANS_TYPE IN (1,17) AND FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "").Rows)
 			{
 				if (row[0].ToString().Trim().Length > 0)
 					crops.Add(row[0].ToString().Trim());
@@ -192,30 +192,32 @@ namespace selmero
 			execute(systemconnection(), "DELETE FROM F_FLDATA WHERE [YEAR]=?", year ?? "");
 		}
 
-		static readonly Dictionary<string, double> unitsize = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
+		// the units of the chemical and fertilizer lists: volumes in fluid ounces, weights in pounds
+		static readonly Dictionary<string, double> volumeunits = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
 		{
-			// volume in fluid ounces
-			{ "GAL", 128 }, { "GALLON", 128 }, { "QT", 32 }, { "QUART", 32 }, { "PT", 16 }, { "PINT", 16 }, { "OZ", 1 }, { "FLOZ", 1 }, { "FL OZ", 1 },
-			{ "L", 33.814 }, { "LITER", 33.814 }, { "ML", 0.033814 },
-			// weight in pounds (ounces of weight only as "OZ WT")
-			{ "LB", 1 }, { "LBS", 1 }, { "POUND", 1 }, { "OZ WT", 0.0625 }, { "TON", 2000 }, { "KG", 2.20462 }, { "G", 0.00220462 }
+			{ "FlOz", 1 }, { "Cup", 8 }, { "Pint", 16 }, { "Qt", 32 }, { "Gal", 128 }, { "Keg", 1984 }, { "ml", 0.033814 }, { "Ltr", 33.814 }
 		};
 
-		static readonly string[] weightunits = { "LB", "LBS", "POUND", "OZ WT", "TON", "KG", "G" };
+		static readonly Dictionary<string, double> weightunits = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "Oz", 0.0625 }, { "Lbs", 1 }, { "Lb", 1 }, { "Cwt", 100 }, { "Ton", 2000 }, { "mg", 0.0000022046 }, { "Gram", 0.0022046 }, { "Kg", 2.2046 }, { "Mton", 2204.6 }
+		};
 
-		/// <summary>how many application units (to) one purchase unit (from) holds, times qty; qty when the units can't be compared</summary>
+		/// <summary>
+		/// The factor from a purchase unit to an application unit, times qty: how much of the
+		/// purchase unit one application unit is (a Gal bought and a Qt applied is 0.25). -1 when the
+		/// two can't be converted (a volume and a weight, or a unit not in the lists).
+		/// </summary>
 		public double convertunits(string from, string to, double qty)
 		{
 			double f, t;
 			from = (from ?? "").Trim();
 			to = (to ?? "").Trim();
-			if (!unitsize.TryGetValue(from, out f) || !unitsize.TryGetValue(to, out t))
-				return qty;
-			bool fromweight = Array.IndexOf(weightunits, from.ToUpper()) >= 0;
-			bool toweight = Array.IndexOf(weightunits, to.ToUpper()) >= 0;
-			if (fromweight != toweight)
-				return qty;
-			return qty * f / t;
+			if (volumeunits.TryGetValue(from, out f) && volumeunits.TryGetValue(to, out t))
+				return qty * t / f;
+			if (weightunits.TryGetValue(from, out f) && weightunits.TryGetValue(to, out t))
+				return qty * t / f;
+			return -1;
 		}
 
 		/// <summary>copies the current ledger's storage (GRAIN CONTRACT and other inventory) assets into selmero.edb's A_STORAG for the crop side and the mobile data</summary>

@@ -266,5 +266,17 @@ namespace SelmeRo.Tests
 			db.setdbpasswd(file, null);
 			Assert.Equal("0", scalar(other, "SELECT COUNT(*) FROM SYSDATA").ToString());
 		}
+
+		[Fact]
+		public void ConvertunitsGivesTheFactorFromThePurchaseUnitToTheApplicationUnit()
+		{
+			dbutil db = new dbutil();
+			// the chemical lists multiply the purchase cost by this factor: a $40 gallon is $10 a quart
+			Assert.Equal(0.25, db.convertunits("Gal", "Qt", 1), 6);
+			Assert.Equal(0.0625, db.convertunits("Lbs", "Oz", 1), 6);
+			Assert.Equal(2.0, db.convertunits("Ton", "Ton", 2), 6);
+			Assert.Equal(-1, db.convertunits("Gal", "Lbs", 1));
+			Assert.Equal(-1, db.convertunits("Bag", "Oz", 1));
+		}
 	}
 }
