@@ -204,18 +204,10 @@ namespace selmero
 			}
 		}
 
-		/// <summary>sets a column of a profile's row; a column that an older jaldanix.edb lacks is added first</summary>
+		/// <summary>sets a column of a profile's row, adding the row when the profile has none</summary>
 		public void setprofilevalue(string name, string column, string value)
 		{
 			string connstr = getreginfoconnectionstring();
-			try
-			{
-				getvalue(connstr, "SELECT [" + column + "] FROM PROFILES WHERE 1=0");
-			}
-			catch (Exception)
-			{
-				addtablecolumn(connstr, "PROFILES", "[" + column + "] TEXT(255)");
-			}
 			if (getvalue(connstr, "SELECT COUNT(*) FROM PROFILES WHERE UCASE([NAME])=?", name.ToUpper()) == "0")
 				execute(connstr, "INSERT INTO PROFILES ([NAME],[PATH]) VALUES (?,?)", name, getdatapath(name));
 			execute(connstr, "UPDATE PROFILES SET [" + column + "]=? WHERE UCASE([NAME])=?", value ?? "", name.ToUpper());
