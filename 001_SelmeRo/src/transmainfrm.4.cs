@@ -266,8 +266,8 @@ namespace selmero{
 					// set invoice totals
 					editinvoicebtn.Visible=true;
 					printinvoicebtn.Visible=true;
-					decimal tot=getinvoicetotal(u.get_inv_seq(masterid.Text)); // inv total
-					decimal aptd=getinvoiceamtpaid(u.get_inv_seq(masterid.Text)); // amt paid
+					double tot=getinvoicetotal(u.get_inv_seq(masterid.Text)); // inv total
+					double aptd=getinvoiceamtpaid(u.get_inv_seq(masterid.Text)); // amt paid
 					// An invoice still owing money has its paid date cleared, so opening a
 					// transaction can write to the database.
 					if(tot>aptd){ // unpaid balance

@@ -66,7 +66,7 @@ namespace selmero.CropandField
                 }
                 //Open an SFTP connection. We use the mobilekey as the folder name of the farm to download files
                 sftplib sftp = new sftplib();
-                sftp.Download(db.getdatapath() + "\\", "selmerocloud/" + mobilekey, "*.SQL");
+                sftp.Download(db.getdatapath() + "\\", "selmerocloud/" + mobilekey, "*.SQL", this);
             }
             catch (Exception ex)
             {
