@@ -34,8 +34,8 @@ namespace Formulas
 		/// </summary>
 		public override string ToText(int r, int c, int row)
 		{
-			JsonBuilder sb2;
-			sb2 = new JsonBuilder();
+			TextBuilder sb2;
+			sb2 = new TextBuilder();
 			sb2.i("{");
 			for (int i = 0; i < rows.Length; i++)
 			{

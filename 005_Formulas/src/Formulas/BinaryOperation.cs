@@ -71,8 +71,8 @@ namespace Formulas
 		/// </summary>
 		public override string ToText(int r, int row, int rowIndex)
 		{
-			JsonBuilder sb2;
-			sb2 = new JsonBuilder();
+			TextBuilder sb2;
+			sb2 = new TextBuilder();
 			sb2.i(op1.ToText(r, row, rowIndex));
 			sb2.i(this.operation.GetName());
 			sb2.i(op2.ToText(r, row, rowIndex));

@@ -9,7 +9,7 @@ namespace Formulas
             this.borders = new ObjectList();
         }
         string EdgeXml(string edgeName, string style, string color) {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             builder.i(CellFormatter.FormatTemplateTwo("<{0} style=\"{1}\">", edgeName, style));
             builder.i(CellFormatter.BuildColorXml("color", color));
             builder.i("</" + edgeName + ">");
@@ -35,7 +35,7 @@ namespace Formulas
             return this.borders.f();
         }
         public string ToXml() {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             for (int index = 0; index < this.borders.f(); index++) {
                 BorderInfo border = (BorderInfo) this.borders.N(index);
                 builder.i("<border");

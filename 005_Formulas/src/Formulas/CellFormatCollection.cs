@@ -34,7 +34,7 @@ namespace Formulas
         }
         public string ToXml()
         {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             for (int index = 0; index < Formats.f(); index++) {
                 CellFormat format = (CellFormat) Formats.N(index);
                 format.WriteXml(builder);
@@ -59,7 +59,7 @@ namespace Formulas
                 && JustifyLastLine == other.JustifyLastLine && ShrinkToFit == other.ShrinkToFit && Indent.Equals(other.Indent) && RelativeIndent.Equals(other.RelativeIndent) && ReadingOrder.Equals(other.ReadingOrder) && InnerXml.Equals(other.InnerXml)
                 && TrailingXml.Equals(other.TrailingXml) && Horizontal.Equals(other.Horizontal) && Vertical.Equals(other.Vertical);
         }
-        public void WriteXml(JsonBuilder builder)
+        public void WriteXml(TextBuilder builder)
         {
             builder.i("<xf");
             if (ApplyNumberFormat)

@@ -95,16 +95,16 @@ namespace Formulas
 			return range.GetFirstColumn() < 0 || range.GetFirstRow() < 0 || range.GetLastColumn() < 0 || range.GetLastRow() < 0;
 		}
 	    
-		public static bool IsWithinBounds(Worksheet sheet, int row, int column)
+		public static bool IsWithinBounds(Worksheet2 sheet, int row, int column)
 		{
 			if (sheet == null)
 				return false;
 			
 			// Indices are zero-based. The upper limit is inclusive of the value the sheet reports.
-			if (row < 0 || row > sheet.W())
+			if (row < 0 || row > sheet.GetRowCount())
 				return false;
 			
-			if (column < 0 || column > sheet.m())
+			if (column < 0 || column > sheet.GetColumnCount())
 				return false;
 			
 			return true;
@@ -112,7 +112,7 @@ namespace Formulas
 	    
 		public static String IndexToColumnLetters(int index)
 		{
-			TextBuilder2 builder = new TextBuilder2();
+			TextBuilder builder = new TextBuilder();
 			builder.h(0);
 			
 			// Switches to one-based so the bijective base-26 loop works. A remainder of 0 stands
@@ -238,7 +238,7 @@ namespace Formulas
 	    
 		public static String BuildColorXml(String tag, String attributes)
 		{
-			TextBuilder2 builder = new TextBuilder2();
+			TextBuilder builder = new TextBuilder();
 			
 			// An empty attribute list, or one where every known attribute is empty, produces no
 			// element at all.
@@ -1430,7 +1430,7 @@ namespace Formulas
 	    
 		public static String EscapeXml(String text)
 		{
-			TextBuilder2 builder = new TextBuilder2();
+			TextBuilder builder = new TextBuilder();
 			for (int pos = 0; pos < text.Length; pos++)
 			{
 				char ch = text[pos];
@@ -1464,8 +1464,8 @@ namespace Formulas
 	    
 		public static String UnescapeXml(String text)
 		{
-			TextBuilder2 builder = new TextBuilder2();
-			TextBuilder2 entity = new TextBuilder2();
+			TextBuilder builder = new TextBuilder();
+			TextBuilder entity = new TextBuilder();
 			bool inEntity = false;
 			for (int pos = 0; pos < text.Length; pos++)
 			{

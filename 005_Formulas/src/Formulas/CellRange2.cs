@@ -73,7 +73,7 @@ namespace Formulas {
 
     public override string ToString()
         {
-            JsonBuilder a = new JsonBuilder();
+            TextBuilder a = new TextBuilder();
             a.Append(ValueConversion.ColumnName(firstColumn));
             // Indexes are 0-based, so row 0 prints as 1.
             a.Append(firstRow+1);

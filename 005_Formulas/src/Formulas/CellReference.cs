@@ -60,7 +60,7 @@ namespace Formulas
 				// An absent cell is read from the value store and is not created.
 				if (kC == null)
 				{ // Empty cell
-					return this.Context.Values.t(sheetIndex, kRef.GetFirstRow(), kRef.GetFirstColumn());
+					return this.Context.Values.GetValue(sheetIndex, kRef.GetFirstRow(), kRef.GetFirstColumn());
 				} // Non-empty cell
 				else
 					return kC.EvaluateValue();
@@ -84,7 +84,7 @@ namespace Formulas
 			nColumn = rowAxis.Resolve(r);
 			nRow = this.columnAxis.Resolve(c);
 			// Checks if reference is valid (e.g. '$AA$12')
-			if (!CellFormatter.IsWithinBounds(Context.Values.q(sheetIndex), nColumn, nRow))
+			if (!CellFormatter.IsWithinBounds(Context.Values.FindSheet(sheetIndex), nColumn, nRow))
 			{
 				return CellRange2.Empty;
 			}
@@ -129,8 +129,8 @@ namespace Formulas
 		/// </summary>
 		public static string FormatReference(ValueCandidate sRelColumn, ValueCandidate sRelRow, int nCurCol, int nCurRow, int nCurSheet, int nRefCurRow, Sheet context)
 		{
-			JsonBuilder sb;
-			sb = new JsonBuilder();
+			TextBuilder sb;
+			sb = new TextBuilder();
 			int nColumn;
 			nColumn = sRelColumn.Resolve(nCurCol);
 			int nRow;
@@ -144,18 +144,18 @@ namespace Formulas
 			// name.
 			if (nCurSheet != -1)
 			{
-				Worksheet kSheet;
-				kSheet = context.Values.q(nCurSheet);
+				Worksheet2 kSheet;
+				kSheet = context.Values.FindSheet(nCurSheet);
 				if (kSheet == null)
 				{
 					return ExcelError.InvalidReference.GetText();
 				}
-				if (nColumn >= kSheet.W() || nRow >= kSheet.m())
+				if (nColumn >= kSheet.GetRowCount() || nRow >= kSheet.GetColumnCount())
 				{
 					return ExcelError.InvalidReference.GetText();
 				}
 				String name;
-				name = kSheet.R();
+				name = kSheet.GetName();
 				Boolean bExcelName;
 				bExcelName = true;
 				// Validates if quotes are needed
@@ -176,11 +176,11 @@ namespace Formulas
 			}
 			else
 			{ // Validates if cell reference is valid in the current sheet.
-				Worksheet kSheet;
-				kSheet = context.Values.q(nRefCurRow);
+				Worksheet2 kSheet;
+				kSheet = context.Values.FindSheet(nRefCurRow);
 				if (kSheet != null)
 				{
-					if (nColumn >= kSheet.W() || nRow >= kSheet.m())
+					if (nColumn >= kSheet.GetRowCount() || nRow >= kSheet.GetColumnCount())
 					{
 						return ExcelError.InvalidReference.GetText();
 					}
@@ -273,7 +273,7 @@ namespace Formulas
 			}			
 			columnIndex = rowAxis.Resolve(r);
 			rowIndex = this.columnAxis.Resolve(c);
-			if (!CellFormatter.IsWithinBounds(Context.Values.q(sheetIndex), columnIndex, rowIndex))
+			if (!CellFormatter.IsWithinBounds(Context.Values.FindSheet(sheetIndex), columnIndex, rowIndex))
 			{ // Invalid reference, returns InvalidRef (#REF!)
 				return new ErrorLiteral(ExcelError.InvalidReference, Context);
 			}
@@ -459,7 +459,7 @@ namespace Formulas
 			}
 			// The target cell is created and seeded from the value store when absent, so it can
 			// hold its dependents.
-			if (CellFormatter.IsWithinBounds(Context.Values.q(nSheet), nColumn, nRow))
+			if (CellFormatter.IsWithinBounds(Context.Values.FindSheet(nSheet), nColumn, nRow))
 			{ // Checks if range references are valid (e.g. "$AA$12").
 				Sheet.Cell kC;
 				kC = Context.GetOrAddCell(nSheet, nColumn, nRow, false);
@@ -467,7 +467,7 @@ namespace Formulas
 				{ // Checks if there is no Cell behind reference address.
 					kC = Context.GetOrAddCell(nSheet, nColumn, nRow, true);
 					object kObj;
-					kObj = Context.Values.t(nSheet, nColumn, nRow);
+					kObj = Context.Values.GetValue(nSheet, nColumn, nRow);
 					kC.ResetWithValue(kObj);
 				}
 				if (kC.SpillCells == null)
@@ -495,7 +495,7 @@ namespace Formulas
 				nSheet = cell.ColumnIndex;
 			}
 			// Finish never creates cells; a missing target leaves nothing to remove.
-			if (CellFormatter.IsWithinBounds(Context.Values.q(nSheet), nColumn, nRow))
+			if (CellFormatter.IsWithinBounds(Context.Values.FindSheet(nSheet), nColumn, nRow))
 			{ // Checks if range references are valid (e.g. "$AA$12").
 				Sheet.Cell kC;
 				kC = Context.GetOrAddCell(nSheet, nColumn, nRow, false);

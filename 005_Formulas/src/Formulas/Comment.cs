@@ -27,7 +27,7 @@ namespace Formulas {
         /// </summary>
         public string GetPlainText()
         {
-            JsonBuilder f = new JsonBuilder();
+            TextBuilder f = new TextBuilder();
             for(int h=0;h<runs.GetCount(); h++)
             {
                 RichTextRun i = (RichTextRun)runs.Get(h);
@@ -136,7 +136,7 @@ namespace Formulas {
 
         public string BuildXml()
         {
-            JsonBuilder f = new JsonBuilder();
+            TextBuilder f = new TextBuilder();
             f.Append(CellFormatter.FormatTemplateOne("<comment authorId=\"{0}\"", authorId));
             if (true != ByteBuffers.IsNullOrEmpty(shapeId)) f.Append(CellFormatter.FormatTemplateOne(" shapeId=\"{0}\"", shapeId));
             f.Append(CellFormatter.FormatTemplateOne(" ref=\"{0}\">", CellFormatter.FormatCellAddress(row, column)));
@@ -165,8 +165,8 @@ namespace Formulas {
         public string BuildVml()
         {
             if (listener !=null)
-                return listener.BuildVml();
-            JsonBuilder f = new JsonBuilder();
+                return listener.ToXml();
+            TextBuilder f = new TextBuilder();
             f.Append(" </v:shape><v:shape id=\"_x0000_s1032\" type=\"#_x0000_t202\" style='position:absolute;" + "\n" + "  margin-left:107.25pt;margin-top:97.5pt;width:108pt;height:59.25pt;z-index:3;" + "\n" + "  visibility:hidden' fillcolor=\"#ffffe1\" o:insetmode=\"auto\">");
             f.Append("<x:ClientData ObjectType=\"Note\">");
             f.Append("<x:Row>").Append(row).Append("</x:Row>");

@@ -13,9 +13,9 @@ namespace Formulas {
         private RichTextRun currentRun;
         private string extensionXml;
         private LookupTable<long, Comment> comments;
-        private Worksheet sheet;
+        private Worksheet2 sheet;
         private int state = 0;
-        public CommentsPart(Worksheet c)
+        public CommentsPart(Worksheet2 c)
         {
             sheet = c;
             state = 0;
@@ -64,7 +64,7 @@ namespace Formulas {
         /// </summary>
         public string BuildCommentsXml()
         {
-            JsonBuilder c = new JsonBuilder();
+            TextBuilder c = new TextBuilder();
             if (comments.GetCount() > 0)
             {
                 c.Append("<comments xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\">");
@@ -93,7 +93,7 @@ namespace Formulas {
 
         public string BuildVml()
         {
-            JsonBuilder c = new JsonBuilder();
+            TextBuilder c = new TextBuilder();
             foreach ( Comment d in comments.GetValues() )
             {
                 c.Append(d.BuildVml());

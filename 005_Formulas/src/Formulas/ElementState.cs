@@ -5,7 +5,7 @@ namespace Formulas {
 	internal sealed class ElementState {
 		private string name = "";
 		private LookupTable<string, rO> items = new LookupTable<string, rO>();
-		private JsonBuilder content = new JsonBuilder();
+		private TextBuilder content = new TextBuilder();
 		private string prefix = "";
 		private string suffix = "";
 		private bool marked = false;

@@ -27,7 +27,7 @@ namespace Formulas
             return fills.f();
         }
         public string ToXml() {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             for (int index = 0; index < fills.f(); index++) {
                 FillInfo fill = (FillInfo) fills.N(index);
                 builder.i("<fill>");

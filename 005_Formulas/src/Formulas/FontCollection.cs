@@ -30,7 +30,7 @@ namespace Formulas
             return fonts.f();
         }
         public string ToXml() {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             for (int index = 0; index < fonts.f(); index++) {
                 FontInfo font = (FontInfo) fonts.N(index);
                 builder.i("<font>");

@@ -15,7 +15,7 @@ internal sealed class FormulaParser {
   /// item values, which are popped back out once the closing brace is seen.
   /// </summary>
   private ObjectList operators;
-  private ComponentBase traceWriter;
+  private FormulaRequest traceWriter;
   /// <summary>
   /// Bit flags for what the parser last saw: 1 is just after an opening parenthesis, 2 is after an
   /// operator that still needs an operand, 4 is after a complete operand, and 8 is inside an
@@ -25,7 +25,7 @@ internal sealed class FormulaParser {
   private FormulaTokenizer tokenizer;
   private Sheet sheet;
 
-  public void SetTraceWriter(ComponentBase writer) {
+  public void SetTraceWriter(FormulaRequest writer) {
      traceWriter = writer;
   }
 
@@ -122,7 +122,7 @@ internal sealed class FormulaParser {
     bool silent = !sheet.ThrowOnError;
 
     if (traceWriter != null) {
-      traceWriter.pw("[" + rowRef + ", " + colRef + "], Start : " +
+      traceWriter.WriteComment("[" + rowRef + ", " + colRef + "], Start : " +
               formula + "\r\n");
     }
 
@@ -462,7 +462,7 @@ internal sealed class FormulaParser {
       else {
         // Identifiers that are not references are looked up as functions; a function name must be
         // followed by "(" to become a call.
-        FormulaFunction function = sheet.GetNotifier().K(token);
+        FormulaFunction function = sheet.GetNotifier().GetFunction(token);
         if ((op = function) != null) {
           if (HasState(4)) {
             return ValueConversion.ThrowParseError(silent, FunctionIds.FunctionId106, "Unexpected" +
@@ -625,7 +625,7 @@ internal sealed class FormulaParser {
       if (sheetName.StartsWith("'") && sheetName.EndsWith("'")) {
         sheetName = StringHelper.w(sheetName, 1, sheetName.Length - 1);
       }
-      sheetIndex = sheet.Values.m(sheetName);
+      sheetIndex = sheet.Values.FindSheetIndex(sheetName);
       // An unknown sheet name gives a #REF error literal instead of null, so the text is not tried
       // as anything else.
       if (sheetIndex == -1)
@@ -769,7 +769,7 @@ internal sealed class FormulaParser {
         return null;
       }
 
-      sheetIndex = sheet.Values.m(sheetName);
+      sheetIndex = sheet.Values.FindSheetIndex(sheetName);
       if (sheetIndex == -1)
         return new ErrorLiteral(ExcelError.InvalidReference, sheet);
     }

@@ -13,11 +13,11 @@ internal sealed class Worksheet {
   }
 
   public int GetRowCount() {
-    return cellValues.GetRowCount();
+    return cellValues.GetMaxRows();
   }
 
   public int GetColumnCount() {
-    return cellValues.GetColumnCount();
+    return cellValues.GetMaxColumns();
   }
 
   public void ResizeHeaders(int value) {
@@ -41,23 +41,23 @@ internal sealed class Worksheet {
   }
 
   public void SetRowCount(int rows) {
-    cellValues.SetRowCount(rows);
-    cellFormulas.SetRowCount(rows);
-    cellLinks.SetRowCount(rows);
-    cellChecked.SetRowCount(rows);
-    cellHints.SetRowCount(rows);
-    cellComments.SetRowCount(rows);
-    cellFlags.SetRowCount(rows);
+    cellValues.SetMaxRows(rows);
+    cellFormulas.SetMaxRows(rows);
+    cellLinks.SetMaxRows(rows);
+    cellChecked.SetMaxRows(rows);
+    cellHints.SetMaxRows(rows);
+    cellComments.SetMaxRows(rows);
+    cellFlags.SetMaxRows(rows);
   }
 
   public void SetColumnCount(int cols) {
-    cellValues.SetColumnCount(cols);
-    cellFormulas.SetColumnCount(cols);
-    cellLinks.SetColumnCount(cols);
-    cellChecked.SetColumnCount(cols);
-    cellHints.SetColumnCount(cols);
-    cellComments.SetColumnCount(cols);
-    cellFlags.SetColumnCount(cols);
+    cellValues.SetMaxColumns(cols);
+    cellFormulas.SetMaxColumns(cols);
+    cellLinks.SetMaxColumns(cols);
+    cellChecked.SetMaxColumns(cols);
+    cellHints.SetMaxColumns(cols);
+    cellComments.SetMaxColumns(cols);
+    cellFlags.SetMaxColumns(cols);
   }
 
   public void DeleteRows(int xOffset, int yOffset, int uppbound) {
@@ -68,17 +68,17 @@ internal sealed class Worksheet {
     cellComments.DeleteRows(xOffset, yOffset);
     cellHints.DeleteRows(xOffset, yOffset);
     cellFlags.DeleteRows(xOffset, yOffset);
-    cellFormulas.SetRowCount(cellFormulas.GetRowCount() - yOffset);
-    cellValues.SetRowCount(cellValues.GetRowCount() - yOffset);
-    cellChecked.SetRowCount(cellChecked.GetRowCount() - yOffset);
-    cellComments.SetRowCount(cellComments.GetRowCount() - yOffset);
-    cellHints.SetRowCount(cellHints.GetRowCount() - yOffset);
-    cellFlags.SetRowCount(cellFlags.GetRowCount() - yOffset);
+    cellFormulas.SetMaxRows(cellFormulas.GetMaxRows() - yOffset);
+    cellValues.SetMaxRows(cellValues.GetMaxRows() - yOffset);
+    cellChecked.SetMaxRows(cellChecked.GetMaxRows() - yOffset);
+    cellComments.SetMaxRows(cellComments.GetMaxRows() - yOffset);
+    cellHints.SetMaxRows(cellHints.GetMaxRows() - yOffset);
+    cellFlags.SetMaxRows(cellFlags.GetMaxRows() - yOffset);
     // After rows are removed, the block row passed in is cleared in flags, formulas and values.
     // Its cleared flags let NeedsPreload fetch it again.
-    cellFlags.FillRange(uppbound, 0, uppbound, cellFlags.GetColumnCount(), null);
-    cellFormulas.FillRange(uppbound, 0, uppbound, cellFormulas.GetColumnCount(), null);
-    cellValues.FillRange(uppbound, 0, uppbound, cellValues.GetColumnCount(), null);
+    cellFlags.FillRange(uppbound, 0, uppbound, cellFlags.GetMaxColumns(), null);
+    cellFormulas.FillRange(uppbound, 0, uppbound, cellFormulas.GetMaxColumns(), null);
+    cellValues.FillRange(uppbound, 0, uppbound, cellValues.GetMaxColumns(), null);
   }
 
   public void SetCellFlag(int row, int col, bool flagged) {
@@ -240,11 +240,11 @@ internal sealed class Worksheet {
   }
 
   private static void GrowRows(CellGrid offset, int rowC) {
-    offset.SetRowCount(offset.GetRowCount() + rowC);
+    offset.SetMaxRows(offset.GetMaxRows() + rowC);
   }
 
   private static void GrowColumns(CellGrid offset, int colC) {
-    offset.SetColumnCount(offset.GetColumnCount() + colC);
+    offset.SetMaxColumns(offset.GetMaxColumns() + colC);
   }
 
   public void SetCellName(string title) {
@@ -700,7 +700,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     }
     connection.SetSpreadsheetId(sheets.GetName());
     connection.SetFeedUrl(title);
-    connection.LoadFeed(true, false);
+    connection.LoadSpreadsheet(true, false);
     sheets.Reset();
     spreadsheets.Clear();
     int x = connection.GetLastWorksheetIndex();
@@ -718,8 +718,8 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
       temp.SetUpdated(connection.GetWorksheetUpdated());
       temp.SetRowCount(connection.GetRowCount());
       temp.SetColumnCount(connection.GetColumnCount());
-      connection.SetSheetColumnCount(temp.GetId(), temp.GetColumnCount());
-      connection.SetSheetRowCount(temp.GetId(), temp.GetRowCount());
+      connection.SetMaxColumns(temp.GetId(), temp.GetColumnCount());
+      connection.SetMaxRows(temp.GetId(), temp.GetRowCount());
       (sheets.GetItems()).Add(temp);
       FireSheetInfo(y, temp.GetTitle());
     }
@@ -756,11 +756,11 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
   /// </summary>
   public void CommitChanges() {
     if (activeService == 0) {
-      connection.Commit();
+      connection.Cancel();
       transport.Commit();
     } else {
       transport.Commit();
-      connection.Commit();
+      connection.Cancel();
     }
 
   }
@@ -799,7 +799,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     }
     connection.SetSpreadsheetId(sheets.GetName());
     connection.SetFeedUrl(title);
-    connection.LoadFeed(false, uploading);
+    connection.LoadSpreadsheet(false, uploading);
     // When only an Id is given, the feed's title is used for the file search.
     if (GetLength(title) == 0 && GetLength(sheets.GetName()) > 0) {
       title = connection.GetTitle();
@@ -932,7 +932,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     // instead of 5, so the request never goes past the last row or column.
     int cellcols = preloadColumns < (GetCurrentColumnCount() - py) ? preloadColumns : (GetCurrentColumnCount() - py);
     int cellrows = preloadRows < (GetCurrentRowCount() - px) ? preloadRows : (GetCurrentRowCount() - px);
-    connection.LoadCellRange(GetCurrentSheet().GetId(), px, py, cellrows, cellcols);
+    connection.QueryCells(GetCurrentSheet().GetId(), px, py, cellrows, cellcols);
     for (int z = 0; z < ((SpreadsheetContext) (connection)).GetEntryCount(); z++) {
       connection.GetAttributeName(z);
       CellRecord cell = connection.GetCurrentCell();
@@ -985,14 +985,14 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
       null
     }
     ;
-    connection.BeginSheetBatch(temp.GetId());
+    connection.ResetIterator(temp.GetId());
     // The first NextBatch call only checks that the sheet has at least one batch. BeginSheetBatch
     // is then called again so the loop starts from the first batch and does not skip it.
-    if (!connection.NextBatch(temp.GetId(), ra, ca, sds)) {
+    if (!connection.NextCell(temp.GetId(), ra, ca, sds)) {
       throw new SpreadsheetException(919, "Cannot get current sheet data, please reload the document.");
     }
-    connection.BeginSheetBatch(temp.GetId());
-    while (connection.NextBatch(temp.GetId(), ra, ca, sds)) {
+    connection.ResetIterator(temp.GetId());
+    while (connection.NextCell(temp.GetId(), ra, ca, sds)) {
       string sheetid = (string) sds[0];
       connection.SetResponseXml(sheetid);
       connection.SetBatchMode(true);
@@ -1013,7 +1013,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
       // After the batch is saved, it is read back from the server so the local copy holds the
       // server's values.
       connection.SetBatchMode(false);
-      connection.LoadBatchCells(temp.GetId(), ra[0], ca[0]);
+      connection.UpdateCells(temp.GetId(), ra[0], ca[0]);
       for (int t = 0; t < ((SpreadsheetContext) (connection)).GetEntryCount(); t++) {
         connection.GetAttributeName(t);
         CellRecord cell = connection.GetCurrentCell();
@@ -1045,7 +1045,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     int rowCount = GetCurrentRowCount() + cnt;
     connection.UpdateWorksheet(GetCurrentSheet().GetId(), GetCurrentSheetTitle(), rowCount, GetCurrentColumnCount());
     GetCurrentSheet().ResizeHeaders(0);
-    connection.InsertSheetRows(GetCurrentSheet().GetId(), cnt);
+    connection.AddRows(GetCurrentSheet().GetId(), cnt);
     GetCurrentSheet().AddRows(cnt);
   }
 
@@ -1054,13 +1054,13 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     int columnCount = GetCurrentColumnCount() + cnt;
     connection.UpdateWorksheet(GetCurrentSheet().GetId(), GetCurrentSheetTitle(), GetCurrentRowCount(), columnCount);
     GetCurrentSheet().ResizeHeaders(0);
-    connection.InsertSheetColumns(GetCurrentSheet().GetId(), cnt);
+    connection.AddColumns(GetCurrentSheet().GetId(), cnt);
     GetCurrentSheet().AddColumns(cnt);
   }
 
   private void RemoveRows(int row, int cnt) {
     activeService = 0;
-    connection.DeleteRowEntries(GetCurrentSheet().GetId(), row, cnt);
+    connection.InsertRows(GetCurrentSheet().GetId(), row, cnt);
     int rowCount = GetCurrentRowCount() - cnt;
     connection.UpdateWorksheet(GetCurrentSheet().GetId(), GetCurrentSheetTitle(), rowCount, GetCurrentSheet().GetColumnCount());
     connection.GetStatusCode();
@@ -1068,7 +1068,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     // This is the start row of the preload block that holds the first deleted row. For example,
     // row 23 with preloadRows 10 gives 20.
     int py = row / preloadRows * preloadRows;
-    connection.DeleteSheetRows(GetCurrentSheet().GetId(), row, cnt, py);
+    connection.RemoveRows(GetCurrentSheet().GetId(), row, cnt, py);
     GetCurrentSheet().DeleteRows(row, cnt, py);
   }
 
@@ -1077,7 +1077,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     int columnCount = GetCurrentColumnCount() - cnt;
     connection.UpdateWorksheet(GetCurrentSheet().GetId(), GetCurrentSheetTitle(), GetCurrentRowCount(), columnCount);
     GetCurrentSheet().ResizeHeaders(0);
-    connection.SetSheetColumnCount(GetCurrentSheet().GetId(), columnCount);
+    connection.SetMaxColumns(GetCurrentSheet().GetId(), columnCount);
     GetCurrentSheet().SetColumnCount(columnCount);
   }
 
@@ -1093,24 +1093,24 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     sheets.AddItem(col, row, cell);
     int tempx = sheets.GetCount() - 1;
     Worksheet temp = sheets.GetItem(tempx);
-    connection.SelectWorksheetEntry(tempx);
+    connection.SetStatus(tempx);
     temp.SetId(GetIdValue(((GDataEntryService) connection).GetEntryElements()));
     temp.SetTitle(FindElementValue(((GDataEntryService) connection).GetEntryElements(), "title"));
     temp.SetUpdated(FindElementValue(((GDataEntryService) connection).GetEntryElements(), "updated"));
     temp.SetRowCount(ParseInt(FindElementValue(((GDataEntryService) connection).GetEntryElements(), "gs:rowCount")));
     temp.SetColumnCount(ParseInt(FindElementValue(((GDataEntryService) connection).GetEntryElements(), "gs:colCount")));
-    connection.SetSheetColumnCount(temp.GetId(), temp.GetColumnCount());
-    connection.SetSheetRowCount(temp.GetId(), temp.GetRowCount());
+    connection.SetMaxColumns(temp.GetId(), temp.GetColumnCount());
+    connection.SetMaxRows(temp.GetId(), temp.GetRowCount());
   }
 
   private void RemoveSheet(int index, bool sheet) {
     activeService = 0;
     Worksheet temp = (Worksheet) (sheets.GetItems().GetItem(index));
-    connection.DeleteWorksheet(temp.GetId(), sheet);
+    connection.LoadWorksheet(temp.GetId(), sheet);
     sheets.RemoveItem(index);
   }
 
-  protected internal override string GetProperty(ConfigItem e) {
+  protected internal override string ResolveSetting(ConfigItem e) {
     if (e.Matches("PreloadCells")) {
       if (e.IsQuery()) {
         return GetPreloadCells();
@@ -1206,11 +1206,11 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     // they stay in step.
     if (e.IsQuery()) {
       if (0 == activeService) {
-        return connection.ResolveField(e);
+        return connection.ResolveSetting(e);
       }
       return transport.GetQueryValue(e);
     }
-    connection.ResolveField(e);
+    connection.ResolveSetting(e);
     transport.GetQueryValue(e);
     return "";
   }

@@ -80,13 +80,13 @@ namespace Formulas {
     public override void OnEndElement (String uri, String localName, String qualifiedName, bool isEmpty) {
         if (state == StateFeed) {
             if (X (qualifiedName, "id") == 0) {
-                context.Y ().pM (text);
+                context.GetStatusCode ().SetIdValue (text);
             }
             else if (X (qualifiedName, "updated") == 0) {
-                context.Y ().pw (text);
+                context.GetStatusCode ().SetUpdatedValue (text);
             }
             else if (X (qualifiedName, "title") == 0) {
-                context.Y ().U (text);
+                context.GetStatusCode ().AppendTitle (text);
             }
         }
         else if (this.state == StateEntry && X (qualifiedName, "entry") != 0) {
@@ -139,7 +139,7 @@ namespace Formulas {
         }
     }
 
-    public override void OnSerializeContent (String name, JsonBuilder content)
+    public override void OnSerializeContent (String name, TextBuilder content)
     {
         TextBuilder copy = new TextBuilder ();
         copy.fD (content.X ());
@@ -416,7 +416,7 @@ namespace Formulas {
                         values.Add (value);
                     }
                     else {
-                        Object value = sheet.Values.t (range.GetSheet (), row, column);
+                        Object value = sheet.Values.GetValue (range.GetSheet (), row, column);
                         if (value == null && skipEmpty) {
                             continue;
                         }
@@ -1119,7 +1119,7 @@ namespace Formulas {
     {
         String message = "Failed to parse the formula [" + formula + "]. " + detail;
         if (request != null) {
-            request.pw ("Parsing Exception: " + message + "\r\n");
+            request.WriteComment ("Parsing Exception: " + message + "\r\n");
         }
         if (throwOnError) {
             throw new FormulaException (508, message);
@@ -1167,7 +1167,7 @@ namespace Formulas {
     /// </summary>
     public static String ColumnName (int index)
     {
-        JsonBuilder name = new JsonBuilder ();
+        TextBuilder name = new TextBuilder ();
         index ++;
         while (index > 0) {
             int letter = index % 26;

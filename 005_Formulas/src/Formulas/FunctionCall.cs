@@ -64,8 +64,8 @@ namespace Formulas
 		/// </summary>
 		public override string ToText(int r, int c, int row)
 		{
-			JsonBuilder sb2;
-			sb2 = new JsonBuilder();
+			TextBuilder sb2;
+			sb2 = new TextBuilder();
 			sb2.i(function.GetName());
 			sb2.i("(");
 			for (int q = 0; q < arguments.Length; q++)

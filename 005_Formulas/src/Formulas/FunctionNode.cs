@@ -30,7 +30,7 @@ namespace Formulas
 		
 		public override System.String ToText(int row, int column, int sheetIndex)
 		{
-			JsonBuilder text = new JsonBuilder();
+			TextBuilder text = new TextBuilder();
 			if (unaryOperator is PercentOperator)
 			{
 				text.i(operand.ToText(row, column, sheetIndex));

@@ -182,18 +182,18 @@ namespace Formulas {
             if (handler != null) this.handler.r(role, scopeType, scopeValue, success, statusCode, statusReason, entryIndex, updated, xml);
         }
 
-        public override void NotifyMessage(int code, string message) {
+        public override void RaiseConnected(int code, string message) {
             if (handler != null) this.handler.K(code, message);
         }
 
-        public override void NotifyStatusChange(int code, string message) {
-            base.NotifyStatusChange(code, message);
+        public override void RaiseDisconnected(int code, string message) {
+            base.RaiseDisconnected(code, message);
             if (handler != null) {
                 this.handler.f(code, message);
             }
         }
 
-        public override void NotifyCount(int count) {
+        public override void RaiseEndTransfer(int count) {
             if (handler != null) {
                 this.handler.I(count);
             }
@@ -205,31 +205,31 @@ namespace Formulas {
             }
         }
 
-        public override void NotifyPair(string name, string value) {
+        public override void RaiseHeader(string name, string value) {
             if (handler != null) {
                 this.handler.x(name, value);
             }
         }
 
-        public override void NotifyEntryData(string first, string second, string third, string fourth, string fifth, bool flag) {
+        public override void RaiseSetCookie(string first, string second, string third, string fourth, string fifth, bool flag) {
             if (handler != null) {
                 this.handler.W(first, second, third, fourth, fifth, flag);
             }
         }
 
-        public override void NotifyIndex(int index) {
+        public override void RaiseStartTransfer(int index) {
             if (handler != null) {
                 this.handler.p(index);
             }
         }
 
-        public override void NotifyNamedValue(string name, int code, string value) {
+        public override void RaiseStatus(string name, int code, string value) {
             if (handler != null) {
                 this.handler.M(name, code, value);
             }
         }
 
-        public override void NotifyBinary(int index, long position, byte[] data) {
+        public override void RaiseTransfer(int index, long position, int percentDone, byte[] data) {
             if (handler != null) {
                 this.handler.F(index, position, this.L[index].R(position), data);
             }
@@ -289,7 +289,7 @@ namespace Formulas {
             this.HandleNamespaceBinding(prefix, uri);
         }
 
-        protected internal override string ResolveField(ConfigItem item) {
+        protected internal override string ResolveSetting(ConfigItem item) {
             bool matched;
             matched = item.W("NameAndEmailFormat");
             if (matched) {
@@ -369,7 +369,7 @@ namespace Formulas {
                                                         this.SetTransferredFlag(item.k());
                                                     }
                                                     else {
-                                                        return base.ResolveField(item);
+                                                        return base.ResolveSetting(item);
                                                     }
                                                 }
                                             }
@@ -511,7 +511,7 @@ namespace Formulas {
             savedMode = this.UG();
             authorization.b("GoogleLogin auth=");
             this.aX(3);
-            this.@as("application/x-www-form-urlencoded");
+            this.SetContentType("application/x-www-form-urlencoded");
             this.QL(1);
 
             body.f("accountType=");
@@ -534,7 +534,7 @@ namespace Formulas {
                 body.f("&logincaptcha=");
                 body.fH(this.captchaValue.C());
             }
-            aE(body.D());
+            SetPostData(body.D());
 
             try {
                 this.I("https://www.google.com/accounts/ClientLogin");
@@ -576,7 +576,7 @@ namespace Formulas {
             base.C();
             this.dU();
             base.WriteFooter(authorization.C());
-            this.@as(contentType.C());
+            this.SetContentType(contentType.C());
             this.QL(savedMode);
         }
 

@@ -213,14 +213,14 @@ namespace Formulas {
 		/// <summary>
 		/// Override GetURL so that we can return the Feed URL which is stored inside the invoker.
 		/// </summary>
-		protected internal override string ResolveField(ConfigItem item) {
+		protected internal override string ResolveSetting(ConfigItem item) {
 			// Only "FeedURL" is handled here: a read returns the stored feed URL, a write replaces
 			// it and returns an empty string.
 			if (item.W("FeedURL")) {
 				if (item.d()) return feedUrl.C();
 				feedUrl.b(item.Y());
 			} else {
-				return base.ResolveField(item);
+				return base.ResolveSetting(item);
 			}
 			return "";
 		}
@@ -247,7 +247,7 @@ namespace Formulas {
 
 		protected internal override void OnWriteStart(int value) {
 			base.OnWriteStart(value);
-			base.Ox(GetPageLimit());
+			base.Tick(GetPageLimit());
 		}
 
 		private void ResetParser() {
@@ -521,16 +521,16 @@ namespace Formulas {
 			owner.OnNodeChanged(index);
 		}
 
-		public override void NotifyConfigured(int code, string text) {
+		public override void RaiseConnected(int code, string text) {
 			owner.OnAttributeSet(code, text);
 		}
 
-		public override void NotifyStatus(int code, string text) {
-			base.NotifyStatus(code, text);
+		public override void RaiseDisconnected(int code, string text) {
+			base.RaiseDisconnected(code, text);
 			owner.OnValueChanged(code, text);
 		}
 
-		public override void NotifyEntryCount(int count) {
+		public override void RaiseEndTransfer(int count) {
 			owner.OnIndexChanged(count);
 		}
 
@@ -538,23 +538,23 @@ namespace Formulas {
 			owner.FireError(code, description);
 		}
 
-		public override void NotifyHeader(string field, string value) {
+		public override void RaiseHeader(string field, string value) {
 			owner.OnNamespaceChanged(field, value);
 		}
 
-		public override void NotifyRequestHeader(string name, string nameSpace, string prefix, string uri, string value, bool flag) {
+		public override void RaiseSetCookie(string name, string nameSpace, string prefix, string uri, string value, bool flag) {
 			owner.OnElementParsed(name, nameSpace, prefix, uri, value, flag);
 		}
 
-		public override void NotifyRecordNumber(int number) {
+		public override void RaiseStartTransfer(int number) {
 			owner.OnDepthChanged(number);
 		}
 
-		public override void NotifyItem(string name, int index, string value) {
+		public override void RaiseStatus(string name, int index, string value) {
 			owner.OnSelectionChanged(name, index, value);
 		}
 
-		public override void NotifyBinary(int type, long position, int length, byte[] data) {
+		public override void RaiseTransfer(int type, long position, int length, byte[] data) {
 			owner.OnBinaryData(type, position, length, data);
 		}
 

@@ -58,7 +58,7 @@ namespace Formulas
             return formats.f();
         }
         public string ToXml() {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             for (int index = 0; index < formats.f(); index++) {
                 builder.i(CellFormatter.FormatTemplateTwo("<numFmt numFmtId=\"{0}\" formatCode=\"{1}\" />", ((NumberFormat) formats.N(index)).Id, ((NumberFormat) formats.N(index)).Code));
             }

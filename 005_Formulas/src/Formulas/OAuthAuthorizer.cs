@@ -280,7 +280,7 @@ namespace Formulas {
 			return tokenParam.GetValue();
 		}
 		int FindParameter(string key, bool reserved) {
-			key=key.ToLower();			int i;			for (i=0; i < tokenParams.Count(); i++) {
+			key=key.ToLower();			int i;			for (i=0; i < tokenParams.Count; i++) {
 				Parameter tokenParam=(Parameter)tokenParams.Get(i);
 				if (tokenParam.IsRequestParameter()!=reserved || !tokenParam.GetName().Equals(key))
 					continue;
@@ -418,7 +418,7 @@ namespace Formulas {
 			} catch (SpreadsheetException e) {
 				exception=e;
 			}
-			string response=((IEngineCore) this).TextEncoder.GetString(this.GetResponseData());
+			string response=((IEngineCore) this).TextEncoder.GetString(this.Uz());
 
 			if (exception!=null && IsEmpty(response)) throw exception;
 			tokenParams.Clear();
@@ -437,7 +437,7 @@ namespace Formulas {
 
 			int i;
 			Parameter tokenParam;
-			for (i=0; i < tokenParams.Count(); i++) {
+			for (i=0; i < tokenParams.Count; i++) {
 				tokenParam=(Parameter)tokenParams.Get(i);				if (!tokenParam.IsRequestParameter()) {
 					string tokenKey=tokenParam.GetName().ToLower();
 					if (tokenKey.Equals("access_token")) {
@@ -506,11 +506,11 @@ namespace Formulas {
 			}
 			RequestToken(false);
 		}		void AuthorizeJwt() {
-			JsonBuilder json;
+			TextBuilder json;
 			long utc;
 			if (!IsEmpty(accessToken)) return;
 			jwt="";
-			json=new JsonBuilder();
+			json=new TextBuilder();
 			BeginJsonObject(json);
 			AppendJsonField("typ", "JWT", json);
 			AppendJsonField("alg", jwtSignatureAlgorithm, json);
@@ -518,7 +518,7 @@ namespace Formulas {
 			jwt=ByteBuffers.EncodeString(14, json.ToText());
 			
 			utc=TimeStamp.Now().GetMilliseconds()/1000;
-			json=new JsonBuilder();
+			json=new TextBuilder();
 			BeginJsonObject(json);			AppendJsonField("iss", jwtIssuer, json);
 			AppendJsonField("scope", scope, json);			AppendJsonField("aud", jwtAudience, json);
 			AppendJsonField("iat", utc, json);
@@ -541,7 +541,7 @@ namespace Formulas {
 			}
 			return signature;
 		}
-		static void AppendJsonField(string name, object value, JsonBuilder to) {
+		static void AppendJsonField(string name, object value, TextBuilder to) {
 			if (value==null || (value is string && ((string)value).Equals(""))) return;
 			to.Append("\"").Append(name).Append("\":");
 			if (value is string) {
@@ -553,10 +553,10 @@ namespace Formulas {
 			}
 			to.Append(",");
 		}
-		static void BeginJsonObject(JsonBuilder to) {
+		static void BeginJsonObject(TextBuilder to) {
 			to.Append("{");
 		}
-		static void EndJsonObject(JsonBuilder to) {
+		static void EndJsonObject(TextBuilder to) {
 	        if (to.GetLength() > 0 && to.CharAt(to.GetLength()-1)==',') {
 				to.SetLength(to.GetLength()-1);// remove trailing ',';
 			}
@@ -660,7 +660,7 @@ namespace Formulas {
 			AddParameterIfMissing("response_type", authorizationTokenType==4 ? "token" : "code");
 			AddParameterIfMissing("redirect_uri", redirectUri);
 			AddParameterIfMissing("scope", scope);
-			for (i=0; i < tokenParams.Count(); i++) {
+			for (i=0; i < tokenParams.Count; i++) {
 				tokenParam=(Parameter)tokenParams.Get(i);
 				if (tokenParam.IsRequestParameter()) {
 					url.AppendEncoded(tokenParam.GetName());
@@ -708,7 +708,7 @@ namespace Formulas {
 			}
 			string response;
 			string errDesc="";
-			response=((IEngineCore) this).TextEncoder.GetString(this.GetResponseData());
+			response=((IEngineCore) this).TextEncoder.GetString(this.Uz());
 			if (exception!=null && IsEmpty(response)) throw exception;
 			response=response.Trim();
 
@@ -748,7 +748,7 @@ public String GetCertSubject() {
 			return this.webServerSSLCertSubject;
         }
 
-		protected internal override string ReadSetting(ConfigItem name) {
+		protected internal override string ResolveSetting(ConfigItem name) {
             if (name.Is("AuthorizationURL")) {
 				if (name.IsGet()) {
 					return authorizationUrl;
@@ -816,7 +816,7 @@ public String GetCertSubject() {
 				ValidateToken();
 			} else if(name.Is("TokenInfoFieldCount")) {
                 if (name.IsGet()) {
-                    return "" + tokenInfoFields.Count();
+                    return "" + tokenInfoFields.Count;
                 }
 			} else if(name.Is("TokenInfoFieldName")) {
                 if (name.IsGet()) {
@@ -911,7 +911,7 @@ public String GetCertSubject() {
 					jwtValidityTime=name.GetInt();
                 }
             } else {
-				return base.ReadSetting(name);
+				return base.ResolveSetting(name);
 			}
 			return "";
 		}

@@ -32,8 +32,8 @@ namespace Formulas
 		/// </summary>
 		public override string ToText(int r, int c, int row)
 		{
-			JsonBuilder sb2;
-			sb2 = new JsonBuilder();
+			TextBuilder sb2;
+			sb2 = new TextBuilder();
 			sb2.i("(");
 			sb2.i(inner.ToText(r, c, row));
 			sb2.i(")");

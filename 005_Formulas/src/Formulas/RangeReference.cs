@@ -95,8 +95,8 @@ namespace Formulas
 			if ((sheetIndex1 != -1 && sheetIndex2 != -1) && sheetIndex1 != sheetIndex2)
 				return CellRange2.Empty;
 
-			Worksheet sheet;
-			sheet = Context.Values.q(sheetIndex1);
+			Worksheet2 sheet;
+			sheet = Context.Values.FindSheet(sheetIndex1);
 			if (sheet == null)
 				return CellRange2.Empty;
 
@@ -111,12 +111,12 @@ namespace Formulas
 			if ((nLeft1 == -1 && nRight2 == -1))
 			{
 				nLeft1 = 0;
-				nRight2 = sheet.W();
+				nRight2 = sheet.GetRowCount();
 			}
 			if ((nTop1 == -1 && nBottom2 == -1))
 			{
 				nTop1 = 0;
-				nBottom2 = sheet.m();
+				nBottom2 = sheet.GetColumnCount();
 			}
 			// The ends are swapped so that, for example, 5 and 2 become 2 to 5.
 			if (nLeft1 > nRight2)
@@ -161,8 +161,8 @@ namespace Formulas
 				ValueCandidate rowRef;
 				rowRef = columnRow == op1.GetColumnAxis() ? op2.GetColumnAxis() : op1.GetColumnAxis();
 
-				JsonBuilder sb;
-				sb = new JsonBuilder();
+				TextBuilder sb;
+				sb = new TextBuilder();
 				sb.i(CellReference.FormatReference(columnCol, columnRow, r, c, op1.GetSheetIndex(), row, Context));
 
 				// Add a colon between both ends
@@ -385,7 +385,7 @@ namespace Formulas
 				// Invalid ranges register no dependency.
 				return;
 			}
-			Context.Dependencies.q(cell, kRange);
+			Context.Dependencies.AddListener(cell, kRange);
 		}
 
 		/// <summary>

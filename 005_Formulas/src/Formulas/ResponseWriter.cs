@@ -99,13 +99,13 @@ public void WriteFooter(string text) {
 footer.b(text);
 aN(text);
 }
-protected internal override string ResolveField(ConfigItem item) {
+protected internal override string ResolveSetting(ConfigItem item) {
 if (item . W("TransferredHeaders")) {
 if (item . d())
 return dO();
 }
 else
-return  base . ResolveField(item);
+return  base . ResolveSetting(item);
 return "";
 }
 public virtual void OnFinish() {
@@ -185,7 +185,7 @@ Complete(operation, method, true);
 }
 protected internal void WriteBytes(string path, int operation, int method, byte[] data) {
 BeginRequest(path, operation);
-aE(data);
+SetPostData(data);
 CompleteRequest(operation, method);
 }
 protected internal void WriteBlock(string path, int operation, int method, byte[] data, int length) {
@@ -193,7 +193,7 @@ WriteBlockAndFinish(path, operation, method, data, length, true);
 }
 protected internal void WriteBlockAndFinish(string path, int operation, int method, byte[] data, int length, bool notify) {
 BeginRequest(path, operation);
-a(data, 0, length);
+SetPostData(data, 0, length);
 Complete(operation, method, notify);
 }
 private void CompleteRequest(int operation, int method) {
@@ -217,7 +217,7 @@ base.j("");
 }
 t(destination);
 V(source);
-ah(method);
+PerformAction(method);
 }
 catch(SpreadsheetException caught) {
 error = caught;
@@ -245,12 +245,12 @@ target.b(((IEngineCore)this).r.i(data));
 }
 private void BeginRequest(string path, int operation) {
 OnWriteStart(operation);
-@as(Boundary . C());
-aV(path);
+SetContentType(Boundary . C());
+SetUrl(path);
 }
 private void WriteEncoded(string text) {
 byte[] data = ((IEngineCore)this).r.b(text);
-aE(data);
+SetPostData(data);
 }
 public void SetSource(ArchiveStream stream) {
 source = stream;

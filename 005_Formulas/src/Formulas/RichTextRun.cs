@@ -10,7 +10,7 @@ namespace Formulas {
 
         public string ToXml()
         {
-            JsonBuilder a = new JsonBuilder();
+            TextBuilder a = new TextBuilder();
             a.Append("<r>");
             if (true != ByteBuffers.IsNullOrEmpty(formatXml))
             {

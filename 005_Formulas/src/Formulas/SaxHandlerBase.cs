@@ -60,7 +60,7 @@ namespace Formulas {
             if (stack.GetCount() > 0)
             {
                 ElementState c = (ElementState)stack.Get(stack.GetCount() - 1);
-                return c.GetAttribute(a);
+                return c.GetItemText(a);
             }
             return "";
         }
@@ -140,12 +140,12 @@ namespace Formulas {
             if (stack.GetCount() > 0)
             {
                 h = (ElementState)stack.Get(stack.GetCount()-1);
-                g = h.IsCapturing();
+                g = h.IsMarked();
             }
             ElementState i = new ElementState(c);
-            i.SetCapturing(g);
-            i.SetAttributes(Writer.GetAttributes());
-            i.Begin(Writer.TakePending());
+            i.SetMarked(g);
+            i.AddItems(Writer.GetAttributes());
+            i.SetPrefix(Writer.TakePending());
             stack.Add(i);
             OnElementStart(a, c, d, f);
         }
@@ -158,15 +158,15 @@ namespace Formulas {
         public void PopElement(string a, string c, string d, bool f)
         {
             ElementState g = (ElementState)stack.Get(stack.GetCount() - 1);
-            g.End(Writer.TakePending());
+            g.SetSuffix(Writer.TakePending());
 
             OnElementEnd(a, c, d, f);
             stack.RemoveAt(stack.GetCount() - 1);
             if (stack.GetCount() > 0)
             {
                 ElementState h = (ElementState)stack.Get(stack.GetCount() - 1);
-                if (h.IsCapturing())
-                    h.AppendContent(g.GetContent());
+                if (h.IsMarked())
+                    h.Append(g.GetContent());
             }
         }
 
@@ -179,7 +179,8 @@ namespace Formulas {
             if (stack.GetCount() > 0)
             {
                 ElementState h = (ElementState)stack.Get(stack.GetCount() - 1);
-                h.SetCapturing(true);
+                h.SetMarked(true);
+                Writer.CaptureCurrent();
             }
         }
 
@@ -192,7 +193,7 @@ namespace Formulas {
             if (stack.GetCount() > 0)
             {
                 ElementState h = (ElementState)stack.Get(stack.GetCount() - 1);
-                h.AppendContent(Writer.TakePending());
+                h.Append(Writer.TakePending());
             }
             else
                 Writer.TakePending();

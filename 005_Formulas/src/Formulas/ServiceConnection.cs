@@ -495,15 +495,15 @@ namespace Formulas {
 		/// <summary>
 		/// This event is fired when a connection has been established.
 		/// </summary>
-		public override void NotifyMessage(int code, string description) {
+		public override void RaiseConnected(int code, string description) {
 			if (document != null) document.FireConnected(code, description);
 		}
 
 		/// <summary>
 		/// This event is fired when the connection has been closed by either peer.
 		/// </summary>
-		public override void NotifyStatusChange(int code, string description) {
-			base.NotifyStatusChange(code, description);
+		public override void RaiseDisconnected(int code, string description) {
+			base.RaiseDisconnected(code, description);
 			if (document != null) {
 				document.FireDisconnected(code, description);
 			}
@@ -512,7 +512,7 @@ namespace Formulas {
 		/// <summary>
 		/// This event is fired when a response has been fully received.
 		/// </summary>
-		public override void NotifyCount(int direction) {
+		public override void RaiseEndTransfer(int direction) {
 			if (document != null) {
 				document.FireEndTransfer(direction);
 				if (document.IsTransferredRequest() && (direction == 1)) {
@@ -536,7 +536,7 @@ namespace Formulas {
 		/// <summary>
 		/// Fired when the response header has been received while connected.
 		/// </summary>
-		public override void NotifyPair(string field, string value) {
+		public override void RaiseHeader(string field, string value) {
 			if (document != null) {
 				document.FireHeader(field, value);
 			}
@@ -545,7 +545,7 @@ namespace Formulas {
 		/// <summary>
 		/// This event is fired when a request begins.
 		/// </summary>
-		public override void NotifyIndex(int direction) {
+		public override void RaiseStartTransfer(int direction) {
 			if (document != null) {
 				document.FireStartTransfer(direction);
 			}
@@ -554,7 +554,7 @@ namespace Formulas {
 		/// <summary>
 		/// Fires with the response status line.
 		/// </summary>
-		public override void NotifyNamedValue(string httpVersion, int statusCode, string description) {
+		public override void RaiseStatus(string httpVersion, int statusCode, string description) {
 			if (document != null) {
 				document.FireStatus(httpVersion, statusCode, description);
 			}
@@ -563,11 +563,11 @@ namespace Formulas {
 		/// <summary>
 		/// This event is fired while a response is being read in synchronously
 		/// </summary>
-		public override void NotifyBinary(int direction, long bytesTransferred, byte[] text) {
+		public override void RaiseTransfer(int direction, long bytesTransferred, int percentDone, byte[] text) {
 			if (document != null) {
 				document.FireTransfer(direction, bytesTransferred, L[direction].R(bytesTransferred), text);
 			}
-			base.NotifyBinary(direction, bytesTransferred, text);
+			base.RaiseTransfer(direction, bytesTransferred, percentDone, text);
 		}
 
 		/// <summary>

@@ -4,9 +4,9 @@ namespace Formulas {
     sealed class ShapeEvents:SaxHandlerBase {
         ChangeArgs current;
         string shapeLayoutXml, shapeTypeXml;
-        Worksheet worksheet;
+        Worksheet2 worksheet;
         int state=0;
-        public ShapeEvents(Worksheet sheet){
+        public ShapeEvents(Worksheet2 sheet){
             worksheet=sheet;
         }
         protected internal override  void OnElementStart(string namespaceUri, string name, string rawName, bool isEmpty) {
@@ -48,7 +48,7 @@ namespace Formulas {
                 state = 0;
                 if ("Note".Equals(current.GetObjectType()))
                 {
-                    worksheet.i(current.GetRow(), current.GetColumn(), current);
+                    worksheet.SetComment(current.GetRow(), current.GetColumn(), current);
                 }
 
                 return;
@@ -93,11 +93,11 @@ namespace Formulas {
             }
         }
         public string ToXml() {
-            JsonBuilder builder = new JsonBuilder();
+            TextBuilder builder = new TextBuilder();
             builder.i("<xml xmlns:o=\"urn:schemas-microsoft-com:office:office\" xmlns:v=\"urn:schemas-microsoft-com:vml\" xmlns:x=\"urn:schemas-microsoft-com:office:excel\">");
             if (!ByteBuffers.fC(shapeLayoutXml)) builder.i(shapeLayoutXml);
             if (!ByteBuffers.fC(shapeTypeXml)) builder.i(shapeTypeXml);
-            builder.i(worksheet.nJ());
+            builder.i(worksheet.GetCommentsPath());
             builder.i("</xml>");
             return builder.X();
         }
@@ -192,7 +192,7 @@ namespace Formulas {
             }
             public string ToXml()
             {
-                JsonBuilder builder = new JsonBuilder();
+                TextBuilder builder = new TextBuilder();
                 builder.i("<v:shape");
                 if (!ByteBuffers.fC(fillColor))
                     builder.i(CellFormatter.FormatTemplateOne(" fillcolor=\"{0}\"", fillColor));

@@ -46,7 +46,7 @@ namespace Formulas {
 		}
 
 		public string ToXml() {
-			JsonBuilder builder = new JsonBuilder();
+			TextBuilder builder = new TextBuilder();
 			builder.i("<sst xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"");
 			builder.i(CellFormatter.FormatTemplateOne(" uniqueCount=\"{0}\">", (object)strings.f()));
 			

@@ -1086,16 +1086,16 @@ namespace Formulas {
                             // Type codes passed to Values.F: 3 error, 2 bool, 4 string, 1 anything
                             // else.
                             if (result is ExcelError) {
-                        owner.Values.F(ColumnIndex, Row, Col, 3);
+                        owner.Values.SetType(ColumnIndex, Row, Col, 3);
                             } else if (result is bool) {
-                        owner.Values.F(ColumnIndex, Row, Col, 2);
+                        owner.Values.SetType(ColumnIndex, Row, Col, 2);
                             } else if (result is String) {
-                        owner.Values.F(ColumnIndex, Row, Col, 4);
+                        owner.Values.SetType(ColumnIndex, Row, Col, 4);
                             } else {
-                        owner.Values.F(ColumnIndex, Row, Col, 1);
+                        owner.Values.SetType(ColumnIndex, Row, Col, 1);
                             }
 
-                      owner.Values.q(ColumnIndex, Row, Col, GetValueText());
+                      owner.Values.SetValue(ColumnIndex, Row, Col, GetValueText());
 
                       State = 0;
                         } else {

@@ -450,20 +450,20 @@ namespace Formulas
             if (listener != null)
                 listener.q(first, second, third, fourth, fifth, sixth, seventh, eighth, ninth);
         }
-        public override void NotifyMessage(int code, String message)
+        public override void RaiseConnected(int code, String message)
         {
             if (listener != null)
                 listener.F(code, message);
         }
-        public override void NotifyStatusChange(int code, String description)
+        public override void RaiseDisconnected(int code, String description)
         {
-            base.NotifyStatusChange(code, description);
+            base.RaiseDisconnected(code, description);
             if (listener != null)
             {
                 listener.n(code, description);
             }
         }
-        public override void NotifyCount(int count)
+        public override void RaiseEndTransfer(int count)
         {
             if (listener != null)
             {
@@ -477,28 +477,28 @@ namespace Formulas
                 listener.W(code, description);
             }
         }
-        public override void NotifyPair(String name, String value)
+        public override void RaiseHeader(String name, String value)
         {
             if (listener != null)
             {
                 listener.D(name, value);
             }
         }
-        public override void NotifyEntryData(String first, String second, String third, String fourth, String fifth, bool sixth)
+        public override void RaiseSetCookie(String first, String second, String third, String fourth, String fifth, bool sixth)
         {
             if (listener != null)
             {
                 listener.X(first, second, third, fourth, fifth, sixth);
             }
         }
-        public override void NotifyIndex(int index)
+        public override void RaiseStartTransfer(int index)
         {
             if (listener != null)
             {
                 listener.n(index);
             }
         }
-        public override void NotifyNamedValue(String name, int code, String value)
+        public override void RaiseStatus(String name, int code, String value)
         {
             if (listener != null)
             {
@@ -509,12 +509,12 @@ namespace Formulas
         /// Every block reaches the listener. Only kind 1 blocks received in batch response mode are
         /// also passed to the batch parser, which fills cellEntries.
         /// </summary>
-        public override void NotifyBinary(int kind, long length, byte[] data)
+        public override void RaiseTransfer(int kind, long length, int percentDone, byte[] data)
         {
             bool skip = listener == null;
             if (!skip)
             {
-                listener.n(kind, length, ((ValueTable)this).L[kind].R(length), data);
+                listener.n(kind, length, ((IRequestOptions)this).L[kind].R(length), data);
             }
             skip = !batchResponseMode || !(kind == 1);
             if (!skip)
@@ -854,7 +854,7 @@ namespace Formulas
         /// Each property is read when item.d() is true and written otherwise; names not handled
         /// here go to the base class.
         /// </summary>
-        protected internal override String ResolveField(ConfigItem item)
+        protected internal override String ResolveSetting(ConfigItem item)
         {
             int index;
             bool notMatched = !item.W("CellBatchRequest");
@@ -978,7 +978,7 @@ namespace Formulas
                         }
                         return "";
                     }
-                    return base.ResolveField(item);
+                    return base.ResolveSetting(item);
                 }
             }
             return "";
@@ -1465,7 +1465,7 @@ namespace Formulas
                     skip = this.rowFieldsText.E() <= 0;
                     if (!skip)
                     {
-                        this.rowFieldsText.o(this.rowFieldsText.E() - 1);
+                        this.rowFieldsText.W(0, this.rowFieldsText.E() - 1);
                     }
                     NotifyEntryEvent(id, body, updated, this.rowFieldsText.C());
                 }

@@ -34,8 +34,8 @@ namespace Formulas
 		/// </summary>
 		public override string ToText(int r, int c, int row)
 		{
-			JsonBuilder sb2;
-			sb2 = new JsonBuilder();
+			TextBuilder sb2;
+			sb2 = new TextBuilder();
 			// Adds string escape identifier to string
 			sb2.i("\"");
 			// Transform string to compatible string format (transforms "text" string into ""text"" string)

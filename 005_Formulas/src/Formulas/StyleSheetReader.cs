@@ -425,13 +425,13 @@ namespace Formulas
 									if (localName.Equals("numFmt") && this.section == 6)
 									{
 										NumberFormat numberFormat = new NumberFormat(GetCurrentAttribute("numFmtId"), GetCurrentAttribute("formatCode"));
-										this.numberFormats.Add(numberFormat);
+										this.numberFormats.AddFormat(numberFormat);
 									}
 									else
 									{
 										if (localName.Equals("font") && this.section == 4)
 										{
-											this.fonts.Add(this.currentFont);
+											this.fonts.AddFont(this.currentFont);
 											this.currentFont = null;
 										}
 										else
@@ -462,7 +462,7 @@ namespace Formulas
 														{
 															if (localName.Equals("strike") && this.section == 4)
 															{
-																this.currentFont.Strike = (GetCurrentAttribute("val").Equals("") ? "1" : this.ConvertText("val"));
+																this.currentFont.Strikeout = (GetCurrentAttribute("val").Equals("") ? "1" : this.ConvertText("val"));
 															}
 															else
 															{
@@ -533,7 +533,7 @@ namespace Formulas
 																									{
 																										if (localName.Equals("fill") && this.section == 5)
 																										{
-																											this.fills.Add(this.currentFill);
+																											this.fills.AddFill(this.currentFill);
 																											this.currentFill = null;
 																										}
 																										else
@@ -568,7 +568,7 @@ namespace Formulas
 																													{
 																														if (localName.Equals("gradientFill") && this.section == 5)
 																														{
-																															this.currentFill.GradientXml = this.CurrentValue();
+																															this.currentFill.ExtraXml = this.CurrentValue();
 																														}
 																														else
 																														{
@@ -586,7 +586,7 @@ namespace Formulas
 																																{
 																																	this.currentBorder.Outline = true;
 																																}
-																																this.borders.Add(this.currentBorder);
+																																this.borders.AddBorder(this.currentBorder);
 																																this.currentBorder = null;
 																															}
 																															else
@@ -707,18 +707,18 @@ namespace Formulas
 																																												{
 																																													if (localName.Equals("xf") && (this.section == 1 || this.section == 2))
 																																													{
-																																														this.currentFormat.NumberFormatId = GetCurrentAttribute("numFmtId");
+																																														this.currentFormat.NumFmtId = GetCurrentAttribute("numFmtId");
 																																														this.currentFormat.FontId = GetCurrentAttribute("fontId");
 																																														this.currentFormat.FillId = GetCurrentAttribute("fillId");
 																																														this.currentFormat.BorderId = GetCurrentAttribute("borderId");
 																																														this.currentFormat.XfId = GetCurrentAttribute("xfId");
 																																														if (GetCurrentAttribute("quotePrefix").Equals("1"))
 																																														{
-																																															this.currentFormat.QuotePrefix = true;
+																																															this.currentFormat.Flag1 = true;
 																																														}
 																																														if (GetCurrentAttribute("pivotButton").Equals("1"))
 																																														{
-																																															this.currentFormat.PivotButton = true;
+																																															this.currentFormat.Flag2 = true;
 																																														}
 																																														if (GetCurrentAttribute("applyNumberFormat").Equals("1"))
 																																														{
@@ -742,7 +742,7 @@ namespace Formulas
 																																														}
 																																														if (GetCurrentAttribute("applyProtection").Equals("1"))
 																																														{
-																																															this.currentFormat.ApplyProtection = true;
+																																															this.currentFormat.Flag3 = true;
 																																														}
 																																														if (this.section == 1)
 																																														{
@@ -750,7 +750,7 @@ namespace Formulas
 																																														}
 																																														else
 																																														{
-																																															this.cellFormats.Add(this.currentFormat);
+																																															this.cellFormats.AddFormat(this.currentFormat);
 																																														}
 																																														this.currentFormat = null;
 																																													}
@@ -781,25 +781,25 @@ namespace Formulas
 																																														{
 																																															if (localName.Equals("protection") && (this.section == 1 || this.section == 2))
 																																															{
-																																																this.currentFormat.ProtectionXml = this.CurrentValue();
+																																																this.currentFormat.InnerXml = this.CurrentValue();
 																																															}
 																																															else
 																																															{
 																																																if (localName.Equals("extLst") && (this.section == 1 || this.section == 2))
 																																																{
-																																																	this.currentFormat.ExtensionsXml = this.CurrentValue();
+																																																	this.currentFormat.TrailingXml = this.CurrentValue();
 																																																}
 																																																else
 																																																{
 																																																	if (localName.Equals("cellStyles"))
 																																																	{
-																																																		if (this.cellStyleFormats.Count() > 0)
+																																																		if (this.cellStyleFormats.Count > 0)
 																																																		{
 																																																			CellFormat format = (CellFormat)this.cellStyleFormats.GetAt(0);
 																																																			CellStyle2 style = new CellStyle2();
-																																																			string formatCode = this.numberFormats.GetFormatCode(format.NumberFormatId);
+																																																			string formatCode = this.numberFormats.GetFormatCode(format.NumFmtId);
 																																																			style.SetLocale(formatCode);
-																																																			FontInfo font = (FontInfo)this.fonts.GetAt(IntParser.Parse(format.FontId));
+																																																			FontInfo font = (FontInfo)this.fonts.Get(IntParser.Parse(format.FontId));
 																																																			style.SetFontName(font.Name);
 																																																			
 																																																			double[] sizeResult = new double[1];
@@ -810,17 +810,17 @@ namespace Formulas
 																																																				style.SetFontSize(array[0]);
 																																																			}
 																																																			style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
-																																																			style.SetCharset(CellFormatter.FontScriptFromName(font.Strike, font.VertAlign));
+																																																			style.SetCharset(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 																																																			style.SetFillColor(font.Color);
 																																																			style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
-																																																			FillInfo fill = (FillInfo)this.fills.GetAt(IntParser.Parse(format.FillId));
+																																																			FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
 																																																			style.SetBorderColor(fill.BackgroundColor);
 																																																			style.SetForegroundColor(fill.ForegroundColor);
 																																																			if (!fill.PatternType.Equals(""))
 																																																			{
 																																																				style.SetUnderline(fill.PatternType);
 																																																			}
-																																																			BorderInfo border = (BorderInfo)this.borders.GetAt(IntParser.Parse(format.BorderId));
+																																																			BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 																																																			style.SetBorderId(CellFormatter.BorderStyleFromName(border.Left.Style));
 																																																			style.SetFormatCode(border.Left.Color);
 																																																			style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
@@ -937,40 +937,40 @@ namespace Formulas
 			font.Size = style.GetFontSize() + "";
 			if (style.GetCharset() == 0)
 			{
-				font.Strike = "0";
+				font.Strikeout = "0";
 			}
 			else
 			{
 				if (style.GetCharset() == 1)
 				{
-					font.Strike = "1";
+					font.Strikeout = "1";
 				}
 				else
 				{
 					if (style.GetCharset() == 5)
 					{
-						font.Strike = "1";
+						font.Strikeout = "1";
 						font.VertAlign = "subscript";
 					}
 					else
 					{
 						if (style.GetCharset() == 4)
 						{
-							font.Strike = "1";
+							font.Strikeout = "1";
 							font.VertAlign = "superscript";
 						}
 						else
 						{
 							if (style.GetCharset() == 2)
 							{
-								font.Strike = "0";
+								font.Strikeout = "0";
 								font.VertAlign = "superscript";
 							}
 							else
 							{
 								if (style.GetCharset() == 3)
 								{
-									font.Strike = "0";
+									font.Strikeout = "0";
 									font.VertAlign = "subscript";
 								}
 							}
@@ -1089,26 +1089,26 @@ namespace Formulas
 			FillInfo fill = this.CreateFill(style);
 			FontInfo font = this.CreateFont(style);
 			NumberFormat numberFormat = new NumberFormat("", style.GetLocale());
-			int borderIndex = this.borders.GetOrAdd(border);
-			int fontIndex = this.fonts.GetOrAdd(font);
-			int fillIndex = this.fills.GetOrAdd(fill);
+			int borderIndex = this.borders.GetOrAddIndex(border);
+			int fontIndex = this.fonts.GetOrAddIndex(font);
+			int fillIndex = this.fills.GetOrAddIndex(fill);
 			CellFormat format = new CellFormat();
 			format.BorderId = borderIndex + "";
 			format.FillId = fillIndex + "";
 			format.FontId = fontIndex + "";
-			format.NumberFormatId = this.numberFormats.GetOrAdd(numberFormat);
-			this.cellFormats.GetOrAdd(format);
+			format.NumFmtId = this.numberFormats.GetOrAddId(numberFormat);
+			this.cellFormats.GetOrAddIndex(format);
 			FillInfo grayFill = new FillInfo();
 			grayFill.PatternType = "gray125";
 			grayFill.ForegroundColor = "auto=;indexed=;rgb=;tint=;theme=";
 			grayFill.BackgroundColor = "auto=;indexed=;rgb=;tint=;theme=";
-			grayFill.GradientXml = "";
-			this.fills.GetOrAdd(grayFill);
+			grayFill.ExtraXml = "";
+			this.fills.GetOrAddIndex(grayFill);
 		}
 		
 		public string ToXml()
 		{
-			JsonBuilder builder = new JsonBuilder();
+			TextBuilder builder = new TextBuilder();
 			builder.Append("<styleSheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\">");
 			builder.Append(CellFormatter.FormatTemplateOne("<numFmts count=\"{0}\">", this.numberFormats.Count()));
 			builder.Append(this.numberFormats.ToXml());
@@ -1122,14 +1122,14 @@ namespace Formulas
 			builder.Append(CellFormatter.FormatTemplateOne("<borders count=\"{0}\">", this.borders.Count()));
 			builder.Append(this.borders.ToXml());
 			builder.Append("</borders>");
-			if (this.cellStyleFormats.Count() == 0)
+			if (this.cellStyleFormats.Count == 0)
 			{
 				builder.Append("  <cellStyleXfs count=\"1\"> <xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\" /></cellStyleXfs>");
 			}
 			else
 			{
-				builder.Append(CellFormatter.FormatTemplateOne("<cellStyleXfs count=\"{0}\">", this.cellStyleFormats.Count()));
-				for (int i = 0; i < this.cellStyleFormats.Count(); i++)
+				builder.Append(CellFormatter.FormatTemplateOne("<cellStyleXfs count=\"{0}\">", this.cellStyleFormats.Count));
+				for (int i = 0; i < this.cellStyleFormats.Count; i++)
 				{
 					CellFormat format = (CellFormat)this.cellStyleFormats.GetAt(i);
 					format.WriteXml(builder);
@@ -1181,13 +1181,13 @@ namespace Formulas
 			{
 				this.AddDefaultStyle();
 			}
-			CellFormat format = (CellFormat)this.cellFormats.GetAt(index);
+			CellFormat format = (CellFormat)this.cellFormats.Get(index);
 			CellStyle2 style = new CellStyle2();
-			string formatCode = this.numberFormats.GetFormatCode(format.NumberFormatId) + "";
+			string formatCode = this.numberFormats.GetFormatCode(format.NumFmtId) + "";
 			style.SetLocale(formatCode);
 			if (!format.FontId.Equals("0"))
 			{
-				FontInfo font = (FontInfo)this.fonts.GetAt(IntParser.Parse(format.FontId));
+				FontInfo font = (FontInfo)this.fonts.Get(IntParser.Parse(format.FontId));
 				style.SetFontName(font.Name);
 				double[] array = new double[1];
 				double[] size = array;
@@ -1196,13 +1196,13 @@ namespace Formulas
 					style.SetFontSize(size[0]);
 				}
 				style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
-				style.SetCharset(CellFormatter.FontScriptFromName(font.Strike, font.VertAlign));
+				style.SetCharset(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 				style.SetFillColor(font.Color);
 				style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
 			}
 			if (!format.FillId.Equals("0"))
 			{
-				FillInfo fill = (FillInfo)this.fills.GetAt(IntParser.Parse(format.FillId));
+				FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
 				style.SetBorderColor(fill.BackgroundColor);
 				style.SetForegroundColor(fill.ForegroundColor);
 				if (!fill.PatternType.Equals(""))
@@ -1212,7 +1212,7 @@ namespace Formulas
 			}
 			if (!format.BorderId.Equals("0"))
 			{
-				BorderInfo border = (BorderInfo)this.borders.GetAt(IntParser.Parse(format.BorderId));
+				BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 				style.SetBorderId(CellFormatter.BorderStyleFromName(border.Left.Style));
 				style.SetFormatCode(border.Left.Color);
 				style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
@@ -1246,27 +1246,27 @@ namespace Formulas
 			CellFormat format = new CellFormat();
 			if (hasFont)
 			{
-				int fontIndex = this.fonts.GetOrAdd(this.CreateFont(style));
+				int fontIndex = this.fonts.GetOrAddIndex(this.CreateFont(style));
 				format.FontId = fontIndex + "";
 				format.ApplyFont = (fontIndex != 0);
 			}
 			if (hasFill)
 			{
-				int fillIndex = this.fills.GetOrAdd(this.CreateFill(style));
+				int fillIndex = this.fills.GetOrAddIndex(this.CreateFill(style));
 				format.FillId = fillIndex + "";
 				format.ApplyFill = (fillIndex != 0);
 			}
 			if (hasBorder)
 			{
-				int borderIndex = this.borders.GetOrAdd(this.CreateBorder(style));
+				int borderIndex = this.borders.GetOrAddIndex(this.CreateBorder(style));
 				format.BorderId = borderIndex + "";
 				format.ApplyBorder = (borderIndex != 0);
 			}
 			if (hasNumberFormat)
 			{
-				string numberFormatId = this.numberFormats.GetOrAdd(new NumberFormat("", style.GetLocale()));
-				format.NumberFormatId = numberFormatId;
-				format.ApplyNumberFormat = !format.NumberFormatId.Equals("0");
+				string numberFormatId = this.numberFormats.GetOrAddId(new NumberFormat("", style.GetLocale()));
+				format.NumFmtId = numberFormatId;
+				format.ApplyNumberFormat = !format.NumFmtId.Equals("0");
 			}
 			if (hasAlignment)
 			{
@@ -1283,7 +1283,7 @@ namespace Formulas
 				}
 			}
 			this.lastStyle = style;
-			this.lastFormatIndex = this.cellFormats.GetOrAdd(format);
+			this.lastFormatIndex = this.cellFormats.GetOrAddIndex(format);
 			return this.lastFormatIndex;
 		}
 	}

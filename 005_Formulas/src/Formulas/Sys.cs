@@ -697,7 +697,7 @@ namespace Formulas
 		
 		private System.Text.RegularExpressions.Regex BuildRegex() 
 		{   // Regular expression
-			JsonBuilder builder = new JsonBuilder();
+			TextBuilder builder = new TextBuilder();
 			if (anchored)
 			{
 				builder.i("^");
@@ -1087,13 +1087,13 @@ namespace Formulas
 	
 	sealed internal class RangeCollection
 	{
-		public RangeCollection(Worksheet sheet)
+		public RangeCollection(Worksheet2 sheet)
 		{
 			worksheet = sheet;
 			// The sheet size is cached here and refreshed by Refresh. Bounds checks use these
 			// cached values.
-			rowCount = worksheet.W();
-			columnCount = worksheet.m();
+			rowCount = worksheet.GetRowCount();
+			columnCount = worksheet.GetColumnCount();
 		}
 		
 		public void Add(CellRange range)
@@ -1113,8 +1113,8 @@ namespace Formulas
 				CellRange range = (CellRange) ranges.N(i);
 				Expand(range);
 			}
-			rowCount = worksheet.W();
-			columnCount = worksheet.m();
+			rowCount = worksheet.GetRowCount();
+			columnCount = worksheet.GetColumnCount();
 		}
 		
 		public int Count()
@@ -1144,12 +1144,12 @@ namespace Formulas
 				source.startColumn = 0;
 				// Whole-row and whole-column spans are widened to the sheet size before the bounds
 				// checks. This changes the source range too.
-				source.endColumn = worksheet.m() - 1;
+				source.endColumn = worksheet.GetColumnCount() - 1;
 			}
 			else if (source.spanKind == 1)
 			{
 				source.startRow = 0;
-				source.endRow = worksheet.W() - 1;
+				source.endRow = worksheet.GetRowCount() - 1;
 			}
 			if ((source.endColumn >= columnCount || source.startColumn < 0))
 			{
@@ -1452,18 +1452,18 @@ namespace Formulas
 			else if (range.spanKind == 2)
 			{
 				range.startColumn = 0;
-				range.endColumn = worksheet.m() - 1;
+				range.endColumn = worksheet.GetColumnCount() - 1;
 			}
 			else if (range.spanKind == 1)
 			{
 				range.startRow = 0;
-				range.endRow = worksheet.W() - 1;
+				range.endRow = worksheet.GetRowCount() - 1;
 			}
 			else if (range.spanKind == 3)
 			{
 				range.startRow = (range.startColumn = 0);
-				range.endColumn = worksheet.m() - 1;
-				range.endRow = worksheet.W() - 1;
+				range.endColumn = worksheet.GetColumnCount() - 1;
+				range.endRow = worksheet.GetRowCount() - 1;
 			}
 		}
 		
@@ -1515,7 +1515,7 @@ namespace Formulas
 		
 		private ObjectList ranges = new ObjectList();
 		
-		private Worksheet worksheet = null;
+		private Worksheet2 worksheet = null;
 		
 		private int rowCount = 0;
 		

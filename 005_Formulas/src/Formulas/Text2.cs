@@ -25,7 +25,7 @@ namespace Formulas
 			int i = 0;
 			int iEndOfString = s.Length;
 			
-			JsonBuilder sb = new JsonBuilder(s.Length);
+			TextBuilder sb = new TextBuilder(s.Length);
 			for (  i = i; i < iEndOfString; i++)
 			{
 				char c = s[i];
@@ -234,7 +234,7 @@ namespace Formulas
         /// </summary>
         public override object EvaluateArguments(object[] a, bool b)
 		{
-			JsonBuilder sb = new JsonBuilder();
+			TextBuilder sb = new TextBuilder();
 			
 			for (int i = 0; i < a.Length; i++)
 			{
@@ -341,7 +341,7 @@ namespace Formulas
 
 				// On ne crée pas une chaine bcp trop grande
 
-			JsonBuilder sb = new JsonBuilder();
+			TextBuilder sb = new TextBuilder();
 
 			for (int i = 0; i < numTimes; i++)
 			{
@@ -463,7 +463,7 @@ namespace Formulas
 			if ((ValueConversion.IsNullOrEmpty(a)))
 				return a;
 			
-			JsonBuilder stringBuilder = new JsonBuilder();
+			TextBuilder stringBuilder = new TextBuilder();
 			int index = 0;
 			int num2 = a.Length;
 			while (index < num2 && a[index] == ' ')
@@ -536,7 +536,7 @@ namespace Formulas
 			// The start is clamped to the length, so a start beyond the end appends the new text
 			// at the end. REPLACE("abc";10;1;"x") gives "abcx".
 			num = Math.Min(num, str.Length);
-			JsonBuilder str3 = new JsonBuilder();
+			TextBuilder str3 = new TextBuilder();
 			str3.i(ByteBuffers.w(str, 0, num));
 			str3.i(str2);
 			// Skip num2 characters from the clamped start. For "abcdef", start 2 and count 3, this
@@ -608,7 +608,7 @@ namespace Formulas
 			// Ici on sait qu'il y a numOccurrences string2 dans string,
 			// la derniŹre commence Ó begin - len(string2)
 
-			JsonBuilder sb = new JsonBuilder();
+			TextBuilder sb = new TextBuilder();
 			// begin points just past the chosen match, so begin minus the length of s2 is where
 			// that match starts.
 			sb.i(ByteBuffers.w(s, 0, (begin - s2.Length)));

@@ -6,14 +6,14 @@ namespace Formulas {
     internal sealed class TrackedStyle
         {
             private CellStyle2 style;
-            private Worksheet sheet = null;
+            private Worksheet2 sheet = null;
             private CellRange range = null;
             /// <summary>
             /// The parameterless form has no sheet, so no change made through it ever reaches a
             /// worksheet.
             /// </summary>
             public TrackedStyle() { style = new CellStyle2();}
-            public TrackedStyle(CellStyle2 a, Worksheet b, CellRange d) {style = a; sheet = b; range = d;}
+            public TrackedStyle(CellStyle2 a, Worksheet2 b, CellRange d) {style = a; sheet = b; range = d;}
             public CellStyle2 GetStyle() { return style; }
             public int FontId() { return style.GetFontId();}
             /// <summary>
@@ -21,34 +21,34 @@ namespace Formulas {
             /// the new value. Every setter reapplies the full style to the range, not just the
             /// changed field.
             /// </summary>
-            public void SetFontId(int a) { style.SetFontId(a); if( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFontId(int a) { style.SetFontId(a); if( sheet != null) sheet.SetCellContent( range, style); }
             public int Weight() { return style.GetWeight(); }
-            public void SetWeight(int a) { style.SetWeight(a); if(sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetWeight(int a) { style.SetWeight(a); if(sheet != null) sheet.SetCellContent( range, style); }
             public string BorderColor() { return style.GetBorderColor();}
-            public void SetBorderColor(string a) { style.SetBorderColor(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetBorderColor(string a) { style.SetBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string NumberFormat() { return style.GetNumberFormat();}
-            public void SetNumberFormat(string a) { style.SetNumberFormat(a); if ( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetNumberFormat(string a) { style.SetNumberFormat(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int FormatId() { return style.GetFormatId();}
-            public void SetFormatId(int a) { style.SetFormatId(a); if ( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFormatId(int a) { style.SetFormatId(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int Charset() { return style.GetCharset();}
-            public void SetCharset(int a) { style.SetCharset(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetCharset(int a) { style.SetCharset(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string FontName() { return style.GetFontName();}
-            public void SetFontName(string a) { style.SetFontName(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFontName(string a) { style.SetFontName(a); if (sheet != null) sheet.SetCellContent( range, style); }
             /// <summary>
             /// The stored size is a double; the cast truncates, so a size of 10.5 reads back as 10.
             /// </summary>
             public int FontSize() { return (int)style.GetFontSize();}
-            public void SetFontSize(int a) { style.SetFontSize(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFontSize(int a) { style.SetFontSize(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string FillColor() { return style.GetFillColor();}
-            public void SetFillColor(string a) { style.SetFillColor(a); if ( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFillColor(string a) { style.SetFillColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int Alignment() { return style.GetAlignment(); }
-            public void SetAlignment(int a) { style.SetAlignment(a); if ( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetAlignment(int a) { style.SetAlignment(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string ForegroundColor() { return style.GetForegroundColor(); }
-            public void SetForegroundColor(string a) { style.SetForegroundColor(a); if ( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetForegroundColor(string a) { style.SetForegroundColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string FormatCode() { return style.GetFormatCode();}
-            public void SetFormatCode(string a) { style.SetFormatCode(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFormatCode(string a) { style.SetFormatCode(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public int BorderId() { return style.GetBorderId();}
-            public void SetBorderId(int a) { style.SetBorderId(a); if ( sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetBorderId(int a) { style.SetBorderId(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string Locale() { return style.GetLocale();}
             /// <summary>
             /// The value is registered with StyleSheetReader before anything is stored. If
@@ -56,29 +56,29 @@ namespace Formulas {
             /// changes.
             /// </summary>
             public void SetLocale(string a) { bool b = StyleSheetReader.TryRegisterFormat(a);
-                if(!b) throw new SpreadsheetException( 512, "Cannot parse NumberFormat." ); style.SetLocale(a); if(sheet != null) sheet.ApplyStyle(range,style);}
+                if(!b) throw new SpreadsheetException( 512, "Cannot parse NumberFormat." ); style.SetLocale(a); if(sheet != null) sheet.SetCellContent(range,style);}
 	        public string Protection() { return style.GetProtection();}
-            public void SetProtection(string a) { style.SetProtection(a);  if(sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetProtection(string a) { style.SetProtection(a);  if(sheet != null) sheet.SetCellContent( range, style); }
             public int FillId() { return style.GetFillId(); }
-            public void SetFillId(int a) { style.SetFillId(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetFillId(int a) { style.SetFillId(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string Pattern() { return style.GetPattern(); }
-            public void SetPattern(string a) { style.SetPattern(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetPattern(string a) { style.SetPattern(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Wrap() { return style.GetWrap(); }
-            public void SetWrap(int a) { style.SetWrap(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetWrap(int a) { style.SetWrap(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string Rotation() { return style.GetRotation(); }
-            public void SetRotation(string a) { style.SetRotation(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetRotation(string a) { style.SetRotation(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Locked() { return style.GetLocked(); }
-            public void SetLocked(int a) { style.SetLocked(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetLocked(int a) { style.SetLocked(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Scheme() { return style.GetScheme(); }
-            public void SetScheme(int a) { style.SetScheme(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetScheme(int a) { style.SetScheme(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string Border() { return style.GetBorder(); }
-            public void SetBorder(string a) { style.SetBorder(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetBorder(string a) { style.SetBorder(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Xf() { return style.GetXf(); }
-            public void SetXf(int a) { style.SetXf(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetXf(int a) { style.SetXf(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public bool Bold() { return style.GetBold();}
-            public void SetBold(bool a) { style.SetBold(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetBold(bool a) { style.SetBold(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int VertAlign() { return style.GetVertAlign(); }
-            public void SetVertAlign(int a) { style.SetVertAlign(a); if (sheet != null) sheet.ApplyStyle( range, style); }
+            public void SetVertAlign(int a) { style.SetVertAlign(a); if (sheet != null) sheet.SetCellContent( range, style); }
             /// <summary>
             /// The clone gets no sheet or range, so its setters never reach a worksheet. It holds
             /// the same CellStyle2 instance, though, so a change through the clone also shows in

@@ -35,8 +35,8 @@ namespace Formulas
 			{
 				nRightIndex--;
 			}
-			JsonBuilder sb2;
-			sb2 = new JsonBuilder(s.Length);
+			TextBuilder sb2;
+			sb2 = new TextBuilder(s.Length);
 			for (int q = nLeftIndex; q < nRightIndex; q++)
 			{
 				char c;

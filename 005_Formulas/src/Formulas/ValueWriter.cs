@@ -11,16 +11,16 @@ namespace Formulas {
 			
 		public int FindSheetIndex(string name) {
 			for (int i = 0; i < sheets.b(); i++) {
-				if (ByteBuffers.W(name, sheets.t(i).R())) {
-					return sheets.t(i).q();
+				if (ByteBuffers.W(name, sheets.t(i).GetName())) {
+					return sheets.t(i).GetIndex();
 				}
 			}
 			return -1;
 		}
 		
-		public Worksheet FindSheet(int sheetIndex) {
+		public Worksheet2 FindSheet(int sheetIndex) {
 			for (int i = 0; i < sheets.b(); i++) {
-				if (sheets.t(i).q() == sheetIndex) {
+				if (sheets.t(i).GetIndex() == sheetIndex) {
 					return sheets.t(i);
 				}
 			}
@@ -29,10 +29,10 @@ namespace Formulas {
 		
 		public object GetValue(int sheetIndex, int row, int column) {
 			for (int i = 0; i < sheets.b(); i++) {
-				Worksheet sheet = sheets.t(i);
-				if (sheet.q() == sheetIndex) {
-					object value = sheet.h(row, column);
-					int type = sheet.N(row, column);
+				Worksheet2 sheet = sheets.t(i);
+				if (sheet.GetIndex() == sheetIndex) {
+					object value = sheet.GetRawValue(row, column);
+					int type = sheet.GetStyleIndex(row, column);
 					if ((value != null) && (type == 1)) {
 						double[] number = new double[1];
 						if (CellFormatter.TryParseNumber((string)value, number)) return number[0]; else return value;
@@ -45,18 +45,18 @@ namespace Formulas {
 
 		public void SetValue(int sheetIndex, int row, int column, string value) {
 			for (int i = 0; i < sheets.b(); i++) {
-				Worksheet sheet = sheets.t(i);
-				if (sheet.q() == sheetIndex) {
-					sheet.Y(row, column, value);
+				Worksheet2 sheet = sheets.t(i);
+				if (sheet.GetIndex() == sheetIndex) {
+					sheet.ApplyValueType(row, column, value);
 				}
 			}
 		}
 		
 		public void SetType(int sheetIndex, int row, int column, int type) {
 			for (int i = 0; i < sheets.b(); i++) {
-				Worksheet sheet = sheets.t(i);
-				if (sheet.q() == sheetIndex) {
-					sheet.N(row, column, type);
+				Worksheet2 sheet = sheets.t(i);
+				if (sheet.GetIndex() == sheetIndex) {
+					sheet.ApplyCellType(row, column, type);
 				}
 			}
 		}

@@ -41,11 +41,11 @@ namespace Formulas
          parsedSheet.Da(this);
          // Set once, at creation, on the secondary buffer only; later calls leave this flag as it
          // is.
-         parsedSheet.nn().p = true;
+         parsedSheet.nn().ThrowOnError = true;
       }
       parsedSheet.CQ(k);
       // Runs after every load, including loads into a secondary context that already existed.
-      parsedSheet.nn().t(false);
+      parsedSheet.nn().Calculate(false);
    }
     
    public string GetSecondaryText() {
@@ -108,16 +108,16 @@ namespace Formulas
       sheet.m(k);
    }
    public string GetStyleName() {
-      return sheet.o().R();
+      return sheet.o().GetName();
    }
    public void SetFormat(string k) {
       sheet.Dn(k);
    }
    public bool IsFlagged() {
-      return sheet.o().U();
+      return sheet.o().IsVisible();
    }
    public void SetFlag(bool k) {
-      sheet.o().nu(k);
+      sheet.o().SetVisible(k);
    }
    public bool IsVisible() {
       return sheet.tQ();
@@ -138,13 +138,13 @@ namespace Formulas
       return sheet.Dy(k);
    }
    public void SetSize(int k, int s) {
-      sheet.o().kM(k, s);
+      sheet.o().SetSelection(k, s);
    }
    public int GetFrozenOffset(int k, int s) {
-      return sheet.o().P(k, s);
+      return sheet.o().GetUniformColumnWidthPx(k, s);
    }
    public int GetSpan(int k, int s) {
-      return sheet.o().E(k, s);
+      return sheet.o().GetUniformRowHeightPx(k, s);
    }
    public void ApplyTo(string k) {
       // Passes the secondary context, which is null until SetSecondaryText has received non-empty
@@ -181,7 +181,7 @@ namespace Formulas
    public void SetUnitName(string k) {
       // This call comes before the name is applied, matching the order used after a secondary
       // load.
-      sheet.nn().t(false);
+      sheet.nn().Calculate(false);
       sheet.CU(k);
    }
    public void SetBounds(int k, int s, int z, int ab) {
@@ -194,7 +194,7 @@ namespace Formulas
       sheet.E(k, s, z);
    }
    public void Refresh() {
-      sheet.o().nn();
+      sheet.o().ClearSelection();
    }
    public void AddEntry(string k) {
       sheet.Ck(k);
@@ -245,63 +245,63 @@ namespace Formulas
          return "";
       }else if (k.W("IgnoreCalculationErrors")==true) {
          if (k.d()==false) {
-            return ""+sheet.nn().p;
+            return ""+sheet.nn().ThrowOnError;
          } else {
-            sheet.nn().p=k.k();
+            sheet.nn().ThrowOnError=k.k();
          }
          return "";
       }else if (k.W("UseR1C1Reference")==true) {
          if (k.d()==false) {
-            return ""+sheet.nn().aqt;
+            return ""+sheet.nn().formatAsText;
          } else {
-            sheet.nn().aqt=k.k();
+            sheet.nn().formatAsText=k.k();
          }
          return "";
       }else if (k.W("Use1904Dates")==true) {
          if (k.d()==false) {
-            return ""+sheet.nn().aqs;
+            return ""+sheet.nn().isInitialized;
          } else {
-            sheet.nn().aqs=k.k();
+            sheet.nn().isInitialized=k.k();
          }
          return "";
       }else if (k.W("RangeRowDelimiter")==true) {
          if (k.d()==false) {
-            return sheet.nn().aqy;
+            return sheet.nn().listSeparator;
          } else {
-            sheet.nn().aqy=k.h();
+            sheet.nn().listSeparator=k.h();
          }
          return "";
       }else if (k.W("FrozenRows")==true) {
          if (k.d()==false) {
-            return ""+sheet.o().nW();
+            return ""+sheet.o().GetSelectionRow();
          } else {
             //read only
          }
          return "";
       }else if (k.W("FrozenColumns")==true) {
          if (k.d()==false) {
-            return ""+sheet.o().nD();
+            return ""+sheet.o().GetSelectionColumn();
          } else {
             //read only
          }
          return "";
       }else if (k.W("AutoRecalculate")==true) {
          if (k.d()==false) {
-            return ""+sheet.nn().aqv;
+            return ""+sheet.nn().CalcAfterEdit;
          } else {
-            sheet.nn().aqv=k.k();
+            sheet.nn().CalcAfterEdit=k.k();
          }
          return "";
       }else if (k.W("RowCount")==true) {
          if (k.d()==false) {
-            return ""+sheet.o().W();
+            return ""+sheet.o().GetRowCount();
          } else {
             sheet.Cm(k.a());
          }
          return "";
       }else if (k.W("ColumnCount")==true) {
          if (k.d()==false) {
-            return ""+sheet.o().m();
+            return ""+sheet.o().GetColumnCount();
          } else {
             sheet.Cv(k.a());
          }

@@ -24,7 +24,7 @@ namespace Formulas
 		private Sheet calc = null;
 		private bool returnEmptyStrings = true;
 		private bool hasDrawing = false;
-		private RelationshipSet relationships = null;
+		private RelationshipsHandler relationships = null;
 		private CommentsPart comments = null;
 		private ShapeEvents shapes = null;
 		private string comments_rId = null;
@@ -43,7 +43,7 @@ namespace Formulas
 			xmlHandler = new SheetXmlHandler(this);
 			mergedRanges = new RangeCollection(this);
 			calc = b.nn();
-			relationships = new RelationshipSet();
+			relationships = new RelationshipsHandler();
 			comments = new CommentsPart(this);
 			shapes = new ShapeEvents(this);
 			printerSettings = new ByteBuffer();
@@ -54,11 +54,11 @@ namespace Formulas
 		}
 		public int GetRowCount()
 		{
-			return values.P();
+			return values.GetMaxRows();
 		}
 		public int GetColumnCount()
 		{
-			return values.W();
+			return values.GetMaxColumns();
 		}
 		public string GetName()
 		{
@@ -92,7 +92,7 @@ namespace Formulas
 
 		public int GetStyleIndex(int row, int col)
 		{
-			object type = types.W(row, col);
+			object type = types.GetValue(row, col);
 
 			if (type == null)
 				type = sizes.GetRowValue(row);
@@ -124,7 +124,7 @@ namespace Formulas
 
 		public bool HasCellData(CellRange Range)
 		{
-			return formats.W(Range.startRow, Range.startColumn) != null || borders.W(Range.startRow, Range.startColumn) != null;
+			return formats.GetValue(Range.startRow, Range.startColumn) != null || borders.GetValue(Range.startRow, Range.startColumn) != null;
 		}
 
 		public bool HasRowFormat(CellRange Range)
@@ -158,7 +158,7 @@ namespace Formulas
 			if (t == 1)
 			{
 				string numId = "0";
-				FontSettings fmt = (FontSettings)formats.W(row, col);
+				FontSettings fmt = (FontSettings)formats.GetValue(row, col);
 				if (fmt != null)
 					numId = fmt.GetNumberFormat();
 				string category = StyleSheetReader.GetFormatCategory(numId);
@@ -182,7 +182,7 @@ namespace Formulas
 		public string GetNumberFormat(CellRange Range)
 		{
 			string fmt = "General";
-			FontSettings fmat = (FontSettings)formats.W(Range.startRow, Range.startColumn);
+			FontSettings fmat = (FontSettings)formats.GetValue(Range.startRow, Range.startColumn);
 			if (fmat != null)
 			{
 				string numId = fmat.GetNumberFormat();
@@ -195,16 +195,16 @@ namespace Formulas
 		}
 		public string GetRawText(int row, int col)
 		{
-			object o = values.W(row, col);
+			object o = values.GetValue(row, col);
 			return o == null ? "" : (string)o;
 		}
 		public object GetRawValue(int row, int col)
 		{
-			return values.W(row, col);
+			return values.GetValue(row, col);
 		}
 		public string GetRawString(CellRange cell)
 		{
-			string s = (string)values.W(cell.startRow, cell.startColumn);
+			string s = (string)values.GetValue(cell.startRow, cell.startColumn);
 			if (returnEmptyStrings)
 			{
 				return s == null ? "" : s;
@@ -220,7 +220,7 @@ namespace Formulas
 			int lastRow = Range.RowCount() + Range.startRow;
 			for (int i = Range.startRow; i < lastRow; i++)
 			{
-				if (!values.a(i))
+				if (!values.IsRowEmpty(i))
 					return false;
 			}
 
@@ -286,13 +286,13 @@ namespace Formulas
 
 		public String GetCellValueSignature()
 		{
-			return values.Y();
+			return values.GetRangeText();
 		}
 
 		public String GetUsedRange()
 		{
 			CellRange u = new CellRange(0, 0);
-			CellRange.ParseInto(types.Y(), u);
+			CellRange.ParseInto(types.GetRangeText(), u);
 			int[] column = new int[1];
 			CellStore.ColumnRecord[] col = new CellStore.ColumnRecord[1];
 
@@ -316,8 +316,8 @@ namespace Formulas
 
 			object[] member = new object[1];
 			int reqX = 0;
-			values.E(new CellRange(row, 0, row, 16383));
-			while (values.o(max, row2, member))
+			values.ResetIteration(new CellRange(row, 0, row, 16383));
+			while (values.NextValue(max, row2, member))
 			{
 				if (row2[0] > reqX)
 				{
@@ -335,8 +335,8 @@ namespace Formulas
 
 			object[] member = new object[1];
 			int reqX = 0;
-			values.E(new CellRange(0, col, 1048575, col));
-			while (values.o(max, col2, member))
+			values.ResetIteration(new CellRange(0, col, 1048575, col));
+			while (values.NextValue(max, col2, member))
 			{
 				if (max[0] > reqX)
 				{
@@ -368,11 +368,11 @@ namespace Formulas
 			{
 				throw new SpreadsheetException(503, "Invalid row count. Valid values are 1-" + 1048575 + ".");
 			}
-			values.V(v);
-			formats.V(v);
+			values.SetMaxRows(v);
+			formats.SetMaxRows(v);
 			sizes.ResizeRows(v);
-			types.V(v);
-			borders.V(v);
+			types.SetMaxRows(v);
+			borders.SetMaxRows(v);
 		}
 		public void SetColumnCount(int v)
 		{
@@ -380,11 +380,11 @@ namespace Formulas
 			{
 				throw new SpreadsheetException(504, "Invalid column count. Valid values are 1-" + 16383 + ".");
 			}
-			values.F(v);
-			formats.F(v);
+			values.SetMaxColumns(v);
+			formats.SetMaxColumns(v);
 			sizes.ResizeColumns(v);
-			types.F(v);
-			borders.F(v);
+			types.SetMaxColumns(v);
+			borders.SetMaxColumns(v);
 		}
 
 		public void SetCellValue(CellRange cell, string val)
@@ -471,12 +471,12 @@ namespace Formulas
 				string numFmt = StyleSheetReader.GetFormatCategory(fmt);
 				if (!numFmt.Equals("General") && !numFmt.Equals("Text"))
 				{
-					types.K(row, col, 1);
+					types.SetValue(row, col, 1);
 				}
 			}
 
 			bool persistFormat = false;
-			object presetVal = types.W(row, col);
+			object presetVal = types.GetValue(row, col);
 			if (presetVal == null)
 			{
 				persistFormat = true;
@@ -488,7 +488,7 @@ namespace Formulas
 				presetVal = 0;
 
 			if (persistFormat)
-				types.K(row, col, presetVal);
+				types.SetValue(row, col, presetVal);
 
 			int format = (int)presetVal;
 			if (format == 1) // dates, times and date/time
@@ -498,13 +498,13 @@ namespace Formulas
 			else if (format == 2)
 			{
 				if (val.Equals("0") || ByteBuffers.W(val, "false"))
-					values.K(row, col, "0");
+					values.SetValue(row, col, "0");
 				else
-					values.K(row, col, "1");
+					values.SetValue(row, col, "1");
 			}
 			else
 			{
-				values.K(row, col, val);
+				values.SetValue(row, col, val);
 			}
 		}
 		public void SetCellType(CellRange Range, int format)
@@ -543,7 +543,7 @@ namespace Formulas
 						{
 							for (c = m.startColumn; c <= m.endColumn; c++)
 							{
-								types.K(ds[0], c, format);
+								types.SetValue(ds[0], c, format);
 							}
 						}
 						if (ds[0] > m.endRow)
@@ -564,13 +564,13 @@ namespace Formulas
 		}
 		public void ApplyCellType(int row, int col, int format)
 		{
-			types.K(row, col, format);
+			types.SetValue(row, col, format);
 
 			if (format != 1 && format != 2)
 			{
 				return;
 			}
-			string cellStr = (string)values.W(row, col);
+			string cellStr = (string)values.GetValue(row, col);
 			if (cellStr == null)
 				return;
 			if (format == 1) // dates, times and date/time
@@ -580,9 +580,9 @@ namespace Formulas
 			if (format == 2)
 			{
 				if (cellStr.Equals("0") || ByteBuffers.W(cellStr, "false"))
-					values.K(row, col, "0");
+					values.SetValue(row, col, "0");
 				else
-					values.K(row, col, "1");
+					values.SetValue(row, col, "1");
 			}
 		}
 		public void SetCellContent(CellRange Range, CellStyle2 sf)
@@ -611,13 +611,13 @@ namespace Formulas
 			{
 				if (Range.IsSingleCell())
 				{
-					formats.K(Range.startRow, Range.startColumn, sft);
-					borders.K(Range.startRow, Range.startColumn, brdr);
+					formats.SetValue(Range.startRow, Range.startColumn, sft);
+					borders.SetValue(Range.startRow, Range.startColumn, brdr);
 					this.ResetCellType(Range.startRow, Range.startColumn);
 				}
 				else
 				{
-					formats.f(Range.startRow, Range.startColumn, Range.RowCount(), Range.ColumnCount(), (sft == null) ? null : sft.Clone());
+					formats.FillRange(Range.startRow, Range.startColumn, Range.RowCount(), Range.ColumnCount(), (sft == null) ? null : sft.Clone());
 					this.ApplyRangeBorder(Range, brdr);
 					for (i = Range.startRow; i <= Range.endRow; i++)
 					{
@@ -648,7 +648,7 @@ namespace Formulas
 							{
 								for (m = r.startColumn; m <= r.endColumn; m++)
 								{
-									formats.K(row[0], m, (sft == null) ? null : sft.Clone());
+									formats.SetValue(row[0], m, (sft == null) ? null : sft.Clone());
 									this.ResetCellType(row[0], m);
 								}
 							}
@@ -667,10 +667,10 @@ namespace Formulas
 							{
 								for (m = r.startColumn; m <= r.endColumn; m++)
 								{
-									if (borders.W(row[0], m) == null)
+									if (borders.GetValue(row[0], m) == null)
 									{
 										rows = sizes.GetColumnBorder(m);
-										borders.K(row[0], m, this.MergeBorders(thumb[0].Border, rows));
+										borders.SetValue(row[0], m, this.MergeBorders(thumb[0].Border, rows));
 									}
 								}
 							}
@@ -701,7 +701,7 @@ namespace Formulas
 							{
 								for (i = r.startRow; i <= r.endRow; i++)
 								{
-									formats.K(i, row2[0], (sft == null) ? null : sft.Clone());
+									formats.SetValue(i, row2[0], (sft == null) ? null : sft.Clone());
 									this.ResetCellType(i, row2[0]);
 								}
 							}
@@ -722,10 +722,10 @@ namespace Formulas
 							{
 								for (i = r.startRow; i <= r.endRow; i++)
 								{
-									if (borders.W(i, row2[0]) == null)
+									if (borders.GetValue(i, row2[0]) == null)
 									{
 										cols = sizes.GetRowBorder(i);
-										borders.K(i, row2[0], this.MergeBorders(col[0].Border, cols));
+										borders.SetValue(i, row2[0], this.MergeBorders(col[0].Border, cols));
 									}
 								}
 							}
@@ -741,8 +741,8 @@ namespace Formulas
 
 		public void SetCellContentAt(int row, int col, CellStyle2 hb)
 		{
-			formats.K(row, col, hb.GetFont());
-			borders.K(row, col, hb.GetFormat());
+			formats.SetValue(row, col, hb.GetFont());
+			borders.SetValue(row, col, hb.GetFormat());
 			this.ResetCellType(row, col);
 		}
 
@@ -780,8 +780,8 @@ namespace Formulas
 		/// </summary>
 		public CellStyle2 GetCellContent(int ic, int ir)
 		{
-			FontSettings frmt = (FontSettings)formats.W(ic, ir);
-			ColorSpec bor = (ColorSpec)borders.W(ic, ir);
+			FontSettings frmt = (FontSettings)formats.GetValue(ic, ir);
+			ColorSpec bor = (ColorSpec)borders.GetValue(ic, ir);
 			if (frmt == null && bor == null)
 				return null;
 			else
@@ -795,11 +795,11 @@ namespace Formulas
 		/// <param name="m">The number of rows to insert</param>
 		public void InsertRows(int reqY, int m)
 		{
-			this.values.b(reqY, m);
-			this.formats.b(reqY, m);
+			this.values.InsertColumns(reqY, m);
+			this.formats.InsertColumns(reqY, m);
 			this.sizes.InsertColumnSlots(reqY, m);
-			this.types.b(reqY, m);
-			this.borders.b(reqY, m);
+			this.types.InsertColumns(reqY, m);
+			this.borders.InsertColumns(reqY, m);
 			comments.InsertRows(reqY, m);
 
 			int[] rowStepper, colStepper;
@@ -819,31 +819,31 @@ namespace Formulas
 				rowStepper = new int[1];
 				colStepper = new int[1];
 				member = new object[1];
-				formats.E(new CellRange(0, reqY - 1, 1048575, reqY - 1));
-				while (formats.o(rowStepper, colStepper, member))
+				formats.ResetIteration(new CellRange(0, reqY - 1, 1048575, reqY - 1));
+				while (formats.NextValue(rowStepper, colStepper, member))
 				{
 					frmt = (FontSettings)member[0];
 					if (frmt != null)
 					{
 						for (i = 0; i < m; i++)
 						{
-							formats.K(rowStepper[0], reqY + i, frmt.Clone());
+							formats.SetValue(rowStepper[0], reqY + i, frmt.Clone());
 							this.ResetCellType(rowStepper[0], reqY + i);
 						}
 					}
 				}
 
-				borders.E(new CellRange(0, reqY - 1, 1048575, reqY - 1));
-				while (borders.o(rowStepper, colStepper, member))
+				borders.ResetIteration(new CellRange(0, reqY - 1, 1048575, reqY - 1));
+				while (borders.NextValue(rowStepper, colStepper, member))
 				{
 					bor = (ColorSpec)member[0];
-					oldBor = (ColorSpec)borders.W(rowStepper[0], reqY + m);
+					oldBor = (ColorSpec)borders.GetValue(rowStepper[0], reqY + m);
 					if (bor != null && oldBor != null)
 					{
 						brdr = this.IntersectBorders(oldBor, bor);
 						for (i = 0; i < m; i++)
 						{
-							borders.K(rowStepper[0], reqY + i, brdr.Clone());
+							borders.SetValue(rowStepper[0], reqY + i, brdr.Clone());
 							this.ResetCellType(rowStepper[0], reqY + i);
 						}
 					}
@@ -910,11 +910,11 @@ namespace Formulas
 		/// <param name="n">The number of columns to insert</param>
 		public void InsertColumns(int reqX, int n)
 		{
-			this.values.F(reqX, n);
-			this.formats.F(reqX, n);
+			this.values.InsertRows(reqX, n);
+			this.formats.InsertRows(reqX, n);
 			this.sizes.InsertRowSlots(reqX, n);
-			this.types.F(reqX, n);
-			this.borders.F(reqX, n);
+			this.types.InsertRows(reqX, n);
+			this.borders.InsertRows(reqX, n);
 			comments.InsertColumns(reqX, n);
 			int[] rowStepper, colStepper;
 			object[] member;
@@ -934,30 +934,30 @@ namespace Formulas
 				rowStepper = new int[1];
 				colStepper = new int[1];
 				member = new object[1];
-				formats.E(new CellRange(reqX - 1, 0, reqX - 1, 16383));
-				while (formats.o(rowStepper, colStepper, member))
+				formats.ResetIteration(new CellRange(reqX - 1, 0, reqX - 1, 16383));
+				while (formats.NextValue(rowStepper, colStepper, member))
 				{
 					frmt = (FontSettings)member[0];
 					if (frmt != null)
 					{
 						for (j = 0; j < n; j++)
 						{
-							formats.K(reqX + j, colStepper[0], frmt.Clone());
+							formats.SetValue(reqX + j, colStepper[0], frmt.Clone());
 							this.ResetCellType(reqX + j, colStepper[0]);
 						}
 					}
 				}
-				borders.E(new CellRange(reqX - 1, 0, reqX - 1, 16383));
-				while (borders.o(rowStepper, colStepper, member))
+				borders.ResetIteration(new CellRange(reqX - 1, 0, reqX - 1, 16383));
+				while (borders.NextValue(rowStepper, colStepper, member))
 				{
 					bor = (ColorSpec)member[0];
-					oldBor = (ColorSpec)borders.W(reqX + n, colStepper[0]);
+					oldBor = (ColorSpec)borders.GetValue(reqX + n, colStepper[0]);
 					if (bor != null && oldBor != null)
 					{
 						brdr = this.IntersectBorders(oldBor, bor);
 						for (j = 0; j < n; j++)
 						{
-							borders.K(reqX + j, colStepper[0], brdr);
+							borders.SetValue(reqX + j, colStepper[0], brdr);
 							this.ResetCellType(reqX + j, colStepper[0]);
 						}
 					}
@@ -1020,11 +1020,11 @@ namespace Formulas
 		/// <param name="m">The number of columns to delete</param>
 		public void RemoveColumns(int reqY, int m)
 		{
-			this.values.S(reqY, m);
-			this.formats.S(reqY, m);
+			this.values.DeleteColumns(reqY, m);
+			this.formats.DeleteColumns(reqY, m);
 			this.sizes.RemoveColumnSlots(reqY, m);
-			this.types.S(reqY, m);
-			this.borders.S(reqY, m);
+			this.types.DeleteColumns(reqY, m);
+			this.borders.DeleteColumns(reqY, m);
 			comments.DeleteRows(reqY, m);
 
 			CellRange removed = new CellRange(0, reqY, GetRowCount(), reqY + m - 1, 1);
@@ -1070,11 +1070,11 @@ namespace Formulas
 		/// <param name="m">The number of rows to delete</param>
 		public void RemoveRows(int reqX, int m)
 		{
-			this.values.g(reqX, m);
-			this.formats.g(reqX, m);
+			this.values.DeleteRows(reqX, m);
+			this.formats.DeleteRows(reqX, m);
 			this.sizes.RemoveRowSlots(reqX, m);
-			this.types.g(reqX, m);
-			this.borders.g(reqX, m);
+			this.types.DeleteRows(reqX, m);
+			this.borders.DeleteRows(reqX, m);
 			comments.DeleteColumns(reqX, m);
 
 			CellRange removed = new CellRange(reqX, 0, reqX + m - 1, GetColumnCount(), 2);
@@ -1122,8 +1122,8 @@ namespace Formulas
 			for (int column = Range.startColumn; column <= Range.endColumn; column++)
 			{
 				int width = GetUniformColumnWidthPx(column, 1);
-				values.E(new CellRange(0, column, 1048575, column));
-				while (values.o(row, col, member))
+				values.ResetIteration(new CellRange(0, column, 1048575, column));
+				while (values.NextValue(row, col, member))
 				{
 					string text = this.GetFormattedText(row[0], col[0]);
 					FontSettings frmt = GetEffectiveFormat(row[0], col[0]);
@@ -1147,8 +1147,8 @@ namespace Formulas
 			for (int r = Range.startRow; r <= Range.endRow; r++)
 			{
 				int height = GetUniformRowHeightPx(r, 1);
-				values.E(new CellRange(r, 0, r, 16383));
-				while (values.o(row, col, member))
+				values.ResetIteration(new CellRange(r, 0, r, 16383));
+				while (values.NextValue(row, col, member))
 				{
 					string text = this.GetFormattedText(row[0], col[0]);
 					FontSettings frmt = GetEffectiveFormat(row[0], col[0]);
@@ -1163,13 +1163,21 @@ namespace Formulas
 			}
 		}
 
+		/// <summary>
+		/// A sheet with comments carries a drawing part, the VML of its notes.
+		/// </summary>
+		public void AddCommentMarker(int row, int col)
+		{
+			hasDrawing = true;
+		}
+
 		public void SetDrawing(WriterBase writer)
 		{
 			xmlHandler.Initialize(writer);
 			hasDrawing = true;
 		}
 
-		public void WriteWorksheetXml(JsonBuilder output, bool useCached)
+		public void WriteWorksheetXml(TextBuilder output, bool useCached)
 		{
 			xmlHandler.WriteXml(output, useCached);
 		}
@@ -1179,7 +1187,7 @@ namespace Formulas
 			if (package.R(path))
 				relationships.Initialize(package.C(path));
 
-			string commentsPath = relationships.K(4);
+			string commentsPath = relationships.GetTargetByType(4);
 			if (!ByteBuffers.fC(commentsPath))
 			{
 				commentsPath = "xl" + ByteBuffers.L(commentsPath, commentsPath.LastIndexOf("/"));
@@ -1189,7 +1197,7 @@ namespace Formulas
 				}
 			}
 
-			string drawingPath = relationships.K(6);
+			string drawingPath = relationships.GetTargetByType(6);
 			if (!ByteBuffers.fC(drawingPath))
 			{
 				drawingPath = "xl/drawings" + ByteBuffers.L(drawingPath, drawingPath.LastIndexOf("/"));
@@ -1199,7 +1207,7 @@ namespace Formulas
 				}
 			}
 
-			string printerPath = relationships.K(7);
+			string printerPath = relationships.GetTargetByType(7);
 			if (!ByteBuffers.fC(printerPath))
 			{
 				printerPath = "xl/printerSettings" + ByteBuffers.L(printerPath, printerPath.LastIndexOf("/"));
@@ -1264,7 +1272,7 @@ namespace Formulas
 			{
 				for (col = Range.startColumn; col < Range.ColumnCount(); col++)
 				{
-					if (values.W(row, col) != null)
+					if (values.GetValue(row, col) != null)
 					{
 						found = true;
 						break;
@@ -1394,17 +1402,17 @@ namespace Formulas
 						bor = source.GetEffectiveBorder(from.startRow + r, from.startColumn + c);
 						frmt = source.GetEffectiveFormat(from.startRow + r, from.startColumn + c);
 						if (copyValues)
-							value = source.values.W(from.startRow + r, from.startColumn + c);
-						type = source.types.W(from.startRow + r, from.startColumn + c);
+							value = source.values.GetValue(from.startRow + r, from.startColumn + c);
+						type = source.types.GetValue(from.startRow + r, from.startColumn + c);
 						expr = source.calc.GetCellExpression(source.GetIndex(), from.startRow + r, from.startColumn + c);
 						if (expr != null)
 							calc.SetCellExpression(index, to.startRow + r, to.startColumn + c, expr);
-						formats.K(to.startRow + r, to.startColumn + c, frmt == null ? null : frmt.Clone());
-						borders.K(to.startRow + r, to.startColumn + c, bor == null ? null : bor.Clone());
+						formats.SetValue(to.startRow + r, to.startColumn + c, frmt == null ? null : frmt.Clone());
+						borders.SetValue(to.startRow + r, to.startColumn + c, bor == null ? null : bor.Clone());
 						if (copyValues)
-							values.K(to.startRow + r, to.startColumn + c, value);
+							values.SetValue(to.startRow + r, to.startColumn + c, value);
 						if (type != null)
-							types.K(to.startRow + r, to.startColumn + c, type);
+							types.SetValue(to.startRow + r, to.startColumn + c, type);
 						else if (frmt != null || value != null || bor != null)
 							ResetCellType(to.startRow + r, to.startColumn + c);
 					}
@@ -1421,21 +1429,21 @@ namespace Formulas
 						FillGrid(target, values, null);
 					FillGrid(target, formats, null);
 					FillGrid(target, borders, null);
-					source.types.E(from);
+					source.types.ResetIteration(from);
 					member = new object[1];
-					while (source.types.o(row, col, member))
+					while (source.types.NextValue(row, col, member))
 					{
 						bor = source.GetEffectiveBorder(row[0], col[0]);
 						frmt = source.GetEffectiveFormat(row[0], col[0]);
 						if (copyValues)
-							value = source.values.W(row[0], col[0]);
+							value = source.values.GetValue(row[0], col[0]);
 						targetRow = to.startRow + row[0] - from.startRow;
 						targetCol = to.startColumn + col[0] - from.startColumn;
-						formats.K(targetRow, targetCol, frmt == null ? null : frmt.Clone());
-						borders.K(targetRow, targetCol, bor == null ? null : bor.Clone());
+						formats.SetValue(targetRow, targetCol, frmt == null ? null : frmt.Clone());
+						borders.SetValue(targetRow, targetCol, bor == null ? null : bor.Clone());
 						if (copyValues)
-							values.K(targetRow, targetCol, value);
-						types.K(targetRow, targetCol, member[0]);
+							values.SetValue(targetRow, targetCol, value);
+						types.SetValue(targetRow, targetCol, member[0]);
 					}
 				}
 
@@ -1477,12 +1485,12 @@ namespace Formulas
 						{
 							for (c = 0; c < target.ColumnCount(); c++)
 							{
-								if (formats.W(row[0], to.startColumn + c) == null)
+								if (formats.GetValue(row[0], to.startColumn + c) == null)
 								{
 									columnFormat = sizes.GetColumnFormat(c);
 									if (columnFormat != null)
 									{
-										formats.K(row[0], to.startColumn + c, columnFormat.Clone());
+										formats.SetValue(row[0], to.startColumn + c, columnFormat.Clone());
 										ResetCellType(row[0], to.startColumn + c);
 									}
 								}
@@ -1497,12 +1505,12 @@ namespace Formulas
 						{
 							for (c = 0; c < target.ColumnCount(); c++)
 							{
-								if (borders.W(row[0], to.startColumn + c) == null)
+								if (borders.GetValue(row[0], to.startColumn + c) == null)
 								{
 									columnBorder = sizes.GetColumnBorder(c);
 									if (columnBorder != null)
 									{
-										borders.K(row[0], to.startColumn + c, MergeBorders(rowRecords[0].Border, columnBorder));
+										borders.SetValue(row[0], to.startColumn + c, MergeBorders(rowRecords[0].Border, columnBorder));
 									}
 								}
 							}
@@ -1542,7 +1550,7 @@ namespace Formulas
 
 		public void WriteRelationships(OpcPackage package, int sheetNumber)
 		{
-			JsonBuilder rels = new JsonBuilder();
+			TextBuilder rels = new TextBuilder();
 			int id = 1;
 			rels.i("<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">");
 			if (printerSettings.Y() > 0)
@@ -1559,7 +1567,7 @@ namespace Formulas
 				id++;
 				rels.i(CellFormatter.FormatTemplateTwo("<Relationship Id=\"rId{0}\" Target=\"../comments{1}.xml\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/comments\"/>", id, sheetNumber));
 				package.F(CellFormatter.FormatTemplateOne("xl/comments{0}.xml", sheetNumber), ByteBuffers.fK(comments.BuildCommentsXml()));
-				package.F(CellFormatter.FormatTemplateOne("xl/drawings/vmlDrawing{0}.vml", sheetNumber), ByteBuffers.fK(shapes.R()));
+				package.F(CellFormatter.FormatTemplateOne("xl/drawings/vmlDrawing{0}.vml", sheetNumber), ByteBuffers.fK(shapes.ToXml()));
 			}
 			rels.i("</Relationships>");
 			package.F(CellFormatter.FormatTemplateOne("xl/worksheets/_rels/sheet{0}.xml.rels", sheetNumber), ByteBuffers.fK(rels.X()));
@@ -1586,7 +1594,7 @@ namespace Formulas
 
 		private void SpreadValue(int sourceRow, int sourceCol, CellRange Range)
 		{
-			object value = values.W(sourceRow, sourceCol);
+			object value = values.GetValue(sourceRow, sourceCol);
 			if (value == null)
 				return;
 			string text = (string)value;
@@ -1600,16 +1608,16 @@ namespace Formulas
 			int[] row = new int[1];
 			int[] col = new int[1];
 			object[] member = new object[1];
-			grid.E(Range);
-			while (grid.o(row, col, member))
+			grid.ResetIteration(Range);
+			while (grid.NextValue(row, col, member))
 			{
-				grid.K(row[0], col[0], value);
+				grid.SetValue(row[0], col[0], value);
 			}
 		}
 
 		private void SpreadFormat(int sourceRow, int sourceCol, CellRange Range)
 		{
-			FontSettings format = (FontSettings)formats.W(sourceRow, sourceCol);
+			FontSettings format = (FontSettings)formats.GetValue(sourceRow, sourceCol);
 			ApplyFormatToExisting(Range, format);
 			int r, c;
 			int[] row;
@@ -1618,7 +1626,7 @@ namespace Formulas
 			{
 				if (format != null)
 				{
-					formats.f(Range.startRow, Range.startColumn, Range.RowCount(), Range.ColumnCount(), format.Clone());
+					formats.FillRange(Range.startRow, Range.startColumn, Range.RowCount(), Range.ColumnCount(), format.Clone());
 					for (r = Range.startRow; r <= Range.endRow; r++)
 					{
 						for (c = Range.startColumn; c <= Range.endColumn; c++)
@@ -1643,7 +1651,7 @@ namespace Formulas
 					{
 						for (c = Range.startColumn; c < Range.ColumnCount(); c++)
 						{
-							formats.K(row[0], c, format == null ? null : format.Clone());
+							formats.SetValue(row[0], c, format == null ? null : format.Clone());
 							if (format != null)
 								ResetCellType(row[0], c);
 						}
@@ -1668,7 +1676,7 @@ namespace Formulas
 			if (Range.spanKind == 0)
 			{
 				outer = this.GetRangeBorder(Range);
-				borders.f(Range.startRow, Range.startColumn, Range.RowCount(), Range.ColumnCount(), null);
+				borders.FillRange(Range.startRow, Range.startColumn, Range.RowCount(), Range.ColumnCount(), null);
 				if (outer.quaternaryIndex != 100)
 				{
 					for (c = Range.startColumn; c <= Range.endColumn; c++)
@@ -1707,14 +1715,14 @@ namespace Formulas
 			string numFmt;
 			if (CellFormatter.IsNumeric(val))
 			{
-				values.K(row, col, val);
+				values.SetValue(row, col, val);
 			}
 			else
 			{
 				result = new double[1];
 				if (CellFormatter.TryParseDateValue(val, result, calc.isInitialized))
 				{
-					values.K(row, col, result[0] + "");
+					values.SetValue(row, col, result[0] + "");
 
 					frmt = GetEffectiveFormat(row, col);
 					numFmt = StyleSheetReader.GetFormatCategory(frmt.GetNumberFormat());
@@ -1722,21 +1730,21 @@ namespace Formulas
 					{
 						frmt = frmt.Clone();
 						frmt.SetNumberFormat("");
-						formats.K(row, col, frmt);
+						formats.SetValue(row, col, frmt);
 					}
 				}
 				else
 				{
 					// assume text so save as a string
-					values.K(row, col, val);
-					types.K(row, col, 0);
+					values.SetValue(row, col, val);
+					types.SetValue(row, col, 0);
 				}
 			}
 		}
 
 		private ColorSpec GetEffectiveBorder(int row, int col)
 		{
-			ColorSpec bor = (ColorSpec)borders.W(row, col);
+			ColorSpec bor = (ColorSpec)borders.GetValue(row, col);
 			if (bor == null)
 			{
 				bor = sizes.GetRowBorder(row);
@@ -1750,7 +1758,7 @@ namespace Formulas
 
 		private FontSettings GetEffectiveFormat(int row, int col)
 		{
-			FontSettings frmt = (FontSettings)formats.W(row, col);
+			FontSettings frmt = (FontSettings)formats.GetValue(row, col);
 			if (frmt == null)
 			{
 				frmt = sizes.GetRowFormat(row);
@@ -1774,7 +1782,7 @@ namespace Formulas
 				if (GetEffectiveBorder(Range.startRow, Range.startColumn) == null)
 					return new ColorSpec();
 				else
-					return (ColorSpec)borders.W(Range.startRow, Range.startColumn);
+					return (ColorSpec)borders.GetValue(Range.startRow, Range.startColumn);
 			}
 			else
 			{
@@ -2064,11 +2072,11 @@ namespace Formulas
 		}
 		private void SetCellSide(int row, int col, int isRow, string _broderLineStyle, int indexedColor, bool isBothAvailable)
 		{
-			ColorSpec bor = (ColorSpec)borders.W(row, col);
+			ColorSpec bor = (ColorSpec)borders.GetValue(row, col);
 			if (bor == null)
 			{
 				bor = new ColorSpec();
-				borders.K(row, col, bor);
+				borders.SetValue(row, col, bor);
 			}
 			if (isRow == 2)
 			{
@@ -2102,13 +2110,13 @@ namespace Formulas
 		private void ClearAdjacentSide(int rnm, int cnm, int side)
 		{
 			ColorSpec bor;
-			if (!(rnm >= 0 && cnm >= 0 && rnm < borders.P() && cnm < borders.W()))
+			if (!(rnm >= 0 && cnm >= 0 && rnm < borders.GetMaxRows() && cnm < borders.GetMaxColumns()))
 				return;
 
-			bor = (ColorSpec)borders.W(rnm, cnm);
+			bor = (ColorSpec)borders.GetValue(rnm, cnm);
 			if (bor != null)
 			{
-				borders.K(rnm, cnm, bor);
+				borders.SetValue(rnm, cnm, bor);
 				if (side == 2)
 				{
 					bor.primaryColor = "auto=;indexed=;rgb=;tint=;theme=";
@@ -2136,23 +2144,23 @@ namespace Formulas
 		/// </summary>
 		public void ResetCellType(int row, int col)
 		{
-			object format = types.W(row, col);
+			object format = types.GetValue(row, col);
 			if (format != null)
 				return;
 			format = sizes.GetRowValue(row);
 			if (format != null)
 			{
-				types.K(row, col, format);
+				types.SetValue(row, col, format);
 			}
 			else
 			{
 				format = sizes.GetColumnValue(col);
 				if (format != null)
 				{
-					types.K(row, col, format);
+					types.SetValue(row, col, format);
 				}
 				else
-					types.K(row, col, 0);
+					types.SetValue(row, col, 0);
 			}
 		}
 		private ColorSpec IntersectBorders(ColorSpec ys, ColorSpec ws)
@@ -2221,10 +2229,10 @@ namespace Formulas
 			reqX = new int[1];
 			reqY = new int[1];
 			_Thumb = new object[1];
-			formats.E(row);
-			while (formats.o(reqX, reqY, _Thumb))
+			formats.ResetIteration(row);
+			while (formats.NextValue(reqX, reqY, _Thumb))
 			{
-				formats.K(reqX[0], reqY[0], col == null ? null : col.Clone());
+				formats.SetValue(reqX[0], reqY[0], col == null ? null : col.Clone());
 			}
 		}
 
@@ -2234,14 +2242,14 @@ namespace Formulas
 			int[] col = new int[1];
 			ColorSpec[] border = new ColorSpec[1];
 			ColorSpec line;
-			borders.E(Range);
-			while (borders.o(row, col, border))
+			borders.ResetIteration(Range);
+			while (borders.NextValue(row, col, border))
 			{
 				if (byRow)
 					line = sizes.GetRowBorder(row[0]);
 				else
 					line = sizes.GetColumnBorder(col[0]);
-				borders.K(row[0], col[0], MergeBorders(border[0], line));
+				borders.SetValue(row[0], col[0], MergeBorders(border[0], line));
 			}
 		}
 
@@ -2332,7 +2340,7 @@ namespace Formulas
 		}
 		private void CopyGrid(CellGrid osy, CellGrid oe)
 		{
-			osy.E();
+			osy.ResetIteration();
 			int[] f, jm;
 			object[] ld;
 			object kdx;
@@ -2340,14 +2348,14 @@ namespace Formulas
 			jm = new int[1];
 			ld = new object[1];
 
-			while (osy.o(f, jm, ld))
+			while (osy.NextValue(f, jm, ld))
 			{
 				kdx = ld[0];
 				if (kdx is ColorSpec)
 					kdx = ((ColorSpec)kdx).Clone();
 				else if (kdx is FontSettings)
 					kdx = ((FontSettings)kdx).Clone();
-				oe.K(f[0], jm[0], kdx);
+				oe.SetValue(f[0], jm[0], kdx);
 			}
 		}
 
@@ -2732,7 +2740,7 @@ namespace Formulas
 		internal sealed class SheetXmlHandler : SaxHandlerBase
 		{
 			private int sharedFormulaIndex;
-			private SharedStringTable sharedStrings;
+			private SharedStringsHandler sharedStrings;
 			private StyleSheetReader styles;
 			private string blackAndWhite;
 			private string cellComments;
@@ -2970,7 +2978,7 @@ namespace Formulas
 						int format = CellFormatter.CellTypeFromCode(t);
 						if (format == 0)
 						{
-							cellValue = sharedStrings.K(int.Parse(cellValue));
+							cellValue = sharedStrings.GetString(int.Parse(cellValue));
 						}
 						owner.ApplyCellType(RowIndex, ColumnIndex, format);
 						if (!cellValue.Equals(""))
@@ -3036,7 +3044,7 @@ namespace Formulas
 			/// <summary>
 			/// Writes the worksheet XML, either from the cached elements that were read in or from scratch.
 			/// </summary>
-			public void WriteXml(JsonBuilder i, bool useCached)
+			public void WriteXml(TextBuilder i, bool useCached)
 			{
 				string[] dimRet = new string[] { "" };
 				string ssH = BuildSheetData(dimRet);
@@ -3144,7 +3152,7 @@ namespace Formulas
 			/// </summary>
 			private string BuildSheetData(string[] dimRet)
 			{
-				JsonBuilder o = new JsonBuilder();
+				TextBuilder o = new TextBuilder();
 				o.i("  <sheetData>");
 				int[] reqX, reqY;
 				object[] member;
@@ -3158,9 +3166,9 @@ namespace Formulas
 				int maxColPos = -1;
 				ObjectList columnNames = new ObjectList();
 				Sheet formulas = owner.calc;
-				owner.types.E();
+				owner.types.ResetIteration();
 				string nrN = null;
-				while (owner.types.o(reqX, reqY, member))
+				while (owner.types.NextValue(reqX, reqY, member))
 				{
 					if (columnNames.f() == 0)
 					{
@@ -3206,7 +3214,7 @@ namespace Formulas
 						lastRow = reqX[0];
 					}
 
-					string v = (string)owner.values.W(reqX[0], reqY[0]);
+					string v = (string)owner.values.GetValue(reqX[0], reqY[0]);
 					CellStyle2 style;
 					if (ByteBuffers.fC(v))
 					{
@@ -3254,7 +3262,7 @@ namespace Formulas
 								string put;
 								if (t == 0)
 								{
-									put = sharedStrings.m(v) + "";
+									put = sharedStrings.AddString(v) + "";
 								}
 								else
 								{
@@ -3301,7 +3309,7 @@ namespace Formulas
 			}
 			private string BuildColumns()
 			{
-				JsonBuilder thu = new JsonBuilder();
+				TextBuilder thu = new TextBuilder();
 				string strFormatColHeader = "", preft = "";
 				int index = 0;
 
@@ -3361,7 +3369,7 @@ namespace Formulas
 			}
 			private string BuildMergeCells()
 			{
-				JsonBuilder yx = new JsonBuilder();
+				TextBuilder yx = new TextBuilder();
 				int count = owner.mergedRanges.Count();
 				if (count > 0)
 				{
@@ -3380,7 +3388,7 @@ namespace Formulas
 			/// </summary>
 			public string BuildPageSetup()
 			{
-				JsonBuilder tsys = new JsonBuilder();
+				TextBuilder tsys = new TextBuilder();
 
 				string strOut = GetElementContent("pageSetup");
 				if (strOut.Length > 0)
@@ -3467,7 +3475,7 @@ namespace Formulas
 				}
 				return tsys.X();
 			}
-			private void WriteSheetViews(JsonBuilder i)
+			private void WriteSheetViews(TextBuilder i)
 			{
 				i.i("  <sheetViews>");
 				i.i("<sheetView");
@@ -3487,7 +3495,7 @@ namespace Formulas
 				i.i("</sheetView>");
 				i.i("  </sheetViews>");
 			}
-			private void WriteSheetFormat(JsonBuilder i)
+			private void WriteSheetFormat(TextBuilder i)
 			{
 				i.i("  <sheetFormatPr ");
 				i.i(" defaultColWidth=\"" + owner.defaultColWidth + "\"");

@@ -43,14 +43,14 @@ namespace Formulas {
         ChunkReader en = new ChunkReader(bs);
         // Stops at the first null or empty line; whatever the reader has not consumed is kept for
         // the next call.
-        for (String line;  en.m();) {
-          if ((line = en.a()) != null && line.Length > 0)
+        for (String line;  en.MoveNext();) {
+          if ((line = en.GetCurrentTag()) != null && line.Length > 0)
               Sink.pk(line);
           else
             break;
         }
         // Anything held here is dropped if no further Write call arrives.
-        pendingBytes = en.q();
+        pendingBytes = en.GetRemainder();
       }
     }
 

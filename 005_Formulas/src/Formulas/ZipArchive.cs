@@ -1108,7 +1108,7 @@ namespace Formulas
 		public void  RequestPassword(int index, System.String[] entryPassword)
 		{
 			if (!(!(awe is IOutputTarget)))
-				((IOutputTarget) awe).OG(index, entryPassword);
+				((IOutputTarget) awe).Begin(index, entryPassword);
 		}
 
 	}

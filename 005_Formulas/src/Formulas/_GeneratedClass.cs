@@ -1443,6 +1443,18 @@ namespace Formulas
 			this.name = name;
 		}
 
+		/// <summary>
+		/// Hands the call to the workbook with the function name in front of the arguments; the
+		/// host's handler supplies the result.
+		/// </summary>
+		public override Object EvaluateArguments(Object[] args, bool isIeee)
+		{
+			Object[] call = new Object[args.Length + 1];
+			call[0] = name;
+			Array.Copy(args, 0, call, 1, args.Length);
+			return workbook.InvokeFunction(call);
+		}
+
 		private string name;
 
 		private StateChange workbook;

@@ -11,11 +11,11 @@ namespace nsoftware.InSpreadsheet {
     [ComVisible(false)]
     public class AboutOauthTypeEditor : UITypeEditorBase {
         /// <summary>
-        /// The code 75 is passed straight to ShowEditor, and the license lookup below uses the same
+        /// The code 75 is passed straight to ShowAbout, and the license lookup below uses the same
         /// code, so the two must stay equal.
         /// </summary>
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) {
-            return ShowEditor(75, context, provider, value);
+            return ShowAbout(75, context, provider, value);
         }
     }
 
@@ -63,7 +63,7 @@ namespace nsoftware.InSpreadsheet {
                     // Any failure during the lookup leaves str null, and the method then still
                     // returns a license built from null rather than throwing. temp is an out-style
                     // slot filled by the store and not read here.
-                    str = Formulas.LicenseKeyStore.GetLicenseKey(75, type, ref temp);
+                    str = Formulas.LicenseKeyStore.DeriveRuntimeKey(75, type, ref temp);
                 }
                 catch (System.Exception) {
                 }

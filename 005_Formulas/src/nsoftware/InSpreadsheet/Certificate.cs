@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using Formulas;
+using nsoftware.InEBank;
 
 namespace nsoftware.InSpreadsheet{
 	[TypeConverter("nsoftware.InSpreadsheet.ObjectInstanceConverter, nsoftware.InSpreadsheet.Design, Version=1.0.0.0, Culture=neutral, PublicKeyToken=cdc168f89cffe9cf")]

@@ -1,6 +1,7 @@
 namespace nsoftware.InSpreadsheet {
     using System;
     using Formulas;
+    using nsoftware.InEBank;
     using System.ComponentModel;
     /// <summary>
     /// Configures a firewall.

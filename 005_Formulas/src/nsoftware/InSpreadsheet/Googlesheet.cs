@@ -49,12 +49,12 @@ namespace nsoftware.InSpreadsheet {
 						// License checks run in this order: embedded license, then an explicit
 						// runtime key, then the LicenseManager. The first that applies wins, and
 						// only the first two set rtk_pass here.
-						if (IEngineCore.HasEmbeddedLicense()) { rtk_pass = true; }
+						if (IEngineCore.IsLicensed()) { rtk_pass = true; }
 			else if (rtk != null) {
 				this.rtk = rtk;
 				// If the key is rejected, ValidateKey throwing leaves rtk_pass false and aborts
 				// construction.
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			else { if (GetHttpContext() != null && 
@@ -109,7 +109,7 @@ namespace nsoftware.InSpreadsheet {
 				try { int resultLen = 0;
 					// If derivation fails, the exception is swallowed and the getter returns ""
 					// rather than throwing.
-					rtk = LicenseKeyStore.GetRuntimeKey(2, typeof(Googlesheet), ref resultLen);
+					rtk = LicenseKeyStore.DeriveRuntimeKey(2, typeof(Googlesheet), ref resultLen);
 				} catch (Exception) {
 				}
 				return rtk != null ? rtk : "";
@@ -818,7 +818,7 @@ namespace nsoftware.InSpreadsheet {
 		/// </summary>
 		public void AddColumns(int columnCount) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -830,7 +830,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void AddRows(int rowCount) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -842,7 +842,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void AddSheet(string name, int rowCount, int columnCount) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -857,7 +857,7 @@ namespace nsoftware.InSpreadsheet {
 		/// reach the engine. Any other string, including "nodeid", is passed through.
 		/// </summary>
 		public string Config(string configurationString) {
-			if (!rtk_pass) {LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);rtk_pass = true;
+			if (!rtk_pass) {LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);rtk_pass = true;
 			}
 			if (configurationString == "NodeID") {
 			return ConfigurationHelper.GetNodeId();
@@ -871,7 +871,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void Create(string title) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -883,7 +883,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void Delete(string title) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -895,7 +895,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void DeleteColumns(int columnCount) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -911,7 +911,7 @@ namespace nsoftware.InSpreadsheet {
 		/// </summary>
 		public void DeleteRows(int rowIndex, int rowCount) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -923,7 +923,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void DeleteSheet() {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -935,7 +935,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void Interrupt() {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -947,7 +947,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void ListSpreadsheets() {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -963,7 +963,7 @@ namespace nsoftware.InSpreadsheet {
 		/// </summary>
 		public void Load(string title) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -975,7 +975,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void Rename(string title, string newTitle) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -987,7 +987,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void RenameSheet(string sheetName) {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -999,7 +999,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void Reset() {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -1011,7 +1011,7 @@ namespace nsoftware.InSpreadsheet {
 		
 		public void Save() {
 			if (!rtk_pass) {
-				LicenseKeyStore.ValidateKey(2, typeof(Googlesheet), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(2, typeof(Googlesheet), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -1022,108 +1022,5 @@ namespace nsoftware.InSpreadsheet {
 		}
 		
 		#endregion 
-		}
-			public class GooglesheetEndTransferEventArgs : EventArgs {
-		public int Direction { get { return _Direction;} set { _Direction = value;} }
-		internal int _Direction;
-		public string Charset;
-		}
-		public class GooglesheetErrorEventArgs : EventArgs {
-		public int ErrorCode { get { return _ErrorCode;} set { _ErrorCode = value;} }
-		internal int _ErrorCode;
-		public string Description { get { return _Description;} set { _Description = value;} }
-		internal string _Description;
-		public string Charset;
-		}
-		public class GooglesheetHeaderEventArgs : EventArgs {
-		public string Field { get { return _Field;} set { _Field = value;} }
-		internal string _Field;
-		public string Value { get { return _Value;} set { _Value = value;} }
-		internal string _Value;
-		public string Charset;
-		}
-		public class GooglesheetSheetInfoEventArgs : EventArgs {
-		public int Index { get { return _Index;} set { _Index = value;} }
-		internal int _Index;
-		public string Name { get { return _Name;} set { _Name = value;} }
-		internal string _Name;
-		public string Charset;
-		}
-		public class GooglesheetSpreadsheetListEventArgs : EventArgs {
-		public string Title { get { return _Title;} set { _Title = value;} }
-		internal string _Title;
-		public string Id { get { return _Id;} set { _Id = value;} }
-		internal string _Id;
-		public string Charset;
-		}
-		public class GooglesheetStartTransferEventArgs : EventArgs {
-		public int Direction { get { return _Direction;} set { _Direction = value;} }
-		internal int _Direction;
-		public string Charset;
-		}
-		public class GooglesheetStatusEventArgs : EventArgs {
-		public string HTTPVersion { get { return _HTTPVersion;} set { _HTTPVersion = value;} }
-		internal string _HTTPVersion;
-		public int StatusCode { get { return _StatusCode;} set { _StatusCode = value;} }
-		internal int _StatusCode;
-		public string Description { get { return _Description;} set { _Description = value;} }
-		internal string _Description;
-		public string Charset;
-		}
-		public class GooglesheetTransferEventArgs : EventArgs {
-		public int Direction { get { return _Direction;} set { _Direction = value;} }
-		internal int _Direction;
-		public long BytesTransferred { get { return _BytesTransferred;} set { _BytesTransferred = value;} }
-		internal long _BytesTransferred;
-		public int PercentDone { get { return _PercentDone;} set { _PercentDone = value;} }
-		internal int _PercentDone;
-		/// <summary>
-		/// Decoding happens on every read with the current Charset. Setting Text re-encodes into
-		/// TextB, so the two always stay consistent.
-		/// </summary>
-		public string Text { get { return Formulas.TextCodec.Decode(TextB, Charset);} set { TextB = Formulas.TextCodec.Encode(value, Charset); } }
-		public byte[] TextB { get { return _TextB;} set { _TextB = value;} }
-		internal byte[] _TextB;
-		public string Charset;
-		}
-		public class GooglesheetConnectedEventArgs : EventArgs {
-		public int StatusCode { get { return _StatusCode;} set { _StatusCode = value;} }
-		internal int _StatusCode;
-		public string Description { get { return _Description;} set { _Description = value;} }
-		internal string _Description;
-		public string Charset;
-		public GooglesheetConnectedEventArgs() : base() {
-		}
-		}
-		public class GooglesheetDisconnectedEventArgs : EventArgs {
-		public int StatusCode { get { return _StatusCode;} set { _StatusCode = value;} }
-		internal int _StatusCode;
-		public string Description { get { return _Description;} set { _Description = value;} }
-		internal string _Description;
-		public string Charset;
-		public GooglesheetDisconnectedEventArgs() : base() {
-		}
-		}
-		public class GooglesheetSSLServerAuthenticationEventArgs : EventArgs {
-		public byte[] CertEncoded { get { return _CertEncodedB;} set { _CertEncodedB = value;} }
-		internal byte[] _CertEncodedB;
-		public string CertSubject { get { return _CertSubject;} set { _CertSubject = value;} }
-		internal string _CertSubject;
-		public string CertIssuer { get { return _CertIssuer;} set { _CertIssuer = value;} }
-		internal string _CertIssuer;
-		public string Status { get { return _Status;} set { _Status = value;} }
-		internal string _Status;
-		public bool Accept { get { return _Accept;} set { _Accept = value;} }
-		internal bool _Accept;
-		public string Charset;
-		public GooglesheetSSLServerAuthenticationEventArgs() : base() {
-		}
-		}
-		public class GooglesheetSSLStatusEventArgs : EventArgs {
-		public string Message { get { return _Message;} set { _Message = value;} }
-		internal string _Message;
-		public string Charset;
-		public GooglesheetSSLStatusEventArgs() : base() {
-		}
 		}
 	}

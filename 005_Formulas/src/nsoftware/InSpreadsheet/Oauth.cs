@@ -79,21 +79,21 @@ namespace nsoftware.InSpreadsheet{
 				obj.SetServerTokenUrl("");
 				// Timeout defaults to 60 seconds, and TransferredDataLimit to 0, which the
 				// property docs describe as no maximum.
-				obj.Ox(60);
+				obj.Tick(60);
 				obj.Qb(0L);
 			}
 			catch (SpreadsheetException) { }
 			// When W() reports true, no license validation runs and every later method skips its
 			// registration step.
-			if (IEngineCore.W()) {
+			if (IEngineCore.IsLicensed()) {
 				rtk_pass = true;
 				return;
 			}
 			// An explicitly supplied runtime key is registered at once and cached. Later method
-			// calls then skip LicenseKeyStore.R.
+			// calls then skip LicenseKeyStore.RegisterRuntimeKey.
 			if (rtk != null) {
 				this.rtk = rtk;
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			else if (GetHttpContext() != null && LicenseManager.CurrentContext.UsageMode == LicenseUsageMode.Runtime) {
@@ -149,7 +149,7 @@ namespace nsoftware.InSpreadsheet{
 				if (rtk == null || rtk.Length <= 0) {
 					try {
 						int stat = 0;
-						rtk = LicenseKeyStore.O(75, typeof(Oauth), ref stat);
+						rtk = LicenseKeyStore.DeriveRuntimeKey(75, typeof(Oauth), ref stat);
 					}
 					catch (Exception) { }
 				}
@@ -398,8 +398,8 @@ namespace nsoftware.InSpreadsheet{
 		public object SyncRoot {
 			// SyncRoot is delegated to the authorizer. Assigning it changes which object the
 			// authorizer synchronises on.
-			get { return ((IEngineCore)obj).R(); }
-			set { ((IEngineSync)obj).q(value); }
+			get { return ((IEngineCore)obj).GetSyncRoot(); }
+			set { ((IEngineCore)obj).SetSyncRoot(value); }
 		}
 
 		#endregion
@@ -417,7 +417,7 @@ namespace nsoftware.InSpreadsheet{
 					new OauthConnectedEventArgs();
 				// Charset comes from the authorizer, letting the args convert between byte and
 				// string forms consistently with PostData and TransferredData.
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._StatusCode = statusCode;
 				e._Description = description;
 
@@ -446,7 +446,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -458,7 +458,7 @@ namespace nsoftware.InSpreadsheet{
 			if (connectionStatusHandler != null) {
 				OauthConnectionStatusEventArgs e = 
 					new OauthConnectionStatusEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._ConnectionEvent = connectionEvent;
 				e._StatusCode = statusCode;
 				e._Description = description;
@@ -483,7 +483,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -495,7 +495,7 @@ namespace nsoftware.InSpreadsheet{
 			if (disconnectedHandler != null) {
 				OauthDisconnectedEventArgs e = 
 					new OauthDisconnectedEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._StatusCode = statusCode;
 				e._Description = description;
 
@@ -519,7 +519,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -531,7 +531,7 @@ namespace nsoftware.InSpreadsheet{
 			if (endTransferHandler != null) {
 				OauthEndTransferEventArgs e = 
 					new OauthEndTransferEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Direction = direction;
 
 			try {
@@ -554,7 +554,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -566,7 +566,7 @@ namespace nsoftware.InSpreadsheet{
 			if (errorHandler != null) {
 				OauthErrorEventArgs e = 
 					new OauthErrorEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._ErrorCode = errorCode;
 				e._Description = description;
 
@@ -586,7 +586,7 @@ namespace nsoftware.InSpreadsheet{
         // obj.D, so a throwing error handler cannot recurse into itself.
         SpreadsheetException ibex = new SpreadsheetException(ex, -1,
 					  "External application error: " + ex.Message);
-				  obj.D(ibex);
+				  obj.ReportError(ibex);
         }
 			}
 		}
@@ -598,7 +598,7 @@ namespace nsoftware.InSpreadsheet{
 			if (headerHandler != null) {
 				OauthHeaderEventArgs e = 
 					new OauthHeaderEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Field = field;
 				e._Value = value;
 
@@ -622,7 +622,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -634,7 +634,7 @@ namespace nsoftware.InSpreadsheet{
 			if (launchBrowserHandler != null) {
 				OauthLaunchBrowserEventArgs e = 
 					new OauthLaunchBrowserEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._URL = URL;
 				// Single-element arrays act as in/out parameters. Index 0 carries the default
 				// command in, and the handler's edit is copied back after the call.
@@ -660,7 +660,7 @@ namespace nsoftware.InSpreadsheet{
 					  err._Description = ibex.D();
 						  errorHandler(this, err);
 					  }
-				obj.D(ibex);
+				obj.ReportError(ibex);
         }
 				// This copy-back runs even if the handler threw, so whatever Command held at that
 				// point is returned.
@@ -675,7 +675,7 @@ namespace nsoftware.InSpreadsheet{
 			if (redirectHandler != null) {
 				OauthRedirectEventArgs e = 
 					new OauthRedirectEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Location = location;
 				// Accept is seeded from the caller's value, so a handler that does nothing keeps
 				// the current decision.
@@ -701,7 +701,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 				// The handler's Accept choice is written back for the caller. This also happens
 				// after a handler exception.
@@ -716,7 +716,7 @@ namespace nsoftware.InSpreadsheet{
 			if (returnURLHandler != null) {
 				OauthReturnURLEventArgs e = 
 					new OauthReturnURLEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._URLPath = URLPath;
 				e._QueryString = queryString;
 				// Only element 0 of each response array is used and later overwritten. Each array
@@ -744,7 +744,7 @@ namespace nsoftware.InSpreadsheet{
 					  err._Description = ibex.D();
 						  errorHandler(this, err);
 					  }
-					  obj.D(ibex);
+					  obj.ReportError(ibex);
 				  }
 				// The response written by the handler is what goes back to the browser, including
 				// any partial edit made before a handler exception.
@@ -760,7 +760,7 @@ namespace nsoftware.InSpreadsheet{
 			if (setCookieHandler != null) {
 				OauthSetCookieEventArgs e = 
 					new OauthSetCookieEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Name = name;
 				e._Value = value;
 				e._Expires = expires;
@@ -788,7 +788,7 @@ namespace nsoftware.InSpreadsheet{
 					  err._Description = ibex.D();
 						  errorHandler(this, err);
 					  }
-					  obj.D(ibex);
+					  obj.ReportError(ibex);
 				  }
 			}
 		}
@@ -800,7 +800,7 @@ namespace nsoftware.InSpreadsheet{
 			if (sslServerAuthenticationHandler != null) {
 				OauthSSLServerAuthenticationEventArgs e = 
 					new OauthSSLServerAuthenticationEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._CertEncodedB = certEncoded;
 				e._CertSubject = certSubject;
 				e._CertIssuer = certIssuer;
@@ -829,7 +829,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 				// The handler's decision is returned through accept[0], even after a handler
 				// exception.
@@ -844,7 +844,7 @@ namespace nsoftware.InSpreadsheet{
 			if (sslStatusHandler != null) {
 				OauthSSLStatusEventArgs e = 
 					new OauthSSLStatusEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Message = message;
 
         try {
@@ -867,7 +867,7 @@ namespace nsoftware.InSpreadsheet{
 					  err._Description = ibex.D();
 						  errorHandler(this, err);
 					  }
-					  obj.D(ibex);
+					  obj.ReportError(ibex);
 				  }
 			}
 		}
@@ -879,7 +879,7 @@ namespace nsoftware.InSpreadsheet{
 			if (startTransferHandler != null) {
 				OauthStartTransferEventArgs e = 
 					new OauthStartTransferEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Direction = direction;
 
 			try {
@@ -902,7 +902,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -914,7 +914,7 @@ namespace nsoftware.InSpreadsheet{
 			if (statusHandler != null) {
 				OauthStatusEventArgs e = 
 					new OauthStatusEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._HTTPVersion = HTTPVersion;
 				e._StatusCode = statusCode;
 				e._Description = description;
@@ -939,7 +939,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -951,7 +951,7 @@ namespace nsoftware.InSpreadsheet{
 			if (transferHandler != null) {
 				OauthTransferEventArgs e = 
 					new OauthTransferEventArgs();
-				e.Charset = ((IEngineCore)obj).q();
+				e.Charset = ((IEngineCore)obj).GetCharset();
 				e._Direction = direction;
 				e._BytesTransferred = bytesTransferred;
 				e._PercentDone = percentDone;
@@ -977,7 +977,7 @@ namespace nsoftware.InSpreadsheet{
 					err._Description = ibex.D();
 						errorHandler(this, err);
 					}
-					obj.D(ibex);
+					obj.ReportError(ibex);
 				}
 			}
 		}
@@ -1024,7 +1024,7 @@ namespace nsoftware.InSpreadsheet{
 		public Firewall Firewall {
 			get {
 				try {
-					FirewallHandle entity = obj.CE();
+					FirewallHandle entity = obj.GetCredentials();
 					// A null native handle maps to null, and null can be assigned back to clear
 					// the setting.
 					return (entity == null) ? null : new Firewall(entity);
@@ -1035,7 +1035,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.qO((value == null) ? null : value.Unwrap());
+					obj.SetCredentials((value == null) ? null : value.Unwrap());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1110,7 +1110,7 @@ namespace nsoftware.InSpreadsheet{
 				try {
 					// Read through the IRequestOptions interface, but written via aJ on the
 					// authorizer.
-					NativeProxy entity = ((IRequestOptions)obj).m();
+					NativeProxy entity = ((IRequestOptions)obj).GetRequestHeaders();
 					return (entity == null) ? null : new Proxy(entity);
 				}
 				catch (SpreadsheetException ex) {
@@ -1119,7 +1119,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.aJ((value == null) ? null : value.Unwrap());
+					obj.SetRequestHeaders((value == null) ? null : value.Unwrap());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1146,7 +1146,7 @@ namespace nsoftware.InSpreadsheet{
 		public Certificate SSLAcceptServerCert {
 			get {
 				try {
-					CertificateHandle entity = obj.CH();
+					CertificateHandle entity = obj.GetConnectionSettings();
 					return (entity == null) ? null : new Certificate(entity);
 				}
 				catch (SpreadsheetException ex) {
@@ -1155,7 +1155,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.qs((value == null) ? null : value.Unwrap());
+					obj.SetConnectionSettings((value == null) ? null : value.Unwrap());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1182,7 +1182,7 @@ namespace nsoftware.InSpreadsheet{
 		public Certificate SSLCert {
 			get {
 				try {
-					CertificateHandle entity = obj.Or();
+					CertificateHandle entity = obj.GetTransportSettings();
 					return (entity == null) ? null : new Certificate(entity);
 				}
 				catch (SpreadsheetException ex) {
@@ -1191,7 +1191,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.Oc((value == null) ? null : value.Unwrap());
+					obj.SetTransportSettings((value == null) ? null : value.Unwrap());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1218,7 +1218,7 @@ namespace nsoftware.InSpreadsheet{
 		public Certificate SSLServerCert {
 			get {
 				try {
-					CertificateHandle entity = obj.Cy();
+					CertificateHandle entity = obj.GetDefaultSettings();
 					return (entity == null) ? null : new Certificate(entity);
 				}
 				catch (SpreadsheetException ex) {
@@ -1526,7 +1526,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.@as(value);
+					obj.SetContentType(value);
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1690,7 +1690,7 @@ namespace nsoftware.InSpreadsheet{
 		public string LocalHost {
 			get {
 				try {
-					return obj.OH();
+					return obj.LocalHost;
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1698,7 +1698,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.Ov(value);
+					obj.LocalHost = value;
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1759,7 +1759,7 @@ namespace nsoftware.InSpreadsheet{
 				try {
 					// The array is cloned, so later changes to the caller's buffer do not alter
 					// the request body.
-					obj.aE((value == null) ? null : (byte[])value.Clone());
+					obj.SetPostData((value == null) ? null : (byte[])value.Clone());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1783,7 +1783,7 @@ namespace nsoftware.InSpreadsheet{
 				try {
 					// Text form of PostDataB, decoded with the component charset. Both forms share
 					// one underlying buffer.
-					return CertificateCodec.a(obj.UO(), ((IEngineCore)obj).q());
+					return CertificateCodec.a(obj.UO(), ((IEngineCore)obj).GetCharset());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1793,7 +1793,7 @@ namespace nsoftware.InSpreadsheet{
 				try {
 					// Setting text replaces the byte body encoded with the current charset. If the
 					// charset changes later, reading it back may give different text.
-					obj.aE(CertificateCodec.c(value, ((IEngineCore)obj).q()));
+					obj.SetPostData(CertificateCodec.c(value, ((IEngineCore)obj).GetCharset()));
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1805,7 +1805,7 @@ namespace nsoftware.InSpreadsheet{
 			try {
 				// Only the slice from offset for length bytes is stored. For example, offset 2 and
 				// length 3 on a 10-byte array keep bytes 2 to 4.
-				obj.aE(ByteBuffers.K(value, offset, length));
+				obj.SetPostData(ByteBuffers.K(value, offset, length));
 			}
 			catch (SpreadsheetException ex) {
 				throw new InSpreadsheetOauthException(ex);
@@ -2055,9 +2055,9 @@ namespace nsoftware.InSpreadsheet{
 		public int Timeout {
 			get {
 				try {
-					// Read through ITimeoutSettings but set through Ox. Both must refer to the
+					// Read through ITimeoutSettings but set through Tick. Both must refer to the
 					// same value in seconds.
-					return ((ITimeoutSettings)obj).q();
+					return ((ITimeoutSettings)obj).GetTimeout();
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -2065,7 +2065,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					obj.Ox(value);
+					obj.Tick(value);
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -2111,7 +2111,7 @@ namespace nsoftware.InSpreadsheet{
 				try {
 					// Decoded with the same charset as PostData. TransferredDataB gives the raw
 					// bytes.
-					return CertificateCodec.a(obj.Uz(), ((IEngineCore)obj).q());
+					return CertificateCodec.a(obj.Uz(), ((IEngineCore)obj).GetCharset());
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -2183,7 +2183,7 @@ namespace nsoftware.InSpreadsheet{
 			// Lazy key registration for instances created without a key. This runs once, after
 			// which rtk_pass short-circuits it.
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2202,7 +2202,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public void AddParam(string paramName, string paramValue) {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2221,18 +2221,18 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public string Config(string configurationString) {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			// "NodeID" is answered locally and never reaches the authorizer's configuration
 			// handling.
 			if (configurationString == "NodeID") {
-				return ConfigurationHelper.G();
+				return ConfigurationHelper.GetNodeId();
 			}
 			try {
 				// All other configuration strings are passed through unchanged, and the
 				// authorizer's result is returned as is.
-				return ((IEngineCore)obj).h(configurationString);
+				return ((IEngineCore)obj).Config(configurationString);
 			}
 			catch (SpreadsheetException ex) {
 				throw new InSpreadsheetOauthException(ex);
@@ -2247,11 +2247,11 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public void DoEvents() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
-				obj.jj();
+				obj.DoEvents();
 			}
 			catch (SpreadsheetException ex) {
 				throw new InSpreadsheetOauthException(ex);
@@ -2266,7 +2266,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public string GetAuthorization() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2285,7 +2285,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public string GetAuthorizationURL() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2304,7 +2304,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public void Interrupt() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2325,7 +2325,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public void Reset() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2346,7 +2346,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public void StartWebServer() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {
@@ -2367,7 +2367,7 @@ namespace nsoftware.InSpreadsheet{
 		/// </remarks>
 		public void StopWebServer() {
 			if(!rtk_pass) {
-				LicenseKeyStore.R(75, typeof(Oauth), rtk);
+				LicenseKeyStore.RegisterRuntimeKey(75, typeof(Oauth), rtk);
 				rtk_pass = true;
 			}
 			try {

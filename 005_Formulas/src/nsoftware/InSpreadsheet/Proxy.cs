@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Formulas;
+using nsoftware.InEBank;
 
 namespace nsoftware.InSpreadsheet{
 	[TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
