@@ -171,18 +171,21 @@ namespace Formulas
 		{
 			this.path = path;
 			this.target = target;
+			E();
 		}
 
 		public ArchiveModel(byte[] bytes, string charset, IOutputTarget target, bool ignoreVersion)
 		{
 			this.bytes = bytes;
 			this.target = target;
+			E();
 		}
 
 		public ArchiveModel(ArchiveStream source, string charset, IOutputTarget target, bool ignoreVersion)
 		{
 			this.source = source;
 			this.target = target;
+			E();
 		}
 
 		/// <summary>Opens the archive and reads its entry list.</summary>

@@ -431,7 +431,7 @@ internal sealed class FormulaParser {
         state = 2;
       }
       else if ((op = ValueConversion.LookupOperator(token, 2)) != null) {
-        if (HasState(4)) {
+        if (!HasState(4)) {
           return ValueConversion.ThrowParseError(silent, FunctionIds.FunctionId107, "Unexpected" +
                   " operator encountered. Offset: " + tokenizer.GetPosition(),
                   formula, traceWriter);
@@ -442,7 +442,7 @@ internal sealed class FormulaParser {
         state = 4;
       }
       else if ((op = ValueConversion.LookupOperator(token, 3)) != null) {
-        if (HasState(4)) {
+        if (!HasState(4)) {
           return ValueConversion.ThrowParseError(silent, FunctionIds.FunctionId107, "Unexpected" +
                   " operator encountered. Offset: "
                   + tokenizer.GetPosition(), formula, traceWriter);

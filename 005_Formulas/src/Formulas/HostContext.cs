@@ -42,6 +42,7 @@ namespace Formulas
 		public HostContext()
 		{
 			calc = new Sheet(this);
+			styles.AddDefaultStyle();
 			for (int i = 1; i <= 3; i++)
 				AddSheet("Sheet" + i);
 		}
@@ -291,6 +292,7 @@ namespace Formulas
 		/// <summary>The formula of the first selected cell, with its "=".</summary>
 		public string tM()
 		{
+			Prepare();
 			string formula = calc.GetCellFormulaText(o().GetIndex(), selection.startRow, selection.startColumn);
 			return formula == null ? "" : "=" + formula;
 		}
@@ -395,8 +397,16 @@ namespace Formulas
 			return o().GetNumberFormat(selection);
 		}
 
+		/// <summary>Parses the formulas that were set since the last calculation.</summary>
+		private void Prepare()
+		{
+			if (!calc.RecalcNeeded)
+				calc.PrepareCalculation(calc.RecalcOnChange);
+		}
+
 		private void CalculateIfFormula(Worksheet2 sheet)
 		{
+			Prepare();
 			if (calc.GetCellFormulaText(sheet.GetIndex(), selection.startRow, selection.startColumn) != null && !calc.Calculated)
 				Df(false);
 		}
@@ -826,7 +836,6 @@ namespace Formulas
 				int number = i + 1;
 				sheet.WriteRelationships(package, number);
 				TextBuilder xml = new TextBuilder();
-				xml.i("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\r\n");
 				sheet.WriteWorksheetXml(xml, false);
 				package.F(CellFormatter.FormatTemplateOne("xl/worksheets/sheet{0}.xml", number), ByteBuffers.fK(xml.X()));
 				types.i(CellFormatter.FormatTemplateOne("<Override PartName=\"/xl/worksheets/sheet{0}.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/>", number));

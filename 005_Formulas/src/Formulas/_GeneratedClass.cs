@@ -1425,12 +1425,12 @@ namespace Formulas
 
 		public override int GetMaxArgs()
 		{
-			return 255;
+			return 0;
 		}
 
 		public override int GetMinArgs()
 		{
-			return 0;
+			return 255;
 		}
 
 		public override string GetName()
