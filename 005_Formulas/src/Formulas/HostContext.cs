@@ -438,16 +438,16 @@ namespace Formulas
 			calc.DeleteRows(o().GetIndex(), row - 1, count);
 		}
 
-		/// <summary>Sets the width of columns, in pixels.</summary>
+		/// <summary>Sets the width of columns, in pixels; the first column is zero-based, as in the getter.</summary>
 		public void K(int column, int count, int width)
 		{
-			o().SetColumnWidths(column - 1, count, (double) width / Y(), true, width == 0);
+			o().SetColumnWidths(column, count, (double) width / Y(), true, width == 0);
 		}
 
-		/// <summary>Sets the height of rows, in pixels.</summary>
+		/// <summary>Sets the height of rows, in pixels; the first row is zero-based, as in the getter.</summary>
 		public void E(int row, int count, int height)
 		{
-			o().SetRowHeights(row - 1, count, height * 72d / a(), true, height == 0);
+			o().SetRowHeights(row, count, height * 72d / a(), true, height == 0);
 		}
 
 		public void tD()

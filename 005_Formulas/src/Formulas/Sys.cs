@@ -134,8 +134,10 @@ namespace Formulas
 				// value is shifted onto the 1900 scale first.
 				serial += 1462;
 			}
-			// Excel thinks 1900 was a leap year
-			if (serial >= 60) {
+			// Excel thinks 1900 was a leap year: from 1 March 1900 on its serials match the scale
+			// that starts on 30 December 1899, and the serials before its invented 29 February are
+			// one day behind that scale.
+			if (serial < 60) {
 				serial++;
 			}
 			return CellFormatter.ToDateTimeFromSerial(serial);
@@ -1214,6 +1216,13 @@ namespace Formulas
 						range.spanKind = 3;
 				}
 			}
+			// The ranges the grown range now covers leave the list, and the grown range takes their place.
+			for (int i = ranges.f() - 1; i >= 0; i--)
+			{
+				if (Contains(range, (CellRange) ranges.V(i)))
+					ranges.K(i);
+			}
+			ranges.Add(range);
 		}
 		
 		public CellRange GetAt(int index)

@@ -216,13 +216,14 @@ namespace Formulas
     
    /// <summary>
    /// Option names are matched one after another in order; any name not listed here falls through
-   /// to the base implementation. k.d() false is treated as a read and true as a write. Writes
-   /// return an empty string.
+   /// to the base implementation. k.d() true (a bare name) is treated as a read and false ("Name=value")
+   /// as a write; the settings that take an argument (NamedRange, AddNamedRange, RemoveNamedRange,
+   /// FormulaParserLog, CopyPrinterSettings) act on the written form. Writes return an empty string.
    /// </summary>
    protected internal override String ResolveSetting(ConfigItem k) {
       int s;
       if (k.W("ActiveSheet")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             // Numeric and boolean values are turned into text by string concatenation, so booleans
             // come back as "True" or "False". Entries below that use the ternary form return
             // lowercase "true" or "false" instead.
@@ -232,75 +233,75 @@ namespace Formulas
          }
          return "";
       }else if (k.W("MergedRangeCount")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.tu();
          }
          
          return "";
       }else if (k.W("MergedRange")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             s=k.U();
             return sheet.Ch(s);
          }
          return "";
       }else if (k.W("IgnoreCalculationErrors")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.nn().ThrowOnError;
          } else {
             sheet.nn().ThrowOnError=k.k();
          }
          return "";
       }else if (k.W("UseR1C1Reference")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.nn().formatAsText;
          } else {
             sheet.nn().formatAsText=k.k();
          }
          return "";
       }else if (k.W("Use1904Dates")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.nn().isInitialized;
          } else {
             sheet.nn().isInitialized=k.k();
          }
          return "";
       }else if (k.W("RangeRowDelimiter")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nn().listSeparator;
          } else {
             sheet.nn().listSeparator=k.h();
          }
          return "";
       }else if (k.W("FrozenRows")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.o().GetSelectionRow();
          } else {
             //read only
          }
          return "";
       }else if (k.W("FrozenColumns")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.o().GetSelectionColumn();
          } else {
             //read only
          }
          return "";
       }else if (k.W("AutoRecalculate")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.nn().CalcAfterEdit;
          } else {
             sheet.nn().CalcAfterEdit=k.k();
          }
          return "";
       }else if (k.W("RowCount")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.o().GetRowCount();
          } else {
             sheet.Cm(k.a());
          }
          return "";
       }else if (k.W("ColumnCount")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.o().GetColumnCount();
          } else {
             sheet.Cv(k.a());
@@ -322,12 +323,12 @@ namespace Formulas
          }
          return "";
       }else if (k.W("ListNamedRanges")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.tK();
          }
          return "";
       }else if (k.W("NumberFormatCategory")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.tb();
          }
          return "";
@@ -337,7 +338,7 @@ namespace Formulas
          }
          return "";
       }else if (k.W("ReadNullAsEmpty")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             // A read here performs a call and returns an empty string instead of the current
             // value.
             sheet.nt();
@@ -346,35 +347,35 @@ namespace Formulas
          }
          return "";
       }else if (k.W("EmptyRows")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nM()?"true":"false";
          } else {
             //read only
          }
          return "";
       }else if (k.W("RefDimension")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nv();
          } else {
             //read only
          }
          return "";
       }else if (k.W("XMLCheckPendingException")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nx()?"true":"false";
          } else {
             sheet.Cy(k.k());
          }
          return "";
       }else if (k.W("LoadAllSheet")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nJ()?"true":"false";
          } else {
             sheet.CC(k.k());
          }
          return "";
       }else if (k.W("InsertWithFormat")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nl()?"true":"false";
          } else {
             sheet.CD(k.k());
@@ -382,60 +383,60 @@ namespace Formulas
          return "";
       }else if (k.W("LoadSelectedSheet")==true) {
          // Reloads using the context's current position; nothing from the option value is used.
-         if (k.d()==false) {
+         if (k.d()==true) {
             sheet.Cn(sheet.C());
          }
          return "";
       }else if (k.W("AutoFitColumnWidth")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             sheet.tD();
          }
          return "";
       }else if (k.W("AutoFitRowHeight")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             sheet.tg();
          }
          return "";
       }else if (k.W("CloseInputStreamAfterLoad")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.g()?"true":"false";
          } else {
             sheet.U(k.k());
          }
          return "";
       }else if (k.W("CloseOutputStreamAfterSave")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.l();
          } else {
             sheet.a(k.k());
          }
          return "";
       }else if (k.W("DPI")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.a();
          } else {
             sheet.CE(k.a());
          }
          return "";
       }else if (k.W("CommentContent")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.ta();
          }
          return "";
       }else if (k.W("ExistComment")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.tY()?"true":"false";
          } else {
             //read only
          }
          return "";
       }else if (k.W("DeleteComment")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             sheet.te();
          }
          return "";
       }else if (k.W("CopyStyleWithValue")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.ni()?"true":"false";
          } else {
             sheet.Cf(k.k());
@@ -448,7 +449,7 @@ namespace Formulas
       }else if (k.W("ColumnHasStyle")==true && k.d()==true) {
          return sheet.tJ()?"true":"false";
       }else if (k.W("AllDimension")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nD();
          } else {
             //read only
@@ -460,24 +461,24 @@ namespace Formulas
          }
          return "";
       }else if (k.W("PrinterSettings")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.tw();
          }
          return "";
       }else if (k.W("DirectCopy")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return sheet.nb()?"true":"false";
          } else {
             sheet.Ca(k.k());
          }
          return "";
       }else if (k.W("RowValuesLastIndex")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.Cz(k.a());
          }
          return "";
       }else if (k.W("ColumnValuesLastIndex")==true) {
-         if (k.d()==false) {
+         if (k.d()==true) {
             return ""+sheet.DB(k.a());
          }
          return "";

@@ -1729,7 +1729,8 @@ namespace Formulas
 					if (!numFmt.Equals("Date&Time"))
 					{
 						frmt = frmt.Clone();
-						frmt.SetNumberFormat("");
+						// A date takes the built-in short date format (number format 14), so it reads back as a date.
+						frmt.SetNumberFormat("m/d/yyyy");
 						formats.SetValue(row, col, frmt);
 					}
 				}

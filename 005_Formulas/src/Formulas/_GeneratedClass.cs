@@ -308,12 +308,12 @@ namespace Formulas
 
 		public override int GetMaxArgs()
 		{
-			return 30;
+			return 2;
 		}
 
 		public override int GetMinArgs()
 		{
-			return 2;
+			return 30;
 		}
 
 		public override string GetName()
@@ -409,12 +409,12 @@ namespace Formulas
 
 		public override int GetMaxArgs()
 		{
-			return 255;
+			return 1;
 		}
 
 		public override int GetMinArgs()
 		{
-			return 1;
+			return 255;
 		}
 
 		public override string GetName()
@@ -1066,12 +1066,12 @@ namespace Formulas
 
 		public override int GetMaxArgs()
 		{
-			return 1;
+			return 0;
 		}
 
 		public override int GetMinArgs()
 		{
-			return 0;
+			return 1;
 		}
 
 		public override string GetName()
@@ -1153,12 +1153,12 @@ namespace Formulas
 
 		public override int GetMaxArgs()
 		{
-			return 1;
+			return 0;
 		}
 
 		public override int GetMinArgs()
 		{
-			return 0;
+			return 1;
 		}
 
 		public override string GetName()
@@ -1397,12 +1397,12 @@ namespace Formulas
 
 		public override int GetMaxArgs()
 		{
-			return 3;
+			return 2;
 		}
 
 		public override int GetMinArgs()
 		{
-			return 2;
+			return 3;
 		}
 
 		public override string GetName()

@@ -176,8 +176,8 @@ namespace Formulas {
 			}
 			return weekDay;
 		}
-		public override int GetMaxArgs() { return 2; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 2; }
 		public override string GetName() { return "WEEKDAY"; }
 	}
 
@@ -209,8 +209,8 @@ namespace Formulas {
 			}
 			return DateHelper.Shared.GetWeekOfYear(weekNum, index);
 		}
-		public override int GetMaxArgs() { return 2; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 2; }
 		public override string GetName() { return "WEEKNUM"; }
 	}
 }

@@ -155,8 +155,8 @@ namespace Formulas {
 
 			return ValueConversion.ToNumberOrError(sum / count);
 		}
-		public override int GetMaxArgs() { return 255; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 255; }
 		public override string GetName() { return "AVERAGE"; }
 	}
 
@@ -389,8 +389,8 @@ namespace Formulas {
 			}
 			return result;
 		}
-		public override int GetMaxArgs() { return 255; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 255; }
 		public override string GetName() { return "GCD"; }
     }
 
@@ -431,8 +431,8 @@ namespace Formulas {
 			}
 			return result;
 		}
-		public override int GetMaxArgs() { return 255; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 255; }
 		public override string GetName() { return "LCM"; }
 		private int Lcm(int m, int n) {
 			if (m == 0 || n == 0)
@@ -490,8 +490,8 @@ namespace Formulas {
 
 			return ValueConversion.ToNumberOrError((double)Math.Log(n[0], k[0]));
 		}
-		public override int GetMaxArgs() { return 2; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 2; }
 		public override string GetName() { return "LOG"; }
 	}
 
@@ -615,8 +615,8 @@ namespace Formulas {
 			// When no values are seen, the result is 0 rather than the empty product 1.
 			return ValueConversion.ToNumberOrError(count > 0 ? result : 0.0);
 		}
-		public override int GetMaxArgs() { return 255; }
-		public override int GetMinArgs() { return 1; }
+		public override int GetMaxArgs() { return 1; }
+		public override int GetMinArgs() { return 255; }
 		public override string GetName() { return "PRODUCT"; }
     }
 
