@@ -84,14 +84,16 @@ namespace Formulas
 			return value;
 		}
 
+		/// <summary>Sets the value, which t() returns.</summary>
 		public void W(string text)
 		{
-			name = text;
+			value = text;
 		}
 
+		/// <summary>Sets the name, which X() returns.</summary>
 		public void j(string text)
 		{
-			value = text;
+			name = text;
 		}
 	}
 

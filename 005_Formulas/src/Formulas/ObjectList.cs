@@ -13,6 +13,11 @@ namespace Formulas {
 		public ObjectList(ICollection items) : base(items) {
 		}
 
+		/// <summary>A shallow copy that is an ObjectList too.</summary>
+		public override object Clone() {
+			return new ObjectList(this);
+		}
+
 		public int f() {
 			return Count;
 		}
