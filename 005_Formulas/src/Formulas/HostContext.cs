@@ -411,29 +411,34 @@ namespace Formulas
 				Df(false);
 		}
 
-		// Rows and columns
+		// Rows and columns. Formulas still held as text are parsed first, so that their references
+		// move with the rows and columns.
 
 		public void h(int column, int count)
 		{
 			// The sheet's InsertRows is the one that inserts columns, as its CommentsPart says.
+			Prepare();
 			o().InsertRows(column - 1, count);
 			calc.InsertColumns(o().GetIndex(), column - 1, count);
 		}
 
 		public void l(int row, int count)
 		{
+			Prepare();
 			o().InsertColumns(row - 1, count);
 			calc.InsertRows(o().GetIndex(), row - 1, count);
 		}
 
 		public void o(int column, int count)
 		{
+			Prepare();
 			o().RemoveColumns(column - 1, count);
 			calc.DeleteColumns(o().GetIndex(), column - 1, count);
 		}
 
 		public void E(int row, int count)
 		{
+			Prepare();
 			o().RemoveRows(row - 1, count);
 			calc.DeleteRows(o().GetIndex(), row - 1, count);
 		}

@@ -19,7 +19,7 @@ namespace Formulas
                 return ExcelError.InvalidValue;
             mathRangeParameter = ((RangeValues)a[0]);
             CellRange2 mathRange = mathRangeParameter.GetRange();
-            if (mathRange == null || !CellFormatter.IsInvalidCellRange(mathRange))
+            if (mathRange == null || CellFormatter.IsInvalidCellRange(mathRange))
                 return (ExcelError.BadName);
             object[] mathArray = mathRangeParameter.ToValues(false);
             // With no sum_range, the criteria range's own cells are summed.
@@ -30,7 +30,7 @@ namespace Formulas
                     return ExcelError.InvalidValue;
                 sumRangeParameter = (RangeValues)a[2];
                 CellRange2 sumRange = sumRangeParameter.GetRange();
-                if (sumRange == null || !CellFormatter.IsInvalidCellRange(sumRange))
+                if (sumRange == null || CellFormatter.IsInvalidCellRange(sumRange))
                     return ExcelError.BadName;
                 // The sum range is reshaped to the criteria range's rows while keeping its own
                 // columns, so its cell indices line up with mathArray. For example, criteria A1:A5

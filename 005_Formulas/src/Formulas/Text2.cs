@@ -930,6 +930,9 @@ namespace Formulas
 		{
 			return "ISERROR";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -956,6 +959,9 @@ namespace Formulas
 		{
 			return "ERROR.TYPE";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -999,6 +1005,9 @@ namespace Formulas
 			return "ISBLANK";
 		}
 
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
+
         public override object EvaluateArguments(object[] a, bool b)
 		{
 			// Only a null value counts as blank. An empty text is not blank.
@@ -1022,6 +1031,9 @@ namespace Formulas
 		{
 			return "ISERR";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -1046,6 +1058,9 @@ namespace Formulas
 		{
 			return "ISLOGICAL";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -1101,6 +1116,9 @@ namespace Formulas
 		{
 			return "ISNA";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -1124,6 +1142,9 @@ namespace Formulas
 		{
 			return "ISNONTEXT";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -1146,6 +1167,9 @@ namespace Formulas
 		{
 			return "ISNUMBER";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{
@@ -1232,6 +1256,9 @@ namespace Formulas
 		{
 			return "ISTEXT";
 		}
+
+		// An error is the value under test here, so it reaches the function instead of being passed on.
+		public override bool AcceptsErrors() { return true; }
 			
         public override object EvaluateArguments(object[] a, bool b)
 		{

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using nsoftware.InSpreadsheet;
+using Xunit;
+
+namespace Formulas.Tests
+{
+    /// <summary>Workbooks written to .xlsx and read back, through the engine that Exceldoc uses.</summary>
+    public class XlsxTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "005-xlsx-" + Guid.NewGuid().ToString("N"));
+
+        public XlsxTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void Values_formulas_and_styles_survive_a_save_and_a_load()
+        {
+            string file = Path.Combine(folder, "farm.xlsx");
+            Workbook book = new Workbook().Set("A1", "Crop").Number("B1", "1234.5").Number("D1", "2024-03-15")
+                .Set("C1", "true", ExceldocCellTypes.ctBoolean).SetFormula("A2", "=B1*2");
+            book.Engine.SetName("B1");
+            book.Engine.SetRangeText("#,##0.00");
+            book.Engine.SetName("A1");
+            CellStyle style = new CellStyle(book.Engine.GetRange());
+            style.FontName = "Arial";
+            style.FontSize = 14;
+            style.FontStyle = FontStyles.fsBoldItalic;
+            style.FontColor = "rgb=FFFF0000";
+            style.BackgroundColor = "rgb=FFFFFF00";
+            style.HorizontalAlignment = HorizontalAlignments.haCenter;
+            book.Engine.SetCount(2);
+            book.Sheet(1).Number("A1", "7");
+            book.Engine.SetFormat("Costs");
+            book.Sheet(0).SetFormula("A3", "=Costs!A1+1");
+            book.Save(file);
+
+            using (System.IO.Compression.ZipArchive zip = ZipFile.OpenRead(file))
+            using (StreamReader sheet = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                Assert.Contains("<f>B1*2</f>", sheet.ReadToEnd());
+
+            Workbook again = new Workbook();
+            again.Load(file);
+            Assert.Equal("Crop", again.Value("A1"));
+            Assert.Equal("1,234.50", again.Text("B1"));
+            Assert.Equal("TRUE", again.Text("C1"));
+            Assert.Equal("3/15/2024", again.Text("D1"));
+            Assert.Equal("=B1*2", again.Formula("A2"));
+            Assert.Equal("2469", again.Value("A2"));
+            Assert.Equal("8", again.Value("A3"));
+            again.Engine.SetName("A1");
+            CellStyle loaded = new CellStyle(again.Engine.GetRange());
+            Assert.Equal("Arial", loaded.FontName);
+            Assert.Equal(14, loaded.FontSize);
+            Assert.Equal(FontStyles.fsBoldItalic, loaded.FontStyle);
+            Assert.Contains("rgb=FFFF0000", loaded.FontColor);
+            Assert.Contains("rgb=FFFFFF00", loaded.BackgroundColor);
+            Assert.Equal(HorizontalAlignments.haCenter, loaded.HorizontalAlignment);
+            Assert.Equal(2, again.Engine.GetCount());
+            Assert.Equal("Costs", again.Sheet(1).Engine.GetStyleName());
+        }
+
+        [Fact]
+        public void Text_with_markup_characters_and_spaces_comes_back_as_written()
+        {
+            string file = Path.Combine(folder, "text.xlsx");
+            string text = "  <Barley & \"Oats\"> für 5€  ";
+            new Workbook().Set("A1", text).Save(file);
+
+            Workbook again = new Workbook();
+            again.Load(file);
+            Assert.Equal(text, again.Value("A1"));
+        }
+
+        [Fact]
+        public void Merged_cells_frozen_panes_and_sizes_are_kept()
+        {
+            string file = Path.Combine(folder, "layout.xlsx");
+            Workbook book = new Workbook().Set("A1", "x");
+            book.Merge("B2:C3");
+            book.Freeze(1, 2);
+            book.Engine.ApplyRegion(3, 1, 140);
+            book.Engine.MoveRegion(4, 1, 40);
+            book.Save(file);
+
+            Workbook again = new Workbook();
+            again.Load(file);
+            Assert.Equal("1", again.Config("MergedRangeCount"));
+            Assert.Equal("B2:C3", again.Config("MergedRange[0]"));
+            Assert.Equal("1", again.Config("FrozenRows"));
+            Assert.Equal("2", again.Config("FrozenColumns"));
+            Assert.Equal(140, again.Engine.GetFrozenOffset(3, 1));
+            Assert.Equal(40, again.Engine.GetSpan(4, 1));
+        }
+
+        [Fact]
+        public void Saving_over_a_file_needs_Overwrite()
+        {
+            string file = Path.Combine(folder, "kept.xlsx");
+            File.WriteAllText(file, "not mine");
+
+            Assert.Throws<SpreadsheetException>(() => new Workbook().Set("A1", "x").Save(file, false));
+            Assert.Equal("not mine", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void A_missing_or_broken_file_is_refused_with_a_spreadsheet_error()
+        {
+            string broken = Path.Combine(folder, "broken.xlsx");
+            File.WriteAllText(broken, "this is no workbook");
+
+            Assert.Throws<SpreadsheetException>(() => new Workbook().Load(Path.Combine(folder, "missing.xlsx")));
+            Assert.Throws<SpreadsheetException>(() => new Workbook().Load(broken));
+        }
+    }
+}
