@@ -61,10 +61,11 @@ namespace Formulas {
 		}
 		
 		/// <summary>
-		/// Gets the spreadsheets title.
+		/// Gets the spreadsheets title searched for. The title of the entry found is the base's
+		/// GetTitle.
 		/// </summary>
 		/// <returns>The spreadsheets title.</returns>
-		public string GetTitle() {
+		public string GetSearchTitle() {
 			return title;
 		}
 		
@@ -127,8 +128,8 @@ namespace Formulas {
 		public void LoadSpreadsheet(bool loadWorksheets, bool forDeletion) {
 			base.GetExtraParams().Clear();
 			AppendBody("");
-			if (GetTitle().Length > 0) {
-				AddExtraParam("title", GetTitle());
+			if (GetSearchTitle().Length > 0) {
+				AddExtraParam("title", GetSearchTitle());
 				AddExtraParam("title-exact", "true");
 			}
 			else if (((IEngineCore)this).a(spreadsheetId) > 0) {
