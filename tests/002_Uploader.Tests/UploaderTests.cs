@@ -22,8 +22,11 @@ namespace Uploader.Tests
             UploadServer.UploadServer server = new UploadServer.UploadServer(prefix, Path.Combine(dir, "received"));
             server.Start();
             string shown = null;
+            Exception failure = null;
             Thread ui = new Thread(() =>
             {
+              try
+              {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 new Uploader(new Uri(prefix), file, "Upload complete", "Backup");
                 DateTime until = DateTime.Now.AddSeconds(60);
@@ -35,11 +38,14 @@ namespace Uploader.Tests
                     if (shown == "Upload complete") { window.Close(); break; }
                     Thread.Sleep(20);
                 }
+              }
+              catch (Exception e) { failure = e; }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             ui.Join();
             server.Stop();
+            Assert.Null(failure);
             Assert.Equal("Upload complete", shown);
             Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "received", "ledger.bak")));
         }
