@@ -199,13 +199,13 @@ namespace selmero
 
             // Focus is chosen before updateamtremaining runs, so it follows the remaining amount
             // as it stood before the refresh.
-            if(trn_amtremaining.Value==0)
+            if((double)trn_amtremaining.Value==0)
                 trn_save.Focus();
             else
                 trndtl_add.Focus();
 
             updateamtremaining();
-            if (trn_amtremaining.Value == 0)
+            if ((double)trn_amtremaining.Value == 0)
             {
                 trn_save.Enabled = true;
             }
@@ -367,12 +367,12 @@ namespace selmero
             opentry.Visible = false;
             // Like the cancel handler, this chooses focus from the remaining amount before it is
             // recalculated, then enables Save once nothing is left to split.
-            if (trn_amtremaining.Value == 0)
+            if ((double)trn_amtremaining.Value == 0)
                 trn_save.Focus();
             else
                 trndtl_add.Focus();
             updateamtremaining();
-            if (trn_amtremaining.Value == 0)
+            if ((double)trn_amtremaining.Value == 0)
             {
                 trn_save.Enabled = true;
             }
@@ -699,7 +699,7 @@ namespace selmero
                 }
             }
 
-            if (trn_amtremaining.Value == 0)
+            if ((double)trn_amtremaining.Value == 0)
             {
                 trndtl_add.Enabled = false;
             }
