@@ -767,15 +767,7 @@ namespace selmero
 		/// <summary>a column of the employee row of a payroll account</summary>
 		public string getemployeevalue(string acctseq, string column)
 		{
-			try
-			{
-				return getvalue(ledgerconnection(), "SELECT [" + column + "] FROM EMPLOYEE WHERE ACCT_SEQ=?", acctseq ?? "");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(ledgerconnection(), "SELECT [" + column + "] FROM EMPLOYEE WHERE ACCT_SEQ=?", acctseq ?? "");
 		}
 
 		public void updateemployeemedtotal(string acctseq, string amt)
@@ -982,15 +974,7 @@ namespace selmero
 		/// <summary>a column of the forward contract (or storage) account of that name</summary>
 		public string getcontractvalue(string name, string column)
 		{
-			try
-			{
-				return getvalue(ledgerconnection(), "SELECT CONTRACT.[" + column + "] FROM CONTRACT,ASSETS WHERE CONTRACT.ACCT_SEQ=ASSETS.[SEQUENCE] AND UCASE(ASSETS.SUB_ACCT)=?", (name ?? "").ToUpper());
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(ledgerconnection(), "SELECT CONTRACT.[" + column + "] FROM CONTRACT,ASSETS WHERE CONTRACT.ACCT_SEQ=ASSETS.[SEQUENCE] AND UCASE(ASSETS.SUB_ACCT)=?", (name ?? "").ToUpper());
 		}
 	}
 }

@@ -193,15 +193,7 @@ namespace selmero
 
 		public string getprofilevalue(string name, string column)
 		{
-			try
-			{
-				return getvalue(getreginfoconnectionstring(), "SELECT [" + column + "] FROM PROFILES WHERE UCASE([NAME])=?", name.ToUpper());
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(getreginfoconnectionstring(), "SELECT [" + column + "] FROM PROFILES WHERE UCASE([NAME])=?", name.ToUpper());
 		}
 
 		/// <summary>sets a column of a profile's row, adding the row when the profile has none</summary>
@@ -295,10 +287,7 @@ namespace selmero
 
 		public void setsysdatavalue(string key, string value)
 		{
-			if (getvalue(systemconnection(), "SELECT COUNT(*) FROM SYSDATA") == "0")
-				execute(systemconnection(), "INSERT INTO SYSDATA ([" + key + "]) VALUES (?)", value ?? "");
-			else
-				execute(systemconnection(), "UPDATE SYSDATA SET [" + key + "]=?", value ?? "");
+			setrowvalue(systemconnection(), "SYSDATA", key, value);
 		}
 
 		public string getmiscvalue(string key)
@@ -333,51 +322,24 @@ namespace selmero
 		/// <summary>a column of the one REGINFO row (jaldanix.edb)</summary>
 		public string getreginfovalue(string column)
 		{
-			try
-			{
-				return getvalue(getreginfoconnectionstring(), "SELECT [" + column + "] FROM REGINFO");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(getreginfoconnectionstring(), "SELECT [" + column + "] FROM REGINFO");
 		}
 
 		public void setreginfovalue(string column, string value)
 		{
-			if (getvalue(getreginfoconnectionstring(), "SELECT COUNT(*) FROM REGINFO") == "0")
-				execute(getreginfoconnectionstring(), "INSERT INTO REGINFO ([" + column + "]) VALUES (?)", value ?? "");
-			else
-				execute(getreginfoconnectionstring(), "UPDATE REGINFO SET [" + column + "]=?", value ?? "");
+			setrowvalue(getreginfoconnectionstring(), "REGINFO", column, value);
 		}
 
 		/// <summary>a column of the current ledger's one INV_PREFS row</summary>
 		public string getinvprefvalue(string column)
 		{
-			try
-			{
-				return getvalue(ledgerconnection(), "SELECT [" + column + "] FROM INV_PREFS");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(ledgerconnection(), "SELECT [" + column + "] FROM INV_PREFS");
 		}
 
 		/// <summary>a column of the LISTS row of that TYPE whose CODE or ID is key (selmero.edb)</summary>
 		public string getlistvalue(string list, string key, string column)
 		{
-			try
-			{
-				return getvalue(systemconnection(), "SELECT [" + column + "] FROM LISTS WHERE [TYPE]=? AND (CODE=? OR ID=?)", list, key ?? "", tonumber(key));
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(systemconnection(), "SELECT [" + column + "] FROM LISTS WHERE [TYPE]=? AND (CODE=? OR ID=?)", list, key ?? "", tonumber(key));
 		}
 
 		//****************************************************************
@@ -387,15 +349,7 @@ namespace selmero
 		/// <summary>a column of the ledger row with that SEQUENCE</summary>
 		public string getledgervalue(string seq, string column)
 		{
-			try
-			{
-				return getvalue(systemconnection(), "SELECT [" + column + "] FROM LEDGER WHERE [SEQUENCE]=?", seq ?? "");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(systemconnection(), "SELECT [" + column + "] FROM LEDGER WHERE [SEQUENCE]=?", seq ?? "");
 		}
 
 		public string getledgerseq(string dirname)
@@ -807,6 +761,29 @@ namespace selmero
 					return ((DateTime)result).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 				return Convert.ToString(result, CultureInfo.InvariantCulture);
 			}
+		}
+
+		/// <summary>getvalue for a lookup that a caller shows as blank when it fails: the failure goes to the debug log</summary>
+		string lookupvalue(string connstr, string sql, params object[] values)
+		{
+			try
+			{
+				return getvalue(connstr, sql, values);
+			}
+			catch (Exception ex)
+			{
+				debugmessage(ex.Message);
+				return "";
+			}
+		}
+
+		/// <summary>sets a column of a table that holds one row (SYSDATA, REGINFO), adding the row when there is none</summary>
+		void setrowvalue(string connstr, string table, string column, string value)
+		{
+			if (getvalue(connstr, "SELECT COUNT(*) FROM " + table) == "0")
+				execute(connstr, "INSERT INTO " + table + " ([" + column + "]) VALUES (?)", value ?? "");
+			else
+				execute(connstr, "UPDATE " + table + " SET [" + column + "]=?", value ?? "");
 		}
 
 		static DataTable gettable(string connstr, string sql, params object[] values)

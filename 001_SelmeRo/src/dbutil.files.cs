@@ -141,43 +141,19 @@ namespace selmero
 		/// <summary>a column of a field's row (F_FLDATA) of a crop year</summary>
 		public string getfielddatavalue(string farm, string field, string year, string column)
 		{
-			try
-			{
-				return getvalue(systemconnection(), "SELECT [" + column + "] FROM F_FLDATA WHERE FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(systemconnection(), "SELECT [" + column + "] FROM F_FLDATA WHERE FARM=? AND FIELD=? AND [YEAR]=?", farm ?? "", field ?? "", year ?? "");
 		}
 
 		/// <summary>a column of a farm's row (F_FARM)</summary>
 		public string getfarmdatavalue(string farm, string column)
 		{
-			try
-			{
-				return getvalue(systemconnection(), "SELECT [" + column + "] FROM F_FARM WHERE FARM=?", farm ?? "");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(systemconnection(), "SELECT [" + column + "] FROM F_FARM WHERE FARM=?", farm ?? "");
 		}
 
 		/// <summary>the share of a cost or income column (CHEMICALS, PRODUCTION ...) of a share agreement (F_SHARE)</summary>
 		public string getsharevalue(string agreeno, string column)
 		{
-			try
-			{
-				return getvalue(systemconnection(), "SELECT [" + column + "] FROM F_SHARE WHERE AGREE_NO=?", agreeno ?? "");
-			}
-			catch (Exception ex)
-			{
-				debugmessage(ex.Message);
-				return "";
-			}
+			return lookupvalue(systemconnection(), "SELECT [" + column + "] FROM F_SHARE WHERE AGREE_NO=?", agreeno ?? "");
 		}
 
 		public bool chemicalexists(string name)
