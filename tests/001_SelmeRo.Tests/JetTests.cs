@@ -51,35 +51,19 @@ namespace SelmeRo.Tests
 
 		static DbConnection Open(string edb, string password = "DB_PASSWORD_PLACEHOLDER")
 		{
-			var c = (DbConnection)Activator.CreateInstance(app.GetType("System.Data.OleDb.OleDbConnection"), "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + edb + ";Jet OLEDB:Database Password=" + password);
-			c.Open();
-			return c;
-		}
-
-		static DbCommand Command(DbConnection c, string sql, object[] values)
-		{
-			DbCommand cmd = c.CreateCommand();
-			cmd.CommandText = sql;
-			foreach (object v in values)
-			{
-				DbParameter p = cmd.CreateParameter();
-				p.ParameterName = "?";
-				p.Value = v;
-				cmd.Parameters.Add(p);
-			}
-			return cmd;
+			return Jet.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + edb + ";Jet OLEDB:Database Password=" + password);
 		}
 
 		static int Run(DbConnection c, string sql, params object[] values)
 		{
-			return Command(c, sql, values).ExecuteNonQuery();
+			return Jet.Command(c, sql, values).ExecuteNonQuery();
 		}
 
 		/// <summary>Fills a DataSet through OleDbDataAdapter, as the forms do.</summary>
 		static DataTable Fill(DbConnection c, string sql, params object[] values)
 		{
 			var da = (DbDataAdapter)Activator.CreateInstance(app.GetType("System.Data.OleDb.OleDbDataAdapter"));
-			((IDbDataAdapter)da).SelectCommand = Command(c, sql, values);
+			((IDbDataAdapter)da).SelectCommand = Jet.Command(c, sql, values);
 			var ds = new DataSet();
 			da.Fill(ds, "result");
 			return ds.Tables["result"];

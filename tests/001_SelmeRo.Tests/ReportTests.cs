@@ -24,11 +24,8 @@ namespace SelmeRo.Tests
 
 		static void Exec(DbConnection c, string sql)
 		{
-			using (DbCommand cmd = c.CreateCommand())
-			{
-				cmd.CommandText = sql;
+			using (DbCommand cmd = Jet.Command(c, sql))
 				cmd.ExecuteNonQuery();
-			}
 		}
 
 		static double Value(Section s, string box)
@@ -45,9 +42,8 @@ namespace SelmeRo.Tests
 			// more than one page of 14-unit rows, less than two.
 			string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + edb;
 			File.WriteAllBytes(edb, new byte[0]);
-			using (DbConnection c = (DbConnection)Activator.CreateInstance(typeof(DataReader).Assembly.GetType("System.Data.OleDb.OleDbConnection", true), cs))
+			using (DbConnection c = Jet.Open(cs))
 			{
-				c.Open();
 				Exec(c, "CREATE TABLE TRN (SEQ LONG, ACCT TEXT(50), AMT DOUBLE)");
 				for (int i = 0; i < 80; i++)
 					Exec(c, "INSERT INTO TRN (SEQ, ACCT, AMT) VALUES (" + i + ", '" + (i < 40 ? "4000 - Sales" : "5000 - Feed") + "', " + (i % 4 + 1) * (i < 40 ? 2.5 : 1) + ")");

@@ -27,42 +27,19 @@ namespace SelmeRo.Tests
 			db.createnewvsifile(datapath);
 		}
 
-		/// <summary>a connection of the System.Data.OleDb that selmero is built with (the test also sees System.Data's)</summary>
-		static DbConnection open(string connstr)
-		{
-			DbConnection conn = (DbConnection)Activator.CreateInstance(typeof(dbutil).Assembly.GetType("System.Data.OleDb.OleDbConnection"), connstr);
-			conn.Open();
-			return conn;
-		}
-
 		static void run(string connstr, params string[] sqls)
 		{
-			using (DbConnection conn = open(connstr))
+			using (DbConnection conn = Jet.Open(connstr))
 			{
 				foreach (string sql in sqls)
-				{
-					DbCommand cmd = conn.CreateCommand();
-					cmd.CommandText = sql;
-					cmd.ExecuteNonQuery();
-				}
+					Jet.Command(conn, sql).ExecuteNonQuery();
 			}
 		}
 
 		static object scalar(string connstr, string sql, params object[] values)
 		{
-			using (DbConnection conn = open(connstr))
-			{
-				DbCommand cmd = conn.CreateCommand();
-				cmd.CommandText = sql;
-				foreach (object value in values)
-				{
-					DbParameter p = cmd.CreateParameter();
-					p.ParameterName = "?";
-					p.Value = value;
-					cmd.Parameters.Add(p);
-				}
-				return cmd.ExecuteScalar();
-			}
+			using (DbConnection conn = Jet.Open(connstr))
+				return Jet.Command(conn, sql, values).ExecuteScalar();
 		}
 
 		[Fact]
@@ -262,7 +239,7 @@ namespace SelmeRo.Tests
 			string other = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Jet OLEDB:Database Password=guess";
 			db.setdbpasswd(file, "DB_PASSWORD_PLACEHOLDER");
 			Assert.Equal("0", scalar(program, "SELECT COUNT(*) FROM SYSDATA").ToString());
-			Assert.ThrowsAny<Exception>(() => open(other));
+			Assert.ThrowsAny<Exception>(() => Jet.Open(other));
 			db.setdbpasswd(file, null);
 			Assert.Equal("0", scalar(other, "SELECT COUNT(*) FROM SYSDATA").ToString());
 		}
