@@ -650,7 +650,7 @@ namespace selmero.Reports
                         fields.SetField("f1_19(0)", fieldname.Substring(3, fieldname.Length - 3));
                         // Sets the text colour of the EIN field to black, so the filled value does
                         // not take the colour the form defines for it.
-                        fields.SetFieldProperty("f1_19(0)", "textcolor", iTextSharp.text.BaseColor.BLACK, null);
+                        fields.SetFieldProperty("f1_19(0)", "textcolor", iTextSharp.text.BaseColor.Black, null);
                     }
                     else
                     {
