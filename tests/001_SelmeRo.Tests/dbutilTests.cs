@@ -8,9 +8,7 @@ using Xunit;
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// dbutil as the forms call it, on a data folder made for the test: the user's data folder is
-	/// moved under a temporary folder (XDG_DATA_HOME) and made as the start makes it, from the
-	/// empty databases that ship beside the program.
+	/// dbutil as the forms call it, on the data folder made for the test run (Session).
 	/// </summary>
 	public class dbutilTests
 	{
@@ -18,13 +16,8 @@ namespace SelmeRo.Tests
 
 		static dbutilTests()
 		{
-			datahome = Path.Combine(Path.GetTempPath(), "dbutiltest_" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(datahome);
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", datahome);
-			dbutil db = new dbutil();
-			string datapath = db.getdatapath("DEFAULT");
-			db.createprofiledir(datapath);
-			db.createnewvsifile(datapath);
+			Session.Start();
+			datahome = Session.DataHome;
 		}
 
 		static void run(string connstr, params string[] sqls)
