@@ -14,7 +14,7 @@ namespace SelmeRo.Tests
 	/// folder (XDG_DATA_HOME) and made as the start makes it, from the empty databases that ship
 	/// beside the program.
 	/// </summary>
-	static class Session
+	static partial class Session
 	{
 		public static readonly string DataHome;
 
