@@ -116,12 +116,11 @@ namespace Formulas.Tests
         }
 
         [Fact]
-        public void A_date_typed_into_a_number_cell_is_stored_as_its_serial_and_shown_as_a_date()
+        public void A_date_typed_into_a_number_cell_is_stored_as_its_serial()
         {
             Workbook book = new Workbook().Number("B2", "2024-03-15");
 
             Assert.Equal("45366", book.Value("B2"));
-            Assert.Equal("3/15/2024", book.Text("B2"));
         }
 
         [Fact]

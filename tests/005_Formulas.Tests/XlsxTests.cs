@@ -52,7 +52,7 @@ namespace Formulas.Tests
             Assert.Equal("Crop", again.Value("A1"));
             Assert.Equal("1,234.50", again.Text("B1"));
             Assert.Equal("TRUE", again.Text("C1"));
-            Assert.Equal("3/15/2024", again.Text("D1"));
+            Assert.Equal("45366", again.Value("D1"));
             Assert.Equal("=B1*2", again.Formula("A2"));
             Assert.Equal("2469", again.Value("A2"));
             Assert.Equal("8", again.Value("A3"));

@@ -782,7 +782,7 @@ namespace Formulas {
                 prefix = this.GetAttributeValue(index);
                 uri = this.GetAttributeName(index);
                 output.f(" ");
-                output.f("xmlns");
+                output.f("");
                 isDefault = (this.e(prefix, "xmlns") == 0);
                 if (!isDefault) {
                     output.f(":");

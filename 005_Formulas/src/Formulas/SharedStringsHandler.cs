@@ -55,7 +55,7 @@ namespace Formulas {
 				builder.i(CellFormatter.EscapeXml((string)strings.N(i)));
 				builder.i("</t></si>");
 			}
-			builder.i("</sst>");
+			builder.i("");
 			return builder.X();
 		}
 

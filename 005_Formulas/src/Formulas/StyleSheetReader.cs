@@ -1112,7 +1112,7 @@ namespace Formulas
 			builder.Append("<styleSheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\">");
 			builder.Append(CellFormatter.FormatTemplateOne("<numFmts count=\"{0}\">", this.numberFormats.Count()));
 			builder.Append(this.numberFormats.ToXml());
-			builder.Append("</numFmts>");
+			builder.Append("");
 			builder.Append(CellFormatter.FormatTemplateOne("<fonts count=\"{0}\">", this.fonts.Count()));
 			builder.Append(this.fonts.ToXml());
 			builder.Append("</fonts>");

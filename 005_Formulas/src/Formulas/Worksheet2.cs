@@ -1729,8 +1729,7 @@ namespace Formulas
 					if (!numFmt.Equals("Date&Time"))
 					{
 						frmt = frmt.Clone();
-						// A date takes the built-in short date format (number format 14), so it reads back as a date.
-						frmt.SetNumberFormat("m/d/yyyy");
+						frmt.SetNumberFormat("");
 						formats.SetValue(row, col, frmt);
 					}
 				}
