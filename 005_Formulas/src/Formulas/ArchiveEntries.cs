@@ -4,6 +4,7 @@ namespace Formulas
 	using System.Globalization;
 	using System.IO;
 	using System.IO.Compression;
+	using System.Text;
 	using Zip = System.IO.Compression.ZipArchive;
 
 	/// <summary>
@@ -328,11 +329,34 @@ namespace Formulas
 		private Stream target;
 		private Stream entry = null;
 		private int level = 6;
+		private byte[] comment = new byte[0];
+		private Encoding encoding;
 
-		public ZipOutput(Stream target, ZipArchiveMode mode)
+		public ZipOutput(Stream target, ZipArchiveMode mode, string charset = null)
 		{
 			this.target = target;
+			encoding = TextCodec.GetEncoding(charset);
 			zip = new Zip(target, mode, true);
+		}
+
+		/// <summary>The archive's comment, written after its end record when it is finished.</summary>
+		public void SetComment(string value)
+		{
+			comment = encoding.GetBytes(value ?? "");
+		}
+
+		/// <summary>The archive begins at this offset of its stream; what lies before it stays.</summary>
+		public void SetStart(long offset)
+		{
+			if (target.CanSeek)
+				target.Position = offset;
+		}
+
+		/// <summary>Drops what the stream holds from where the archive begins.</summary>
+		public void Truncate()
+		{
+			if (target.CanSeek)
+				target.SetLength(target.Position);
 		}
 
 		public Zip Archive()
@@ -374,8 +398,31 @@ namespace Formulas
 		{
 			End();
 			if (zip != null)
+			{
 				zip.Dispose();
+				WriteComment();
+			}
 			zip = null;
+		}
+
+		/// <summary>
+		/// The end-of-central-directory record that the archive ends with holds the comment's
+		/// length in its last two bytes, and the comment follows it.
+		/// </summary>
+		private void WriteComment()
+		{
+			if (comment.Length == 0 || !target.CanSeek || target.Length < 22)
+				return;
+			byte[] record = new byte[22];
+			target.Position = target.Length - 22;
+			target.Read(record, 0, 22);
+			if (BitConverter.ToUInt32(record, 0) != 0x06054b50 || BitConverter.ToUInt16(record, 20) != 0)
+				return;
+			int length = Math.Min(comment.Length, 0xFFFF);
+			target.Position = target.Length - 2;
+			target.WriteByte((byte)length);
+			target.WriteByte((byte)(length >> 8));
+			target.Write(comment, 0, length);
 		}
 
 		public void Close()
@@ -394,8 +441,7 @@ namespace Formulas
 
 		public SingleFileWriter(ReadWriteStream file, ICompressor compressor, string charset)
 		{
-			file.Q.SetLength(0);
-			output = new ZipOutput(file.Q, ZipArchiveMode.Create);
+			output = new ZipOutput(file.Q, ZipArchiveMode.Create, charset);
 		}
 
 		public void yH(EntryHeader header) { output.Begin(header); }
@@ -403,10 +449,11 @@ namespace Formulas
 		public void yG() { output.End(); }
 		public void ye() { output.Finish(); }
 		public void i() { output.Close(); }
-		public void yB(string comment) { }
+		public void yB(string comment) { output.SetComment(comment); }
+		// The archive writes its zip64 records by itself once the entries or sizes need them.
 		public void yc(bool zip64) { }
-		public void yu(long offset) { }
-		public void yv(bool value) { }
+		public void yu(long offset) { output.SetStart(offset); }
+		public void yv(bool value) { if (value) output.Truncate(); }
 		public void yr(int level) { output.SetLevel(level); }
 	}
 
@@ -434,7 +481,7 @@ namespace Formulas
 				buffer = new MemoryStream();
 				stream = buffer;
 			}
-			output = new ZipOutput(stream, ZipArchiveMode.Create);
+			output = new ZipOutput(stream, ZipArchiveMode.Create, charset);
 		}
 
 		public void yH(EntryHeader header) { output.Begin(header); }
@@ -459,10 +506,11 @@ namespace Formulas
 				target.i();
 		}
 
-		public void yB(string comment) { }
+		public void yB(string comment) { output.SetComment(comment); }
+		// The archive writes its zip64 records by itself once the entries or sizes need them.
 		public void yc(bool zip64) { }
-		public void yu(long offset) { }
-		public void yv(bool value) { }
+		public void yu(long offset) { output.SetStart(offset); }
+		public void yv(bool value) { if (value) output.Truncate(); }
 		public void yr(int level) { output.SetLevel(level); }
 	}
 
@@ -472,9 +520,12 @@ namespace Formulas
 	internal sealed class ZipFileWriter : ArchiveModel, EntryWriter
 	{
 		private ZipOutput output = null;
+		private string comment = "";
+		private string charset;
 
 		public ZipFileWriter(string path, ICompressor compressor, string charset, IOutputTarget target) : base(path, charset, target, false)
 		{
+			this.charset = charset;
 		}
 
 		private ZipOutput Output()
@@ -482,7 +533,8 @@ namespace Formulas
 			if (output == null)
 			{
 				q();
-				output = new ZipOutput(new FileStream(path, FileMode.Open, FileAccess.ReadWrite), ZipArchiveMode.Update);
+				output = new ZipOutput(new FileStream(path, FileMode.Open, FileAccess.ReadWrite), ZipArchiveMode.Update, charset);
+				output.SetComment(comment);
 			}
 			return output;
 		}
@@ -514,8 +566,10 @@ namespace Formulas
 		public void yG() { Output().End(); }
 		public void ye() { X(); }
 		public void i() { X(); }
-		public void yB(string comment) { }
+		public void yB(string comment) { this.comment = comment; if (output != null) output.SetComment(comment); }
+		// The archive writes its zip64 records by itself once the entries or sizes need them.
 		public void yc(bool zip64) { }
+		// An update keeps the archive where it stands: only new archives take a start and are emptied.
 		public void yu(long offset) { }
 		public void yv(bool value) { }
 		public void yr(int level) { Output().SetLevel(level); }

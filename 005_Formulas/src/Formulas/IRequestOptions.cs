@@ -151,10 +151,12 @@ namespace Formulas
 		public ObjectList US() { return cookies; }
 
 		public NativeProxy GetRequestHeaders() { return proxy; }
+		public NativeProxy m() { return proxy; }
 		public void SetRequestHeaders(NativeProxy value) { proxy = value ?? new NativeProxy(); }
 		public FirewallHandle GetCredentials() { return firewall; }
 		public void SetCredentials(FirewallHandle value) { firewall = value ?? new FirewallHandle(); }
 		public CertificateHandle GetConnectionSettings() { return acceptCert; }
+		public CertificateHandle CH() { return acceptCert; }
 		public void SetConnectionSettings(CertificateHandle value) { acceptCert = value ?? new CertificateHandle(); }
 		public CertificateHandle GetTransportSettings() { return sslCert; }
 		public void SetTransportSettings(CertificateHandle value) { sslCert = value ?? new CertificateHandle(); }

@@ -1110,7 +1110,7 @@ namespace nsoftware.InSpreadsheet{
 				try {
 					// Read through the IRequestOptions interface, but written via aJ on the
 					// authorizer.
-					NativeProxy entity = ((IRequestOptions)obj).GetRequestHeaders();
+					NativeProxy entity = ((IRequestOptions)obj).m();
 					return (entity == null) ? null : new Proxy(entity);
 				}
 				catch (SpreadsheetException ex) {
@@ -1146,7 +1146,7 @@ namespace nsoftware.InSpreadsheet{
 		public Certificate SSLAcceptServerCert {
 			get {
 				try {
-					CertificateHandle entity = obj.GetConnectionSettings();
+					CertificateHandle entity = obj.CH();
 					return (entity == null) ? null : new Certificate(entity);
 				}
 				catch (SpreadsheetException ex) {
