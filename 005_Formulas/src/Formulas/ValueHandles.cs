@@ -170,9 +170,9 @@ namespace Formulas
 		public void set_ExtendedKeyUsage(string value) { extendedKeyUsage = value ?? ""; }
 		public string get_Fingerprint() { return get_ThumbprintMD5(); }
 		public string get_Issuer() { X509Certificate2 c = Read(); return c == null ? "" : c.Issuer; }
-		public string get_PrivateKey() { X509Certificate2 c = Read(); return c != null && c.HasPrivateKey ? "<private key>" : ""; }
+		public string get_PrivateKey() { X509Certificate2 c = Read(); try { return c != null && c.HasPrivateKey ? c.PrivateKey.ToXmlString(true) : ""; } catch (CryptographicException) { return ""; } }
 		public bool get_PrivateKeyAvailable() { X509Certificate2 c = Read(); return c != null && c.HasPrivateKey; }
-		public string get_PrivateKeyContainer() { return ""; }
+		public string get_PrivateKeyContainer() { X509Certificate2 c = Read(); ICspAsymmetricAlgorithm key = c != null && c.HasPrivateKey ? c.PrivateKey as ICspAsymmetricAlgorithm : null; return key == null ? "" : key.CspKeyContainerInfo.KeyContainerName; }
 		public string get_PublicKey() { X509Certificate2 c = Read(); return c == null ? "" : Convert.ToBase64String(c.GetPublicKey()); }
 		public string get_PublicKeyAlgorithm() { X509Certificate2 c = Read(); return publicKeyAlgorithm.Length > 0 || c == null ? publicKeyAlgorithm : c.PublicKey.Oid.FriendlyName; }
 		public void set_PublicKeyAlgorithm(string value) { publicKeyAlgorithm = value ?? ""; }
@@ -186,10 +186,10 @@ namespace Formulas
 		public void set_StorePassword(string value) { storePassword = value ?? ""; certificate = null; }
 		public int get_StoreType() { return storeType; }
 		public void set_StoreType(int value) { storeType = value; certificate = null; }
-		public string get_StringEncoding() { return ""; }
+		public string get_StringEncoding() { return "iso-8859-1"; }
 		public string get_Subject() { return subject; }
 		public void set_Subject(string value) { subject = value ?? ""; certificate = null; }
-		public string get_SubjectAltNames() { return ""; }
+		public string get_SubjectAltNames() { X509Certificate2 c = Read(); X509Extension names = c == null ? null : c.Extensions["2.5.29.17"]; return names == null ? "" : names.Format(false); }
 		public string get_ThumbprintMD5() { X509Certificate2 c = Read(); return c == null ? "" : Hash(MD5.Create(), c.RawData); }
 		public string get_ThumbprintSHA1() { X509Certificate2 c = Read(); return c == null ? "" : c.Thumbprint; }
 		public string get_Usage() { return usage; }

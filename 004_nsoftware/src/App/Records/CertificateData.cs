@@ -115,8 +115,11 @@ namespace App.Records
 			SetEncoded(part);
 		}
 
-		/// <summary>The charset of the string forms of Encoded and Store ("": UTF-8).</summary>
-		public string GetStringEncoding() { return ""; }
+		/// <summary>
+		/// The charset of the string forms of Encoded and Store: one character a byte, as the
+		/// constructors read a store given as a string, so a certificate's bytes come back whole.
+		/// </summary>
+		public string GetStringEncoding() { return TextBuffer.Latin1.WebName; }
 
 		public string GetSubject() { return Load() == null ? subject : Load().Subject; }
 
@@ -165,10 +168,25 @@ namespace App.Records
 
 		public bool IsPrivateKeyAvailable() { return Load() != null && Load().HasPrivateKey; }
 
-		/// <summary>The private key is never handed out as text.</summary>
-		public string GetPrivateKey() { return ""; }
+		/// <summary>The private key in its XML form, where the certificate has one that may be exported.</summary>
+		public string GetPrivateKey()
+		{
+			try
+			{
+				return IsPrivateKeyAvailable() ? Load().PrivateKey.ToXmlString(true) : "";
+			}
+			catch (System.Security.Cryptography.CryptographicException)
+			{
+				return "";
+			}
+		}
 
-		public string GetPrivateKeyContainer() { return ""; }
+		/// <summary>The name of the key container that holds the private key.</summary>
+		public string GetPrivateKeyContainer()
+		{
+			System.Security.Cryptography.ICspAsymmetricAlgorithm key = IsPrivateKeyAvailable() ? Load().PrivateKey as System.Security.Cryptography.ICspAsymmetricAlgorithm : null;
+			return key == null ? "" : key.CspKeyContainerInfo.KeyContainerName;
+		}
 
 		public string GetSubjectAltNames() { return Extension("2.5.29.17"); }
 
