@@ -6,12 +6,15 @@
 //   - the OAuth 2 sign-in service: the authorization page (.../auth), the device code
 //     (.../device/code), the token endpoint (.../token) and tokeninfo (.../tokeninfo).
 // Everything is kept in memory. Sign-in is a plain stand-in: the authorization page approves
-// at once (it redirects to the client's redirect_uri with a fresh code), a device code is
-// approved when it is made, and a JWT assertion is taken on its iss, scope and exp without its
-// signature being checked. The clients' id and secret are checked, and the feeds and files
-// want a Bearer token that this server handed out and that has not expired.
+// at once (it redirects to the client's redirect_uri with a fresh code); a device code waits
+// until its user code is approved at the verification address (/device?user_code=...), as a
+// user would approve it there; a JWT assertion is taken on its iss, scope and exp once its RS256
+// signature checks out against the certificate the server was started with (none: refused).
+// The clients' id and secret are checked, and the feeds and files want a Bearer token that this
+// server handed out and that has not expired.
 //
-// Run: GoogleServer [port] [client_id] [client_secret]   (defaults 8642, test-client, test-secret)
+// Run: GoogleServer [port] [client_id] [client_secret] [assertion certificate file]
+//      (defaults 8642, test-client, test-secret, none)
 // Point the components at it with the setting ServerAddress=http://127.0.0.1:<port>.
 using System;
 using System.Collections.Generic;
@@ -19,6 +22,8 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Web;
@@ -32,6 +37,8 @@ namespace GoogleServer
         public string Scope;
         public DateTime Expires;
         public string RefreshToken;
+        public string UserCode;
+        public bool Approved;
     }
 
     public partial class GoogleServer
@@ -41,10 +48,13 @@ namespace GoogleServer
         private readonly Dictionary<string, Token> accessTokens = new Dictionary<string, Token>();
         private readonly Dictionary<string, Token> refreshTokens = new Dictionary<string, Token>();
         private readonly Dictionary<string, Token> codes = new Dictionary<string, Token>();
+        private readonly Dictionary<string, Token> devices = new Dictionary<string, Token>();
         private readonly Dictionary<string, Dictionary<string, object>> uploadSessions = new Dictionary<string, Dictionary<string, object>>();
         public readonly Store Store = new Store();
         public readonly string Address;
         public int TokenLifetime = 3600;
+        /// <summary>The key that JWT assertions are signed with (the public half), from the certificate the server is started with.</summary>
+        public RSA AssertionKey;
 
         public GoogleServer(int port, string clientId, string clientSecret)
         {
@@ -57,6 +67,7 @@ namespace GoogleServer
         {
             int port = args.Length > 0 ? int.Parse(args[0], CultureInfo.InvariantCulture) : 8642;
             GoogleServer server = new GoogleServer(port, args.Length > 1 ? args[1] : "test-client", args.Length > 2 ? args[2] : "test-secret");
+            if (args.Length > 3) server.AssertionKey = (RSA) new X509Certificate2(args[3]).PublicKey.Key;
             server.Start();
             Console.WriteLine("Google stand-in listening on " + server.Address + "; press Enter to stop.");
             Console.ReadLine();
@@ -161,6 +172,7 @@ namespace GoogleServer
             string method = request.HttpMethod;
             if (path.EndsWith("/tokeninfo")) return TokenInfo(request.QueryString["access_token"]);
             if (path.EndsWith("/device/code") && method == "POST") return DeviceCode(Form(body));
+            if (path == "/device") return ApproveDevice(method == "POST" ? Get(Form(body), "user_code") : request.QueryString["user_code"]);
             if (path.EndsWith("/token") && method == "POST") return TokenRequest(request, Form(body));
             if (path.EndsWith("/auth") && method == "GET") return Authorize(request.QueryString);
             string bearer = request.Headers["Authorization"] ?? "";
@@ -225,10 +237,23 @@ namespace GoogleServer
         {
             string clientId = Get(form, "client_id");
             if (!clients.ContainsKey(clientId)) return OAuthError(401, "invalid_client", "The OAuth client was not found.");
-            string device = Approve(clientId, Get(form, "scope"));
+            string device = Store.NewKey("4/", 30);
+            string user = device.Substring(2, 8).ToUpperInvariant();
+            devices[device] = new Token { ClientId = clientId, Scope = Get(form, "scope"), Expires = DateTime.UtcNow.AddMinutes(10), UserCode = user };
             return Json(200, new Dictionary<string, object> {
-                { "device_code", device }, { "user_code", device.Substring(2, 8).ToUpperInvariant() },
+                { "device_code", device }, { "user_code", user },
                 { "verification_url", Address + "/device" }, { "expires_in", 600 }, { "interval", 1 } });
+        }
+
+        /// <summary>The verification page: the user enters the code that the device shows, and the device's wait ends.</summary>
+        private Reply ApproveDevice(string userCode)
+        {
+            if (string.IsNullOrEmpty(userCode))
+                return new Reply(200, "text/html; charset=UTF-8", "<html><body><form method=\"post\">Code: <input name=\"user_code\"/><input type=\"submit\" value=\"Allow\"/></form></body></html>");
+            Token pending = devices.Values.FirstOrDefault(d => string.Equals(d.UserCode, userCode.Trim(), StringComparison.OrdinalIgnoreCase) && d.Expires > DateTime.UtcNow);
+            if (pending == null) return Text(400, "The code is unknown or has expired.");
+            pending.Approved = true;
+            return Text(200, "Success! The device has access.");
         }
 
         private Reply TokenRequest(HttpListenerRequest request, Dictionary<string, string> form)
@@ -256,6 +281,13 @@ namespace GoogleServer
             if (grant == "authorization_code" || grant == "http://oauth.net/grant_type/device/1.0" || grant == "urn:ietf:params:oauth:grant-type:device_code")
             {
                 string code = Get(form, grant == "authorization_code" ? "code" : (form.ContainsKey("device_code") ? "device_code" : "code"));
+                if (grant != "authorization_code" && devices.TryGetValue(code, out granted) && granted.ClientId == clientId && granted.Expires >= DateTime.UtcNow)
+                {
+                    // The device's poll reads a pending wait from a successful reply.
+                    if (!granted.Approved) return OAuthError(200, "authorization_pending", "The user has not yet approved the device.");
+                    devices.Remove(code);
+                    return Issue(clientId, granted.Scope, true);
+                }
                 if (!codes.TryGetValue(code, out granted) || granted.ClientId != clientId || granted.Expires < DateTime.UtcNow)
                     return OAuthError(400, "invalid_grant", "The code is unknown, expired or was made for another client.");
                 codes.Remove(code);
@@ -272,17 +304,26 @@ namespace GoogleServer
             return OAuthError(400, "unsupported_grant_type", "The grant type \"" + grant + "\" is not supported.");
         }
 
-        /// <summary>A JWT bearer assertion: its claims are read and its expiry checked; the signature is not.</summary>
+        private static byte[] Base64Url(string part)
+        {
+            string text = part.Replace('-', '+').Replace('_', '/');
+            return Convert.FromBase64String(text.PadRight(text.Length + (4 - text.Length % 4) % 4, '='));
+        }
+
+        /// <summary>A JWT bearer assertion: its RS256 signature is checked against AssertionKey, then its claims are read and its expiry checked.</summary>
         private Reply Assertion(string assertion)
         {
             string[] parts = assertion.Split('.');
             if (parts.Length != 3) return OAuthError(400, "invalid_grant", "The assertion is not a JWT.");
-            Dictionary<string, object> claims;
+            Dictionary<string, object> header, claims;
             try
             {
-                string payload = parts[1].Replace('-', '+').Replace('_', '/');
-                payload = payload.PadRight(payload.Length + (4 - payload.Length % 4) % 4, '=');
-                claims = (Dictionary<string, object>) new JavaScriptSerializer().DeserializeObject(Encoding.UTF8.GetString(Convert.FromBase64String(payload)));
+                header = (Dictionary<string, object>) new JavaScriptSerializer().DeserializeObject(Encoding.UTF8.GetString(Base64Url(parts[0])));
+                claims = (Dictionary<string, object>) new JavaScriptSerializer().DeserializeObject(Encoding.UTF8.GetString(Base64Url(parts[1])));
+                object alg;
+                if (AssertionKey == null || !header.TryGetValue("alg", out alg) || (string) alg != "RS256"
+                    || !AssertionKey.VerifyData(Encoding.ASCII.GetBytes(parts[0] + "." + parts[1]), Base64Url(parts[2]), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1))
+                    return OAuthError(400, "invalid_grant", "Invalid JWT Signature.");
             }
             catch (Exception)
             {

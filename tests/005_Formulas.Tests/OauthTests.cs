@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Formulas.Tests
@@ -58,14 +59,27 @@ namespace Formulas.Tests
         }
 
         [Fact]
-        public void A_device_gets_its_token_once_its_code_is_approved()
+        public void A_device_waits_until_its_code_is_approved_and_then_gets_its_token()
         {
             OAuthAuthorizer oauth = service.Authorizer();
             oauth.SetAuthFlow(2);
             oauth.SetServerAuthUrl(service.Server.Address + "/o/oauth2/device/code");
+            string verification = oauth.BuildAuthorizationUrl();
+            Assert.Equal(service.Server.Address + "/device", verification);
 
-            Assert.Equal(service.Server.Address + "/device", oauth.BuildAuthorizationUrl());
-            Assert.StartsWith("Bearer ", oauth.GetAuthorizationHeader());
+            // The user enters the code shown on the device at the verification address a while later.
+            bool approved = false;
+            string userCode = oauth.Config("DeviceUserCode");
+            Task approval = Task.Run(() =>
+            {
+                Thread.Sleep(2500);
+                approved = true;
+                new WebClient().DownloadString(verification + "?user_code=" + userCode);
+            });
+            string header = oauth.GetAuthorizationHeader();
+            Assert.True(approved);
+            Assert.StartsWith("Bearer ", header);
+            approval.Wait();
         }
 
         [Fact]
