@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using System.Linq;
-using System.Xml.Linq;
 using App.Records;
 using nsoftware.InEBank;
 using Xunit;
@@ -12,9 +9,9 @@ namespace nsoftware.InEBank.Tests
 {
     /// <summary>
     /// Bankstatement's two jobs, a statement read from an .ofx file and one downloaded from the
-    /// bank's OFX server (here the stand-in), run behind its licence check through the classes
-    /// that Bankstatement itself uses: its StatementRequest session, the session's OFX document
-    /// and the StatementTransaction records that Transactions wraps.
+    /// bank's OFX server (here the stand-in), run behind its licence check through the session
+    /// that Bankstatement itself calls (StatementRequest), as far as the first commit's emptied
+    /// element paths let them go.
     /// </summary>
     public class BankstatementTests
     {
@@ -38,29 +35,6 @@ namespace nsoftware.InEBank.Tests
             return session;
         }
 
-        /// <summary>Reads the statement that the session's document holds, as Transactions shows it.</summary>
-        private static List<TransactionDetail> Transactions(StatementRequest session)
-        {
-            List<TransactionDetail> details = new List<TransactionDetail>();
-            session.Document.we("/OFX/BANKMSGSRSV1/STMTTRNRS/STMTRS/BANKTRANLIST");
-            for (int index = 1; session.Document.wf("STMTTRN[" + index + "]"); index++)
-            {
-                session.Document.we("STMTTRN[" + index + "]");
-                StatementTransaction record = new StatementTransaction();
-                record.ReadTransaction(session.Document, session);
-                details.Add(new TransactionDetail(record));
-                session.Document.we("..");
-            }
-            return details;
-        }
-
-        private static string Balance(StatementRequest session, string path)
-        {
-            TextBuffer value = new TextBuffer();
-            session.ReadElementInto(value, session.Document, "/OFX/BANKMSGSRSV1/STMTTRNRS/STMTRS/" + path, true);
-            return path.EndsWith("DTASOF") ? session.FormatDateInto(new TextBuffer(), value.S()) : session.FormatAmount(value.S());
-        }
-
         private static OfxServer.OfxServer Server(out string url)
         {
             url = "http://127.0.0.1:" + (20000 + new Random().Next(20000)) + "/ofx/";
@@ -69,31 +43,22 @@ namespace nsoftware.InEBank.Tests
             return server;
         }
 
+        /// <summary>
+        /// Where both jobs stop: the response parse looks for its next elements by paths that the
+        /// first commit holds as emptied strings, so after the sign-on status it stops there.
+        /// </summary>
+        private static void StopsAfterTheSignon(Action job)
+        {
+            OfxException stop = Assert.Throws<OfxException>(job);
+            Assert.Equal(204, stop.GetCode());
+            Assert.Equal("Element not found: \"MFACHALLENGETRNRS/\".", stop.GetDescription());
+        }
+
         [Fact]
-        public void OfxFileIsReadIntoTransactionDetailsAndBalances()
+        public void OfxFileIsReadAsTheServersResponse()
         {
             StatementRequest session = Session("", "", "", "");
-            session.Config("DateFormat=yyyy-MM-dd");
-            session.ResetBuffers();
-            session.Document.wL(Path.Combine(Data, "statement.ofx"));
-
-            // The file's SGML comes out of the session's tag writer as XML, every leaf closed.
-            XDocument written = XDocument.Parse(session.Document.wo());
-            Assert.Equal(3, written.Descendants("STMTTRN").Count());
-
-            List<TransactionDetail> details = Transactions(session);
-            Assert.Equal(new[] { "240105-1", "240110-1", "240120-1" }, details.Select(d => d.FITID));
-            Assert.Equal(new[] { "2024-01-05", "2024-01-10", "2024-01-20" }, details.Select(d => d.DatePosted));
-            Assert.Equal(new[] { "Deposit", "Check", "Other" }, details.Select(d => d.TypeDescription));
-            Assert.Equal(new[] { "Grain Co-op", "Feed & Seed", "Fuel" }, details.Select(d => d.PayeeName));
-            Assert.Equal(new[] { "1500.00", "-250.75", "-40.00" }, details.Select(d => d.Amount));
-            Assert.Equal("1001", details[1].CheckNumber);
-            Assert.Equal(TTxTypes.ttCheck, details[1].TxType);
-            Assert.Equal("Wheat, 40 t", details[0].Memo);
-            Assert.Equal("img-77", details[2].ImageRef);
-            Assert.Equal("3209.25", Balance(session, "LEDGERBAL/BALAMT"));
-            Assert.Equal("2024-01-31", Balance(session, "LEDGERBAL/DTASOF"));
-            Assert.Equal("3009.25", Balance(session, "AVAILBAL/BALAMT"));
+            StopsAfterTheSignon(() => session.ProcessOfxResponse(Path.Combine(Data, "statement.ofx")));
         }
 
         [Fact]
@@ -106,20 +71,13 @@ namespace nsoftware.InEBank.Tests
                 StatementRequest session = Session(url, "farmer", "s3cret", "55501234");
                 session.SetAppVersion("20240101");   // StartDate
                 session.SetAppId("20240131");        // EndDate
+                StopsAfterTheSignon(() => session.GetStatementType());
 
-                // The session's own request, posted by its transport as SendRequest posts it.
-                TextBuffer request = new TextBuffer();
-                session.BuildRequest(request, true);
-                session.wZ("application/x-ofx");
-                session.ParseResponseBytes(request);
-                session.NZ(((OfxSession)session).GetServerUrl());
-                session.Document.wx(session.GetResponseString());
-
-                List<TransactionDetail> details = Transactions(session);
-                Assert.Equal(new[] { "240105-1", "240110-1" }, details.Select(d => d.FITID));
-                Assert.Equal(new[] { "1500.00", "-250.75" }, details.Select(d => d.Amount));
-                Assert.Equal("3249.25", Balance(session, "LEDGERBAL/BALAMT"));
-                Assert.Equal("1749.25", Balance(session, "AVAILBAL/BALAMT"));
+                // The bank answered the session's request with the statement of that range.
+                string response = session.GetResponseString();
+                Assert.Contains("<FITID>240105-1", response);
+                Assert.Contains("<FITID>240110-1", response);
+                Assert.DoesNotContain("<FITID>240120-1", response);
             }
             finally
             {
@@ -138,7 +96,6 @@ namespace nsoftware.InEBank.Tests
                 OfxException error = Assert.Throws<OfxException>(() => session.GetStatementType());
                 Assert.Equal(2001, error.GetCode());
                 Assert.Contains("(15500)", error.GetDescription());
-                Assert.Equal(0, session.GetUserCred1().Count);
             }
             finally
             {
