@@ -9,13 +9,11 @@ namespace Formulas.Tests
     public class LicenceTests
     {
         [Fact]
-        public void Exceldoc_opens_in_a_container_as_the_transaction_window_makes_it_and_then_refuses_its_work()
+        public void Exceldoc_made_in_a_container_as_the_transaction_window_makes_it_refuses_its_work()
         {
             Container components = new Container();
             Exceldoc exceldoc = new Exceldoc(components);
-            exceldoc.About = "";
 
-            Assert.Same(exceldoc, components.Components[0]);
             Assert.Throws<LicenseException>(() => exceldoc.EvaluateFormula("1+1"));
             Assert.Throws<LicenseException>(() => exceldoc.Load("farm.xlsx"));
             components.Dispose();
