@@ -69,7 +69,10 @@ namespace selmero
                 string savefilename = dbu.getdatapath(mainfrm.currentprofile);
                 savefilename = savefilename + "\\Documents\\" + this.docid.Text + ".png";
 
-                preview.Image.Save(savefilename, ImageFormat.Png)  ;
+                // Through a file stream: the backslash path is mapped by the runtime's file classes
+                // (MONO_IOMAP), which GDI+'s own file access bypasses.
+                using (System.IO.FileStream file = System.IO.File.Create(savefilename))
+                    preview.Image.Save(file, ImageFormat.Png);
 
                 this.Hide();
                 this.Dispose();
