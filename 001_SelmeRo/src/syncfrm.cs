@@ -981,7 +981,7 @@ namespace selmero
                         // the connection again.
                         OleDbConnection conn = new OleDbConnection(sqlutil.getconnectionstring("selmero", false));
                         OleDbCommand cmd = conn.CreateCommand();
-                        addtextparam(cmd, arrread[TRANS_TRANS_NO].Substring(3, arrread[TRANS_TRANS_NO].Length - 3));
+                        addtextparam(cmd, arrread[TRANS_TRANS_NO]);
                         addtextparam(cmd, arrread[TRANS_TD_SEQ]);
                         addtextparam(cmd, arrread[TRANS_TM_SEQ]);
                         addtextparam(cmd, arrread[TRANS_LEDGER_SEQ]);

@@ -18,8 +18,21 @@ namespace OpenNETCF.Desktop.Communication
 		public event RAPIConnectedHandler RAPIConnected;
 		public event RAPIConnectedHandler RAPIDisconnected;
 
+		bool connected;
+
 		/// <summary>True after Connect found the device, until the device is gone.</summary>
-		public bool Connected { get; private set; }
+		public bool Connected
+		{
+			get
+			{
+				if (connected && DeviceRoot() == null)
+				{
+					connected = false;
+					RAPIDisconnected?.Invoke();
+				}
+				return connected;
+			}
+		}
 
 		/// <summary>Whether a device is attached now.</summary>
 		public bool DevicePresent
@@ -46,24 +59,16 @@ namespace OpenNETCF.Desktop.Communication
 				Thread.Sleep(200);
 			if (DeviceRoot() == null)
 				return;
-			Connected = true;
+			connected = true;
 			RAPIConnected?.Invoke();
 		}
 
 		/// <summary>The local file of a device path; throws when no device is connected.</summary>
 		string OnDevice(string devicePath)
 		{
-			string root = Connected ? DeviceRoot() : null;
-			if (root == null)
-			{
-				if (Connected)
-				{
-					Connected = false;
-					RAPIDisconnected?.Invoke();
-				}
+			if (!Connected)
 				throw new IOException("The device is not connected.");
-			}
-			return Path.Combine(root, devicePath.Replace('\\', '/').TrimStart('/'));
+			return Path.Combine(DeviceRoot(), devicePath.Replace('\\', '/').TrimStart('/'));
 		}
 
 		static string Local(string path)

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using selmero;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// The Crop &amp; Field data exchanged with the handheld (syncfrm, as the Synchronize with Smart
+	/// Device menu opens it), whose file system is the folder that RAPI_DEVICE_FOLDER names.
+	/// </summary>
+	public class SyncTests
+	{
+		static SyncTests()
+		{
+			Session.Start();
+		}
+
+		static void run(string connstr, string sql, params object[] values)
+		{
+			using (DbConnection c = Jet.Open(connstr))
+				Jet.Command(c, sql, values).ExecuteNonQuery();
+		}
+
+		static bool made;
+
+		/// <summary>
+		/// A farm of a ledger, a field of the 2025 crop year and its planting, as the Crop &amp; Field
+		/// windows keep them, chosen in the main window's farm and crop year combos.
+		/// </summary>
+		static string farm()
+		{
+			string ledger = Session.Ledger("Handheld Farm");
+			string sys = new dbutil().getconnectionstring("selmero", false);
+			if (!made)
+			{
+				run(sys, "INSERT INTO F_FARM ([SEQUENCE],FARM,LEDGER) VALUES (?,?,?)", "HF1", "North Place", ledger);
+				run(sys, "INSERT INTO F_FLDATA ([SEQUENCE],FARM,FIELD,[YEAR]) VALUES (?,?,?,?)", "HF2", "North Place", "Creek 40", "2025");
+				run(sys, "INSERT INTO F_TRANS (TRANS_NO,TRANS_TYPE,SECONDTYPE,[DATE],[YEAR],FARM,FIELD,CROP,TOT_QTY) VALUES (?,2,0,?,?,?,?,?,?)", "5001", new DateTime(2025, 4, 20), "2025", "North Place", "Creek 40", "Corn", 32.0);
+				made = true;
+			}
+			mainfrm.currentfarm = "North Place";
+			mainfrm.currentcropyear = "2025";
+			return sys;
+		}
+
+		[Fact]
+		public void TheCropYearGoesToTheHandheldAndTheFieldWorkRecordedThereComesBack()
+		{
+			string sys = farm();
+			string device = Path.Combine(Session.DataHome, "handheld");
+			string folder = Path.Combine(device, "My Documents", "SelmeRoHand");
+			Directory.CreateDirectory(device);
+			Environment.SetEnvironmentVariable("RAPI_DEVICE_FOLDER", device);
+			try
+			{
+				using (syncfrm f = new syncfrm())
+				{
+					List<string> shown = Dialogs.Answer(() => { f.Show(); Dialogs.Click(f, "sendtobtn"); }, "OK", "Yes", "OK");
+					Assert.Equal("Crop & Field data has been sent to your Mobile Device", shown.Last());
+				}
+				Assert.Contains("North Place", File.ReadAllText(Path.Combine(folder, "farms.txt")));
+				Assert.Contains("Creek 40", File.ReadAllText(Path.Combine(folder, "fields.txt")));
+				string[] sent = File.ReadAllLines(Path.Combine(folder, "trans.txt"));
+				Assert.Single(sent);
+				Assert.StartsWith("5001~", sent[0]);
+
+				// the handheld records a harvest on the same field, marked *** as new, and its version
+				string[] harvest = sent[0].Split('~');
+				harvest[syncfrm.TRANS_TRANS_NO] = "***5002";
+				harvest[syncfrm.TRANS_TOT_QTY] = "180.5";
+				File.AppendAllText(Path.Combine(folder, "trans.txt"), string.Join("~", harvest) + Environment.NewLine);
+				File.WriteAllText(Path.Combine(folder, "version.txt"), "1.0");
+
+				using (syncfrm f = new syncfrm())
+				{
+					List<string> shown = Dialogs.Answer(() => { f.Show(); Dialogs.Click(f, "getfrombtn"); }, "OK", "OK");
+					Assert.Equal("1 Crop & Field records have been retrieved from your Mobile Device", shown.Last());
+				}
+				using (DbConnection c = Jet.Open(sys))
+				using (DbDataReader r = Jet.Command(c, "SELECT TRANS_NO,FIELD,CROP,TOT_QTY FROM F_TRANS WHERE [YEAR]=? ORDER BY TRANS_NO", "2025").ExecuteReader())
+				{
+					Assert.True(r.Read());
+					Assert.Equal("5001", r["TRANS_NO"].ToString());
+					Assert.True(r.Read());
+					Assert.Equal("5002", r["TRANS_NO"].ToString());
+					Assert.Equal("Creek 40", r["FIELD"].ToString());
+					Assert.Equal("Corn", r["CROP"].ToString());
+					Assert.Equal(180.5, Convert.ToDouble(r["TOT_QTY"]));
+					Assert.False(r.Read());
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("RAPI_DEVICE_FOLDER", null);
+			}
+		}
+
+		[Fact]
+		public void WithoutAHandheldTheDataIsCopiedToTheLocalDiskOnly()
+		{
+			farm();
+			dbutil db = new dbutil();
+			string farms = (db.getdatapath("DEFAULT") + "\\System\\farms.txt").Replace('\\', '/');
+			File.Delete(farms);
+			using (syncfrm f = new syncfrm())
+			{
+				Assert.Equal(new[] { "No Mobile Device Found!" }, Dialogs.Answer(() => f.Show(), "OK"));
+				Assert.True(Dialogs.Find<CheckBox>(f, "copylocal").Checked);
+				Dialogs.Find<Control>(f, "cropyear").Text = "2025";
+				List<string> shown = Dialogs.Answer(() => Dialogs.Click(f, "sendtobtn"), "OK", "Yes", "OK");
+				Assert.Equal("Crop & Field data has been copied", shown.Last());
+			}
+			Assert.Contains("North Place", File.ReadAllText(farms));
+		}
+	}
+}
