@@ -1,0 +1,164 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Microsoft.CSharp;
+using selmero;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// The data import wizard (importwiz, as the Data Import Wizard menu opens it) on an older
+	/// version's data folder: its dBase tables converted by the dbf2mdb program beside selmero.
+	/// </summary>
+	public class ImportWizTests
+	{
+		static ImportWizTests()
+		{
+			Session.Start();
+		}
+
+		/// <summary>A dBase III table: fields "NAME TYPE LENGTH [DECIMALS]", rows of field texts; a row starting "*" is marked deleted.</summary>
+		static void dbf(string path, string[] fields, params string[][] rows)
+		{
+			var defs = fields.Select(f => f.Split(' ')).ToList();
+			int reclen = 1 + defs.Sum(d => int.Parse(d[2]));
+			using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+			{
+				w.Write((byte)3);
+				w.Write(new byte[] { 125, 6, 30 });
+				w.Write(rows.Length);
+				w.Write((short)(32 + 32 * defs.Count + 1));
+				w.Write((short)reclen);
+				w.Write(new byte[20]);
+				foreach (string[] d in defs)
+				{
+					byte[] name = new byte[11];
+					Encoding.ASCII.GetBytes(d[0]).CopyTo(name, 0);
+					w.Write(name);
+					w.Write((byte)d[1][0]);
+					w.Write(new byte[4]);
+					w.Write((byte)int.Parse(d[2]));
+					w.Write((byte)(d.Length > 3 ? int.Parse(d[3]) : 0));
+					w.Write(new byte[14]);
+				}
+				w.Write((byte)0x0D);
+				foreach (string[] row in rows)
+				{
+					bool deleted = row[0].StartsWith("*");
+					w.Write((byte)(deleted ? '*' : ' '));
+					for (int i = 0; i < defs.Count; i++)
+					{
+						int len = int.Parse(defs[i][2]);
+						string v = i == 0 && deleted ? row[0].Substring(1) : row[i];
+						v = defs[i][1] == "N" ? v.PadLeft(len) : v.PadRight(len);
+						w.Write(Encoding.GetEncoding(1252).GetBytes(v.Substring(0, len)));
+					}
+				}
+				w.Write((byte)0x1A);
+			}
+		}
+
+		/// <summary>
+		/// Runs a public static method of WizardRun in a process of its own, whose program file
+		/// sits beside selmero as the program's does, so that the code that runs the programs beside
+		/// it (Application.StartupPath) finds them; the test host's program sits elsewhere. The
+		/// program takes the test host's company and product names, so that it has the same user
+		/// data folder (Session's). Returns what it printed.
+		/// </summary>
+		static string beside(string method, params string[] args)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string exe = Path.Combine(dir, "besideselmero.exe");
+			if (!File.Exists(exe))
+			{
+				// the folders .../<company>/<product>/<version> of the user's data
+				DirectoryInfo product = Directory.GetParent(Application.LocalUserAppDataPath);
+				CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
+					"[assembly: System.Reflection.AssemblyCompany(\"" + product.Parent.Name + "\")] [assembly: System.Reflection.AssemblyProduct(\"" + product.Name + "\")]"
+					+ " static class Run { static int Main(string[] a) { try { string[] rest = new string[a.Length - 3]; System.Array.Copy(a, 3, rest, 0, rest.Length);"
+					+ " System.Reflection.Assembly.LoadFrom(a[0]).GetType(a[1], true).GetMethod(a[2]).Invoke(null, new object[] { rest }); return 0; }"
+					+ " catch (System.Exception e) { System.Console.Error.WriteLine(e); return 1; } } }");
+				Assert.False(built.Errors.HasErrors, string.Join("\n", built.Output.Cast<string>()));
+			}
+			string line = "\"" + exe + "\" \"" + typeof(ImportWizTests).Assembly.Location + "\" " + typeof(WizardRun).FullName + " " + method + " " + string.Join(" ", args.Select(a => "\"" + a + "\""));
+			using (Process p = Process.Start(new ProcessStartInfo("mono", line) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+			{
+				var error = p.StandardError.ReadToEndAsync();
+				string output = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				Assert.True(p.ExitCode == 0, error.Result);
+				return output;
+			}
+		}
+
+		[Fact]
+		public void TheOlderVersionsLedgerAndSystemTablesAreConvertedAndItsLedgersOffered()
+		{
+			string old = Path.Combine(Session.DataHome, "EZFARM721");
+			Directory.CreateDirectory(old);
+			dbf(Path.Combine(old, "ledger.dbf"), new[] { "DBA C 30", "DIRNAME C 8", "SEQUENCE C 10", "BEGDATE D 8" },
+				new[] { "Hilltop Dairy", "HILLTOP", "0000000101", "20190101" },
+				new[] { "*Sold Farm", "SOLD", "0000000102", "20150101" },
+				new[] { "Sample Ledger", "SAMPLE", "0000000103", "20190101" },
+				new[] { "Creekside Grain", "CREEK", "0000000104", "20190701" });
+			dbf(Path.Combine(old, "sysdata.dbf"), new[] { "FICA_EMPL N 7 4", "MEDI_EMPL N 7 4", "TRACK_LIAB L 1", "OVERTYPE C 1", "OVERTIME N 5 2" },
+				new[] { "0.0620", "0.0145", "T", "1", "1.50" });
+
+			string[] lines = beside("Wizard", old).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			Assert.Equal("shown:", lines[0].Trim());
+			Assert.Equal(new[] { "Hilltop Dairy|HILLTOP|0000000101", "Creekside Grain|CREEK|0000000104" }, lines.Skip(1).Select(l => l.Trim()));
+
+			dbutil db = new dbutil();
+			string sysdata = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db.getdatapath(null) + "\\Migrate\\\\sysdata.mdb;Jet OLEDB:Database Password=DB_PASSWORD";
+			using (DbConnection c = Jet.Open(sysdata))
+			using (DbDataReader r = Jet.Command(c, "select * from sysdata").ExecuteReader())
+			{
+				Assert.True(r.Read());
+				Assert.Equal(0.062, (double)r["FICA_EMPL"]);
+				Assert.Equal(0.0145, (double)r["MEDI_EMPL"]);
+				Assert.Equal(true, r["TRACK_LIAB"]);
+				Assert.Equal("1", r["OVERTYPE"]);
+				Assert.Equal(1.5, (double)r["OVERTIME"]);
+				Assert.False(r.Read());
+			}
+		}
+	}
+
+	/// <summary>What the wizard's own process runs (apart from the tests, whose start makes a data folder of its own).</summary>
+	public static class WizardRun
+	{
+		/// <summary>
+		/// The wizard as a user goes through it on a 7.21 data folder: the menu makes the Migrate
+		/// folder and opens it; the first type (7.21 data), Next, the folder, Next. Prints the
+		/// messages shown ("shown:" and their texts), then the ledgers offered, one
+		/// "DBA|DIRNAME|SEQUENCE" a line.
+		/// </summary>
+		public static void Wizard(string[] args)
+		{
+			dbutil u = new dbutil();
+			Directory.CreateDirectory(u.getdatapath(null) + "\\Migrate");
+			importwiz f = new importwiz();
+			f.Show();
+			GridEX types = Dialogs.Find<GridEX>(f, "datatypegrid");
+			types.Row = -1;
+			types.Row = 0;
+			Dialogs.Click(f, "nextbtn");
+			Dialogs.Find<TextBox>(f, "datadir").Text = args[0];
+			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "nextbtn"), "OK")));
+			GridEX ledgers = Dialogs.Find<GridEX>(f, "ledgergrid");
+			for (int i = 0; i < ledgers.RowCount; i++)
+			{
+				ledgers.Row = i;
+				Console.WriteLine(ledgers.GetValue("DBA") + "|" + ledgers.GetValue("DIRNAME") + "|" + ledgers.GetValue("SEQUENCE"));
+			}
+		}
+	}
+}
