@@ -685,3 +685,118 @@ INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PAAC',10,'112300','Poultry an
 INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PAAC',11,'112400','Sheep and goat farming');
 INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PAAC',12,'112510','Aquaculture');
 INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PAAC',13,'112900','Other animal production');
+
+-- SCHEDF: the Schedule F lines that an income or expense account is kept on (ACOUNT.SCH_F is
+-- the ID) and that the tax forms fill (LINE), for cash (CASHACC 1) and accrual (2) ledgers. ID 1
+-- is no line; 24 is Labor hired, which payroll accounts take.
+
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,1,'','None (not on Schedule F)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,2,'1','Sales of livestock and other items you bought for resale');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,3,'2','Cost or other basis of livestock and other items reported on line 1');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,4,'4','Sales of livestock, produce, grains, and other products you raised');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,5,'5','Cooperative distributions');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,6,'6','Agricultural program payments');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,7,'7','Commodity Credit Corporation (CCC) loans');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,8,'8','Crop insurance proceeds and federal crop disaster payments');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,9,'9','Custom hire (machine work) income');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,10,'10','Other income');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,11,'12','Car and truck expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,12,'13','Chemicals');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,13,'14','Conservation expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,14,'15','Custom hire (machine work)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,15,'16','Depreciation and section 179 expense');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,16,'17','Employee benefit programs');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,17,'18','Feed');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,18,'19','Fertilizers and lime');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,19,'20','Freight and trucking');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,20,'21','Gasoline, fuel, and oil');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,21,'22','Insurance (other than health)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,22,'23a','Interest - mortgage');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,23,'23b','Interest - other');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,24,'24','Labor hired (less employment credits)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,25,'25','Pension and profit-sharing plans');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,26,'26a','Rent or lease - vehicles, machinery, and equipment');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,27,'26b','Rent or lease - other (land, animals, etc.)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,28,'27','Repairs and maintenance');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,29,'28','Seeds and plants');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,30,'29','Storage and warehousing');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,31,'30','Supplies');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,32,'31','Taxes');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,33,'32','Utilities');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,34,'33','Veterinary, breeding, and medicine');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,35,'34a','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,36,'34b','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,37,'34c','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,38,'34d','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,39,'34e','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (1,40,'34f','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,1,'','None (not on Schedule F)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,2,'1','Sales of livestock and other items you bought for resale');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,3,'2','Cost or other basis of livestock and other items reported on line 1');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,4,'4','Sales of livestock, produce, grains, and other products you raised');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,5,'5','Cooperative distributions');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,6,'6','Agricultural program payments');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,7,'7','Commodity Credit Corporation (CCC) loans');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,8,'8','Crop insurance proceeds and federal crop disaster payments');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,9,'9','Custom hire (machine work) income');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,10,'10','Other income');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,11,'12','Car and truck expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,12,'13','Chemicals');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,13,'14','Conservation expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,14,'15','Custom hire (machine work)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,15,'16','Depreciation and section 179 expense');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,16,'17','Employee benefit programs');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,17,'18','Feed');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,18,'19','Fertilizers and lime');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,19,'20','Freight and trucking');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,20,'21','Gasoline, fuel, and oil');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,21,'22','Insurance (other than health)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,22,'23a','Interest - mortgage');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,23,'23b','Interest - other');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,24,'24','Labor hired (less employment credits)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,25,'25','Pension and profit-sharing plans');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,26,'26a','Rent or lease - vehicles, machinery, and equipment');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,27,'26b','Rent or lease - other (land, animals, etc.)');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,28,'27','Repairs and maintenance');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,29,'28','Seeds and plants');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,30,'29','Storage and warehousing');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,31,'30','Supplies');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,32,'31','Taxes');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,33,'32','Utilities');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,34,'33','Veterinary, breeding, and medicine');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,35,'34a','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,36,'34b','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,37,'34c','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,38,'34d','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,39,'34e','Other expenses');
+INSERT INTO SCHEDF (CASHACC,ID,[LINE],[DESC]) VALUES (2,40,'34f','Other expenses');
+
+-- LISTS of TYPE CIL: the terms of balance accounts (CODE) as the balance sheet names them.
+
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('CIL',1,'C','Current');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('CIL',2,'I','Intermediate');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('CIL',3,'L','Long Term');
+
+-- LISTS of TYPE TAXTYPE: the tax types of a detail line (its TAXTYPE is the DESC); the 1099
+-- forms sum the lines whose type they name, in the spelling that they compare.
+
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',0,'0','None');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',1,'1','Rent');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',2,'2','Royalty');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',3,'3','Other');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',4,'4','Fed Income Tax Withheld');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',5,'5','Medical Payments');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',6,'6','Non-Employee Compensation');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',7,'7','Crop Insurance');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',8,'8','Substitue Payments');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',9,'9','Legal');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('TAXTYPE',10,'10','Interest Income');
+
+-- LISTS of TYPE PICKLIST: the accounting pick lists, by the ID that the pick list form switches on.
+
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',1,'VENDOR','Vendors');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',2,'MEMO','Memos');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',3,'CROP','Crops/Varieties');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',4,'FARM','Farms');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',5,'ELEVATOR','Elevators');
+INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',6,'COSTCTR','Cost Centers');

@@ -654,7 +654,7 @@ namespace selmero
 		}
 
 		/// <summary>
-		/// Looks for transactions whose detail lines don't add up to the master amount. Returns
+		/// Looks for transactions whose detail lines (none at all included) don't add up to the master amount. Returns
 		/// "lines~sequences": a text line per problem and the quoted TRANMSTR sequences; "~" when all
 		/// are sound. seqlist limits the search to those quoted sequences.
 		/// </summary>
@@ -666,7 +666,7 @@ namespace selmero
 				+ (string.IsNullOrEmpty(seqlist) ? "" : " WHERE TRANMSTR.[SEQUENCE] IN (" + seqlist + ")");
 			foreach (DataRow row in gettable(ledgerconnection(), sql).Rows)
 			{
-				if (row["DTLAMT"] == DBNull.Value || Math.Round(tonumber(row["AMOUNT"]) - tonumber(row["DTLAMT"]), 2) == 0)
+				if (Math.Round(tonumber(row["AMOUNT"]) - tonumber(row["DTLAMT"]), 2) == 0)
 					continue;
 				text.Append(row["TRANS_NUM"] + " " + row["VENDOR"] + " " + tonumber(row["AMOUNT"]).ToString("N2", CultureInfo.InvariantCulture) + "\n");
 				seqs.Add("'" + row["SEQUENCE"] + "'");
