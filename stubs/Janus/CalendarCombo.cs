@@ -18,7 +18,7 @@ namespace Janus.Windows.CalendarCombo
     public class CalendarCombo : DateTimePicker, ISupportInitialize
     {
         DateFormat? dateFormat;
-        bool nullable, setting;
+        bool nullable, nullDate, setting, restoring;
         DateTime value;
 
         public CalendarCombo() { Format = DateTimePickerFormat.Short; value = base.Value; }
@@ -44,8 +44,23 @@ namespace Janus.Windows.CalendarCombo
 
         protected override void OnValueChanged(EventArgs e)
         {
-            if (!setting) value = base.Value;
+            if (restoring) return;
+            if (ReadOnly && !setting)
+            {
+                // A read-only box takes no date from the user: the one it holds comes back.
+                restoring = true;
+                try { base.Value = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value; Checked = !nullDate; }
+                finally { restoring = false; }
+                return;
+            }
+            if (!setting) { value = base.Value; nullDate = nullable && !Checked; }
             base.OnValueChanged(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (ReadOnly) { e.SuppressKeyPress = true; e.Handled = true; return; }
+            base.OnKeyDown(e);
         }
 
         public DropDownCalendar DropDownCalendar { get; } = new DropDownCalendar();
@@ -69,7 +84,7 @@ namespace Janus.Windows.CalendarCombo
         public bool IsNullDate
         {
             get => nullable && !Checked;
-            set { if (nullable) Checked = !value; }
+            set { if (nullable) { nullDate = value; setting = true; try { Checked = !value; } finally { setting = false; } } }
         }
 
         /// <summary>The date, or null when the box holds none.</summary>

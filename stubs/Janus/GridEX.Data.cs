@@ -30,7 +30,8 @@ namespace Janus.Windows.GridEX
 
         /// <summary>The columns of the root table, read from
         /// &lt;GridEXLayoutData&gt;&lt;RootTable&gt;&lt;Columns&gt;&lt;ColumnN&gt;; an element counts when it
-        /// has a Key (or DataMember), with Caption, Width and Visible as optional children.</summary>
+        /// has a Key (or DataMember), with Caption, Width, Visible and ActAsSelector as optional
+        /// children. The unbound grids take their columns from it.</summary>
         internal void ApplyTo(GridEXTable table)
         {
             if (string.IsNullOrEmpty(LayoutString)) return;
@@ -46,6 +47,7 @@ namespace Janus.Windows.GridEX
                 if (n["Caption"] != null) c.Caption = n["Caption"].InnerText;
                 if (n["Width"] != null) c.Width = int.Parse(n["Width"].InnerText);
                 if (n["Visible"] != null) c.Visible = bool.Parse(n["Visible"].InnerText);
+                if (n["ActAsSelector"] != null) c.ActAsSelector = bool.Parse(n["ActAsSelector"].InnerText);
             }
         }
     }
@@ -101,7 +103,9 @@ namespace Janus.Windows.GridEX
         public bool ActAsSelector { get; set; }
         public bool ShowRowSelector { get; set; }
         public EditType EditType { get; set; }
-        public bool HasValueList { get; set; }
+        /// <summary>A column with a value list shows its items' texts and drops them down to choose from.</summary>
+        public bool HasValueList { get => hasValueList; set { hasValueList = value; Changed(); } }
+        bool hasValueList;
         public GridEXValueListItemCollection ValueList { get; } = new GridEXValueListItemCollection();
         public ColumnBoundMode BoundMode { get; set; }
         public bool AllowSort { get; set; } = true;

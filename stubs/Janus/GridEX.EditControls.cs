@@ -223,7 +223,7 @@ namespace Janus.Windows.GridEX.EditControls
             {
                 if (value < -1 || value >= DropDownList.RowCount) return;
                 selectedIndex = value;
-                if (value >= 0) DropDownList.Row = value;
+                DropDownList.Row = value;
                 SetValue(value < 0 ? null : RowValue(value, ValueMember ?? DisplayMember), value < 0 ? "" : System.Convert.ToString(RowValue(value, DisplayMember ?? ValueMember)));
             }
         }
@@ -248,7 +248,7 @@ namespace Janus.Windows.GridEX.EditControls
             {
                 int found = IndexOf(value);
                 if (found >= 0) SelectedIndex = found;
-                else { selectedIndex = -1; SetValue(value is DBNull ? null : value, comboStyle == ComboStyle.DropDown ? System.Convert.ToString(value) : ""); }
+                else { selectedIndex = -1; DropDownList.Row = -1; SetValue(value is DBNull ? null : value, comboStyle == ComboStyle.DropDown ? System.Convert.ToString(value) : ""); }
             }
         }
 
@@ -256,6 +256,7 @@ namespace Janus.Windows.GridEX.EditControls
         void FindValue()
         {
             selectedIndex = IndexOf(value);
+            DropDownList.Row = selectedIndex;
             if (selectedIndex < 0) return;
             settingText = true;
             box.Text = System.Convert.ToString(RowValue(selectedIndex, DisplayMember ?? ValueMember));
@@ -292,12 +293,14 @@ namespace Janus.Windows.GridEX.EditControls
                 if (string.Equals(System.Convert.ToString(RowValue(i, DisplayMember ?? ValueMember)), box.Text, StringComparison.CurrentCultureIgnoreCase))
                 {
                     selectedIndex = i;
+                    DropDownList.Row = i;
                     bool changed = !Equals(value, RowValue(i, ValueMember ?? DisplayMember));
                     value = RowValue(i, ValueMember ?? DisplayMember);
                     if (changed) ValueChanged?.Invoke(this, EventArgs.Empty);
                     return;
                 }
             selectedIndex = -1;
+            DropDownList.Row = -1;
             if (value != null) { value = null; ValueChanged?.Invoke(this, EventArgs.Empty); }
         }
 

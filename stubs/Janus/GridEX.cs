@@ -16,7 +16,11 @@ namespace Janus.Windows.GridEX
     public class GridEX : UserControl, ISupportInitialize
     {
         readonly DataGridView dgv = new DataGridView();
+        readonly DataGridView totals = new DataGridView();
         readonly List<RowData> rows = new List<RowData>();
+        /// <summary>The new-record row under the records, where a user types a record in.</summary>
+        RowData newRow = new RowData();
+        bool newRowShown;
         readonly Dictionary<DataRow, RowData> byDataRow = new Dictionary<DataRow, RowData>();
         object dataSource;
         string dataMember;
@@ -49,9 +53,31 @@ namespace Janus.Windows.GridEX
             dgv.DataError += (s, e) => e.ThrowException = false;
             dgv.Click += (s, e) => OnClick(e);
             dgv.DoubleClick += (s, e) => OnDoubleClick(e);
-            dgv.KeyDown += (s, e) => OnKeyDown(e);
+            dgv.KeyDown += (s, e) =>
+            {
+                // A user deletes the current record with Delete where the grid allows it.
+                if (e.KeyCode == Keys.Delete && AllowDelete == InheritableBoolean.True && !dgv.IsCurrentCellInEditMode && row >= 0 && row < rows.Count)
+                {
+                    DeleteRow(rows[row]);
+                    e.Handled = true;
+                }
+                OnKeyDown(e);
+            };
             dgv.GotFocus += (s, e) => OnGotFocus(e);
+            dgv.EditingControlShowing += OnEditingControlShowing;
+            dgv.ColumnWidthChanged += (s, e) => { if (e.Column.Index < totals.ColumnCount) totals.Columns[e.Column.Index].Width = e.Column.Width; };
+            dgv.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll && totals.ColumnCount > 0) totals.HorizontalScrollingOffset = e.NewValue; };
+            totals.Dock = DockStyle.Bottom;
+            totals.Visible = false;
+            totals.ReadOnly = true;
+            totals.Enabled = false;
+            totals.AllowUserToAddRows = false;
+            totals.RowHeadersVisible = false;
+            totals.ColumnHeadersVisible = false;
+            totals.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            totals.BackgroundColor = SystemColors.Control;
             Controls.Add(dgv);
+            Controls.Add(totals);
         }
 
         #region Settings kept for the layout
@@ -67,12 +93,15 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean ColumnSetHeaders { get; set; }
         public InheritableBoolean RowHeaders { get; set; }
         public InheritableBoolean AllowDelete { get; set; }
-        public InheritableBoolean TotalRow { get; set; }
+        /// <summary>True shows a row under the records that sums the columns that total (GetTotalRow).</summary>
+        public InheritableBoolean TotalRow { get => totalRow; set { totalRow = value; StructureChanged(); } }
+        InheritableBoolean totalRow;
         public TotalRowPosition TotalRowPosition { get; set; }
         public TabKeyBehavior TabKeyBehavior { get; set; }
         public EnterKeyBehavior EnterKeyBehavior { get; set; }
         public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
-        public NewRowPosition NewRowPosition { get; set; }
+        /// <summary>Set, the grid shows the new-record row under its records.</summary>
+        public NewRowPosition NewRowPosition { get => NewRowPosition.BottomRow; set { newRowShown = true; RowsChanged(); } }
         public bool AutomaticSort { get; set; } = true;
         public bool AllowColumnDrag { get; set; }
         public ScrollBars? ScrollBars { get; set; }
@@ -81,7 +110,17 @@ namespace Janus.Windows.GridEX
         public HideSelection HideSelection { get; set; }
         public SelectionMode SelectionMode { get; set; }
         public bool RecordNavigator { get; set; }
-        public bool CurrentCellDroppedDown { get; set; }
+        /// <summary>Set, it opens the list of the current cell when its column has one.</summary>
+        public bool CurrentCellDroppedDown
+        {
+            get => dgv.EditingControl is ComboBox open && open.DroppedDown;
+            set
+            {
+                if (!value || dgv.CurrentCell == null || !(dgv.CurrentCell is DataGridViewComboBoxCell)) return;
+                dgv.BeginEdit(true);
+                if (dgv.EditingControl is ComboBox list) list.DroppedDown = true;
+            }
+        }
         public int FrozenColumns { get; set; }
         public Color BlendColor { get; set; }
         public bool CardBorders { get; set; }
@@ -150,7 +189,7 @@ namespace Janus.Windows.GridEX
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.ItemChanged) InvalidateRows();
+            if (e.ListChangedType == ListChangedType.ItemChanged) { InvalidateRows(); RefreshTotals(); }
             else LoadRows();
         }
 
@@ -229,11 +268,13 @@ namespace Janus.Windows.GridEX
             if (view == null) ClearItems();
         }
 
-        /// <summary>Adds an unbound row: the values go to the columns in the order they were added.</summary>
+        /// <summary>Adds an unbound row: the values go to the columns in the order they were added,
+        /// past the column that holds the row's check.</summary>
         public void AddItem(params object[] values)
         {
             var rd = new RowData();
-            for (int i = 0; i < values.Length && i < RootTable.Columns.Count; i++) rd.Values[RootTable.Columns[i]] = values[i];
+            var valueColumns = RootTable.Columns.Where(c => !c.ActAsSelector).ToList();
+            for (int i = 0; i < values.Length && i < valueColumns.Count; i++) rd.Values[valueColumns[i]] = values[i];
             rows.Add(rd);
             if (row < 0) SetRow(0);
             RowsChanged();
@@ -274,27 +315,57 @@ namespace Janus.Windows.GridEX
             return rd.Values.TryGetValue(c, out var v) ? v : c.DefaultValue;
         }
 
+        static object ToColumnType(DataColumn dc, object value)
+        {
+            return value == null || value is DBNull || (value is string s && s.Length == 0 && dc.DataType != typeof(string))
+                ? DBNull.Value : dc.DataType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, dc.DataType);
+        }
+
+        /// <summary>The record at a position: the new-record row past the last one.</summary>
+        RowData At(int position) { return position < rows.Count ? rows[position] : newRow; }
+
+        /// <summary>The rows the user sees: the records and, when shown, the new-record row.</summary>
+        int ShownRows => rows.Count + (newRowShown ? 1 : 0);
+
+        /// <summary>What a user typed into the new-record row becomes a record of the grid.</summary>
+        void AddNewRecord()
+        {
+            RowData typed = newRow;
+            newRow = new RowData();
+            if (view == null) { rows.Add(typed); RowsChanged(); return; }
+            DataRow dr = view.Table.NewRow();
+            foreach (var kv in typed.Values.ToList())
+                if (kv.Key.BoundMode == ColumnBoundMode.Bound && dr.Table.Columns.Contains(kv.Key.DataMember))
+                {
+                    dr[kv.Key.DataMember] = ToColumnType(dr.Table.Columns[kv.Key.DataMember], kv.Value);
+                    typed.Values.Remove(kv.Key);
+                }
+            byDataRow[dr] = typed;
+            dr.Table.Rows.Add(dr);
+        }
+
         internal void WriteValue(RowData rd, GridEXColumn c, object value)
         {
             if (c.ActAsSelector) rd.Checked = value is bool b && b;
             else if (IsBound(c, rd))
             {
                 var dc = rd.View.Row.Table.Columns[c.DataMember];
-                rd.View.Row[dc] = value == null || value is DBNull || (value is string s && s.Length == 0 && dc.DataType != typeof(string))
-                    ? DBNull.Value : dc.DataType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, dc.DataType);
+                rd.View.Row[dc] = ToColumnType(dc, value);
             }
             else rd.Values[c] = value;
             InvalidateRows();
+            RefreshTotals();
         }
 
         #endregion
 
         #region Rows
 
-        public int RowCount => rows.Count;
+        /// <summary>The rows shown: the records and, when shown, the new-record row.</summary>
+        public int RowCount => ShownRows;
 
         /// <summary>The position of the current row, -1 when there is none.</summary>
-        public int Row { get => row; set { if (value >= -1 && value < rows.Count) SetRow(value); } }
+        public int Row { get => row; set { if (value >= -1 && value < ShownRows) SetRow(value); } }
 
         public int Col
         {
@@ -337,12 +408,12 @@ namespace Janus.Windows.GridEX
             CurrentCellChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        GridEXRow MakeRow(int position) { return new GridEXRow(this, rows[position], position); }
+        GridEXRow MakeRow(int position) { return new GridEXRow(this, At(position), position); }
 
-        public object GetValue(string key) { return row < 0 ? null : ReadValue(rows[row], ColumnFor(key)); }
-        public object GetValue(GridEXColumn column) { return row < 0 ? null : ReadValue(rows[row], column); }
-        public void SetValue(string key, object value) { if (row >= 0) WriteValue(rows[row], ColumnFor(key), value); }
-        public void SetValue(GridEXColumn column, object value) { if (row >= 0) WriteValue(rows[row], column, value); }
+        public object GetValue(string key) { return row < 0 ? null : ReadValue(At(row), ColumnFor(key)); }
+        public object GetValue(GridEXColumn column) { return row < 0 ? null : ReadValue(At(row), column); }
+        public void SetValue(string key, object value) { if (row >= 0) WriteValue(At(row), ColumnFor(key), value); }
+        public void SetValue(GridEXColumn column, object value) { if (row >= 0) WriteValue(At(row), column, value); }
 
         public GridEXRow GetRow() { return CurrentRow; }
         public GridEXRow GetRow(int position) { return MakeRow(position); }
@@ -411,8 +482,8 @@ namespace Janus.Windows.GridEX
         object DisplayValue(int r, int c)
         {
             var col = ColumnAt(c);
-            if (col == null || r >= rows.Count) return null;
-            var v = ReadValue(rows[r], col);
+            if (col == null || r >= ShownRows) return null;
+            var v = ReadValue(At(r), col);
             if (dgv.Columns[c] is DataGridViewCheckBoxColumn)
                 return col.ActAsSelector ? v : Equals(v, col.CheckBoxTrueValue) || (v is bool b && b);
             return col.Format(v);
@@ -422,7 +493,8 @@ namespace Janus.Windows.GridEX
         {
             var col = ColumnAt(e.ColumnIndex);
             if (col == null || col.ActAsSelector) return;
-            var a = new EditingCellEventArgs(ReadValue(rows[e.RowIndex], col));
+            if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn list) FillList(list, col);
+            var a = new EditingCellEventArgs(ReadValue(At(e.RowIndex), col));
             EditingCell?.Invoke(this, a);
             e.Cancel = a.Cancel;
         }
@@ -430,24 +502,83 @@ namespace Janus.Windows.GridEX
         void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             var col = ColumnAt(e.ColumnIndex);
-            if (col == null || e.RowIndex >= rows.Count) return;
-            var rd = rows[e.RowIndex];
+            if (col == null || e.RowIndex >= ShownRows) return;
+            var rd = At(e.RowIndex);
             if (col.ActAsSelector)
             {
+                if (rd == newRow) return;
                 rd.Checked = e.Value is bool b && b;
                 RowCheckStateChanged?.Invoke(this, new RowCheckStateChangeEventArgs(MakeRow(e.RowIndex)));
                 return;
             }
             object value = e.Value;
             if (dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) value = value is bool on && on ? col.CheckBoxTrueValue : col.CheckBoxFalseValue;
-            else if (col.HasValueList) value = col.ValueList.FirstOrDefault(i => i.Value == Convert.ToString(e.Value)).Key;
+            else if (col.HasValueList)
+            {
+                // The item whose text (or value) was typed or picked, in any case; other text is not taken.
+                string text = Convert.ToString(e.Value);
+                var item = col.ValueList.FirstOrDefault(i => string.Equals(i.Value, text, StringComparison.CurrentCultureIgnoreCase)
+                    || string.Equals(Convert.ToString(i.Key), text, StringComparison.CurrentCultureIgnoreCase));
+                if (item.Value == null && text.Length > 0) return;
+                value = item.Value == null ? null : item.Key;
+            }
+            else if (value is string typed && !IsBound(col, rd)) value = Typed(typed, ReadValue(rd, col), col.DataTypeCode);
             try { WriteValue(rd, col, value); }
             catch (FormatException) { return; }
             catch (InvalidCastException) { return; }
+            if (rd == newRow) AddNewRecord();
             var a = new ColumnActionEventArgs(col);
             CellValueChanged?.Invoke(this, a);
             CellUpdated?.Invoke(this, a);
             CellEdited?.Invoke(this, a);
+        }
+
+        /// <summary>Text typed into an unbound cell, as the type of the value it replaces or of the column.</summary>
+        static object Typed(string text, object old, TypeCode code)
+        {
+            Type type = old != null && !(old is DBNull) && !(old is string) ? old.GetType()
+                : code != TypeCode.Empty && code != TypeCode.Object && code != TypeCode.String && code != TypeCode.DBNull ? Type.GetType("System." + code) : null;
+            if (type == null) return text;
+            if (text.Length == 0) return null;
+            return Convert.ChangeType(text, type);
+        }
+
+        /// <summary>A list column offers the texts of its value list, and an empty choice.</summary>
+        static void FillList(DataGridViewComboBoxColumn list, GridEXColumn col)
+        {
+            list.Items.Clear();
+            list.Items.Add("");
+            foreach (var i in col.ValueList) if (!list.Items.Contains(i.Value)) list.Items.Add(i.Value);
+        }
+
+        /// <summary>A formatted cell is edited as its plain value, so what is typed converts back.</summary>
+        void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            var cell = dgv.CurrentCell;
+            var col = cell == null ? null : ColumnAt(cell.ColumnIndex);
+            if (e.Control is TextBox box && col != null && !string.IsNullOrEmpty(col.FormatString) && !col.HasValueList)
+            {
+                var v = ReadValue(At(cell.RowIndex), col);
+                box.Text = v == null || v is DBNull ? "" : Convert.ToString(v);
+            }
+        }
+
+        /// <summary>The total row shows GetTotalRow's sums under the columns that total.</summary>
+        void RefreshTotals()
+        {
+            if (!totals.Visible || totals.ColumnCount == 0) return;
+            var total = GetTotalRow();
+            var cells = new object[totals.ColumnCount];
+            for (int i = 0; i < totals.ColumnCount; i++)
+            {
+                var col = ColumnAt(i);
+                if (col?.AggregateFunction == null) continue;
+                var v = total.Cells[col].Value;
+                string format = !string.IsNullOrEmpty(col.TotalFormatString) ? col.TotalFormatString : col.FormatString;
+                cells[i] = !string.IsNullOrEmpty(format) && v is IFormattable f ? f.ToString(format, null) : Convert.ToString(v);
+            }
+            totals.Rows.Clear();
+            totals.Rows.Add(cells);
         }
 
         void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -496,9 +627,10 @@ namespace Janus.Windows.GridEX
         {
             RowsReloaded?.Invoke();
             if (structureDirty || syncing) { ScheduleSync(); return; }
-            int n = dgv.ColumnCount == 0 ? 0 : rows.Count;
+            int n = dgv.ColumnCount == 0 ? 0 : ShownRows;
             if (dgv.RowCount != n) { syncing = true; try { dgv.RowCount = n; } finally { syncing = false; } }
             InvalidateRows();
+            RefreshTotals();
         }
 
         internal void InvalidateRows() { dgv.Invalidate(); }
@@ -533,7 +665,10 @@ namespace Janus.Windows.GridEX
                 foreach (var c in RootTable.Columns.Order)
                 {
                     if (!c.Visible) continue;
-                    DataGridViewColumn dc = c.IsCheckBox || c.ActAsSelector ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = c.IsCheckBox || c.ActAsSelector ? new DataGridViewCheckBoxColumn()
+                        : c.HasValueList ? new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    if (dc is DataGridViewComboBoxColumn list) FillList(list, c);
                     dc.HeaderText = c.Caption;
                     dc.Tag = c;
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -543,10 +678,19 @@ namespace Janus.Windows.GridEX
                 }
                 dgv.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False && RootTable.ColumnHeaders != InheritableBoolean.False;
                 dgv.AutoSizeColumnsMode = ColumnAutoResize ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-                dgv.RowCount = dgv.ColumnCount == 0 ? 0 : rows.Count;
+                dgv.RowCount = dgv.ColumnCount == 0 ? 0 : ShownRows;
                 if (row >= 0 && row < dgv.RowCount) dgv.CurrentCell = dgv[FirstVisibleColumn(), row];
+                totals.Visible = TotalRow == InheritableBoolean.True && dgv.ColumnCount > 0;
+                totals.Columns.Clear();
+                if (totals.Visible)
+                {
+                    foreach (DataGridViewColumn shown in dgv.Columns)
+                        totals.Columns.Add(new DataGridViewTextBoxColumn { Width = shown.Width, DefaultCellStyle = { Font = new Font(Font, FontStyle.Bold) } });
+                    totals.Height = dgv.RowTemplate.Height + 4;
+                }
             }
             finally { syncing = false; }
+            RefreshTotals();
         }
 
         #endregion

@@ -182,7 +182,7 @@ namespace selmero.LivestockManager
             }
             // This reads SEQUENCE from the dropdown's current row, the same value that is then
             // written to LEDGER.
-            if (ledgerlist.DropDownList.GetValue("SEQUENCE").ToString().Length == 0)
+            if (Convert.ToString(ledgerlist.DropDownList.GetValue("SEQUENCE")).Length == 0)
             {
                 MessageBox.Show("Ledger is required");
                 ledgerlist.Focus();

@@ -86,8 +86,12 @@ namespace dbAutoTrack.DataReports
 			if (v is DBNull) return "";
 			if (!string.IsNullOrEmpty(OutputFormat))
 			{
+				// A field declared String holds its number or date as text; the format applies to
+				// what the text stands for.
 				double d;
+				DateTime date;
 				if (v is string && double.TryParse((string)v, out d)) v = d;
+				else if (v is string && DateTime.TryParse((string)v, out date)) v = date;
 				IFormattable f = v as IFormattable;
 				if (f != null) return f.ToString(OutputFormat, null);
 			}
