@@ -48,6 +48,11 @@ namespace selmero
         public static news nfrm = null;
         public static bool debugmode = false;
         public static splash splashscreen = null;
+        /// <summary>
+        /// The detail lines that the transaction window saves this session, one row for each
+        /// partner share of the line's account.
+        /// </summary>
+        public static registersummarytable register_summary_table = new registersummarytable();
 
     }
 }
