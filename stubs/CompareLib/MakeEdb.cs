@@ -16,7 +16,12 @@ namespace CompareLib
 		{
 			string temp = args[1] + ".new";
 			File.Delete(temp);
-			SqliteConnection.CreateFile(temp);
+			// an empty database, not an empty file (which Jet refuses to open)
+			using (var c = new SqliteConnection("Data Source=" + temp))
+			{
+				c.Open();
+				new SqliteCommand("PRAGMA user_version = 1", c).ExecuteNonQuery();
+			}
 			var runner = new ScriptRunner("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + temp, Statements(File.ReadAllText(args[0])));
 			string error = "";
 			runner.OnError += (ref int number, ref string description, ref bool go) => error = description;

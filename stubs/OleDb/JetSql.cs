@@ -354,6 +354,17 @@ namespace System.Data.OleDb
 							pos++;
 						else if (IsSym(".", 1) && IsSym("*", 2))
 							pos += 3;
+						else if (IsWord("FROM", 1) && IsSym("(", 2))
+						{
+							// DELETE t FROM (SELECT [TOP n] * FROM t WHERE ...): the rows of t that the query picks.
+							string table = Name();
+							pos += 2;
+							string rows = Scope(true).Sql;
+							Expect(")");
+							if (!rows.StartsWith("SELECT * FROM ", StringComparison.Ordinal))
+								throw Error("Could not delete from specified tables.");
+							parts.Add("FROM " + Q(table) + " WHERE rowid IN (SELECT rowid" + rows.Substring(8) + ")");
+						}
 						break;
 					case "UNION":
 						union = true;
@@ -535,8 +546,9 @@ namespace System.Data.OleDb
 					string w = t.Text.ToUpperInvariant();
 					if (w == "NULL")
 						return new Expr { Sql = "NULL" };
-					if (w == "TRUE" || w == "FALSE")
-						return new Expr { Sql = w == "TRUE" ? "-1" : "0", Type = "YESNO" };
+					// Jet's Yes/No constants: True, Yes and On are -1, False, No and Off 0.
+					if (w == "TRUE" || w == "FALSE" || w == "YES" || w == "NO" || w == "ON" || w == "OFF")
+						return new Expr { Sql = w == "TRUE" || w == "YES" || w == "ON" ? "-1" : "0", Type = "YESNO" };
 					if (IsSym("("))
 						return Call(w);
 					if (clauses.Contains(w) && !((w == "GROUP" || w == "ORDER") && !IsWord("BY")) || Prec(w) > 0 || w == "NOT")

@@ -87,6 +87,8 @@ namespace System.Data.OleDb
 			string path = FilePath(source);
 			if (source.Length == 0 || !File.Exists(path))
 				throw new OleDbException("Could not find file '" + source + "'.");
+			if (new FileInfo(path).Length == 0)
+				throw new OleDbException("Unrecognized database format '" + source + "'.");
 			var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, FailIfMissing = true, Pooling = false, DefaultTimeout = 30 }.ToString());
 			try
 			{
