@@ -274,11 +274,11 @@ namespace selmero
 			updateaccttypes();
 		}
 
-		/// <summary>the SEQUENCE of the ledger's CONTRA account of INCOME or EXPENSE</summary>
+		/// <summary>the SEQUENCE of the ledger's CONTRA account of INCOME (numbered below 5000) or EXPENSE</summary>
 		public string get_contra_seq(string type)
 		{
 			int parent = type.ToUpper() == "INCOME" ? 4 : 5;
-			return getvalue(ledgerconnection(), "SELECT ACOUNT.[SEQUENCE] FROM ACOUNT,ACCTTYPES WHERE ACOUNT.ACCT_TYPE=ACCTTYPES.ID AND ACCTTYPES.PARENTID=? AND UCASE(ACCTTYPES.[TYPE])='CONTRA' ORDER BY ACOUNT.ACCT", parent);
+			return getvalue(ledgerconnection(), "SELECT ACOUNT.[SEQUENCE] FROM ACOUNT,ACCTTYPES WHERE ACOUNT.ACCT_TYPE=ACCTTYPES.ID AND ACCTTYPES.PARENTID=IIF(ACOUNT.ACCT<'5000',4,5) AND ACCTTYPES.PARENTID=? AND UCASE(ACCTTYPES.[TYPE])='CONTRA' ORDER BY ACOUNT.ACCT", parent);
 		}
 
 		public bool iscontraacct(string seq)
@@ -418,8 +418,10 @@ namespace selmero
 		/// <summary>
 		/// The balance of an account at the end date (at the last transaction without one): its
 		/// beginning balance and its register's transactions up to that date. A ledger holds one
-		/// year, so the start date doesn't change it; trantype is the caller's transaction type and
-		/// doesn't either. where limits the transactions further.
+		/// year, so the start date doesn't change it. trantype is the type of the entry that the
+		/// caller is about to post to the account (1 or 2, switched by whether that entry raises or
+		/// lowers a line of credit or a loan); the callers add or take away its amount themselves,
+		/// so the balance is the same for both. where limits the transactions further.
 		/// </summary>
 		public double getacctbal(string seq, string table, string trantype, string start, string end, string where)
 		{
@@ -440,15 +442,16 @@ namespace selmero
 			return total;
 		}
 
-		/// <summary>the market value of an asset: its beginning market value, else its balance</summary>
+		/// <summary>
+		/// The market value of an account at the end date: its balance; an asset with a beginning
+		/// market value starts from that value instead of its beginning balance, and the year's
+		/// transactions move it the same way. The account's class (tranclass) doesn't change it.
+		/// </summary>
 		public double getacctmktval(string seq, string table, string trantype, string start, string end, string tranclass)
 		{
-			double mktval = 0;
-			if (table.ToUpper() == "ASSETS")
-				mktval = getnumber(ledgerconnection(), "SELECT BEG_MKTVAL FROM ASSETS WHERE [SEQUENCE]=?", seq ?? "");
-			if (mktval == 0)
-				mktval = getacctbal(seq, table, trantype, null, end, null);
-			return mktval;
+			double mktval = getacctbal(seq, table, trantype, start, end, null);
+			double begmktval = table.ToUpper() == "ASSETS" ? getnumber(ledgerconnection(), "SELECT BEG_MKTVAL FROM ASSETS WHERE [SEQUENCE]=?", seq ?? "") : 0;
+			return begmktval == 0 ? mktval : mktval - getbegbal(table, seq) + begmktval;
 		}
 
 		/// <summary>the total of an income or expense account's detail lines between two dates</summary>
@@ -477,20 +480,23 @@ namespace selmero
 			return detailsum("TRANDETL", "VAL(IIF(SHARE_QTY IS NULL,0,SHARE_QTY))", seq, start, end);
 		}
 
-		/// <summary>the head count moved through a livestock account (LVSTKTRN)</summary>
+		/// <summary>
+		/// The head count moved through a livestock account (LVSTKTRN): born (1), transferred in
+		/// (2) and purchased (9) add; transferred out (3), died (4), butchered (5) and sold (8) take away.
+		/// </summary>
 		public double getlvstkqty(string seq, string start, string end)
 		{
-			return detailsum("LVSTKTRN", "IIF(TRNTYPE=1,-QUANTITY,QUANTITY)", seq, start, end);
+			return detailsum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-QUANTITY,QUANTITY)", seq, start, end);
 		}
 
 		public double getlvstkshareqty(string seq, string start, string end)
 		{
-			return detailsum("LVSTKTRN", "IIF(TRNTYPE=1,-SHARE_QTY,SHARE_QTY)", seq, start, end);
+			return detailsum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-SHARE_QTY,SHARE_QTY)", seq, start, end);
 		}
 
 		public double getlvstkbal(string seq)
 		{
-			return detailsum("LVSTKTRN", "IIF(TRNTYPE=1,-AMOUNT,AMOUNT)", seq, null, null);
+			return detailsum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-AMOUNT,AMOUNT)", seq, null, null);
 		}
 
 		/// <summary>the inventory value of an asset: its balance and the detail lines that moved it</summary>
@@ -516,8 +522,8 @@ namespace selmero
 
 		/// <summary>
 		/// Refills BALANCE for the period: one row per balance account (or per account of the
-		/// quoted list acctlist) with BEGBAL at the start, ENDBAL and BALANCE at the end, MKTVAL,
-		/// QTY and SHAREQTY.
+		/// quoted list acctlist) with BEGBAL and BEGQTY at the start, ENDBAL and BALANCE at the
+		/// end, MKTVAL, QTY and SHAREQTY (the beginning quantity and the quantities moved).
 		/// </summary>
 		public void refreshbalancetable(string start, string end, string acctlist, string where)
 		{
@@ -535,10 +541,11 @@ namespace selmero
 					string seq = row[0].ToString();
 					double begbal = beforestart == null ? getbegbal(table, seq) : getacctbal(seq, table, "1", null, beforestart, null);
 					double endbal = getacctbal(seq, table, "1", null, end, null);
+					double begqty = getbegqty(table, seq) + (beforestart == null ? 0 : getacctqty(seq, null, beforestart) + getlvstkqty(seq, null, beforestart));
 					double qty = getbegqty(table, seq) + getacctqty(seq, null, end) + getlvstkqty(seq, null, end);
 					double shareqty = getbegshareqty(table, seq) + getacctshareqty(seq, null, end) + getlvstkshareqty(seq, null, end);
-					execute(connstr, "INSERT INTO BALANCE ([SEQUENCE],BEGBAL,ENDBAL,BALANCE,MKTVAL,QTY,SHAREQTY) VALUES (?,?,?,?,?,?,?)",
-						seq, begbal, endbal, endbal, getacctmktval(seq, table, "1", start, end, null), qty, shareqty);
+					execute(connstr, "INSERT INTO BALANCE ([SEQUENCE],BEGBAL,BEGQTY,ENDBAL,BALANCE,MKTVAL,QTY,SHAREQTY) VALUES (?,?,?,?,?,?,?,?)",
+						seq, begbal, begqty, endbal, endbal, getacctmktval(seq, table, "1", start, end, null), qty, shareqty);
 				}
 			}
 		}
@@ -644,7 +651,10 @@ namespace selmero
 			return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM VENDMSTR WHERE [SEQUENCE]=?", seq ?? "") != "0";
 		}
 
-		/// <summary>the detail lines of a check, "ACCT NAME AMOUNT" each, for the stub</summary>
+		/// <summary>
+		/// The detail lines of a check, "ACCT NAME AMOUNT" each, for the stub. type is the report
+		/// type, "asset" in every check layout, also when the check is drawn on a line of credit.
+		/// </summary>
 		public string[] get_tran_detail_summary(string type, string tmseq)
 		{
 			List<string> lines = new List<string>();
@@ -861,23 +871,23 @@ namespace selmero
 			}
 		}
 
-		/// <summary>the text of a recurring transaction's schedule, e.g. "Every 2 Weeks"</summary>
+		/// <summary>
+		/// The text of a recurring transaction's schedule, by its FREQ as the vendor list keeps it:
+		/// 1 weekly (every WEEK_VAL weeks), 2 monthly (on day MONTH_VAL), 3 yearly (on YEAR_DATE),
+		/// anything else not recurring.
+		/// </summary>
 		public string buildrecurringfreqstring(string freq, string weekval, string weekdays, string monthval, string months, string yeardate, string nthday, string theday, string startdate)
 		{
 			switch (((int)tonumber(freq)))
 			{
-				case 0:
-					return "None";
 				case 1:
-					return "Daily";
-				case 2:
 					return "Every " + (tonumber(weekval) > 1 ? weekval + " Weeks" : "Week") + (string.IsNullOrEmpty(weekdays) ? "" : " on " + weekdays);
+				case 2:
+					return "Monthly" + (string.IsNullOrEmpty(monthval) ? "" : " on day " + monthval);
 				case 3:
-					return "Every " + (tonumber(monthval) > 1 ? monthval + " Months" : "Month") + (string.IsNullOrEmpty(theday) ? "" : " on day " + theday);
-				case 4:
 					return "Yearly" + (string.IsNullOrEmpty(yeardate) ? "" : " on " + yeardate);
 				default:
-					return "Once" + (string.IsNullOrEmpty(startdate) ? "" : " on " + startdate);
+					return "None";
 			}
 		}
 
@@ -906,10 +916,10 @@ namespace selmero
 			return getvalue(ledgerconnection(), "SELECT INV_SEQ FROM INVOICE WHERE TM_SEQ=?", tmseq ?? "");
 		}
 
-		/// <summary>the next invoice number of a transaction type on an account; "" when there is none yet</summary>
+		/// <summary>the next invoice number of a transaction type on an account (the invoices' transactions); "" when there is none yet</summary>
 		public string getnextinvnum(string ttype, string acctseq)
 		{
-			double max = getnumber(ledgerconnection(), "SELECT MAX(VAL(INV_NUM)) FROM INVOICE");
+			double max = getnumber(ledgerconnection(), "SELECT MAX(VAL(INVOICE.INV_NUM)) FROM INVOICE,TRANMSTR WHERE INVOICE.TM_SEQ=TRANMSTR.[SEQUENCE] AND TRANMSTR.TRANS_TYPE=? AND TRANMSTR.ACCT_SEQ=?", (int)tonumber(ttype), acctseq ?? "");
 			return max > 0 ? (max + 1).ToString(CultureInfo.InvariantCulture) : "";
 		}
 
