@@ -10,7 +10,11 @@ namespace selmero {
 
                 public static Cursor Create(string filename)
                 {
-                        IntPtr hCurs = LoadCursorFromFile(filename);
+                        IntPtr hCurs;
+                        // Where the system has no User32 (Mono on Linux), the busy cursor is the standard wait cursor.
+                        try { hCurs = LoadCursorFromFile(filename); }
+                        catch (EntryPointNotFoundException) { return Cursors.WaitCursor; }
+                        catch (DllNotFoundException) { return Cursors.WaitCursor; }
                         // LoadCursorFromFile returns a null handle on failure, so a zero handle
                         // becomes an exception rather than a Cursor wrapping nothing.
                         if (!IntPtr.Zero.Equals(hCurs))
