@@ -1,89 +1,128 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using System.Data.Common;
 using System.IO;
+using System.Reflection;
+using System.Text;
 using dbAutoTrack.DataReports;
+using Janus.Windows.GridEX;
 using selmero;
+using selmero.Reports;
 using Xunit;
 
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// The account report as rptctl_account runs it: rpt_account reads its rows through the
-	/// program's DataReader from a ledger in the Jet stand-in, groups them by account, totals and
-	/// pages them.
+	/// The account report as its dialog (rptctl_account) runs it on a ledger made by ledgerfrm:
+	/// the program's own query, rpt_account, and the preview window that shows it.
 	/// </summary>
-	public class ReportTests : IDisposable
+	public class ReportTests
 	{
-		readonly string edb = Path.Combine(Path.GetTempPath(), "reporttests-" + Guid.NewGuid().ToString("N") + ".edb");
+		static string connstr;
 
-		public void Dispose()
+		static void exec(string conn, string sql, params object[] values)
 		{
-			File.Delete(edb);
+			using (DbConnection c = Jet.Open(conn))
+				Jet.Command(c, sql, values).ExecuteNonQuery();
 		}
 
-		static void Exec(DbConnection c, string sql)
+		/// <summary>the text of the pages that a viewer shows, page after page</summary>
+		public static string Shown(ReportDocument doc)
 		{
-			using (DbCommand cmd = Jet.Command(c, sql))
-				cmd.ExecuteNonQuery();
+			StringBuilder text = new StringBuilder();
+			foreach (object page in (IEnumerable)typeof(ReportDocument).GetField("Pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc))
+				text.Append(page.GetType().GetMethod("AllText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null));
+			return text.ToString();
 		}
 
-		static double Value(Section s, string box)
+		/// <summary>a ledger with the account classes that the report dialogs list, and the checking account</summary>
+		static dbutil ledger(string name)
 		{
-			foreach (dbATControl c in s.Controls)
-				if (c.Name == box) return Convert.ToDouble(((dbATTextBox)c).Value);
-			throw new ArgumentException(box);
+			connstr = new dbutil().getconnectionstring(Session.Ledger(name), true);
+			string[] classes = { "Asset", "Liability", "Equity", "Income", "Expense", "Payroll" };
+			for (int i = 0; i < classes.Length; i++)
+				exec(connstr, "INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (?,0,?)", i + 1, classes[i]);
+			exec(connstr, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE) VALUES ('CHK','1010','Checking',1)");
+			return new dbutil();
+		}
+
+		static void account(string seq, string acct, string name)
+		{
+			exec(connstr, "INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE) VALUES (?,?,?,1)", seq, acct, name);
+		}
+
+		/// <summary>a check (or a deposit) on the checking account with one line on the account</summary>
+		static void line(dbutil db, string type, string date, string acct, double amount)
+		{
+			string tm = db.getnextsequence();
+			db.insertmasterrecord(tm, type, "", date, "", "Payee", "CHK", amount.ToString(), "", "");
+			db.insertdetailrecord(null, db.getnextsequence(), tm, "", acct, date, amount.ToString(), "", "0", "None", "", "", "", "false", "");
+		}
+
+		/// <summary>the dialog as the Reports menu opens it: the class chosen, every account checked, then Print</summary>
+		static string print(string accountclass, DateTime start, out string pages)
+		{
+			string shown = null, count = null;
+			using (rptctl_account f = new rptctl_account())
+			{
+				f.Show();
+				Dialogs.Find<Janus.Windows.EditControls.UIComboBox>(f, "accttypelist").SelectedIndex = Array.IndexOf(new[] { "Asset", "Liability", "Equity", "Income", "Expense" }, accountclass);
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "startdate").Value = start;
+				foreach (GridEXRow row in Dialogs.Find<GridEX>(f, "acctgrid").GetRows())
+					row.IsChecked = true;
+				Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w =>
+				{
+					shown = Shown(((PrintViewerRibbonStyle)w).PrintViewer.Document);
+					count = ((PrintViewerRibbonStyle)w).PrintViewer.PagesInfoText;
+					w.Close();
+				});
+			}
+			pages = count;
+			return shown;
 		}
 
 		[Fact]
-		public void AccountReportTotalsEachAccountAndCountsItsPages()
+		public void TheExpenseReportTotalsEachAccountAndCountsItsPages()
 		{
-			// 40 sales rows of 2.50 to 10.00 (250.00) and 40 feed rows of 1.00 to 4.00 (100.00):
-			// more than one page of 14-unit rows, less than two.
-			string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + edb;
-			File.WriteAllBytes(edb, new byte[0]);
-			using (DbConnection c = Jet.Open(cs))
-			{
-				Exec(c, "CREATE TABLE TRN (SEQ LONG, ACCT TEXT(50), AMT DOUBLE)");
-				for (int i = 0; i < 80; i++)
-					Exec(c, "INSERT INTO TRN (SEQ, ACCT, AMT) VALUES (" + i + ", '" + (i < 40 ? "4000 - Sales" : "5000 - Feed") + "', " + (i % 4 + 1) * (i < 40 ? 2.5 : 1) + ")");
-			}
-			string sql = "select ACCT AS TRNACCTNAME, '01/15/2024' AS TRNDATE, SEQ AS TRNNUM, '' AS TRNVENDOR, 0 AS TRN_QTY, AMT AS TRNAMTSUM, '' AS TRNMEMO, 0 AS BEGBAL, 0 AS ENDBAL, SEQ AS ACCTSEQ, 'ACOUNT' AS ACCTTABLE from TRN order by ACCT, SEQ";
-			rpt_account rpt = new rpt_account("01/31/2024", "01/01/2024", "01/31/2024", "Test Farm", "Sales Account Report", cs, sql, false, false, "");
-			ExternalDataSource ds = new ExternalDataSource();
-			ds.AddDataFieldSchema("TRNACCTNAME", TypeCode.String);
-			ds.AddDataFieldSchema("TRNDATE", TypeCode.String);
-			ds.AddDataFieldSchema("TRNNUM", TypeCode.String);
-			ds.AddDataFieldSchema("TRNVENDOR", TypeCode.String);
-			ds.AddDataFieldSchema("TRN_QTY", TypeCode.Double);
-			ds.AddDataFieldSchema("TRNAMTSUM", TypeCode.Double);
-			ds.AddDataFieldSchema("TRNMEMO", TypeCode.String);
-			ds.AddDataFieldSchema("BEGBAL", TypeCode.Double);
-			ds.AddDataFieldSchema("ENDBAL", TypeCode.Double);
-			ds.AddDataFieldSchema("ACCTSEQ", TypeCode.String);
-			ds.AddDataFieldSchema("ACCTTABLE", TypeCode.String);
-			rpt.DataSource = ds;
-			rpt.PageSetting.Margins.Left = .25f;
-			rpt.PageSetting.Margins.Top = .25f;
+			dbutil db = ledger("Report Farm");
+			account("FEED", "5000", "Feed");
+			account("FUEL", "5100", "Fuel");
+			// 40 feed lines of 2.50 to 10.00 (250.00) and 40 fuel lines of 1.00 to 4.00 (100.00):
+			// more than one page, less than two
+			int year = DateTime.Today.Year;
+			for (int i = 0; i < 80; i++)
+				line(db, "1", new DateTime(year, 1, 1 + i % 28).ToString("MM/dd/yyyy"), i < 40 ? "FEED" : "FUEL", (i % 4 + 1) * (i < 40 ? 2.5 : 1));
+			string pages;
+			string text = print("Expense", new DateTime(year, 1, 1), out pages);
+			Assert.Equal("1/2", pages);
+			Assert.Contains("5000 - Feed", text);
+			Assert.Contains("$250.00", text);
+			Assert.Contains("$100.00", text);
+			Assert.Contains("$350.00", text);
+		}
 
-			// Each account's footer is laid out after the next account's first row is read, and
-			// still sees its own account.
-			List<string> totals = new List<string>();
-			foreach (Section s in rpt.Sections)
-			{
-				Section section = s;
-				if (s is GroupFooter)
-					s.Initialize += delegate { totals.Add(rpt.GetCurrentDBValue("TRNACCTNAME") + " " + Value(section, "acctsubtotal")); };
-				if (s is ReportFooter)
-					s.Initialize += delegate { totals.Add("all " + Value(section, "rptgrandtotal")); };
-			}
-			rpt.Generate();
+		[Fact]
+		public void AReportFromBeforeTheLedgersYearReadsTheClosedYearToo()
+		{
+			dbutil db = ledger("History Farm");
+			account("CORN", "4000", "Corn Sales");
+			int year = DateTime.Today.Year;
+			// the closed year: the ledger's file as it stood, with last year's sale (Ledgers\<year>__<DIRNAME>.edb)
+			string file = (db.getdatapath(null) + "\\Ledgers\\" + mainfrm.currentledger + ".edb").Replace('\\', Path.DirectorySeparatorChar);
+			string archive = Path.Combine(Path.GetDirectoryName(file), (year - 1) + "__" + mainfrm.currentledger + ".edb");
+			File.Copy(file, archive, true);
+			string closed = db.getconnectionstring((year - 1) + "__" + mainfrm.currentledger, true);
+			exec(closed, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,[DATE],ACCT_SEQ,AMOUNT,VENDOR) VALUES ('OLD',2,?,'CHK',123.45,'Elevator')", new DateTime(year - 1, 12, 15));
+			exec(closed, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES ('OLDD','OLD','CORN',?,123.45,0)", new DateTime(year - 1, 12, 15));
+			line(db, "2", "02/01/" + year, "CORN", 500);
 
-			// The viewer that rpt_viewer holds.
-			dbAutoTrack.DataReports.Viewer.PrintViewer viewer = new dbAutoTrack.DataReports.Viewer.PrintViewer();
-			viewer.Document = rpt.Document;
-			Assert.Equal(new[] { "4000 - Sales 250", "5000 - Feed 100", "all 350" }, totals);
-			Assert.Equal("1/2", viewer.PagesInfoText);
+			string pages;
+			string text = print("Income", new DateTime(year - 1, 12, 1), out pages);
+			Assert.Contains("$123.45", text);
+			Assert.Contains("$500.00", text);
+			Assert.Contains("$623.45", text);
+			// the year's copies are dropped when the preview closes
+			Assert.DoesNotContain("TRANMSTR__" + (year - 1), db.gettablelist(connstr), StringComparer.OrdinalIgnoreCase);
 		}
 	}
 }

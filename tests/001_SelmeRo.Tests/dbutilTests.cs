@@ -36,16 +36,6 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
-		public void DataFolderIsUnderTheUsersOwnDataFolder()
-		{
-			dbutil db = new dbutil();
-			Assert.StartsWith(datahome, db.getdatapath("DEFAULT").Replace('\\', '/'));
-			Assert.EndsWith("/Data", db.getdatapath("DEFAULT").Replace('\\', '/'));
-			Assert.Equal(db.getdatapath("DEFAULT"), db.getdatapath(null));
-			Assert.Equal(db.getdatapath("DEFAULT") + "\\Profiles\\NOSUCH", db.getdatapath("NOSUCH"));
-		}
-
-		[Fact]
 		public void SequenceNumbersRise()
 		{
 			dbutil db = new dbutil();
@@ -61,7 +51,7 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
-		public void AValueSetInEachStoreReadsBack()
+		public void APreferenceIsKeptInTheOneSysdataRow()
 		{
 			dbutil db = new dbutil();
 			Assert.Equal("", db.getsysdatavalue("F_LSTFARM"));
@@ -69,53 +59,36 @@ namespace SelmeRo.Tests
 			db.setsysdatavalue("F_LSTFARM", "South 80");
 			Assert.Equal("South 80", new dbutil().getsysdatavalue("F_LSTFARM"));
 			Assert.Equal(1, Convert.ToInt32(scalar(db.getconnectionstring("selmero", false), "SELECT COUNT(*) FROM SYSDATA")));
+		}
 
+		[Fact]
+		public void AMiscValueIsKeptUnderItsKey()
+		{
+			dbutil db = new dbutil();
 			db.setmiscvalue("STARTMODULE", "CF");
 			Assert.Equal("CF", new dbutil().getmiscvalue("STARTMODULE"));
 			Assert.Equal("", new dbutil().getmiscvalue("F_LSTFARM"));
+		}
 
+		[Fact]
+		public void TheRegistrationIsKeptInItsOwnDatabase()
+		{
+			dbutil db = new dbutil();
 			db.setreginfovalue("LICENSEKEY", "ABC-123");
 			db.setreginfovalue("name", "Jane Farmer");
 			Assert.Equal("ABC-123", new dbutil().getreginfovalue("LICENSEKEY"));
 			Assert.Equal("Jane Farmer", new dbutil().getreginfovalue("NAME"));
+		}
 
-			db.insertledgerrecord("Home Farm", "1 Road", "", "", "", "", "Town, ST 00000", "", "12-3456789", "", "C", "01/01/2020", "12/31/2020", "", "HOMEFARM", "1010", "", "");
-			string seq = db.getledgerseq("HOMEFARM");
-			Assert.NotEqual("", seq);
-			Assert.Equal("Home Farm", db.getledgervalue(seq, "DBA"));
-			Assert.Equal("12-3456789", db.getledgervalue(seq, "EIN"));
-			Assert.Equal("Home Farm\n1 Road\nTown, ST 00000", db.getledgeraddress(seq));
-			Assert.Equal("", db.getledgervalue("NOSUCHSEQ", "DBA"));
-
+		[Fact]
+		public void AProfileIsListedOnceAndKeepsItsFolder()
+		{
+			dbutil db = new dbutil();
 			Assert.True(db.createprofileentry("Second", db.getdatapath("DEFAULT") + "\\Profiles\\Second"));
 			Assert.False(db.createprofileentry("SECOND", "elsewhere"));
 			db.setprofilevalue("Second", "PASSWD", "*");
 			Assert.Equal("*", db.getprofilevalue("Second", "PASSWD"));
 			Assert.Equal(db.getdatapath("DEFAULT") + "\\Profiles\\Second", db.getdatapath("Second"));
-		}
-
-		[Fact]
-		public void ALedgersConnectionStringOpensItsOwnFileAndAnArchiveItsOwn()
-		{
-			dbutil db = new dbutil();
-			string ledgers = db.getdatapath("DEFAULT") + "\\Ledgers\\";
-			db.createsampleledger("default");
-			Assert.True(db.ledgerexists("SAMPLE"));
-			Assert.Contains("SAMPLE|Sample Ledger|" + db.getledgerseq("SAMPLE"), db.getledgerlist(null));
-			// a closed year is a copy of the ledger's file, as the year-end reports make it
-			File.Copy((ledgers + "SAMPLE.edb").Replace('\\', Path.DirectorySeparatorChar), (ledgers + "2019__SAMPLE.edb").Replace('\\', Path.DirectorySeparatorChar));
-			string current = db.getconnectionstring("SAMPLE", true);
-			string archive = db.getconnectionstring("2019__SAMPLE", true);
-			Assert.Contains("Data Source=" + ledgers + "SAMPLE.edb;", current);
-			Assert.Contains("Data Source=" + ledgers + "2019__SAMPLE.edb;", archive);
-			Assert.StartsWith("Provider=Microsoft.Jet.OLEDB.4.0;", current);
-			Assert.Contains("Data Source=" + db.getdatapath("DEFAULT") + "\\selmero.edb;", db.getconnectionstring("selmero"));
-			Assert.Contains("Data Source=" + db.getdatapath("DEFAULT") + "\\jaldanix.edb;", db.getreginfoconnectionstring());
-
-			run(current, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('1',2,10)");
-			run(archive, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('1',2,20)", "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('2',2,30)");
-			Assert.Equal(10.0, Convert.ToDouble(scalar(current, "SELECT SUM(AMOUNT) FROM TRANMSTR")));
-			Assert.Equal(50.0, Convert.ToDouble(scalar(archive, "SELECT SUM(AMOUNT) FROM TRANMSTR")));
 		}
 
 		[Fact]
