@@ -532,7 +532,7 @@ namespace selmero
 				tablename="F_FLDATA";
 
 				
-				strsql = "select * from "+tablename+" WHERE FIELD <> NULL AND ucase(FARM)=? AND YEAR=? order by field";
+				strsql = "select * from "+tablename+" WHERE FIELD IS NOT NULL AND ucase(FARM)=? AND YEAR=? order by field";
 				Mycommand.CommandText=strsql;
 				Mycommand.Parameters.AddWithValue("?",farmlist.GetValue("FARM").ToString().ToUpper());
 				Mycommand.Parameters.AddWithValue("?",cropyear.Text);

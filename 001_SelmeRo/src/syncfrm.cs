@@ -422,7 +422,7 @@ namespace selmero
 
             tablename = "ASSETS";
             // This keeps only ASSETS rows of ACCT_TYPE 4 that have a non-empty GROUP_SEQ.
-            sql = "select * from " + tablename + " WHERE (GROUP_SEQ <> NULL AND LEN(GROUP_SEQ)>0) AND ACCT_TYPE=4";
+            sql = "select * from " + tablename + " WHERE (GROUP_SEQ IS NOT NULL AND LEN(GROUP_SEQ)>0) AND ACCT_TYPE=4";
             cmd.CommandText = sql;
             adapter.SelectCommand = cmd;
             adapter.Fill(dtst, tablename);

@@ -699,7 +699,7 @@ namespace selmero.CropandField
 				//bins
 				tablename="ASSETS"; 
 				connstr=ut.getconnectionstring(mainfrm.currentledger,true); 
-				selbatchtxt="select SEQUENCE,ACCT & ' ' & SUB_ACCT AS STORAGELOC,ACCT AS ITEMTYPE from " + tablename + " WHERE GROUP_SEQ <> NULL AND ACCT_TYPE=4" ;
+				selbatchtxt="select SEQUENCE,ACCT & ' ' & SUB_ACCT AS STORAGELOC,ACCT AS ITEMTYPE from " + tablename + " WHERE GROUP_SEQ IS NOT NULL AND ACCT_TYPE=4" ;
 				DBConn2=new OleDbConnection(connstr); 
 				cmd2 = DBConn2.CreateCommand();
 				cmd2.CommandText=selbatchtxt;
@@ -722,7 +722,7 @@ namespace selmero.CropandField
 				DataSet DS3 = new DataSet(); 
 				tablename="ASSETS"; 
 				connstr=ut.getconnectionstring(mainfrm.currentledger,true); 
-				selbatchtxt="select SEQUENCE,ACCT & ' ' & SUB_ACCT AS STORAGELOC,SUB_ACCT AS ITEMTYPE from " + tablename + " WHERE GROUP_SEQ <> NULL AND ACCT_TYPE=23" ;
+				selbatchtxt="select SEQUENCE,ACCT & ' ' & SUB_ACCT AS STORAGELOC,SUB_ACCT AS ITEMTYPE from " + tablename + " WHERE GROUP_SEQ IS NOT NULL AND ACCT_TYPE=23" ;
 				DBConn3=new OleDbConnection(connstr); 
 				cmd3 = DBConn3.CreateCommand();
 				cmd3.CommandText=selbatchtxt;
@@ -768,14 +768,14 @@ namespace selmero.CropandField
 			} 
 			if (trantype.Text=="STORE") {
 				tablename="ASSETS"; 
-				selbatchtxt="select SEQUENCE,ACCT & ' - ' & SUB_ACCT AS STORAGELOC from " + tablename + " WHERE GROUP_SEQ <> NULL AND ACCT_TYPE=4" ;
+				selbatchtxt="select SEQUENCE,ACCT & ' - ' & SUB_ACCT AS STORAGELOC from " + tablename + " WHERE GROUP_SEQ IS NOT NULL AND ACCT_TYPE=4" ;
 				connstr=ut.getconnectionstring(mainfrm.currentledger,true); 
 				storedinlbl.Text="Stored In:"; 
 				trantype.Text="STORE"; 
 			} 
 			if (trantype.Text=="CONTRACT") {
 				tablename="ASSETS"; 
-				selbatchtxt="select SEQUENCE,ACCT & ' - ' & SUB_ACCT AS STORAGELOC from " + tablename + " WHERE GROUP_SEQ <> NULL AND ACCT_TYPE=23" ;
+				selbatchtxt="select SEQUENCE,ACCT & ' - ' & SUB_ACCT AS STORAGELOC from " + tablename + " WHERE GROUP_SEQ IS NOT NULL AND ACCT_TYPE=23" ;
 				connstr=ut.getconnectionstring(mainfrm.currentledger,true); 
 				storedinlbl.Text="Contract:"; 
 				trantype.Text="CONTRACT"; 

@@ -463,7 +463,7 @@ namespace selmero.CropandField.Reports
                 con.Close();
                 return;
             }
-            query = "select DISTINCT FIELD from " + tablename + " WHERE FIELD <> NULL AND FARM in (" + farmlist + ") AND YEAR in (" + cropyearlist + ") ";
+            query = "select DISTINCT FIELD from " + tablename + " WHERE FIELD IS NOT NULL AND FARM in (" + farmlist + ") AND YEAR in (" + cropyearlist + ") ";
 
             // For the five-year report, the plain field query above is replaced completely. Only
             // fields found over the calling year and the four before it are listed.
@@ -616,7 +616,7 @@ namespace selmero.CropandField.Reports
             // CROPNAME joins crop and variety with a single space. For example, "WHEAT" and "HARD"
             // give "WHEAT HARD". The planting, production and sale queries rebuild this same
             // string to match the checked crops.
-            query = "select DISTINCT CROP&' '&VARIETY AS CROPNAME from " + tablename + " WHERE CROP <> NULL AND FARM in (" + farmlist + ") AND FIELD in (" + fieldlist + ") AND YEAR in (" + cropyearlist + ") ";
+            query = "select DISTINCT CROP&' '&VARIETY AS CROPNAME from " + tablename + " WHERE CROP IS NOT NULL AND FARM in (" + farmlist + ") AND FIELD in (" + fieldlist + ") AND YEAR in (" + cropyearlist + ") ";
             listcmd.CommandText = query;
             listadapter.SelectCommand = listcmd;
             listadapter.Fill(ds, tablename);
