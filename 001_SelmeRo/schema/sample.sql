@@ -545,6 +545,14 @@ CREATE TABLE VENDOR (
 -- account's class from its TYPE; the ids are those that the forms and reports compare. The
 -- types that dbutil adds when they are missing (A/R, GRAIN CONTRACT, CONTRA, ...) find these.
 
+-- The classes themselves (PARENTID 0), as the chart of accounts and the report dialogs list them;
+-- editCOA takes class 6 for the payroll accounts.
+INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (1,0,'ASSETS');
+INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (2,0,'LIABILITIES');
+INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (3,0,'EQUITY');
+INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (4,0,'INCOME');
+INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (5,0,'EXPENSE');
+INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (6,0,'PAYROLL');
 INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (1,1,'CHECKING');
 INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (2,1,'SAVINGS');
 INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (3,1,'CASH');

@@ -35,13 +35,10 @@ namespace SelmeRo.Tests
 			return text.ToString();
 		}
 
-		/// <summary>a ledger with the account classes that the report dialogs list, and the checking account</summary>
+		/// <summary>a ledger and its checking account</summary>
 		static dbutil ledger(string name)
 		{
 			connstr = new dbutil().getconnectionstring(Session.Ledger(name), true);
-			string[] classes = { "Asset", "Liability", "Equity", "Income", "Expense", "Payroll" };
-			for (int i = 0; i < classes.Length; i++)
-				exec(connstr, "INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (?,0,?)", i + 1, classes[i]);
 			exec(connstr, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE) VALUES ('CHK','1010','Checking',1)");
 			return new dbutil();
 		}
