@@ -43,8 +43,11 @@ namespace SelmeRo.Tests
 				mainfrm.currentledgerenddate = r["ENDDATE"].ToString();
 				mainfrm.currentledgercashacc = r["CASHACC"].ToString();
 			}
-			// fillledgeryearcombo chooses "Current", and the ledger is stamped last used
+			// fillledgeryearcombo chooses "Current", which reads the dates again from the ledger's
+			// row (ledgeryearcombo_ValueChanged), and the ledger is stamped last used
 			mainfrm.currentledgeryear = "Current";
+			mainfrm.currentledgerbegdate = db.getledgervalue(seq, "BEGDATE");
+			mainfrm.currentledgerenddate = db.getledgervalue(seq, "ENDDATE");
 			db.updatelastusedledger(seq);
 			return mainfrm.currentledger;
 		}

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using selmero;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// Group accounts of the chart of accounts (COAgroup, as editCOA opens it) and the contact
+	/// manager (contactsfrm), on a ledger made by ledgerfrm.
+	/// </summary>
+	public class ChartTests
+	{
+		static void exec(string sql, params object[] values)
+		{
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+				Jet.Command(c, sql, values).ExecuteNonQuery();
+		}
+
+		static object scalar(string sql, params object[] values)
+		{
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+				return Jet.Command(c, sql, values).ExecuteScalar();
+		}
+
+		/// <summary>
+		/// COAgroup as the chart of accounts opens it: Add Group with the class chosen (typeid),
+		/// Edit on a group row with its SEQUENCE (acctid); the number and name filled in and saved.
+		/// Returns the number and name it opened with.
+		/// </summary>
+		static string groupdialog(string typeid, string acctid, string acctnum, string name)
+		{
+			using (COAgroup f = new COAgroup())
+			{
+				f.Controls["typeid"].Text = typeid;
+				f.Controls["acctid"].Text = acctid;
+				f.Show();
+				string shown = f.Controls["acctnum"].Text + " " + f.Controls["groupname"].Text;
+				f.Controls["acctnum"].Text = acctnum;
+				f.Controls["groupname"].Text = name;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				Assert.Equal(DialogResult.OK, f.DialogResult);
+				return shown;
+			}
+		}
+
+		/// <summary>the expense rows of the chart, as editCOA's grid selects them</summary>
+		static List<string> expenserows()
+		{
+			List<string> list = new List<string>();
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+			using (DbDataReader r = Jet.Command(c, "select * from acount where val(ACCT)>=5000 and val(ACCT)<=9999 and val(ACCT_TYPE)<>30 order by acct").ExecuteReader())
+			{
+				while (r.Read())
+					list.Add(r["GROUP"] + "|" + r["ACCT"] + "|" + r["GROUP_SEQ"]);
+			}
+			return list;
+		}
+
+		static List<string> rows(GridEX grid, params string[] columns)
+		{
+			List<string> list = new List<string>();
+			foreach (GridEXRow r in grid.GetRows())
+			{
+				List<string> cells = new List<string>();
+				foreach (string c in columns)
+					cells.Add(r.Cells[c].Value.ToString());
+				list.Add(string.Join("|", cells));
+			}
+			return list;
+		}
+
+		[Fact]
+		public void AGroupAddedInTheChartIsListedAndEdited()
+		{
+			Session.Ledger("Chart Farm");
+			Assert.Equal(" ", groupdialog("5", "", "5000", "Crop Expenses"));
+			Assert.Equal(new[] { "Crop Expenses|5000|" }, expenserows());
+			string seq = scalar("SELECT [SEQUENCE] FROM ACOUNT WHERE ACCT='5000'").ToString();
+			Assert.Equal("5000 Crop Expenses", groupdialog("5", seq, "5100", "Crop Inputs"));
+			Assert.Equal(new[] { "Crop Inputs|5100|" }, expenserows());
+		}
+
+		[Fact]
+		public void AGroupNeedsANameAndAFreeNumberOfItsClass()
+		{
+			Session.Ledger("Group Rules Farm");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('G1','4000','Crop Sales',0)");
+			Func<string, string, string, List<string>> save = (type, acctnum, name) =>
+			{
+				using (COAgroup f = new COAgroup())
+				{
+					f.Controls["typeid"].Text = type;
+					f.Show();
+					f.Controls["acctnum"].Text = acctnum;
+					f.Controls["groupname"].Text = name;
+					return Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK");
+				}
+			};
+			Assert.Equal(new[] { "The Account Number must be between 4000 and 4999" }, save("4", "5000", "Feed"));
+			Assert.Equal(new[] { "Account number 4000 is already in use" }, save("4", "4000", "Livestock Sales"));
+			Assert.Equal(new[] { "Please enter a group name" }, save("4", "4100", " "));
+			Assert.Equal(1, Convert.ToInt32(scalar("SELECT COUNT(*) FROM ACOUNT")));
+			// a payroll group is told from the expense groups by its type, as the chart lists them
+			Assert.Empty(save("6", "7000", "Wages"));
+			Assert.Equal(30.0, scalar("SELECT ACCT_TYPE FROM ACOUNT WHERE ACCT='7000'"));
+			Assert.Empty(save("5", "5000", "Feed"));
+			Assert.Equal(0.0, scalar("SELECT ACCT_TYPE FROM ACOUNT WHERE ACCT='5000'"));
+		}
+
+		[Fact]
+		public void TheContactManagerListsVendorsAndEmployeesAndOpensTheirForms()
+		{
+			Session.Ledger("Contact Farm");
+			exec("INSERT INTO VENDOR ([SEQUENCE],NAME,ADDRESS,CITYSTZIP,TELEPHONE,TEN99,AMOUNT,BEGBAL) VALUES ('V1','Feed Mill','1 Mill Rd','Town, ST 00000','555-0100',0,0,0)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('WAGES','7000','Wages',30)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('E1','7010','Hired Hand',30,'WAGES')");
+			exec("INSERT INTO EMPLOYEE ([SEQUENCE],ACCT_SEQ,ADDRESS,CITYSTZIP,TELEPHONE) VALUES ('EMP1','E1','2 Farm Ln','Town, ST 00000','555-0199')");
+			Func<string, List<string>> listed = type =>
+			{
+				using (contactsfrm f = new contactsfrm())
+				{
+					f.Controls["contacttype"].Text = type;
+					f.Show();
+					return rows(Dialogs.Find<GridEX>(f, "contactgrid"), "CONTACTTYPE", "NAME", "TELEPHONE");
+				}
+			};
+			Assert.Equal(new[] { "Vendor|Feed Mill|555-0100" }, listed("vendor"));
+			Assert.Equal(new[] { "Employee|Hired Hand|555-0199" }, listed("employee"));
+			Assert.Equal(new[] { "Vendor|Feed Mill|555-0100", "Employee|Hired Hand|555-0199" }, listed("all"));
+
+			// Edit opens the vendor's own form on the vendor, and the list shows what it saved
+			using (contactsfrm f = new contactsfrm())
+			{
+				f.Controls["contacttype"].Text = "vendor";
+				f.Show();
+				string opened = null;
+				Dialogs.Answer(() => Dialogs.Click(f, "editbtn"), w =>
+				{
+					if (!(w is picklist_vendor))
+						return;
+					opened = w.Controls["vendorid"].Text + " " + Dialogs.Find<Control>(w, "name").Text;
+					Dialogs.Find<Control>(w, "name").Text = "Feed Mill Co-op";
+					Dialogs.Click(w, "savebtn");
+				}, "OK");
+				Assert.Equal("V1 Feed Mill", opened);
+				Assert.Equal(new[] { "Vendor|Feed Mill Co-op" }, rows(Dialogs.Find<GridEX>(f, "contactgrid"), "CONTACTTYPE", "NAME"));
+			}
+		}
+	}
+}
