@@ -10,11 +10,7 @@ namespace selmero {
 
                 public static Cursor Create(string filename)
                 {
-                        IntPtr hCurs;
-                        // Where the system has no User32 (Mono on Linux), the busy cursor is the standard wait cursor.
-                        try { hCurs = LoadCursorFromFile(filename); }
-                        catch (EntryPointNotFoundException) { return Cursors.WaitCursor; }
-                        catch (DllNotFoundException) { return Cursors.WaitCursor; }
+                        IntPtr hCurs = LoadCursorFromFile(filename);
                         // LoadCursorFromFile returns a null handle on failure, so a zero handle
                         // becomes an exception rather than a Cursor wrapping nothing.
                         if (!IntPtr.Zero.Equals(hCurs))
