@@ -293,11 +293,11 @@ namespace selmero.LivestockManager
 				oledbcmd.Parameters.AddWithValue("@SEQUENCE", this.recid.Text);
 				oledbcmd.Parameters.AddWithValue("@TRANS_TYPE", strno);
 				oledbcmd.Parameters.Add("@DATE", OleDbType.Date).Value = this.dateval.Value.Date;
-				oledbcmd.Parameters.AddWithValue("@INVENT_SEQ", this.recid.Text);
-				oledbcmd.Parameters.AddWithValue("@TAG", textparam(lsc.getinventoryvalue(this.recid.Text, "TAG")));
+				oledbcmd.Parameters.AddWithValue("@INVENT_SEQ", this.recinfo.GetValue("INVENT_SEQ").ToString());
+				oledbcmd.Parameters.AddWithValue("@TAG", textparam(lsc.getinventoryvalue(this.recinfo.GetValue("INVENT_SEQ").ToString(), "TAG")));
 				oledbcmd.Parameters.AddWithValue("@RANCH_SEQ", textparam(lsc.getranchseq(this.recinfo.GetValue("INVENT_SEQ").ToString())));
 				oledbcmd.Parameters.AddWithValue("@HERD_SEQ", textparam(lsc.getherdseq(this.recinfo.GetValue("INVENT_SEQ").ToString())));
-				oledbcmd.Parameters.AddWithValue("@LEDGER_SEQ", textparam(lsc.getranchledgerseq(lsc.getranchseq(this.recid.Text))));
+				oledbcmd.Parameters.AddWithValue("@LEDGER_SEQ", textparam(lsc.getranchledgerseq(lsc.getranchseq(this.recinfo.GetValue("INVENT_SEQ").ToString()))));
 				oledbcmd.Parameters.AddWithValue("@ITEM_APPLD", dataRow.Cells["SEQUENCE"].Value.ToString());
 				oledbcmd.Parameters.AddWithValue("@TOT_COST", this.amount.Value);
 				oledbcmd.Parameters.AddWithValue("@TOT_QTY", this.numselected.Text);

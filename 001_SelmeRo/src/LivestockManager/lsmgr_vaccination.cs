@@ -337,13 +337,13 @@ namespace selmero.LivestockManager
                     // Time of day is dropped so DATE holds midnight of the chosen day. UPDATED
                     // below keeps the full clock time.
                     cmd.Parameters.Add("?", OleDbType.Date).Value = Convert.ToDateTime(this.dateval.Value).Date;
-                    addparam(cmd, db.scrubstr(this.recid.Text));
-                    addparam(cmd, lmc.getinventoryvalue(this.recid.Text, "TAG"));
-                    // Ranch and herd come from the INVENT_SEQ of the loaded record in recinfo, so
-                    // fillrecinfo must have run first.
+                    // The animal, its tag, ranch, herd and ledger come from the INVENT_SEQ of the
+                    // loaded record in recinfo, so fillrecinfo must have run first.
+                    addparam(cmd, db.scrubstr(recinfo.GetValue("INVENT_SEQ").ToString()));
+                    addparam(cmd, lmc.getinventoryvalue(recinfo.GetValue("INVENT_SEQ").ToString(), "TAG"));
                     addparam(cmd, lmc.getranchseq(recinfo.GetValue("INVENT_SEQ").ToString()));
                     addparam(cmd, lmc.getherdseq(recinfo.GetValue("INVENT_SEQ").ToString()));
-                    addparam(cmd, lmc.getranchledgerseq(lmc.getranchseq(this.recid.Text)));
+                    addparam(cmd, lmc.getranchledgerseq(lmc.getranchseq(recinfo.GetValue("INVENT_SEQ").ToString())));
                     addparam(cmd, aRow.Cells["SEQUENCE"].Value.ToString());
                     // TOT_COST and COST_UNIT both receive the summed cost of all checked vaccines.
                     // TOT_QTY receives the animal count as text.
