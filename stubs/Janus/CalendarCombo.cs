@@ -94,7 +94,9 @@ namespace Janus.Windows.CalendarCombo
             set { if (value == null || value is DBNull) IsNullDate = true; else { Value = (DateTime)value; IsNullDate = false; } }
         }
 
-        public override string Text { get => IsNullDate ? "" : base.Text; set => base.Text = value; }
+        /// <summary>Set, a date's text in any form that the culture reads (as .NET's picker takes it;
+        /// Mono's takes only its own format).</summary>
+        public override string Text { get => IsNullDate ? "" : base.Text; set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); } }
 
 
         public void BeginInit() { }

@@ -185,8 +185,8 @@ namespace selmero.LivestockManager
             ds = new DataSet();
             cmd.CommandText = "select LSMGR_ACTIVITY.[SEQUENCE],TRANS_TYPE,RANCH_SEQ,INVENT_SEQ,TOT_QTY,[DATE],TAG," +
                 "IIF(TRANS_TYPE=" + BREEDING + ",'Breeding',IIF(TRANS_TYPE=" + TREATMENT + ",'Treatment',IIF(TRANS_TYPE=" + VACCINATION + ",'Vaccination','Status Change'))) AS ACTIVITY," +
-                "IIF(TRANS_TYPE=" + STATUSCHANGE + ",STRVALUE2,LSMGR_PICKLIST.ITEMNAME) AS ITEM,TOT_COST,NOTES " +
-                "from LSMGR_ACTIVITY LEFT JOIN LSMGR_PICKLIST ON LSMGR_PICKLIST.[SEQUENCE]=LSMGR_ACTIVITY.ITEM_APPLD " +
+                "IIF(TRANS_TYPE=" + STATUSCHANGE + ",STRVALUE1,LSMGR_PICKLIST.ITEMNAME) AS ITEM,TOT_COST,NOTES " +
+                "from LSMGR_ACTIVITY LEFT JOIN LSMGR_PICKLIST ON (LSMGR_PICKLIST.[SEQUENCE]=LSMGR_ACTIVITY.ITEM_APPLD OR LSMGR_PICKLIST.[SEQUENCE]=LSMGR_ACTIVITY.APP_METHOD) " +
                 "where HERD_SEQ=? order by [DATE] DESC,TAG";
             cmd.Parameters.AddWithValue("?", Convert.ToString(herdlist.Value));
             da.SelectCommand = cmd;

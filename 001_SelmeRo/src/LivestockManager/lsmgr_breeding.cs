@@ -541,6 +541,11 @@ namespace selmero.LivestockManager
             {
                 foreach (Janus.Windows.GridEX.GridEXRow row in breedinggrid.GetRows())
                 {
+                    // Each animal is kept from its own grid row.
+                    if (row.Cells["SEQUENCE"].Value.ToString() != item.Trim())
+                    {
+                        continue;
+                    }
                     // Each inserted activity row takes a fresh sequence, which is kept in the
                     // hidden recid box.
                     recid.Text = dbu.getnextsequence();

@@ -125,7 +125,7 @@ namespace selmero.LivestockManager
 				recid.Text = thedbutil.getnextsequence();
 				// OLE DB binds the ? markers by position only, so the parameters added below must
 				// keep this order. There are 13 markers and 13 parameters.
-				sqlStr = "insert into " + tablename + " (SEQUENCE,TRANS_TYPE,[DATE],INVENT_SEQ,TAG,RANCH_SEQ,HERD_SEQ,LEDGER_SEQ,ITEM_APPLD,TOT_COST,TOT_QTY,COST_UNIT,SHARE,APP_METHOD,LOT,SUB_TYPE,[YEAR],AUM,DISCOUNT,DOCKAGE,LABOR,LINK1,LINK2,NUM_HEAD,OPER_UNIT,OPERATOR,TD_SEQ,TM_SEQ, PROBLEMS,[TIME],TOTAL_AUM,EXPACCT_SEQ,INVACCT_SEQ,WEIGHT,NOTES, NUMVALUE1,NUMNAME1,NUMVALUE2,NUMNAME2, STRVALUE1,STRNAME1,STRVALUE2,STRNAME2, BOOLVALUE1,BOOLNAME1,BOOLVALUE2,BOOLNAME2, DTGVALUE1,DTGNAME1,DTGVALUE2,DTGNAME2, INSERTED ) " + " VALUES (?,?,?,?,?,?,?,null" + " ,?,null ,null" + " ,null" + ",null" + ",null" + " ,null" + " ,null" + ",?,null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",?,'newstatus',?,'oldstatus',?,'statusname',null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",?)";
+				sqlStr = "insert into " + tablename + " (SEQUENCE,TRANS_TYPE,[DATE],INVENT_SEQ,TAG,RANCH_SEQ,HERD_SEQ,LEDGER_SEQ,ITEM_APPLD,TOT_COST,TOT_QTY,COST_UNIT,SHARE,APP_METHOD,LOT,SUB_TYPE,[YEAR],AUM,DISCOUNT,DOCKAGE,LABOR,LINK1,LINK2,NUM_HEAD,OPER_UNIT,OPERATOR,TD_SEQ,TM_SEQ, PROBLEMS,[TIME],TOTAL_AUM,EXPACCT_SEQ,INVACCT_SEQ,WEIGHT,NOTES, NUMVALUE1,NUMNAME1,NUMVALUE2,NUMNAME2, STRVALUE1,STRNAME1,STRVALUE2,STRNAME2, BOOLVALUE1,BOOLNAME1,BOOLVALUE2,BOOLNAME2, DTGVALUE1,DTGNAME1,DTGVALUE2,DTGNAME2, INSERTED ) " + " VALUES (?,?,?,?,?,?,?,null" + " ,?,null ,null" + " ,null" + ",null" + ",null" + " ,null" + " ,null" + ",?,null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",?,'newstatus',?,'oldstatus',?,'statusname',null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",null" + ",?)";
 				thedbutil.debugmessage(sqlStr);
 				thedbcmd.CommandText = sqlStr;
 				// The same command is reused for every animal, so the previous row's values must
@@ -166,9 +166,14 @@ namespace selmero.LivestockManager
 			sqlstr = sqlstr + "update " + tablename + " ";
 			sqlstr = sqlstr + "SET STATUS_CODE=?,";
 			sqlstr = sqlstr + "UPDATED=?";
-			// seqlist is pasted into the IN list as it stands, so it must hold only sequence
-			// values separated by commas, e.g. "12,15" gives "in (12,15)".
-			sqlstr = sqlstr + " where sequence in (" + seqlist.Text + ")";
+			// Each sequence of seqlist, e.g. "12,15", gets its own positional placeholder after the
+			// two of the SET list, so the sequences are compared as the text they are kept as.
+			string placeholders = "";
+			foreach (string item in seqlist.Text.Split(",".ToCharArray()))
+			{
+				placeholders += (placeholders == "") ? "?" : ",?";
+			}
+			sqlstr = sqlstr + " where sequence in (" + placeholders + ")";
 			thedbutil.debugmessage(sqlstr);
 			System.Data.OleDb.OleDbConnection thedbconnection = new System.Data.OleDb.OleDbConnection(providerstr);
 			thedbconnection.Open();
@@ -178,6 +183,10 @@ namespace selmero.LivestockManager
 			thedbcmd.Parameters.AddWithValue("?", statuslist.Value);
 			// UPDATED gets the time of saving, not the change date picked on the form.
 			thedbcmd.Parameters.Add("?", System.Data.OleDb.OleDbType.Date).Value = System.DateTime.Now;
+			foreach (string item in seqlist.Text.Split(",".ToCharArray()))
+			{
+				thedbcmd.Parameters.AddWithValue("?", item.Trim());
+			}
 			thedbadapter.UpdateCommand = thedbcmd;
 			thedbadapter.UpdateCommand.ExecuteNonQuery();
 			thedbconnection.Close();
