@@ -9,6 +9,7 @@ using Janus.Windows.GridEX.EditControls;
 using selmero;
 using selmero.LivestockManager;
 using Xunit;
+using static SelmeRo.Tests.Livestock;
 
 namespace SelmeRo.Tests
 {
@@ -87,75 +88,6 @@ namespace SelmeRo.Tests
 		// the user's steps
 		//****************************************************************
 
-		/// <summary>
-		/// Adds an item to a list of the Livestock Pick Lists window (lsmgr_picklists, as the menu
-		/// opens it): its name and whatever fill types; returns its SEQUENCE.
-		/// </summary>
-		static string additem(string list, string name, Action<Form> fill)
-		{
-			using (lsmgr_picklists f = new lsmgr_picklists())
-			{
-				f.Show();
-				choose(f, list);
-				Assert.Empty(dialog(f, "addbtn", d =>
-				{
-					type(d, "listvalue", name);
-					fill(d);
-					Dialogs.Click(d, "savebtn");
-				}));
-			}
-			return value("SELECT [SEQUENCE] FROM LSMGR_PICKLIST WHERE ITEMNAME=?", name);
-		}
-
-		/// <summary>
-		/// Clicks a button of a window that opens a dialog, the dialog handled by window and its
-		/// message boxes answered; returns the message boxes' texts. Mono leaves the window that
-		/// opened a dialog disabled when the dialog ends by Hide(), as the program's dialogs end
-		/// (.NET enables it again), so it is enabled again here as .NET does.
-		/// </summary>
-		static List<string> dialog(Form owner, string button, Action<Form> window, params string[] answers)
-		{
-			List<string> shown = Dialogs.Answer(() => Dialogs.Click(owner, button), window, answers);
-			owner.Enabled = true;
-			return shown;
-		}
-
-		/// <summary>Chooses a list of the pick-list window by its radio button.</summary>
-		static void choose(Form f, string list)
-		{
-			Control box = Dialogs.Find<Control>(f, "picklistbox");
-			box.Controls.OfType<RadioButton>().First(b => b.Text == list).Checked = true;
-		}
-
-		static void type(Control f, string box, string text)
-		{
-			Dialogs.Find<Control>(f, box).Text = text;
-		}
-
-		/// <summary>Types into (or clicks) a cell of a grid as a user does; past the last row the
-		/// new-record row takes it. The window then handles its messages (it paints).</summary>
-		static void cell(GridEX grid, int row, string column, object value)
-		{
-			// the grid lays out its columns and rows when the window's messages are handled
-			Application.DoEvents();
-			DataGridView dgv = grid.Controls.OfType<DataGridView>().First();
-			DataGridViewColumn col = dgv.Columns.Cast<DataGridViewColumn>().First(c => string.Equals(((GridEXColumn)c.Tag).Key, column, StringComparison.OrdinalIgnoreCase));
-			dgv.CurrentCell = dgv[col.Index, row];
-			dgv[col.Index, row].Value = value;
-			// and paints it again
-			Application.DoEvents();
-		}
-
-		/// <summary>Clicks the check box of the grid's rows whose column holds one of the values.</summary>
-		static void tick(GridEX grid, string column, params string[] values)
-		{
-			foreach (GridEXRow r in grid.GetRows())
-			{
-				if (values.Contains(Convert.ToString(r.Cells[column].Value)))
-					cell(grid, r.Position, "SELECTED", true);
-			}
-		}
-
 		/// <summary>The Activities window as the livestock menu opens it, on the ranch of the
 		/// window's ranch box (mainfrm.currentranch).</summary>
 		static lsmgr_activities activities()
@@ -164,30 +96,6 @@ namespace SelmeRo.Tests
 			lsmgr_activities f = new lsmgr_activities();
 			f.Show();
 			return f;
-		}
-
-		static DataTable table(string sql, params object[] values)
-		{
-			DataTable t = new DataTable();
-			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
-			using (DbDataReader r = Jet.Command(c, sql, values).ExecuteReader())
-			{
-				for (int i = 0; i < r.FieldCount; i++)
-					t.Columns.Add(r.GetName(i).ToUpper(), typeof(object));
-				while (r.Read())
-				{
-					object[] row = new object[r.FieldCount];
-					r.GetValues(row);
-					t.Rows.Add(row);
-				}
-			}
-			return t;
-		}
-
-		static string value(string sql, params object[] values)
-		{
-			DataTable t = table(sql, values);
-			return t.Rows.Count == 0 ? null : Convert.ToString(t.Rows[0][0]);
 		}
 
 		/// <summary>The activity rows kept since the count given, oldest first.</summary>
@@ -238,36 +146,6 @@ namespace SelmeRo.Tests
 				GridEXRow[] listed = list.GetRows().Where(r => r.Cells["NOTES"].Value.ToString() == "spring shots").ToArray();
 				Assert.Equal(new[] { "C1", "C2" }, listed.Select(r => r.Cells["TAG"].Value.ToString()));
 				Assert.All(listed, r => Assert.Equal("Vaccination Blackleg 7-way", r.Cells["ACTIVITY"].Value + " " + r.Cells["ITEM"].Value));
-			}
-		}
-
-		[Fact]
-		public void TheDateCalculatorAddsTheDaysOrTheBreedsGestation()
-		{
-			// the default gestation, as the Default Values window (lsmgr_weights) keeps it
-			using (lsmgr_weights w = new lsmgr_weights())
-			{
-				w.Show();
-				type(w, "gestperiod", "280");
-				Dialogs.Click(w, "savebtn");
-			}
-			string hereford = additem("Breed", "Hereford", f => { });
-			using (lsmgr_datecalc f = new lsmgr_datecalc())
-			{
-				f.Show();
-				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "startdate").Value = new DateTime(2024, 3, 1);
-				MultiColumnCombo breed = Dialogs.Find<MultiColumnCombo>(f, "breedlist");
-				Janus.Windows.CalendarCombo.CalendarCombo result = Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "resultdate");
-				Assert.Equal("Default", breed.Text);
-				Assert.Equal(new DateTime(2024, 12, 6), result.Value);
-				breed.Value = angus;
-				Assert.Equal("283", Dialogs.Find<Control>(f, "days").Text);
-				Assert.Equal(new DateTime(2024, 12, 9), result.Value);
-				// a breed kept without a gestation period has the default's
-				breed.Value = hereford;
-				Assert.Equal(new DateTime(2024, 12, 6), result.Value);
-				type(f, "days", "-29");
-				Assert.Equal(new DateTime(2024, 2, 1), result.Value);
 			}
 		}
 
@@ -379,35 +257,6 @@ namespace SelmeRo.Tests
 					Dialogs.Click(v, "cancelbtn");
 				}));
 			}
-		}
-
-		[Fact]
-		public void AShareAgreementIsKeptAndEdited()
-		{
-			using (lsmgr_picklists f = new lsmgr_picklists())
-			{
-				f.Show();
-				choose(f, "Share Agreement");
-				Assert.Empty(dialog(f, "addbtn", d =>
-				{
-					type(d, "agreenum", "SA-7");
-					type(d, "listvalue", "Calves split 60/40");
-					Dialogs.Click(d, "savebtn");
-				}));
-				GridEX grid = Dialogs.Find<GridEX>(f, "pickgrid");
-				GridEXRow listed = grid.GetRows().Single(r => r.Cells["AGREEMENT #"].Value.ToString() == "SA-7");
-				Assert.Equal("Calves split 60/40", listed.Cells["DESCRIPTION"].Value);
-				// chosen and edited, the same agreement is kept
-				grid.Row = listed.Position;
-				Assert.Empty(dialog(f, "editbtn", d =>
-				{
-					Assert.Equal("SA-7", Dialogs.Find<Control>(d, "agreenum").Text);
-					type(d, "listvalue", "Calves split 50/50");
-					Dialogs.Click(d, "savebtn");
-				}));
-			}
-			DataRow r = Assert.Single(table("SELECT * FROM LSMGR_SHARE WHERE AGREE_NO='SA-7'").Rows.Cast<DataRow>());
-			Assert.Equal("Calves split 50/50", r["DSCRPT"].ToString());
 		}
 
 		//****************************************************************
