@@ -49,14 +49,17 @@ namespace SelmeRo.Tests
 		public void TheContraAccountsAreTheIncomeAndExpenseAccountsOfTheContraType()
 		{
 			dbutil db = ledger("Contra Farm");
-			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (9,4,'GRAIN SALES')");
-			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (8,5,'FUEL')");
-			// as the Transactions menu makes them: income CONTRA 10, expense CONTRA 9
+			// as the Transactions menu makes them
 			db.checkincexpaccttypes();
 			Assert.Equal("INCOME CONTRA\nEXPENSE CONTRA\n", db.checkcontraaccts());
-			account("ACOUNT", "GRAIN", "4100", 9);
-			account("ACOUNT", "INCCONTRA", "4999", 10);
-			account("ACOUNT", "EXPCONTRA", "5999", 9);
+			int incomecontra = Convert.ToInt32(scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=4 AND [TYPE]='CONTRA'"));
+			int expensecontra = Convert.ToInt32(scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=5 AND [TYPE]='CONTRA'"));
+			// an income type whose id is the expense class's contra id
+			exec("DELETE FROM ACCTTYPES WHERE PARENTID=4 AND ID=" + expensecontra);
+			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (" + expensecontra + ",4,'GRAIN SALES')");
+			account("ACOUNT", "GRAIN", "4100", expensecontra);
+			account("ACOUNT", "INCCONTRA", "4999", incomecontra);
+			account("ACOUNT", "EXPCONTRA", "5999", expensecontra);
 			Assert.Equal("EXPCONTRA", db.get_contra_seq("EXPENSE"));
 			Assert.Equal("INCCONTRA", db.get_contra_seq("INCOME"));
 			Assert.False(db.iscontraacct("GRAIN"));
@@ -117,8 +120,8 @@ namespace SelmeRo.Tests
 			db.insertmasterrecord("BAD1", "1", "102", year("03/06"), "", "Vet", "CHK", "80", "", "");
 			db.insertdetailrecord(null, "BAD1A", "BAD1", "", "FEED", year("03/06"), "75", "", "0", "None", "", "", "", "false", "");
 			db.insertmasterrecord("NONE", "2", "", year("03/07"), "", "Deposit", "CHK", "90", "", "");
-			Assert.Equal("102 Vet 80.00\n~'BAD1'", db.checktransactiondetail(""));
-			Assert.Equal("~", db.checktransactiondetail("'OK1','NONE'"));
+			Assert.Equal("102 Vet 80.00\n Deposit 90.00\n~'BAD1','NONE'", db.checktransactiondetail(""));
+			Assert.Equal("~", db.checktransactiondetail("'OK1'"));
 		}
 
 		[Fact]
