@@ -3080,6 +3080,557 @@ namespace selmero {
             this.toolStripMenuItem69.Name = "toolStripMenuItem69";
             this.toolStripMenuItem69.Text = "";
             // 
+            // uiPanelManager1
+            // 
+            this.uiPanelManager1.ContainerControl = this;
+            this.uiPanelManager1.DefaultPanelSettings.CaptionDoubleClickAction = Janus.Windows.UI.Dock.CaptionDoubleClickAction.MaximizePanel;
+            this.uiPanelManager1.DefaultPanelSettings.CaptionVisible = false;
+            this.uiPanelManager1.Panels.Add(this.lspanel);
+            this.uiPanelManager1.Panels.Add(this.cfpanel);
+            this.uiPanelManager1.Panels.Add(this.mainpanel);
+            // 
+            // mainpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.mainpanel)).Id = new System.Guid("484389d4-aa3a-4547-ad60-19f45fce3f5a");
+            this.mainpanel.Panels.Add(this.taskpanel);
+            this.mainpanel.Panels.Add(this.navpanel);
+            this.mainpanel.Location = new System.Drawing.Point(3, 30);
+            this.mainpanel.Name = "mainpanel";
+            this.mainpanel.Size = new System.Drawing.Size(220, 630);
+            this.mainpanel.TabIndex = 4;
+            this.mainpanel.Text = "Accounting";
+            this.mainpanel.AutoHideActive = true;
+            this.mainpanel.SelectedPanelChanged += new Janus.Windows.UI.Dock.PanelActionEventHandler(this.mainpanel_SelectedPanelChanged);
+            // 
+            // taskpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.taskpanel)).Id = new System.Guid("095d6fa5-be56-46fa-b392-dab22ec63975");
+            this.taskpanel.InnerContainer = this.taskpanelContainer;
+            this.taskpanel.Name = "taskpanel";
+            this.taskpanel.Size = new System.Drawing.Size(220, 630);
+            this.taskpanel.TabIndex = 4;
+            this.taskpanel.Text = "Tasks";
+            // 
+            // taskpanelContainer
+            // 
+            this.taskpanelContainer.Controls.Add(this.maintree);
+            this.taskpanelContainer.Controls.Add(this.uiTab1);
+            this.taskpanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.taskpanelContainer.Name = "taskpanelContainer";
+            this.taskpanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.taskpanelContainer.TabIndex = 0;
+            // 
+            // navpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.navpanel)).Id = new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f");
+            this.navpanel.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.OutlookNavigator;
+            this.navpanel.Panels.Add(this.contactpanel);
+            this.navpanel.Panels.Add(this.rptpanel);
+            this.navpanel.Panels.Add(this.prefpanel);
+            this.navpanel.Panels.Add(this.helppanel);
+            this.navpanel.Panels.Add(this.newspanel);
+            this.navpanel.Panels.Add(this.calpanel);
+            this.navpanel.Panels.Add(this.croppanel);
+            this.navpanel.Name = "navpanel";
+            this.navpanel.Size = new System.Drawing.Size(220, 630);
+            this.navpanel.TabIndex = 4;
+            this.navpanel.Text = "Navigation";
+            this.navpanel.SelectedPanelChanged += new Janus.Windows.UI.Dock.PanelActionEventHandler(this.navpanel_SelectedPanelChanged);
+            // 
+            // contactpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.contactpanel)).Id = new System.Guid("49b331e2-635c-4f9b-9218-081b782dc01d");
+            this.contactpanel.InnerContainer = this.contactpanelContainer;
+            this.contactpanel.Name = "contactpanel";
+            this.contactpanel.Size = new System.Drawing.Size(220, 630);
+            this.contactpanel.TabIndex = 4;
+            this.contactpanel.Text = "Contacts";
+            // 
+            // contactpanelContainer
+            // 
+            this.contactpanelContainer.Controls.Add(this.contacttree);
+            this.contactpanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.contactpanelContainer.Name = "contactpanelContainer";
+            this.contactpanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.contactpanelContainer.TabIndex = 0;
+            // 
+            // rptpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.rptpanel)).Id = new System.Guid("fe355985-c905-4f56-8986-1a69ef08a0a4");
+            this.rptpanel.InnerContainer = this.rptpanelContainer;
+            this.rptpanel.Name = "rptpanel";
+            this.rptpanel.Size = new System.Drawing.Size(220, 630);
+            this.rptpanel.TabIndex = 4;
+            this.rptpanel.Text = "Reports";
+            // 
+            // rptpanelContainer
+            // 
+            this.rptpanelContainer.Controls.Add(this.reporttree);
+            this.rptpanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.rptpanelContainer.Name = "rptpanelContainer";
+            this.rptpanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.rptpanelContainer.TabIndex = 0;
+            // 
+            // prefpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.prefpanel)).Id = new System.Guid("cee048ca-4c1d-4d15-b282-d36cc58c929a");
+            this.prefpanel.InnerContainer = this.prefpanelContainer;
+            this.prefpanel.Name = "prefpanel";
+            this.prefpanel.Size = new System.Drawing.Size(220, 630);
+            this.prefpanel.TabIndex = 4;
+            this.prefpanel.Text = "Preferences";
+            // 
+            // prefpanelContainer
+            // 
+            this.prefpanelContainer.Controls.Add(this.preftree);
+            this.prefpanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.prefpanelContainer.Name = "prefpanelContainer";
+            this.prefpanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.prefpanelContainer.TabIndex = 0;
+            // 
+            // helppanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.helppanel)).Id = new System.Guid("c1028f93-6679-44e3-8f41-45055acf07ef");
+            this.helppanel.InnerContainer = this.helppanelContainer;
+            this.helppanel.Name = "helppanel";
+            this.helppanel.Size = new System.Drawing.Size(220, 630);
+            this.helppanel.TabIndex = 4;
+            this.helppanel.Text = "Help";
+            // 
+            // helppanelContainer
+            // 
+            this.helppanelContainer.Controls.Add(this.helptree);
+            this.helppanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.helppanelContainer.Name = "helppanelContainer";
+            this.helppanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.helppanelContainer.TabIndex = 0;
+            // 
+            // newspanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.newspanel)).Id = new System.Guid("b4e495c7-9a6e-45f1-989b-f1554542a9f8");
+            this.newspanel.InnerContainer = this.newspanelContainer;
+            this.newspanel.Name = "newspanel";
+            this.newspanel.Size = new System.Drawing.Size(220, 630);
+            this.newspanel.TabIndex = 4;
+            this.newspanel.Text = "News";
+            // 
+            // newspanelContainer
+            // 
+            this.newspanelContainer.Controls.Add(this.newstree);
+            this.newspanelContainer.Controls.Add(this.supportbtn);
+            this.newspanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.newspanelContainer.Name = "newspanelContainer";
+            this.newspanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.newspanelContainer.TabIndex = 0;
+            // 
+            // calpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.calpanel)).Id = new System.Guid("f61f7058-58dc-40a4-bfd1-e4ebef922e86");
+            this.calpanel.InnerContainer = this.calpanelContainer;
+            this.calpanel.Name = "calpanel";
+            this.calpanel.Size = new System.Drawing.Size(220, 630);
+            this.calpanel.TabIndex = 4;
+            this.calpanel.Text = "Calendar";
+            // 
+            // calpanelContainer
+            // 
+            this.calpanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.calpanelContainer.Name = "calpanelContainer";
+            this.calpanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.calpanelContainer.TabIndex = 0;
+            // 
+            // croppanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.croppanel)).Id = new System.Guid("a46c8493-afec-4a40-b482-587bc77a2edc");
+            this.croppanel.InnerContainer = this.croppanelContainer;
+            this.croppanel.Name = "croppanel";
+            this.croppanel.Size = new System.Drawing.Size(220, 630);
+            this.croppanel.TabIndex = 4;
+            this.croppanel.Text = "Crop && Field Manager";
+            // 
+            // croppanelContainer
+            // 
+            this.croppanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.croppanelContainer.Name = "croppanelContainer";
+            this.croppanelContainer.Size = new System.Drawing.Size(220, 630);
+            this.croppanelContainer.TabIndex = 0;
+            // 
+            // cfpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cfpanel)).Id = new System.Guid("8715533d-2a87-4d00-bf9a-958eb86f7089");
+            this.cfpanel.Panels.Add(this.cftask);
+            this.cfpanel.Panels.Add(this.cfnav);
+            this.cfpanel.Location = new System.Drawing.Point(3, 30);
+            this.cfpanel.Name = "cfpanel";
+            this.cfpanel.Size = new System.Drawing.Size(220, 630);
+            this.cfpanel.TabIndex = 4;
+            this.cfpanel.Text = "Crop && Field Manager";
+            this.cfpanel.AutoHide = true;
+            this.cfpanel.Enabled = false;
+            // 
+            // cftask
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cftask)).Id = new System.Guid("52e39792-d668-4680-b862-7f9b07ac431c");
+            this.cftask.InnerContainer = this.cftaskContainer;
+            this.cftask.Name = "cftask";
+            this.cftask.Size = new System.Drawing.Size(220, 630);
+            this.cftask.TabIndex = 4;
+            this.cftask.Text = "Tasks";
+            // 
+            // cftaskContainer
+            // 
+            this.cftaskContainer.Controls.Add(this.uiTab2);
+            this.cftaskContainer.Controls.Add(this.label3);
+            this.cftaskContainer.Controls.Add(this.farmcombo);
+            this.cftaskContainer.Controls.Add(this.label5);
+            this.cftaskContainer.Controls.Add(this.fieldcombo);
+            this.cftaskContainer.Controls.Add(this.label4);
+            this.cftaskContainer.Controls.Add(this.cropyearcombo);
+            this.cftaskContainer.Controls.Add(this.cfmaintree);
+            this.cftaskContainer.Location = new System.Drawing.Point(0, 0);
+            this.cftaskContainer.Name = "cftaskContainer";
+            this.cftaskContainer.Size = new System.Drawing.Size(220, 630);
+            this.cftaskContainer.TabIndex = 0;
+            this.cftaskContainer.Click += new System.EventHandler(this.cftaskContainer_Click);
+            // 
+            // cfnav
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cfnav)).Id = new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b");
+            this.cfnav.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.OutlookNavigator;
+            this.cfnav.Panels.Add(this.cfreports);
+            this.cfnav.Panels.Add(this.cfprefs);
+            this.cfnav.Panels.Add(this.cftools);
+            this.cfnav.Panels.Add(this.cfhelp);
+            this.cfnav.Panels.Add(this.cfacctng);
+            this.cfnav.Panels.Add(this.cflsmgr);
+            this.cfnav.Name = "cfnav";
+            this.cfnav.Size = new System.Drawing.Size(220, 630);
+            this.cfnav.TabIndex = 4;
+            this.cfnav.Text = "Navigation";
+            // 
+            // cfreports
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cfreports)).Id = new System.Guid("9f8831b7-4565-4779-899a-2c71aa3bf3c3");
+            this.cfreports.InnerContainer = this.cfreportsContainer;
+            this.cfreports.Name = "cfreports";
+            this.cfreports.Size = new System.Drawing.Size(220, 630);
+            this.cfreports.TabIndex = 4;
+            this.cfreports.Text = "Reports";
+            // 
+            // cfreportsContainer
+            // 
+            this.cfreportsContainer.Controls.Add(this.cfreporttree);
+            this.cfreportsContainer.Location = new System.Drawing.Point(0, 0);
+            this.cfreportsContainer.Name = "cfreportsContainer";
+            this.cfreportsContainer.Size = new System.Drawing.Size(220, 630);
+            this.cfreportsContainer.TabIndex = 0;
+            // 
+            // cfprefs
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cfprefs)).Id = new System.Guid("4cf74463-3207-488f-bd6b-f9e557526fcc");
+            this.cfprefs.InnerContainer = this.cfprefsContainer;
+            this.cfprefs.Name = "cfprefs";
+            this.cfprefs.Size = new System.Drawing.Size(220, 630);
+            this.cfprefs.TabIndex = 4;
+            this.cfprefs.Text = "Preferences";
+            // 
+            // cfprefsContainer
+            // 
+            this.cfprefsContainer.Controls.Add(this.cfpreftree);
+            this.cfprefsContainer.Location = new System.Drawing.Point(0, 0);
+            this.cfprefsContainer.Name = "cfprefsContainer";
+            this.cfprefsContainer.Size = new System.Drawing.Size(220, 630);
+            this.cfprefsContainer.TabIndex = 0;
+            // 
+            // cftools
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cftools)).Id = new System.Guid("6463db1f-c077-4f42-9c20-bffdeedc6c94");
+            this.cftools.InnerContainer = this.cftoolsContainer;
+            this.cftools.Name = "cftools";
+            this.cftools.Size = new System.Drawing.Size(220, 630);
+            this.cftools.TabIndex = 4;
+            this.cftools.Text = "Tools";
+            this.cftools.Click += new System.EventHandler(this.cftools_Click);
+            // 
+            // cftoolsContainer
+            // 
+            this.cftoolsContainer.Controls.Add(this.cftoolstree);
+            this.cftoolsContainer.Location = new System.Drawing.Point(0, 0);
+            this.cftoolsContainer.Name = "cftoolsContainer";
+            this.cftoolsContainer.Size = new System.Drawing.Size(220, 630);
+            this.cftoolsContainer.TabIndex = 0;
+            // 
+            // cfhelp
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cfhelp)).Id = new System.Guid("414c0122-8e2d-40bb-90ee-dc05368df5df");
+            this.cfhelp.InnerContainer = this.cfhelpContainer;
+            this.cfhelp.Name = "cfhelp";
+            this.cfhelp.Size = new System.Drawing.Size(220, 630);
+            this.cfhelp.TabIndex = 4;
+            this.cfhelp.Text = "Help";
+            // 
+            // cfhelpContainer
+            // 
+            this.cfhelpContainer.Controls.Add(this.cfhelptree);
+            this.cfhelpContainer.Location = new System.Drawing.Point(0, 0);
+            this.cfhelpContainer.Name = "cfhelpContainer";
+            this.cfhelpContainer.Size = new System.Drawing.Size(220, 630);
+            this.cfhelpContainer.TabIndex = 0;
+            // 
+            // cfacctng
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cfacctng)).Id = new System.Guid("40eb0a1b-6f32-40ae-bacd-0d66d800dbfa");
+            this.cfacctng.InnerContainer = this.cfacctngContainer;
+            this.cfacctng.Name = "cfacctng";
+            this.cfacctng.Size = new System.Drawing.Size(220, 630);
+            this.cfacctng.TabIndex = 4;
+            this.cfacctng.Text = "Accounting";
+            // 
+            // cfacctngContainer
+            // 
+            this.cfacctngContainer.Location = new System.Drawing.Point(0, 0);
+            this.cfacctngContainer.Name = "cfacctngContainer";
+            this.cfacctngContainer.Size = new System.Drawing.Size(220, 630);
+            this.cfacctngContainer.TabIndex = 0;
+            // 
+            // cflsmgr
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.cflsmgr)).Id = new System.Guid("ea18c5e6-0468-45a7-a452-e49117caf0ab");
+            this.cflsmgr.InnerContainer = this.cflsmgrContainer;
+            this.cflsmgr.Name = "cflsmgr";
+            this.cflsmgr.Size = new System.Drawing.Size(220, 630);
+            this.cflsmgr.TabIndex = 4;
+            this.cflsmgr.Text = "Livestock Manager";
+            // 
+            // cflsmgrContainer
+            // 
+            this.cflsmgrContainer.Location = new System.Drawing.Point(0, 0);
+            this.cflsmgrContainer.Name = "cflsmgrContainer";
+            this.cflsmgrContainer.Size = new System.Drawing.Size(220, 630);
+            this.cflsmgrContainer.TabIndex = 0;
+            // 
+            // lspanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.lspanel)).Id = new System.Guid("4c9481f6-c974-485e-a54d-36e9623eae3e");
+            this.lspanel.Panels.Add(this.ranchpanel);
+            this.lspanel.Panels.Add(this.lstask);
+            this.lspanel.Panels.Add(this.lsnavx);
+            this.lspanel.Location = new System.Drawing.Point(3, 30);
+            this.lspanel.Name = "lspanel";
+            this.lspanel.Size = new System.Drawing.Size(220, 630);
+            this.lspanel.TabIndex = 4;
+            this.lspanel.Text = "Livestock Manager";
+            this.lspanel.AutoHide = true;
+            this.lspanel.Enabled = false;
+            // 
+            // ranchpanel
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.ranchpanel)).Id = new System.Guid("eb703d33-b3d1-4980-bdd3-2b7d2918c9b0");
+            this.ranchpanel.InnerContainer = this.uiPanel0Container;
+            this.ranchpanel.Name = "ranchpanel";
+            this.ranchpanel.Size = new System.Drawing.Size(220, 630);
+            this.ranchpanel.TabIndex = 4;
+            this.ranchpanel.Text = "Ranch";
+            // 
+            // uiPanel0Container
+            // 
+            this.uiPanel0Container.Controls.Add(this.label6);
+            this.uiPanel0Container.Controls.Add(this.ranchcombo);
+            this.uiPanel0Container.Controls.Add(this.label7);
+            this.uiPanel0Container.Controls.Add(this.herdcombo);
+            this.uiPanel0Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel0Container.Name = "uiPanel0Container";
+            this.uiPanel0Container.Size = new System.Drawing.Size(220, 630);
+            this.uiPanel0Container.TabIndex = 0;
+            // 
+            // lstask
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.lstask)).Id = new System.Guid("00ee0c99-7ed0-429e-b8eb-45c02120e011");
+            this.lstask.InnerContainer = this.cctaskContainer;
+            this.lstask.Name = "lstask";
+            this.lstask.Size = new System.Drawing.Size(220, 630);
+            this.lstask.TabIndex = 4;
+            this.lstask.Text = "Tasks";
+            // 
+            // cctaskContainer
+            // 
+            this.cctaskContainer.Controls.Add(this.lsmaintree);
+            this.cctaskContainer.Location = new System.Drawing.Point(0, 0);
+            this.cctaskContainer.Name = "cctaskContainer";
+            this.cctaskContainer.Size = new System.Drawing.Size(220, 630);
+            this.cctaskContainer.TabIndex = 0;
+            // 
+            // lsnavx
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.lsnavx)).Id = new System.Guid("ad604604-0b65-433a-a4cc-226bfe4e7ded");
+            this.lsnavx.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.OutlookNavigator;
+            this.lsnavx.Panels.Add(this.lsprefs);
+            this.lsnavx.Panels.Add(this.lsreports);
+            this.lsnavx.Panels.Add(this.lshelp);
+            this.lsnavx.Name = "lsnavx";
+            this.lsnavx.Size = new System.Drawing.Size(220, 630);
+            this.lsnavx.TabIndex = 4;
+            this.lsnavx.Text = "Navigation";
+            // 
+            // lsprefs
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.lsprefs)).Id = new System.Guid("a5842f6b-a9b7-461e-b018-e5f0e7af6704");
+            this.lsprefs.InnerContainer = this.lsprefsContainer;
+            this.lsprefs.Name = "lsprefs";
+            this.lsprefs.Size = new System.Drawing.Size(220, 630);
+            this.lsprefs.TabIndex = 4;
+            this.lsprefs.Text = "Preferences";
+            // 
+            // lsprefsContainer
+            // 
+            this.lsprefsContainer.Controls.Add(this.lspreftree);
+            this.lsprefsContainer.Location = new System.Drawing.Point(0, 0);
+            this.lsprefsContainer.Name = "lsprefsContainer";
+            this.lsprefsContainer.Size = new System.Drawing.Size(220, 630);
+            this.lsprefsContainer.TabIndex = 0;
+            // 
+            // lsreports
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.lsreports)).Id = new System.Guid("9dc5da07-848e-4d00-a1ac-ddd323ef85d3");
+            this.lsreports.InnerContainer = this.lsreportsContainer;
+            this.lsreports.Name = "lsreports";
+            this.lsreports.Size = new System.Drawing.Size(220, 630);
+            this.lsreports.TabIndex = 4;
+            this.lsreports.Text = "Reports";
+            // 
+            // lsreportsContainer
+            // 
+            this.lsreportsContainer.Controls.Add(this.lsreporttree);
+            this.lsreportsContainer.Location = new System.Drawing.Point(0, 0);
+            this.lsreportsContainer.Name = "lsreportsContainer";
+            this.lsreportsContainer.Size = new System.Drawing.Size(220, 630);
+            this.lsreportsContainer.TabIndex = 0;
+            // 
+            // lshelp
+            // 
+            ((Janus.Windows.UI.Dock.UIPanelBase)(this.lshelp)).Id = new System.Guid("2b053fb8-8c93-433c-be3a-179e78d0376e");
+            this.lshelp.InnerContainer = this.lshelpContainer;
+            this.lshelp.Name = "lshelp";
+            this.lshelp.Size = new System.Drawing.Size(220, 630);
+            this.lshelp.TabIndex = 4;
+            this.lshelp.Text = "Help";
+            // 
+            // lshelpContainer
+            // 
+            this.lshelpContainer.Controls.Add(this.lshelptree);
+            this.lshelpContainer.Location = new System.Drawing.Point(0, 0);
+            this.lshelpContainer.Name = "lshelpContainer";
+            this.lshelpContainer.Size = new System.Drawing.Size(220, 630);
+            this.lshelpContainer.TabIndex = 0;
+            // 
+            // uiPanelManager1
+            // 
+            this.uiPanelManager1.BeginPanelInfo();
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("484389d4-aa3a-4547-ad60-19f45fce3f5a"), Janus.Windows.UI.Dock.PanelGroupStyle.Default, Janus.Windows.UI.Dock.PanelDockStyle.Left, true, new System.Drawing.Size(220, 630), true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("095d6fa5-be56-46fa-b392-dab22ec63975"), new System.Guid("484389d4-aa3a-4547-ad60-19f45fce3f5a"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), new System.Guid("484389d4-aa3a-4547-ad60-19f45fce3f5a"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("49b331e2-635c-4f9b-9218-081b782dc01d"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("fe355985-c905-4f56-8986-1a69ef08a0a4"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("cee048ca-4c1d-4d15-b282-d36cc58c929a"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("c1028f93-6679-44e3-8f41-45055acf07ef"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("b4e495c7-9a6e-45f1-989b-f1554542a9f8"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("f61f7058-58dc-40a4-bfd1-e4ebef922e86"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("a46c8493-afec-4a40-b482-587bc77a2edc"), new System.Guid("9b60fc0f-4704-4065-96c3-9fde30fcc43f"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("8715533d-2a87-4d00-bf9a-958eb86f7089"), Janus.Windows.UI.Dock.PanelGroupStyle.Default, Janus.Windows.UI.Dock.PanelDockStyle.Left, true, new System.Drawing.Size(220, 630), true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("52e39792-d668-4680-b862-7f9b07ac431c"), new System.Guid("8715533d-2a87-4d00-bf9a-958eb86f7089"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), new System.Guid("8715533d-2a87-4d00-bf9a-958eb86f7089"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("9f8831b7-4565-4779-899a-2c71aa3bf3c3"), new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("4cf74463-3207-488f-bd6b-f9e557526fcc"), new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("6463db1f-c077-4f42-9c20-bffdeedc6c94"), new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("414c0122-8e2d-40bb-90ee-dc05368df5df"), new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("40eb0a1b-6f32-40ae-bacd-0d66d800dbfa"), new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("ea18c5e6-0468-45a7-a452-e49117caf0ab"), new System.Guid("ab9956dd-5dd0-47f2-8e15-aa983839577b"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("4c9481f6-c974-485e-a54d-36e9623eae3e"), Janus.Windows.UI.Dock.PanelGroupStyle.Default, Janus.Windows.UI.Dock.PanelDockStyle.Left, false, new System.Drawing.Size(220, 630), true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("eb703d33-b3d1-4980-bdd3-2b7d2918c9b0"), new System.Guid("4c9481f6-c974-485e-a54d-36e9623eae3e"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("00ee0c99-7ed0-429e-b8eb-45c02120e011"), new System.Guid("4c9481f6-c974-485e-a54d-36e9623eae3e"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("ad604604-0b65-433a-a4cc-226bfe4e7ded"), new System.Guid("4c9481f6-c974-485e-a54d-36e9623eae3e"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("a5842f6b-a9b7-461e-b018-e5f0e7af6704"), new System.Guid("ad604604-0b65-433a-a4cc-226bfe4e7ded"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("9dc5da07-848e-4d00-a1ac-ddd323ef85d3"), new System.Guid("ad604604-0b65-433a-a4cc-226bfe4e7ded"), -1, true);
+            this.uiPanelManager1.AddDockPanelInfo(new System.Guid("2b053fb8-8c93-433c-be3a-179e78d0376e"), new System.Guid("ad604604-0b65-433a-a4cc-226bfe4e7ded"), -1, true);
+            this.uiPanelManager1.EndPanelInfo();
+            // 
+            // uiTab1
+            // 
+            this.uiTab1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.uiTab1.Location = new System.Drawing.Point(0, 0);
+            this.uiTab1.Name = "uiTab1";
+            this.uiTab1.Size = new System.Drawing.Size(220, 24);
+            this.uiTab1.TabIndex = 1;
+            this.uiTab1.TabPages.AddRange(new Janus.Windows.UI.Tab.UITabPage[] {
+                this.uiTabPage1,
+                this.uiTabPage2,
+                this.cfmgrtab,
+                this.lsmgrtab});
+            this.uiTab1.Click += new System.EventHandler(this.uiTab1_Click);
+            // 
+            // uiTabPage1
+            // 
+            this.uiTabPage1.Key = "uiTabPage1";
+            this.uiTabPage1.Location = new System.Drawing.Point(1, 21);
+            this.uiTabPage1.Name = "uiTabPage1";
+            this.uiTabPage1.Size = new System.Drawing.Size(218, 0);
+            this.uiTabPage1.Text = "Accounting";
+            // 
+            // uiTabPage2
+            // 
+            this.uiTabPage2.Key = "uiTabPage2";
+            this.uiTabPage2.Location = new System.Drawing.Point(1, 21);
+            this.uiTabPage2.Name = "uiTabPage2";
+            this.uiTabPage2.Size = new System.Drawing.Size(218, 0);
+            this.uiTabPage2.TabVisible = false;
+            this.uiTabPage2.Text = "New Tab";
+            // 
+            // cfmgrtab
+            // 
+            this.cfmgrtab.Key = "cfmgrtab";
+            this.cfmgrtab.Location = new System.Drawing.Point(1, 21);
+            this.cfmgrtab.Name = "cfmgrtab";
+            this.cfmgrtab.Size = new System.Drawing.Size(218, 0);
+            this.cfmgrtab.Text = "Crop/Field";
+            // 
+            // lsmgrtab
+            // 
+            this.lsmgrtab.Key = "lsmgrtab";
+            this.lsmgrtab.Location = new System.Drawing.Point(1, 21);
+            this.lsmgrtab.Name = "lsmgrtab";
+            this.lsmgrtab.Size = new System.Drawing.Size(218, 0);
+            this.lsmgrtab.Text = "Livestock";
+            // 
+            // uiTab2
+            // 
+            this.uiTab2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.uiTab2.Location = new System.Drawing.Point(0, 0);
+            this.uiTab2.Name = "uiTab2";
+            this.uiTab2.Size = new System.Drawing.Size(220, 24);
+            this.uiTab2.TabIndex = 0;
+            this.uiTab2.TabPages.AddRange(new Janus.Windows.UI.Tab.UITabPage[] {
+                this.acctngtab});
+            this.uiTab2.Click += new System.EventHandler(this.uiTab2_Click);
+            // 
+            // acctngtab
+            // 
+            this.acctngtab.Key = "acctngtab";
+            this.acctngtab.Location = new System.Drawing.Point(1, 21);
+            this.acctngtab.Name = "acctngtab";
+            this.acctngtab.Size = new System.Drawing.Size(218, 0);
+            this.acctngtab.Text = "Accounting";
+            // 
+            // supportbtn
+            // 
+            this.supportbtn.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.supportbtn.Location = new System.Drawing.Point(0, 603);
+            this.supportbtn.Name = "supportbtn";
+            this.supportbtn.Size = new System.Drawing.Size(220, 27);
+            this.supportbtn.TabIndex = 1;
+            this.supportbtn.Text = "Support";
+            this.supportbtn.VisualStyle = Janus.Windows.UI.VisualStyle.Office2007;
+            this.supportbtn.Click += new System.EventHandler(this.supportbtn_Click);
+            // 
             // mainfrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
