@@ -768,6 +768,65 @@ namespace selmero {
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Seeding");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Seed Treatment");
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Production");
+            System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Sales");
+            System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("Insurance");
+            System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("LDP");
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Insurance");
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Deficiency");
+            System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Disaster");
+            System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Other");
+            System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Payments", new System.Windows.Forms.TreeNode[] {
+                    treeNode6,
+                    treeNode7,
+                    treeNode8,
+                    treeNode9,
+                    treeNode10});
+            System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("Crop", new System.Windows.Forms.TreeNode[] {
+                    treeNode1,
+                    treeNode2,
+                    treeNode3,
+                    treeNode4,
+                    treeNode5,
+                    treeNode11});
+            System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("Info");
+            System.Windows.Forms.TreeNode treeNode14 = new System.Windows.Forms.TreeNode("Work");
+            System.Windows.Forms.TreeNode treeNode15 = new System.Windows.Forms.TreeNode("Custom Work");
+            System.Windows.Forms.TreeNode treeNode16 = new System.Windows.Forms.TreeNode("Grazing");
+            System.Windows.Forms.TreeNode treeNode17 = new System.Windows.Forms.TreeNode("All Activity");
+            System.Windows.Forms.TreeNode treeNode18 = new System.Windows.Forms.TreeNode("Chemical");
+            System.Windows.Forms.TreeNode treeNode19 = new System.Windows.Forms.TreeNode("Fertilizer");
+            System.Windows.Forms.TreeNode treeNode20 = new System.Windows.Forms.TreeNode("Soil Test");
+            System.Windows.Forms.TreeNode treeNode21 = new System.Windows.Forms.TreeNode("Nitrogen Content");
+            System.Windows.Forms.TreeNode treeNode22 = new System.Windows.Forms.TreeNode("Soil", new System.Windows.Forms.TreeNode[] {
+                    treeNode20,
+                    treeNode21});
+            System.Windows.Forms.TreeNode treeNode23 = new System.Windows.Forms.TreeNode("Tillage");
+            System.Windows.Forms.TreeNode treeNode24 = new System.Windows.Forms.TreeNode("Planting Practice");
+            System.Windows.Forms.TreeNode treeNode25 = new System.Windows.Forms.TreeNode("Acreage", new System.Windows.Forms.TreeNode[] {
+                    treeNode23,
+                    treeNode24});
+            System.Windows.Forms.TreeNode treeNode26 = new System.Windows.Forms.TreeNode("Scouting");
+            System.Windows.Forms.TreeNode treeNode27 = new System.Windows.Forms.TreeNode("Field", new System.Windows.Forms.TreeNode[] {
+                    treeNode13,
+                    treeNode14,
+                    treeNode15,
+                    treeNode16,
+                    treeNode17,
+                    treeNode18,
+                    treeNode19,
+                    treeNode22,
+                    treeNode25,
+                    treeNode26});
+            System.Windows.Forms.TreeNode treeNode28 = new System.Windows.Forms.TreeNode("5 Year Comparison");
+            System.Windows.Forms.TreeNode treeNode29 = new System.Windows.Forms.TreeNode("Crop/Field Analysis");
+            System.Windows.Forms.TreeNode treeNode30 = new System.Windows.Forms.TreeNode("Landlord Report");
+            System.Windows.Forms.TreeNode treeNode31 = new System.Windows.Forms.TreeNode("Picklist Data");
+            System.Windows.Forms.TreeNode treeNode32 = new System.Windows.Forms.TreeNode("All Contacts");
+            System.Windows.Forms.TreeNode treeNode33 = new System.Windows.Forms.TreeNode("Employees");
+            System.Windows.Forms.TreeNode treeNode34 = new System.Windows.Forms.TreeNode("Vendors");
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
             this.acctngmenustrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -3522,6 +3581,200 @@ namespace selmero {
             this.lshelpContainer.Name = "lshelpContainer";
             this.lshelpContainer.Size = new System.Drawing.Size(220, 630);
             this.lshelpContainer.TabIndex = 0;
+            // 
+            // maintree
+            // 
+            this.maintree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.maintree.HideSelection = false;
+            this.maintree.Name = "maintree";
+            this.maintree.TabIndex = 0;
+            // 
+            // preftree
+            // 
+            this.preftree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.preftree.HideSelection = false;
+            this.preftree.Name = "preftree";
+            this.preftree.TabIndex = 0;
+            this.preftree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.preftree_AfterSelect);
+            // 
+            // reporttree
+            // 
+            this.reporttree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reporttree.HideSelection = false;
+            this.reporttree.Name = "reporttree";
+            this.reporttree.TabIndex = 0;
+            this.reporttree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.reporttree_AfterSelect);
+            // 
+            // helptree
+            // 
+            this.helptree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.helptree.HideSelection = false;
+            this.helptree.Name = "helptree";
+            this.helptree.TabIndex = 0;
+            // 
+            // contacttree
+            // 
+            this.contacttree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.contacttree.HideSelection = false;
+            this.contacttree.Name = "contacttree";
+            treeNode32.Name = "allcontacts";
+            treeNode32.Text = "All Contacts";
+            treeNode33.Name = "employees";
+            treeNode33.Text = "Employees";
+            treeNode34.Name = "vendors";
+            treeNode34.Text = "Vendors";
+            this.contacttree.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+                treeNode32,
+                treeNode33,
+                treeNode34});
+            this.contacttree.TabIndex = 0;
+            this.contacttree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.contacttree_NodeMouseClick);
+            this.contacttree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.contacttree_AfterSelect);
+            // 
+            // newstree
+            // 
+            this.newstree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newstree.HideSelection = false;
+            this.newstree.Name = "newstree";
+            this.newstree.TabIndex = 0;
+            this.newstree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.newstree_AfterSelect);
+            // 
+            // cfmaintree
+            // 
+            this.cfmaintree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.cfmaintree.Location = new System.Drawing.Point(3, 116);
+            this.cfmaintree.Size = new System.Drawing.Size(214, 511);
+            this.cfmaintree.HideSelection = false;
+            this.cfmaintree.Name = "cfmaintree";
+            this.cfmaintree.TabIndex = 0;
+            // 
+            // cfreporttree
+            // 
+            this.cfreporttree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cfreporttree.HideSelection = false;
+            this.cfreporttree.Name = "cfreporttree";
+            treeNode1.Name = "seeding";
+            treeNode1.Text = "Seeding";
+            treeNode2.Name = "seedtreating";
+            treeNode2.Text = "Seed Treatment";
+            treeNode3.Name = "production";
+            treeNode3.Text = "Production";
+            treeNode4.Name = "sales";
+            treeNode4.Text = "Sales";
+            treeNode5.Name = "insurance";
+            treeNode5.Text = "Insurance";
+            treeNode6.Name = "ldp";
+            treeNode6.Text = "LDP";
+            treeNode7.Name = "insurancepay";
+            treeNode7.Text = "Insurance";
+            treeNode8.Name = "deficiency";
+            treeNode8.Text = "Deficiency";
+            treeNode9.Name = "disaster";
+            treeNode9.Text = "Disaster";
+            treeNode10.Name = "other";
+            treeNode10.Text = "Other";
+            treeNode11.Name = "payments";
+            treeNode11.Text = "Payments";
+            treeNode12.Name = "crop";
+            treeNode12.Text = "Crop";
+            treeNode13.Name = "info";
+            treeNode13.Text = "Info";
+            treeNode14.Name = "work";
+            treeNode14.Text = "Work";
+            treeNode15.Name = "customwork";
+            treeNode15.Text = "Custom Work";
+            treeNode16.Name = "grazing";
+            treeNode16.Text = "Grazing";
+            treeNode17.Name = "allactivity";
+            treeNode17.Text = "All Activity";
+            treeNode18.Name = "chemical";
+            treeNode18.Text = "Chemical";
+            treeNode19.Name = "fertilizer";
+            treeNode19.Text = "Fertilizer";
+            treeNode20.Name = "soiltest";
+            treeNode20.Text = "Soil Test";
+            treeNode21.Name = "nitrogencontent";
+            treeNode21.Text = "Nitrogen Content";
+            treeNode22.Name = "soil";
+            treeNode22.Text = "Soil";
+            treeNode23.Name = "tillage";
+            treeNode23.Text = "Tillage";
+            treeNode24.Name = "plantingpractice";
+            treeNode24.Text = "Planting Practice";
+            treeNode25.Name = "acreage";
+            treeNode25.Text = "Acreage";
+            treeNode26.Name = "scouting";
+            treeNode26.Text = "Scouting";
+            treeNode27.Name = "field";
+            treeNode27.Text = "Field";
+            treeNode28.Name = "5yearcomp";
+            treeNode28.Text = "5 Year Comparison";
+            treeNode29.Name = "cropfielanalysis";
+            treeNode29.Text = "Crop/Field Analysis";
+            treeNode30.Name = "landlord";
+            treeNode30.Text = "Landlord Report";
+            treeNode31.Name = "picklistdata";
+            treeNode31.Text = "Picklist Data";
+            this.cfreporttree.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+                treeNode12,
+                treeNode27,
+                treeNode28,
+                treeNode29,
+                treeNode30,
+                treeNode31});
+            this.cfreporttree.TabIndex = 0;
+            this.cfreporttree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.cfreporttree_NodeMouseClick);
+            this.cfreporttree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.cfreporttree_AfterSelect);
+            // 
+            // cfhelptree
+            // 
+            this.cfhelptree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cfhelptree.HideSelection = false;
+            this.cfhelptree.Name = "cfhelptree";
+            this.cfhelptree.TabIndex = 0;
+            // 
+            // cfpreftree
+            // 
+            this.cfpreftree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cfpreftree.HideSelection = false;
+            this.cfpreftree.Name = "cfpreftree";
+            this.cfpreftree.TabIndex = 0;
+            // 
+            // cftoolstree
+            // 
+            this.cftoolstree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cftoolstree.HideSelection = false;
+            this.cftoolstree.Name = "cftoolstree";
+            this.cftoolstree.TabIndex = 0;
+            this.cftoolstree.Click += new System.EventHandler(this.cftoolstree_Click);
+            // 
+            // lsmaintree
+            // 
+            this.lsmaintree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lsmaintree.HideSelection = false;
+            this.lsmaintree.Name = "lsmaintree";
+            this.lsmaintree.TabIndex = 0;
+            // 
+            // lshelptree
+            // 
+            this.lshelptree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lshelptree.HideSelection = false;
+            this.lshelptree.Name = "lshelptree";
+            this.lshelptree.TabIndex = 0;
+            // 
+            // lspreftree
+            // 
+            this.lspreftree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lspreftree.HideSelection = false;
+            this.lspreftree.Name = "lspreftree";
+            this.lspreftree.TabIndex = 0;
+            // 
+            // lsreporttree
+            // 
+            this.lsreporttree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lsreporttree.HideSelection = false;
+            this.lsreporttree.Name = "lsreporttree";
+            this.lsreporttree.TabIndex = 0;
             // 
             // uiPanelManager1
             // 
