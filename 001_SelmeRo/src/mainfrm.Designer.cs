@@ -3139,6 +3139,97 @@ namespace selmero {
             this.toolStripMenuItem69.Name = "toolStripMenuItem69";
             this.toolStripMenuItem69.Text = "";
             // 
+            // TopToolStripPanel
+            // 
+            this.TopToolStripPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.TopToolStripPanel.Name = "TopToolStripPanel";
+            // 
+            // BottomToolStripPanel
+            // 
+            this.BottomToolStripPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BottomToolStripPanel.Name = "BottomToolStripPanel";
+            // 
+            // LeftToolStripPanel
+            // 
+            this.LeftToolStripPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LeftToolStripPanel.Name = "LeftToolStripPanel";
+            this.LeftToolStripPanel.Orientation = System.Windows.Forms.Orientation.Vertical;
+            // 
+            // RightToolStripPanel
+            // 
+            this.RightToolStripPanel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.RightToolStripPanel.Name = "RightToolStripPanel";
+            this.RightToolStripPanel.Orientation = System.Windows.Forms.Orientation.Vertical;
+            // 
+            // ContentPanel
+            // 
+            this.ContentPanel.Name = "ContentPanel";
+            this.ContentPanel.Size = new System.Drawing.Size(150, 150);
+            // 
+            // notifyIcon1
+            // 
+            this.notifyIcon1.ContextMenuStrip = this.contextMenuStrip1;
+            this.notifyIcon1.Icon = System.Drawing.SystemIcons.Application;
+            this.notifyIcon1.Text = "SelmeRo";
+            this.notifyIcon1.Visible = true;
+            this.notifyIcon1.BalloonTipClicked += new System.EventHandler(this.notifyIcon1_BalloonTipClicked);
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.openSelmeRoToolStripMenuItem,
+                this.showLastPopupToolStripMenuItem,
+                this.exitSelmeRoToolStripMenuItem});
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(155, 70);
+            // 
+            // openSelmeRoToolStripMenuItem
+            // 
+            this.openSelmeRoToolStripMenuItem.Name = "openSelmeRoToolStripMenuItem";
+            this.openSelmeRoToolStripMenuItem.Text = "Open SelmeRo";
+            this.openSelmeRoToolStripMenuItem.Click += new System.EventHandler(this.openSelmeRoToolStripMenuItem_Click);
+            // 
+            // showLastPopupToolStripMenuItem
+            // 
+            this.showLastPopupToolStripMenuItem.Name = "showLastPopupToolStripMenuItem";
+            this.showLastPopupToolStripMenuItem.Text = "Show Last Popup";
+            this.showLastPopupToolStripMenuItem.Click += new System.EventHandler(this.showLastPopupToolStripMenuItem_Click);
+            // 
+            // exitSelmeRoToolStripMenuItem
+            // 
+            this.exitSelmeRoToolStripMenuItem.Name = "exitSelmeRoToolStripMenuItem";
+            this.exitSelmeRoToolStripMenuItem.Text = "Exit SelmeRo";
+            this.exitSelmeRoToolStripMenuItem.Click += new System.EventHandler(this.exitSelmeRoToolStripMenuItem_Click);
+            // 
+            // baloontimer
+            // 
+            this.baloontimer.Enabled = true;
+            this.baloontimer.Interval = 600000;
+            this.baloontimer.Tick += new System.EventHandler(this.baloontimer_Tick);
+            // 
+            // GLOBALKEY_Hook
+            // 
+            this.GLOBALKEY_Hook.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GLOBALKEY_KeyDown);
+            this.GLOBALKEY_Hook.KeyUp += new System.Windows.Forms.KeyEventHandler(this.GLOBALKEY_KeyUp);
+            // 
+            // smallimageList
+            // 
+            this.smallimageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.smallimageList.ImageSize = new System.Drawing.Size(16, 16);
+            this.smallimageList.TransparentColor = System.Drawing.Color.Transparent;
+            // 
+            // largeImageList
+            // 
+            this.largeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.largeImageList.ImageSize = new System.Drawing.Size(32, 32);
+            this.largeImageList.TransparentColor = System.Drawing.Color.Transparent;
+            // 
+            // icandyimglist
+            // 
+            this.icandyimglist.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.icandyimglist.ImageSize = new System.Drawing.Size(16, 16);
+            this.icandyimglist.TransparentColor = System.Drawing.Color.Transparent;
+            // 
             // uiPanelManager1
             // 
             this.uiPanelManager1.ContainerControl = this;
@@ -3807,6 +3898,152 @@ namespace selmero {
             this.uiPanelManager1.AddDockPanelInfo(new System.Guid("2b053fb8-8c93-433c-be3a-179e78d0376e"), new System.Guid("ad604604-0b65-433a-a4cc-226bfe4e7ded"), -1, true);
             this.uiPanelManager1.EndPanelInfo();
             // 
+            // ledgerctlbox
+            // 
+            this.ledgerctlbox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ledgerctlbox.BackColor = System.Drawing.Color.Transparent;
+            this.ledgerctlbox.Controls.Add(this.ledgercombolbl);
+            this.ledgerctlbox.Controls.Add(this.ledgercombo);
+            this.ledgerctlbox.Controls.Add(this.ledgeryearcombolbl);
+            this.ledgerctlbox.Controls.Add(this.ledgeryearcombo);
+            this.ledgerctlbox.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
+            this.ledgerctlbox.Location = new System.Drawing.Point(656, 3);
+            this.ledgerctlbox.Name = "ledgerctlbox";
+            this.ledgerctlbox.Size = new System.Drawing.Size(324, 24);
+            this.ledgerctlbox.TabIndex = 3;
+            // 
+            // ledgercombolbl
+            // 
+            this.ledgercombolbl.AutoSize = true;
+            this.ledgercombolbl.BackColor = System.Drawing.Color.Transparent;
+            this.ledgercombolbl.Location = new System.Drawing.Point(3, 6);
+            this.ledgercombolbl.Name = "ledgercombolbl";
+            this.ledgercombolbl.Size = new System.Drawing.Size(42, 13);
+            this.ledgercombolbl.TabIndex = 0;
+            this.ledgercombolbl.Text = "Ledger";
+            // 
+            // ledgercombo
+            // 
+            this.ledgercombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.ledgercombo.Location = new System.Drawing.Point(46, 2);
+            this.ledgercombo.Name = "ledgercombo";
+            this.ledgercombo.Size = new System.Drawing.Size(162, 20);
+            this.ledgercombo.TabIndex = 1;
+            this.ledgercombo.ValueChanged += new System.EventHandler(this.ledgercombo_ValueChanged);
+            // 
+            // ledgeryearcombolbl
+            // 
+            this.ledgeryearcombolbl.AutoSize = true;
+            this.ledgeryearcombolbl.BackColor = System.Drawing.Color.Transparent;
+            this.ledgeryearcombolbl.Location = new System.Drawing.Point(214, 6);
+            this.ledgeryearcombolbl.Name = "ledgeryearcombolbl";
+            this.ledgeryearcombolbl.Size = new System.Drawing.Size(29, 13);
+            this.ledgeryearcombolbl.TabIndex = 0;
+            this.ledgeryearcombolbl.Text = "Year";
+            // 
+            // ledgeryearcombo
+            // 
+            this.ledgeryearcombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.ledgeryearcombo.Location = new System.Drawing.Point(246, 2);
+            this.ledgeryearcombo.Name = "ledgeryearcombo";
+            this.ledgeryearcombo.Size = new System.Drawing.Size(74, 20);
+            this.ledgeryearcombo.TabIndex = 1;
+            this.ledgeryearcombo.ValueChanged += new System.EventHandler(this.ledgeryearcombo_ValueChanged);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.Location = new System.Drawing.Point(3, 33);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(30, 13);
+            this.label3.TabIndex = 0;
+            this.label3.Text = "Farm";
+            // 
+            // farmcombo
+            // 
+            this.farmcombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.farmcombo.Location = new System.Drawing.Point(64, 30);
+            this.farmcombo.Name = "farmcombo";
+            this.farmcombo.Size = new System.Drawing.Size(150, 20);
+            this.farmcombo.TabIndex = 1;
+            this.farmcombo.ValueChanged += new System.EventHandler(this.farmcombo_ValueChanged);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.Location = new System.Drawing.Point(3, 59);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(29, 13);
+            this.label5.TabIndex = 0;
+            this.label5.Text = "Field";
+            // 
+            // fieldcombo
+            // 
+            this.fieldcombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.fieldcombo.Location = new System.Drawing.Point(64, 56);
+            this.fieldcombo.Name = "fieldcombo";
+            this.fieldcombo.Size = new System.Drawing.Size(150, 20);
+            this.fieldcombo.TabIndex = 1;
+            this.fieldcombo.ValueChanged += new System.EventHandler(this.fieldcombo_ValueChanged);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.Location = new System.Drawing.Point(3, 85);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(51, 13);
+            this.label4.TabIndex = 0;
+            this.label4.Text = "Crop Year";
+            // 
+            // cropyearcombo
+            // 
+            this.cropyearcombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.cropyearcombo.Location = new System.Drawing.Point(64, 82);
+            this.cropyearcombo.Name = "cropyearcombo";
+            this.cropyearcombo.Size = new System.Drawing.Size(150, 20);
+            this.cropyearcombo.TabIndex = 1;
+            this.cropyearcombo.ValueChanged += new System.EventHandler(this.cropyearcombo_ValueChanged);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.BackColor = System.Drawing.Color.Transparent;
+            this.label6.Location = new System.Drawing.Point(3, 9);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(36, 13);
+            this.label6.TabIndex = 0;
+            this.label6.Text = "Ranch";
+            // 
+            // ranchcombo
+            // 
+            this.ranchcombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.ranchcombo.Location = new System.Drawing.Point(64, 6);
+            this.ranchcombo.Name = "ranchcombo";
+            this.ranchcombo.Size = new System.Drawing.Size(150, 20);
+            this.ranchcombo.TabIndex = 1;
+            this.ranchcombo.ValueChanged += new System.EventHandler(this.ranchcombo_ValueChanged);
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.BackColor = System.Drawing.Color.Transparent;
+            this.label7.Location = new System.Drawing.Point(3, 35);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(30, 13);
+            this.label7.TabIndex = 0;
+            this.label7.Text = "Herd";
+            // 
+            // herdcombo
+            // 
+            this.herdcombo.ComboStyle = Janus.Windows.GridEX.ComboStyle.DropDownList;
+            this.herdcombo.Location = new System.Drawing.Point(64, 32);
+            this.herdcombo.Name = "herdcombo";
+            this.herdcombo.Size = new System.Drawing.Size(150, 20);
+            this.herdcombo.TabIndex = 1;
+            // 
             // uiTab1
             // 
             this.uiTab1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -3883,6 +4120,13 @@ namespace selmero {
             this.supportbtn.Text = "Support";
             this.supportbtn.VisualStyle = Janus.Windows.UI.VisualStyle.Office2007;
             this.supportbtn.Click += new System.EventHandler(this.supportbtn_Click);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Size = new System.Drawing.Size(150, 100);
+            this.splitContainer1.TabIndex = 0;
             // 
             // mainfrm
             // 
