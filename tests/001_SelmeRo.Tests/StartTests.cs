@@ -24,67 +24,51 @@ namespace SelmeRo.Tests
 		/// mono selmero.exe on an empty data folder, in this test's display (Xvfb): the data folder
 		/// is made from the empty databases beside the program, the licence is refused (two message
 		/// boxes, answered OK through xdotool), the main window opens and the key dialog asks for a
-		/// key; Cancel there ends the program.
+		/// key. A second start only brings the first forward. Cancel in the key dialog ends the
+		/// program.
 		/// </summary>
 		[Fact]
 		public void TheStartMakesTheDataFolderRefusesTheLicenceAndEndsAtTheKeyDialog()
 		{
-			string home = Path.Combine(Path.GetTempPath(), "selmerostart_" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(home);
-			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "selmero.exe") + "\"");
-			start.UseShellExecute = false;
-			start.RedirectStandardError = true;
-			start.EnvironmentVariables["XDG_DATA_HOME"] = home;
-			start.EnvironmentVariables["MONO_IOMAP"] = "all";
-			StringBuilder errors = new StringBuilder();
-			using (Process program = Process.Start(start))
+			using (Started program = new Started())
 			{
-				program.ErrorDataReceived += (sender, e) => { lock (errors) errors.AppendLine(e.Data); };
-				program.BeginErrorReadLine();
-				try
-				{
-					HashSet<string> boxes = new HashSet<string>();
-					string keydialog = null;
-					Stopwatch clock = Stopwatch.StartNew();
-					while (keydialog == null && !program.HasExited && clock.Elapsed < TimeSpan.FromMinutes(3))
-					{
-						Thread.Sleep(500);
-						keydialog = window("^Enter License Key$");
-						string ok = window("^OK$");
-						if (keydialog == null && ok != null)
-						{
-							boxes.Add(ok);
-							click(ok);
-							Thread.Sleep(1500);
-						}
-					}
-					string[] logs = Directory.GetFiles(home, "selmero8.log", SearchOption.AllDirectories);
-					string log = logs.Length > 0 ? File.ReadAllText(logs[0]) : "";
-					Assert.True(keydialog != null, "no key dialog; the log:\n" + log + errors);
-					Assert.Equal(2, boxes.Count);
-					Assert.NotNull(window("^SelmeRo - ACCOUNTING$"));
+				Assert.Equal(2, program.UntilKeyDialog());
+				Assert.NotNull(window("^SelmeRo - ACCOUNTING$"));
+				string data = Path.GetDirectoryName(Path.GetDirectoryName(program.LogFile));
+				Assert.True(File.Exists(Path.Combine(data, "selmero.edb")));
+				Assert.True(File.Exists(Path.Combine(data, "jaldanix.edb")));
+				Assert.True(Directory.Exists(Path.Combine(data, "Ledgers")));
+				Assert.False(File.Exists(Path.Combine(data, "System", "LICENSE.DAT")));
+				string log = File.ReadAllText(program.LogFile);
+				Assert.Contains("Checking License", log);
+				Assert.Contains("The license is invalid", log);
+				Assert.DoesNotContain("Check License Return Val=0", log);
 
-					string data = Path.GetDirectoryName(Path.GetDirectoryName(logs[0]));
-					Assert.True(File.Exists(Path.Combine(data, "selmero.edb")));
-					Assert.True(File.Exists(Path.Combine(data, "jaldanix.edb")));
-					Assert.True(Directory.Exists(Path.Combine(data, "Ledgers")));
-					Assert.False(File.Exists(Path.Combine(data, "System", "LICENSE.DAT")));
-					Assert.Contains("Checking License", log);
-					Assert.Contains("The license is invalid", log);
-					Assert.DoesNotContain("Check License Return Val=0", log);
-
-					click(window("^Cancel$"));
-					Assert.True(program.WaitForExit(30000), "the program goes on after Cancel");
-					program.WaitForExit();
-					// Environment.Exit(0); Mono may then fail in the finalizer of a tool-strip host
-					// (the profile box) that it runs as the process ends, and exit with 255
-					Assert.True(program.ExitCode == 0 || errors.ToString().Contains("ToolStripControlHost.Dispose"), program.ExitCode + "\n" + errors);
-				}
-				finally
+				using (Started second = new Started(program.Home))
 				{
-					if (!program.HasExited)
-						program.Kill();
+					Assert.True(second.Process.WaitForExit(30000), "a second start goes on");
+					Assert.Equal(0, second.Process.ExitCode);
 				}
+				Assert.False(program.Process.HasExited);
+
+				click(window("^Cancel$"));
+				program.Ended();
+			}
+		}
+
+		/// <summary>A key typed into the key dialog is refused with the library's message, and the program ends.</summary>
+		[Fact]
+		public void AKeyEnteredInTheKeyDialogIsRefusedAndTheProgramEnds()
+		{
+			using (Started program = new Started())
+			{
+				program.UntilKeyDialog();
+				string keydialog = window("^Enter License Key$");
+				xdotool("mousemove --window " + keydialog + " 200 32 click 1");
+				xdotool("type --delay 50 ABCD-EFGH-1234");
+				click(window("^Save$"));
+				Assert.Equal(1, program.UntilEnd());
+				Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(program.LogFile), "LICENSE.DAT")));
 			}
 		}
 
@@ -99,7 +83,24 @@ namespace SelmeRo.Tests
 		[Fact]
 		public void ALedgerSwitchedInTheLedgerComboBecomesCurrentAndIsBroughtUpToItsTemplate()
 		{
-			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(StartTests).Assembly.CodeBase).LocalPath + "\" ledgerswitch");
+			runner("ledgerswitch");
+		}
+
+		/// <summary>
+		/// Behind the licence check, leaving the main window: it asks whether to back up, and Cancel
+		/// keeps the window; "Don't ask", saved through Edit, Preferences, Backup, makes it ask no
+		/// more. In a process of its own, as above.
+		/// </summary>
+		[Fact]
+		public void LeavingAsksToBackUpUnlessTheBackupPreferencesSayNotTo()
+		{
+			runner("backupprefs");
+		}
+
+		/// <summary>Runs a scenario through this assembly's Main, in the program's folder.</summary>
+		static void runner(string scenario)
+		{
+			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(StartTests).Assembly.CodeBase).LocalPath + "\" " + scenario);
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -111,113 +112,199 @@ namespace SelmeRo.Tests
 			}
 		}
 
-		/// <summary>The ledger switch of the main window, behind the licence check; see above.</summary>
-		internal static void ledgerswitch()
+		/// <summary>The main window made and shown behind the licence check, as in ledgerswitch.</summary>
+		static mainfrm behindthecheck(out List<string> shown)
 		{
-			Session.Start();
+			// a registered user who has checked for updates today
 			dbutil db = new dbutil();
-			string first = makeledger(db, "SWITCHA", "First Farm");
-			string second = makeledger(db, "SWITCHB", "Second Farm");
-			// a registered user who starts in accounting and has checked for updates today
-			db.setreginfovalue("ZIP", "68001");
+			db.setreginfovalue("ZIP", "55555");
 			db.setreginfovalue("PRINTED", "TRUE");
 			db.setmiscvalue("lastupdatecheck", DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
 
-			using (Answers answers = new Answers("No", "OK"))
-			{
-				mainfrm main = new mainfrm();
-				Assert.True(main.licenseexpired);
-				Assert.Contains("Your license is invalid, Please call Fieldstone Software", answers.Texts);
+			mainfrm main = null;
+			shown = Dialogs.Answer(() => main = new mainfrm(), "OK", "OK");
+			Assert.True(main.licenseexpired);
 
-				// behind the check: where a licensed start goes on from
-				main.licenseexpired = false;
-				main.Show();
-				while (mainfrm.currentledger.Length == 0)
-					Application.DoEvents();
-
-				MultiColumnCombo ledgercombo = (MultiColumnCombo)main.Controls.Find("ledgercombo", true)[0];
-				ledgercombo.Value = first;
-				Assert.Equal("SWITCHA", mainfrm.currentledger);
-				dropparttable(db, "SWITCHB");
-
-				ledgercombo.Value = second;
-				Assert.Equal("SWITCHB", mainfrm.currentledger);
-				Assert.Equal(second, mainfrm.currentledgerseq);
-				Assert.Equal("Second Farm", mainfrm.currentledgerdba);
-				using (DbConnection c = Jet.Open(db.getconnectionstring("SWITCHB", true)))
-					Assert.Equal(0, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM PARTPERC").ExecuteScalar()));
-				Assert.StartsWith("SWITCHB|", db.getledgerlist(null)[0]);
-
-				// leaving asks whether to back up: No
-				main.Close();
-				Assert.Contains("Do You Wish To Backup Your Data Now?", answers.Texts);
-			}
+			// behind the check: where a licensed start goes on from
+			main.licenseexpired = false;
+			MultiColumnCombo ledgercombo = Dialogs.Find<MultiColumnCombo>(main, "ledgercombo");
+			main.Show();
+			while (ledgercombo.Value == null)
+				Application.DoEvents();
+			return main;
 		}
 
-		/// <summary>A ledger as the new-ledger dialog leaves it: its LEDGER row and its database from sample.edb.</summary>
-		static string makeledger(dbutil db, string dirname, string dba)
+		/// <summary>The ledger switch of the main window, behind the licence check; see above.</summary>
+		internal static void ledgerswitch()
 		{
-			string seq = db.insertledgerrecord(dba, "1 Main St", "Lincoln", "NE", "68001", "", "Lincoln NE 68001", "", "", "", "1",
-				"01/01/2024", "12/31/2024", "FALSE", dirname, "1", "", "");
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.edb"), db.getdatapath(null) + "\\Ledgers\\" + dirname + ".edb", true);
-			return seq;
-		}
+			string first = Session.Ledger("First Farm");
+			string firstseq = mainfrm.currentledgerseq;
+			string second = Session.Ledger("Second Farm");
+			string secondseq = mainfrm.currentledgerseq;
+			List<string> shown;
+			mainfrm main = behindthecheck(out shown);
+			Assert.Equal("Your license is invalid, Please call Fieldstone Software", shown[1]);
+			MultiColumnCombo ledgercombo = Dialogs.Find<MultiColumnCombo>(main, "ledgercombo");
+			dbutil db = new dbutil();
 
-		/// <summary>An older ledger: one that lacks the partner-percentage table of its template.</summary>
-		static void dropparttable(dbutil db, string dirname)
-		{
-			using (DbConnection c = Jet.Open(db.getconnectionstring(dirname, true)))
+			ledgercombo.Value = firstseq;
+			Assert.Equal(first, mainfrm.currentledger);
+			using (DbConnection c = Jet.Open(db.getconnectionstring(second, true)))
 				Jet.Command(c, "DROP TABLE PARTPERC").ExecuteNonQuery();
+
+			ledgercombo.Value = secondseq;
+			Assert.Equal(second, mainfrm.currentledger);
+			Assert.Equal(secondseq, mainfrm.currentledgerseq);
+			Assert.Equal("Second Farm", mainfrm.currentledgerdba);
+			using (DbConnection c = Jet.Open(db.getconnectionstring(second, true)))
+				Assert.Equal(0, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM PARTPERC").ExecuteScalar()));
+			Assert.StartsWith(second + "|", db.getledgerlist(null)[0]);
+
+			// leaving asks whether to back up: No
+			string asked = null;
+			Dialogs.Answer(main.Close, delegate (Form f)
+			{
+				asked = f.Controls["bulabel"].Text;
+				Dialogs.Click(f, "nobtn");
+			});
+			Assert.Equal("Do You Wish To Backup Your Data Now?", asked);
+			Assert.True(main.IsDisposed);
 		}
 
 		/// <summary>
-		/// Answers the program's message boxes and its backup prompt as a user would: presses the
-		/// first of the given buttons that the box has, and keeps the box's text.
+		/// mono selmero.exe as a user starts it, on a data folder of its own (XDG_DATA_HOME), in
+		/// this test's display; its message boxes are answered OK through xdotool.
 		/// </summary>
-		sealed class Answers : IDisposable
+		sealed class Started : IDisposable
 		{
-			readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			readonly string[] buttons;
-			public readonly List<string> Texts = new List<string>();
+			public readonly string Home;
+			public readonly Process Process;
+			readonly StringBuilder errors = new StringBuilder();
 
-			public Answers(params string[] buttons)
+			public Started(string home = null)
 			{
-				this.buttons = buttons;
-				timer.Interval = 100;
-				timer.Tick += answer;
-				timer.Start();
+				Home = home ?? Path.Combine(Path.GetTempPath(), "selmerostart_" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(Home);
+				ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "selmero.exe") + "\"");
+				start.UseShellExecute = false;
+				start.RedirectStandardError = true;
+				start.EnvironmentVariables["XDG_DATA_HOME"] = Home;
+				start.EnvironmentVariables["MONO_IOMAP"] = "all";
+				Process = Process.Start(start);
+				Process.ErrorDataReceived += (sender, e) => { lock (errors) errors.AppendLine(e.Data); };
+				Process.BeginErrorReadLine();
 			}
 
-			void answer(object sender, EventArgs e)
+			public string LogFile
 			{
-				foreach (Form form in Application.OpenForms)
+				get
 				{
-					string text;
-					if (form is askbackup)
-						text = form.Controls["bulabel"].Text;
-					else if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
-						text = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-					else
-						continue;
-					foreach (string name in buttons)
+					string[] logs = Directory.GetFiles(Home, "selmero8.log", SearchOption.AllDirectories);
+					return logs.Length > 0 ? logs[0] : null;
+				}
+			}
+
+			/// <summary>Answers the message boxes until the key dialog shows; returns how many.</summary>
+			public int UntilKeyDialog()
+			{
+				int boxes = answer(() => window("^Enter License Key$") != null);
+				Assert.True(window("^Enter License Key$") != null, "no key dialog; the log:\n" + (LogFile != null ? File.ReadAllText(LogFile) : "") + errors);
+				return boxes;
+			}
+
+			/// <summary>Answers the message boxes until the program ends; returns how many.</summary>
+			public int UntilEnd()
+			{
+				int boxes = answer(() => Process.HasExited);
+				Ended();
+				return boxes;
+			}
+
+			int answer(Func<bool> done)
+			{
+				HashSet<string> boxes = new HashSet<string>();
+				Stopwatch clock = Stopwatch.StartNew();
+				while (!done() && !Process.HasExited && clock.Elapsed < TimeSpan.FromMinutes(3))
+				{
+					Thread.Sleep(500);
+					string ok = window("^OK$");
+					if (ok != null && !done())
 					{
-						foreach (Control c in form.Controls)
-						{
-							if (c is Button && c.Text == name)
-							{
-								Texts.Add(text);
-								((Button)c).PerformClick();
-								return;
-							}
-						}
+						boxes.Add(ok);
+						click(ok);
+						Thread.Sleep(1500);
 					}
 				}
+				return boxes.Count;
+			}
+
+			/// <summary>
+			/// The program has ended through Environment.Exit(0); Mono may then fail in the
+			/// finalizer of a window or tool-strip host that it runs as the process ends (GDI+ is
+			/// gone by then), and exit with 255.
+			/// </summary>
+			public void Ended()
+			{
+				Assert.True(Process.WaitForExit(30000), "the program goes on");
+				Process.WaitForExit();
+				Assert.True(Process.ExitCode == 0 || errors.ToString().Contains("at System.ComponentModel.Component.Finalize ()"), Process.ExitCode + "\n" + errors);
 			}
 
 			public void Dispose()
 			{
-				timer.Dispose();
+				if (!Process.HasExited)
+					Process.Kill();
+				Process.Dispose();
 			}
+		}
+
+		/// <summary>The backup preferences and the question on leaving, behind the licence check; see above.</summary>
+		internal static void backupprefs()
+		{
+			Session.Ledger("Home Farm");
+			List<string> shown;
+			mainfrm main = behindthecheck(out shown);
+
+			Dialogs.Answer(main.Close, f => Dialogs.Click(f, "cancelbtn"));
+			Assert.False(main.IsDisposed);
+
+			string title = null;
+			bool nobutton = true;
+			ToolStripItem backupprefs = menuitem(main.MainMenuStrip.Items, "backupToolStripMenuItem2");
+			Dialogs.Answer(backupprefs.PerformClick, delegate (Form f)
+			{
+				title = f.Controls["bulabel"].Text;
+				nobutton = f.Controls["nobtn"].Visible;
+				Dialogs.Find<CheckBox>(f, "budontaskcb").Checked = true;
+				Dialogs.Click(f, "yesbtn");
+			});
+			Assert.Equal("Select your backup preferences", title);
+			Assert.False(nobutton);
+			Assert.Equal("TRUE", new dbutil().getsysdatavalue("BUDONTASK"));
+
+			bool asked = false;
+			Dialogs.Answer(main.Close, delegate (Form f)
+			{
+				asked = true;
+				Dialogs.Click(f, "cancelbtn");
+			});
+			Assert.False(asked);
+			Assert.True(main.IsDisposed);
+		}
+
+		/// <summary>A menu's item by its name, in any of its submenus.</summary>
+		static ToolStripItem menuitem(ToolStripItemCollection items, string name)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				if (item.Name == name)
+					return item;
+				ToolStripMenuItem menu = item as ToolStripMenuItem;
+				ToolStripItem found = menu != null ? menuitem(menu.DropDownItems, name) : null;
+				if (found != null)
+					return found;
+			}
+			return null;
 		}
 
 		static string xdotool(string args)
@@ -249,7 +336,7 @@ namespace SelmeRo.Tests
 
 	/// <summary>
 	/// The tests that need the program's folder as theirs run in a process of their own, through
-	/// this Main: mono 001_SelmeRo.Tests.exe ledgerswitch.
+	/// this Main: mono 001_SelmeRo.Tests.exe ledgerswitch (or backupprefs).
 	/// </summary>
 	static class StartRunner
 	{
@@ -263,7 +350,12 @@ namespace SelmeRo.Tests
 					StartTests.ledgerswitch();
 					return 0;
 				}
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch");
+				if (args.Length == 1 && args[0] == "backupprefs")
+				{
+					StartTests.backupprefs();
+					return 0;
+				}
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs");
 			}
 			catch (Exception ex)
 			{
