@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,8 +14,8 @@ using Xunit;
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// The start: the program started as a user starts it, and the main window's ledger switch
-	/// behind the licence check.
+	/// The start: the program started as a user starts it, to the key dialog; behind the licence
+	/// check, the main window's ledger switch and the question on leaving it.
 	/// </summary>
 	public class StartTests
 	{
@@ -104,11 +103,15 @@ namespace SelmeRo.Tests
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			start.EnvironmentVariables["MONO_IOMAP"] = "all";
+			StringBuilder output = new StringBuilder();
 			using (Process runner = Process.Start(start))
 			{
-				string output = runner.StandardOutput.ReadToEnd();
-				Assert.True(runner.WaitForExit(180000), "the window thread hangs");
-				Assert.True(runner.ExitCode == 0, output);
+				runner.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
+				runner.BeginOutputReadLine();
+				if (!runner.WaitForExit(180000))
+					runner.Kill();
+				runner.WaitForExit();
+				Assert.True(runner.ExitCode == 0, scenario + " failed:\n" + output);
 			}
 		}
 
