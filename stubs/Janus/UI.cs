@@ -251,7 +251,7 @@ namespace Janus.Windows.UI.Dock
             p.Visible = selected == null;
             body.Controls.Add(p);
             var b = new Button { Text = p.Text, AutoSize = true, FlatStyle = FlatStyle.Flat, Tag = p };
-            b.Click += (s, e) => { SelectedPanel = p; PanelManager?.OnActivated(p); };
+            b.Click += (s, e) => { PanelManager?.OnActivated(p); SelectedPanel = p; };
             p.TextChanged += (s, e) => b.Text = p.Text;
             p.EnabledChanged += (s, e) => b.Enabled = p.Enabled;
             strip.Controls.Add(b);
