@@ -3211,6 +3211,7 @@ namespace selmero {
             // 
             this.GLOBALKEY_Hook.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GLOBALKEY_KeyDown);
             this.GLOBALKEY_Hook.KeyUp += new System.Windows.Forms.KeyEventHandler(this.GLOBALKEY_KeyUp);
+            this.GLOBALKEY_Hook.Start();
             // 
             // smallimageList
             // 
