@@ -29,6 +29,8 @@ namespace Janus.Windows.CalendarCombo
             get => value;
             set
             {
+                // A date given is held: a box that held none shows it, as the picker checks its box.
+                if (IsNullDate) IsNullDate = false;
                 if (value == this.value) return;
                 this.value = value;
                 var shown = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value;

@@ -42,6 +42,9 @@ namespace Janus.Windows.GridEX
             dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgv.MultiSelect = false;
             dgv.BackgroundColor = SystemColors.Window;
+            // Its own binding context: Mono makes the form's when a list cell first asks for it, and
+            // the grid that it reaches then rebinds and ends the edit being begun.
+            dgv.BindingContext = new BindingContext();
             dgv.CellValueNeeded += (s, e) => e.Value = DisplayValue(e.RowIndex, e.ColumnIndex);
             dgv.CellValuePushed += OnCellValuePushed;
             dgv.CellBeginEdit += OnCellBeginEdit;
@@ -493,7 +496,9 @@ namespace Janus.Windows.GridEX
         {
             var col = ColumnAt(e.ColumnIndex);
             if (col == null || col.ActAsSelector) return;
-            if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn list) FillList(list, col);
+            // The edited cell's own list: under Mono a row's cells don't see the column's, and a change to
+            // the column's resyncs the open editor, which fails when that holds no item.
+            if (dgv[e.ColumnIndex, e.RowIndex] is DataGridViewComboBoxCell list) FillList(list.Items, col);
             var a = new EditingCellEventArgs(ReadValue(At(e.RowIndex), col));
             EditingCell?.Invoke(this, a);
             e.Cancel = a.Cancel;
@@ -544,11 +549,11 @@ namespace Janus.Windows.GridEX
         }
 
         /// <summary>A list column offers the texts of its value list, and an empty choice.</summary>
-        static void FillList(DataGridViewComboBoxColumn list, GridEXColumn col)
+        static void FillList(DataGridViewComboBoxCell.ObjectCollection items, GridEXColumn col)
         {
-            list.Items.Clear();
-            list.Items.Add("");
-            foreach (var i in col.ValueList) if (!list.Items.Contains(i.Value)) list.Items.Add(i.Value);
+            items.Clear();
+            items.Add("");
+            foreach (var i in col.ValueList) if (!items.Contains(i.Value)) items.Add(i.Value);
         }
 
         /// <summary>A formatted cell is edited as its plain value, so what is typed converts back.</summary>
@@ -668,7 +673,7 @@ namespace Janus.Windows.GridEX
                     DataGridViewColumn dc = c.IsCheckBox || c.ActAsSelector ? new DataGridViewCheckBoxColumn()
                         : c.HasValueList ? new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat }
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();
-                    if (dc is DataGridViewComboBoxColumn list) FillList(list, c);
+                    if (dc is DataGridViewComboBoxColumn list) FillList(list.Items, c);
                     dc.HeaderText = c.Caption;
                     dc.Tag = c;
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;

@@ -26,7 +26,7 @@ namespace SelmeRo.Tests
 			return null;
 		}
 
-		static List<string> newledger(string dba, string dirname = null)
+		internal static List<string> newledger(string dba, string dirname = null)
 		{
 			using (ledgerfrm f = new ledgerfrm())
 			{

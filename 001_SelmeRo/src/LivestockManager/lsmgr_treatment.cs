@@ -564,6 +564,7 @@ namespace selmero.LivestockManager
             this.treatmentgrid.Name = "treatmentgrid";
             this.treatmentgrid.Size = new System.Drawing.Size(286, 115);
             this.treatmentgrid.TabIndex = 44;
+            this.treatmentgrid.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.treatmentgrid_FormattingRow);
             // 
             // label3
             // 
