@@ -1,275 +1,336 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Janus.Windows.CalendarCombo;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using selmero;
 using selmero.LivestockManager;
 using Xunit;
+using static SelmeRo.Tests.Livestock;
 
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// The Livestock Manager's forms as the menus open them: ranches with their ledgers, herds, pick
-	/// lists, animals typed into the bulk entry grid, a treatment's cost, an animal's delivery date.
+	/// The Livestock Manager's activities, date calculator and pick lists, on a ranch, a herd and
+	/// its animals set up through the program's own forms (lsmgr_picklists, lsmgr_ranch,
+	/// lsmgr_herd, lsmgr_bulkentry) for a ledger whose chart holds an expense account.
 	/// </summary>
 	public class LivestockTests
 	{
+		static readonly string ledgerseq, ranchseq, herdseq, angus, blackleg, pinkeye, expacct;
+		static readonly Dictionary<string, string> animal = new Dictionary<string, string>();
+
 		static LivestockTests()
 		{
-			Session.Start();
-		}
-
-		static readonly dbutil db = new dbutil();
-
-		static object scalar(string sql, params object[] values)
-		{
-			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
-				return Jet.Command(c, sql, values).ExecuteScalar();
-		}
-
-		/// <summary>the SEQUENCE of the ledger of that company name, made through the New Ledger dialog the first time</summary>
-		static string ledger(string dba)
-		{
-			if (!db.getledgerlist("DEFAULT").Any(l => l.Split('|')[1] == dba))
-				LedgerTests.newledger(dba);
-			return db.getledgerlist("DEFAULT").First(l => l.Split('|')[1] == dba).Split('|')[2];
-		}
-
-		/// <summary>Shows a form as its menu item does (ShowDialog, here Show) and lets its grids lay out.</summary>
-		static T open<T>(T f) where T : Form
-		{
-			f.Show();
-			Application.DoEvents();
-			return f;
-		}
-
-		/// <summary>Ranches, Add, the ranch ID, the ledger typed into its box, Save; returns the message boxes shown.</summary>
-		static string[] addranch(lsmgr_ranch f, string id, string ledgertext)
-		{
-			Dialogs.Click(f, "addbtn");
-			Dialogs.Find<Control>(f, "ranchidnum").Text = id;
-			Dialogs.Find<MultiColumnCombo>(f, "ledgerlist").Text = ledgertext;
-			return Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK").ToArray();
-		}
-
-		/// <summary>the SEQUENCE of the ranch of that ID, added through Ranches the first time</summary>
-		static string ranch(string id, string ledgerdba)
-		{
-			ledger(ledgerdba);
-			if (scalar("SELECT COUNT(*) FROM LSMGR_RANCH WHERE RANCH=?", id).ToString() == "0")
-				using (lsmgr_ranch f = open(new lsmgr_ranch()))
-					addranch(f, id, ledgerdba);
-			return scalar("SELECT [SEQUENCE] FROM LSMGR_RANCH WHERE RANCH=?", id).ToString();
-		}
-
-		/// <summary>the SEQUENCE of a pick list's item, added through the pick list's Add dialog (lsmgr_picklists) the first time</summary>
-		static string pick(int listcode, string listname, string item, double cost = 0)
-		{
-			if (scalar("SELECT COUNT(*) FROM LSMGR_PICKLIST WHERE ITEMTYPE=? AND ITEMNAME=?", listcode, item).ToString() == "0")
-				using (lsmgr_picklist_addedit f = new lsmgr_picklist_addedit())
-				{
-					f.Controls["listname"].Text = listname;
-					f.Controls["listcode"].Text = listcode.ToString();
-					f.Controls["detailrequired"].Text = "";
-					open(f);
-					Dialogs.Find<Control>(f, "listvalue").Text = item;
-					Dialogs.Find<NumericEditBox>(f, "amount").Value = cost;
-					Dialogs.Click(f, "savebtn");
-				}
-			return scalar("SELECT [SEQUENCE] FROM LSMGR_PICKLIST WHERE ITEMTYPE=? AND ITEMNAME=?", listcode, item).ToString();
-		}
-
-		/// <summary>the SEQUENCE of the herd of that name, added through Herds the first time</summary>
-		static string herd(string name, string ranchid, string breed)
-		{
-			pick(2, "Breed", breed);
-			if (scalar("SELECT COUNT(*) FROM LSMGR_HERD WHERE HERDNAME=?", name).ToString() == "0")
-				using (lsmgr_herd f = open(new lsmgr_herd()))
-				{
-					Dialogs.Click(f, "addbtn");
-					Dialogs.Find<Control>(f, "name").Text = name;
-					Dialogs.Find<MultiColumnCombo>(f, "ranchlist").Text = ranchid;
-					Dialogs.Find<MultiColumnCombo>(f, "breedlist").Text = breed;
-					Dialogs.Click(f, "savebtn");
-				}
-			return scalar("SELECT [SEQUENCE] FROM LSMGR_HERD WHERE HERDNAME=?", name).ToString();
-		}
-
-		/// <summary>
-		/// Types into a grid's cell as a user does: the cell chosen, its editor's text replaced, the
-		/// edit ended. Returns the text that the editor showed.
-		/// </summary>
-		static string type(GridEX grid, int row, string column, string text)
-		{
-			DataGridView view = grid.Controls.OfType<DataGridView>().First();
-			view.CurrentCell = view[view.Columns.Cast<DataGridViewColumn>().First(c => ((GridEXColumn)c.Tag).Key == column).Index, row];
-			view.BeginEdit(true);
-			string shown = view.EditingControl.Text;
-			view.EditingControl.Text = text;
-			view.EndEdit();
-			Application.DoEvents();
-			return shown;
-		}
-
-		/// <summary>Bulk Entry with the ranch and herd chosen; the animals' lines are typed into its grid's new-record row.</summary>
-		static lsmgr_bulkentry bulkentry(string ranchid, string herdname)
-		{
-			lsmgr_bulkentry f = open(new lsmgr_bulkentry());
-			Dialogs.Find<MultiColumnCombo>(f, "ranchlist").Text = ranchid;
-			Dialogs.Find<MultiColumnCombo>(f, "herdlist").Text = herdname;
-			return f;
-		}
-
-		/// <summary>One line typed at the grid's new-record row: the tag first, then the other columns.</summary>
-		static void line(GridEX grid, string tag, params string[] columnsandtexts)
-		{
-			int row = grid.RowCount - 1;
-			type(grid, row, "tagid", tag);
-			for (int i = 0; i < columnsandtexts.Length; i += 2)
-				type(grid, row, columnsandtexts[i], columnsandtexts[i + 1]);
-		}
-
-		/// <summary>
-		/// What the control does when the user acts on it (a key, a click on a tree node): the X
-		/// server here has no window manager to give a form the keyboard and mouse.
-		/// </summary>
-		static void raise(Control c, string on, EventArgs e)
-		{
-			c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-		}
-
-		/// <summary>the SEQUENCE of an animal of the herd, entered through Bulk Entry</summary>
-		static string animal(string tag, string ranchid, string herdname)
-		{
-			pick(101, "Status", "On Pasture");
-			pick(102, "Sex", "Open Heifer");
-			using (lsmgr_bulkentry f = bulkentry(ranchid, herdname))
+			string ledger = Session.Ledger("Hereford Hills Ranch");
+			ledgerseq = mainfrm.currentledgerseq;
+			// the chart's expense group and an account in it, as the vaccination and treatment
+			// forms offer them
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(ledger, true)))
 			{
-				line(Dialogs.Find<GridEX>(f, "herdgrid"), tag, "status", "On Pasture", "sex", "Open Heifer", "breed", "Red Angus");
-				Dialogs.Click(f, "submitbtn");
+				Jet.Command(c, "INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,GROUP_SEQ) VALUES ('LSG','5000','OPERATING EXPENSES','')").ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,GROUP_SEQ) VALUES ('LSVET','5300','VETERINARY','LSG')").ExecuteNonQuery();
 			}
-			return scalar("SELECT [SEQUENCE] FROM LSMGR_INVENTORY WHERE TAG=?", tag).ToString();
-		}
+			expacct = "LSVET";
+			// the livestock menu shown (mainfrm.lsmgrMenuStrip_VisibleChanged) adds the breeding methods
+			new lsmgr_common().updatedata();
 
-		[Fact]
-		public void ARanchKeepsTheLedgerTypedOrPickedAndNeedsOne()
-		{
-			string first = ledger("Sandhill Cattle Co"), second = ledger("Prairie Hay Co");
-			using (lsmgr_ranch f = open(new lsmgr_ranch()))
+			angus = additem("Breed", "Angus", f => type(f, "gestperiod", "283"));
+			blackleg = additem("Vaccine", "Blackleg 7-way", f => type(f, "amount", "2.50"));
+			pinkeye = additem("Treatment", "Pinkeye", f => type(f, "amount", "4"));
+
+			using (lsmgr_ranch f = new lsmgr_ranch())
 			{
-				// typed in another case
-				Assert.Empty(addranch(f, "NORTH", "prairie hay co"));
-				// picked from the list
+				f.Show();
 				Dialogs.Click(f, "addbtn");
-				Dialogs.Find<Control>(f, "ranchidnum").Text = "SOUTH";
-				MultiColumnCombo list = Dialogs.Find<MultiColumnCombo>(f, "ledgerlist");
-				list.SelectedIndex = list.DropDownList.GetRows().First(r => r.Cells["DBA"].Value.ToString() == "Sandhill Cattle Co").Position;
+				type(f, "ranchidnum", "North Pasture");
+				Dialogs.Find<MultiColumnCombo>(f, "ledgerlist").Value = ledgerseq;
 				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
-				// none
-				Assert.Equal(new[] { "Ledger is required" }, addranch(f, "WEST", ""));
-				Assert.Equal(new[] { "Ledger is required" }, addranch(f, "EAST", "No Such Ledger"));
 			}
-			Assert.Equal(second, scalar("SELECT LEDGER FROM LSMGR_RANCH WHERE RANCH='NORTH'"));
-			Assert.Equal(first, scalar("SELECT LEDGER FROM LSMGR_RANCH WHERE RANCH='SOUTH'"));
-			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM LSMGR_RANCH WHERE RANCH IN ('WEST','EAST')")));
-		}
+			ranchseq = value("SELECT [SEQUENCE] FROM LSMGR_RANCH WHERE RANCH='North Pasture'");
 
-		[Fact]
-		public void BulkEntrySavesTheLinesTypedAndNeedsOne()
-		{
-			string ranchseq = ranch("BULK", "Sandhill Cattle Co"), herdseq = herd("Bulk Herd", "BULK", "Red Angus");
-			string status = pick(101, "Status", "On Pasture"), sex = pick(102, "Sex", "Open Heifer");
-			string brindle = pick(13, "Color", "Brindle"), breed = pick(2, "Breed", "Red Angus");
-			pick(13, "Color", "Black Baldy");
-			using (lsmgr_bulkentry f = bulkentry("BULK", "Bulk Herd"))
+			using (lsmgr_herd f = new lsmgr_herd())
 			{
+				f.Show();
+				Dialogs.Click(f, "addbtn");
+				type(f, "name", "Cow Herd");
+				Dialogs.Find<MultiColumnCombo>(f, "ranchlist").Value = ranchseq;
+				Dialogs.Find<MultiColumnCombo>(f, "breedlist").Value = angus;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
+			}
+			herdseq = value("SELECT [SEQUENCE] FROM LSMGR_HERD WHERE HERDNAME='Cow Herd'");
+
+			using (lsmgr_bulkentry f = new lsmgr_bulkentry())
+			{
+				f.Show();
+				Dialogs.Find<MultiColumnCombo>(f, "ranchlist").Value = ranchseq;
+				Dialogs.Find<MultiColumnCombo>(f, "herdlist").Value = herdseq;
 				GridEX grid = Dialogs.Find<GridEX>(f, "herdgrid");
-				Assert.Equal(new[] { "You must enter at least one record" }, Dialogs.Answer(() => Dialogs.Click(f, "submitbtn"), "OK"));
-				// the colour typed in another case; a second line typed, then deleted
-				line(grid, "B-101", "status", "On Pasture", "sex", "open heifer", "breed", "Red Angus", "color", "brindle", "dob", "03/15/2024");
-				line(grid, "B-999");
-				Assert.Equal(3, grid.RowCount);
-				// Delete pressed on the second line (the X server here has no window manager to give the form the keyboard)
-				raise(grid.Controls.OfType<DataGridView>().First(), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+				string[,] rows = { { "C1", "Cow" }, { "C2", "Cow" }, { "C3", "Cow" }, { "B1", "Bull" } };
+				for (int i = 0; i < rows.GetLength(0); i++)
+				{
+					cell(grid, i, "tagid", rows[i, 0]);
+					cell(grid, i, "status", "Active");
+					cell(grid, i, "sex", rows[i, 1]);
+					cell(grid, i, "breed", "Angus");
+				}
 				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "submitbtn")));
-				Assert.True(f.IsDisposed);
 			}
-			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
-			using (DbDataReader r = Jet.Command(c, "SELECT RANCH_SEQ,HERD_SEQ,STATUS_CODE,SEX_SEQ,BREED_SEQ,COLOR_SEQ,BRAND_SEQ,BIRTH_DT FROM LSMGR_INVENTORY WHERE TAG='B-101'").ExecuteReader())
+			foreach (DataRow r in table("SELECT [SEQUENCE],TAG FROM LSMGR_INVENTORY WHERE HERD_SEQ=?", herdseq).Rows)
+				animal[r["TAG"].ToString()] = r["SEQUENCE"].ToString();
+			Assert.Equal(4, animal.Count);
+		}
+
+		//****************************************************************
+		// the user's steps
+		//****************************************************************
+
+		/// <summary>The Activities window as the livestock menu opens it, on the ranch of the
+		/// window's ranch box (mainfrm.currentranch).</summary>
+		static lsmgr_activities activities()
+		{
+			mainfrm.currentranch = ranchseq;
+			lsmgr_activities f = new lsmgr_activities();
+			f.Show();
+			return f;
+		}
+
+		/// <summary>The activity rows kept since the count given, oldest first.</summary>
+		static DataRow[] kept(string where, params object[] values)
+		{
+			return table("SELECT * FROM LSMGR_ACTIVITY WHERE " + where + " ORDER BY TAG", values).Rows.Cast<DataRow>().ToArray();
+		}
+
+		//****************************************************************
+		// the jobs
+		//****************************************************************
+
+		[Fact]
+		public void AVaccinationIsKeptForTheAnimalsChosen()
+		{
+			using (lsmgr_activities f = activities())
 			{
-				Assert.True(r.Read());
-				Assert.Equal(new object[] { ranchseq, herdseq, scalar("SELECT ITEMCODE FROM LSMGR_PICKLIST WHERE [SEQUENCE]=?", status), sex, breed, brindle, "-999", new DateTime(2024, 3, 15) },
-					new object[] { r[0], r[1], r[2], r[3], r[4], r[5], r[6], r[7] });
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C1", "C2");
+				List<string> shown = dialog(f, "vaccinationbtn", v =>
+				{
+					Assert.Equal("Check the vaccines given to the 2 selected animals:", Dialogs.Find<Label>(v, "thelabel").Text);
+					tick(Dialogs.Find<GridEX>(v, "vaccinegrid"), "ITEMNAME", "Blackleg 7-way");
+					Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(v, "dateval").Value = new DateTime(2024, 4, 15);
+					Dialogs.Find<MultiColumnCombo>(v, "expacctlist").Value = expacct;
+					type(v, "notes", "spring shots");
+					Dialogs.Click(v, "savebtn");
+				});
+				Assert.Empty(shown);
+
+				DataRow[] rows = kept("NOTES='spring shots'");
+				Assert.Equal(new[] { "C1", "C2" }, rows.Select(r => r["TAG"].ToString()));
+				Assert.Equal(new[] { animal["C1"], animal["C2"] }, rows.Select(r => r["INVENT_SEQ"].ToString()));
+				foreach (DataRow r in rows)
+				{
+					Assert.Equal(3.0, Convert.ToDouble(r["TRANS_TYPE"]));
+					Assert.Equal(blackleg, r["ITEM_APPLD"].ToString());
+					Assert.Equal(new DateTime(2024, 4, 15), Convert.ToDateTime(r["DATE"]));
+					Assert.Equal(2.5, Convert.ToDouble(r["TOT_COST"]));
+					Assert.Equal(2.0, Convert.ToDouble(r["TOT_QTY"]));
+					Assert.Equal(ranchseq, r["RANCH_SEQ"].ToString());
+					Assert.Equal(herdseq, r["HERD_SEQ"].ToString());
+					Assert.Equal(ledgerseq, r["LEDGER_SEQ"].ToString());
+					Assert.Equal(expacct, r["EXPACCT_SEQ"].ToString());
+					Assert.Equal("spring shots", r["NOTES"].ToString());
+				}
+				// and the window lists them
+				GridEX list = Dialogs.Find<GridEX>(f, "activitygrid");
+				GridEXRow[] listed = list.GetRows().Where(r => r.Cells["NOTES"].Value.ToString() == "spring shots").ToArray();
+				Assert.Equal(new[] { "C1", "C2" }, listed.Select(r => r.Cells["TAG"].Value.ToString()));
+				Assert.All(listed, r => Assert.Equal("Vaccination Blackleg 7-way", r.Cells["ACTIVITY"].Value + " " + r.Cells["ITEM"].Value));
 			}
-			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM LSMGR_INVENTORY WHERE TAG='B-999'")));
 		}
 
 		[Fact]
-		public void ATreatmentsCostEditedInItsCellIsSaved()
+		public void ABreedingIsKeptOnceForEachAnimalWithItsDeliveryDate()
 		{
-			string ranchseq = ranch("TREAT", "Sandhill Cattle Co");
-			herd("Treat Herd", "TREAT", "Red Angus");
-			string cow = animal("T-7", "TREAT", "Treat Herd");
-			string deworming = pick(8, "Maintenance Treatment", "Deworming", 12);
-			// an expense account of the ranch's ledger, as the chart of accounts keeps it
-			using (DbConnection c = Jet.Open(db.getconnectionstring(db.getledgervalue(ledger("Sandhill Cattle Co"), "DIRNAME"), true)))
-				Jet.Command(c, "INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('VETMED','5600','Veterinary',5,'EXP')").ExecuteNonQuery();
-			using (lsmgr_treatment f = new lsmgr_treatment())
+			using (lsmgr_activities f = activities())
 			{
-				// as the activities window's Treatment button opens it for the checked animal
-				f.Controls["seqlist"].Text = cow;
-				f.Controls["numselected"].Text = "1";
-				f.Controls["transtype"].Text = "2";
-				f.Controls["recid"].Text = "";
-				f.Controls["ranchseq"].Text = ranchseq;
-				open(f);
-				GridEX grid = Dialogs.Find<GridEX>(f, "treatmentgrid");
-				GridEXRow row = grid.GetRows().First(r => r.Cells["ITEMNAME"].Value.ToString() == "Deworming");
-				row.IsChecked = true;
-				// the cost shows as $12.00 and is edited as 12
-				Assert.Equal("12", type(grid, row.Position, "COST", "14.25"));
-				Assert.Equal(14.25m, Convert.ToDecimal(Dialogs.Find<NumericEditBox>(f, "amount").Value));
-				Dialogs.Find<MultiColumnCombo>(f, "expacctlist").Text = "5600-Veterinary";
-				Dialogs.Click(f, "savebtn");
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C1", "C2");
+				Assert.Empty(dialog(f, "breedingbtn", v =>
+				{
+					GridEX grid = Dialogs.Find<GridEX>(v, "breedinggrid");
+					Assert.Equal(2, grid.RowCount);
+					for (int i = 0; i < 2; i++)
+					{
+						cell(grid, i, "breddate", i == 0 ? "05/01/2024" : "05/03/2024");
+						cell(grid, i, "breedmeth", "AI");
+						cell(grid, i, "sire", "B1");
+					}
+					Dialogs.Click(v, "savebtn");
+				}));
 			}
-			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
-			using (DbDataReader r = Jet.Command(c, "SELECT TRANS_TYPE,ITEM_APPLD,TOT_COST,EXPACCT_SEQ,TAG,RANCH_SEQ FROM LSMGR_ACTIVITY WHERE INVENT_SEQ=?", cow).ExecuteReader())
+			DataRow[] rows = kept("TRANS_TYPE=1");
+			Assert.Equal(new[] { "C1", "C2" }, rows.Select(r => r["TAG"].ToString()));
+			string ai = value("SELECT [SEQUENCE] FROM LSMGR_PICKLIST WHERE ITEMTYPE=19 AND ITEMDETAIL='AI'");
+			foreach (DataRow r in rows)
 			{
-				Assert.True(r.Read());
-				Assert.Equal(new object[] { 2d, deworming, 14.25, "VETMED", "T-7", ranchseq }, new object[] { r[0], r[1], r[2], r[3], r[4], r[5] });
+				string tag = r["TAG"].ToString();
+				DateTime bred = tag == "C1" ? new DateTime(2024, 5, 1) : new DateTime(2024, 5, 3);
+				Assert.Equal(animal[tag], r["INVENT_SEQ"].ToString());
+				Assert.Equal(bred, Convert.ToDateTime(r["DATE"]));
+				Assert.Equal(ai, r["APP_METHOD"].ToString());
+				Assert.Equal(animal["B1"], r["STRVALUE1"].ToString());
+				// Angus carry 283 days
+				Assert.Equal(bred.AddDays(283), Convert.ToDateTime(r["DTGVALUE1"]));
+				Assert.Equal(bred, Convert.ToDateTime(value("SELECT BRED_DT FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", animal[tag])));
+				Assert.True(Convert.ToBoolean(value("SELECT PREGNANT FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", animal[tag])));
 			}
 		}
 
 		[Fact]
-		public void TheCalculatedDeliveryDateKeepsItsDate()
+		public void ATreatmentIsKeptForTheAnimalChosen()
 		{
-			ranch("STOCK", "Prairie Hay Co");
-			herd("Stock Herd", "STOCK", "Red Angus");
-			string cow = animal("S-3", "STOCK", "Stock Herd");
-			// Default Values: 283 days of gestation
-			using (lsmgr_weights w = open(new lsmgr_weights()))
+			using (lsmgr_activities f = activities())
 			{
-				Dialogs.Find<NumericEditBox>(w, "gestperiod").Value = 283;
-				Dialogs.Click(w, "savebtn");
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C3");
+				Assert.Empty(dialog(f, "treatmentbtn", v =>
+				{
+					tick(Dialogs.Find<GridEX>(v, "treatmentgrid"), "ITEMNAME", "Pinkeye");
+					Dialogs.Find<MultiColumnCombo>(v, "expacctlist").Value = expacct;
+					type(v, "notes", "left eye");
+					Dialogs.Click(v, "savebtn");
+				}));
+				DataRow r = Assert.Single(kept("ITEM_APPLD=?", pinkeye));
+				Assert.Equal(animal["C3"], r["INVENT_SEQ"].ToString());
+				Assert.Equal("C3", r["TAG"].ToString());
+				Assert.Equal(2.0, Convert.ToDouble(r["TRANS_TYPE"]));
+				Assert.Equal(4.0, Convert.ToDouble(r["TOT_COST"]));
+				Assert.Equal(expacct, r["EXPACCT_SEQ"].ToString());
+				Assert.Equal("left eye", r["NOTES"].ToString());
+				Assert.Contains(Dialogs.Find<GridEX>(f, "activitygrid").GetRows(), g => g.Cells["ACTIVITY"].Value.ToString() == "Treatment" && g.Cells["TAG"].Value.ToString() == "C3");
 			}
-			using (lsmgr_stock f = open(new lsmgr_stock()))
+		}
+
+		[Fact]
+		public void AStatusChangeIsKeptAndChangesTheAnimalsStatus()
+		{
+			using (lsmgr_activities f = activities())
 			{
-				TreeView tree = Dialogs.Find<TreeView>(f, "inventorytree");
-				raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes.Find(cow + "~STOCK", true).Single(), MouseButtons.Left, 1, 0, 0));
-				Dialogs.Click(f, "modifybtn");
-				Dialogs.Find<Janus.Windows.EditControls.UICheckBox>(f, "pregnantcb").Checked = true;
-				CalendarCombo bred = Dialogs.Find<CalendarCombo>(f, "breddate"), delivery = Dialogs.Find<CalendarCombo>(f, "deliverdate");
-				// dates picked in the calendars; the delivery date's is not taken
-				((DateTimePicker)bred).Value = new DateTime(2025, 6, 1);
-				Assert.Equal(new DateTime(2026, 3, 11), delivery.Value);
-				((DateTimePicker)delivery).Value = new DateTime(2026, 1, 5);
-				Assert.Equal(new DateTime(2026, 3, 11), delivery.Value);
-				Assert.Equal(new DateTime(2026, 3, 11).ToLongDateString(), delivery.Text);
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C3");
+				Assert.Empty(dialog(f, "statusbtn", v =>
+				{
+					Assert.Equal("Change the 1 selected livestock to the following status", Dialogs.Find<Label>(v, "thelabel").Text);
+					Dialogs.Find<MultiColumnCombo>(v, "statuslist").Value = 2;
+					Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(v, "dateval").Value = new DateTime(2024, 10, 20);
+					Dialogs.Click(v, "savebtn");
+				}));
+				Assert.Equal("2", value("SELECT STATUS_CODE FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", animal["C3"]));
+				DataRow r = Assert.Single(kept("TRANS_TYPE=4"));
+				Assert.Equal(animal["C3"], r["INVENT_SEQ"].ToString());
+				Assert.Equal(new DateTime(2024, 10, 20), Convert.ToDateTime(r["DATE"]));
+				Assert.Equal("2", r["NUMVALUE1"].ToString());
+				Assert.Equal("1", r["NUMVALUE2"].ToString());
+				Assert.Equal("Sold", r["STRVALUE1"].ToString());
+				GridEXRow c3 = Dialogs.Find<GridEX>(f, "animalgrid").GetRows().Single(g => g.Cells["TAG"].Value.ToString() == "C3");
+				Assert.Equal("Sold", c3.Cells["STATUS"].Value.ToString());
 			}
+		}
+
+		[Fact]
+		public void AVaccineAndABreedAddedToThePickListsAreOffered()
+		{
+			string scours = additem("Vaccine", "Scours guard", f => type(f, "amount", "3.25"));
+			string simmental = additem("Breed", "Simmental", f => type(f, "gestperiod", "288"));
+			Assert.Equal("288", value("SELECT GEST FROM LSMGR_DEFWEIGHTS WHERE BREED_SEQ=?", simmental));
+			using (lsmgr_herd h = new lsmgr_herd())
+			{
+				h.Show();
+				Assert.Contains(Dialogs.Find<MultiColumnCombo>(h, "breedlist").DropDownList.GetRows(), r => r.Cells["ITEMNAME"].Value.ToString() == "Simmental");
+			}
+			using (lsmgr_activities f = activities())
+			{
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C1");
+				Assert.Empty(dialog(f, "vaccinationbtn", v =>
+				{
+					GridEXRow offered = Dialogs.Find<GridEX>(v, "vaccinegrid").GetRows().Single(r => r.Cells["SEQUENCE"].Value.ToString() == scours);
+					Assert.Equal("Scours guard", offered.Cells["ITEMNAME"].Value);
+					Assert.Equal(3.25, Convert.ToDouble(offered.Cells["COST"].Value));
+					Dialogs.Click(v, "cancelbtn");
+				}));
+			}
+		}
+
+		//****************************************************************
+		// rules and error paths
+		//****************************************************************
+
+		[Fact]
+		public void AnActivityNeedsAnAnimalChosen()
+		{
+			using (lsmgr_activities f = activities())
+			{
+				foreach (string button in new[] { "breedingbtn", "treatmentbtn", "vaccinationbtn", "statusbtn" })
+				{
+					bool opened = false;
+					Assert.Equal(new[] { "You must select at least one animal" }, Dialogs.Answer(() => Dialogs.Click(f, button), v => { opened = true; v.Close(); }, "OK"));
+					Assert.False(opened);
+				}
+			}
+		}
+
+		[Fact]
+		public void AVaccinationNeedsAVaccineChecked()
+		{
+			int before = kept("TRANS_TYPE=3").Length;
+			List<string> shown = null;
+			using (lsmgr_activities f = activities())
+			{
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C2");
+				dialog(f, "vaccinationbtn", v =>
+				{
+					shown = Dialogs.Answer(() => Dialogs.Click(v, "savebtn"), "OK");
+					Assert.True(v.Visible);
+					Dialogs.Click(v, "cancelbtn");
+				});
+			}
+			Assert.Equal(new[] { "You must select at least one vaccine" }, shown);
+			Assert.Equal(before, kept("TRANS_TYPE=3").Length);
+		}
+
+		[Fact]
+		public void AnEditedVaccinationKeepsItsAnimal()
+		{
+			string seq;
+			using (lsmgr_activities f = activities())
+			{
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "B1");
+				dialog(f, "vaccinationbtn", v =>
+				{
+					tick(Dialogs.Find<GridEX>(v, "vaccinegrid"), "ITEMNAME", "Blackleg 7-way");
+					Dialogs.Find<MultiColumnCombo>(v, "expacctlist").Value = expacct;
+					Dialogs.Click(v, "savebtn");
+				});
+				seq = Assert.Single(kept("TRANS_TYPE=3 AND TAG='B1'"))["SEQUENCE"].ToString();
+
+				GridEX list = Dialogs.Find<GridEX>(f, "activitygrid");
+				list.Row = list.GetRows().Single(r => r.Cells["SEQUENCE"].Value.ToString() == seq).Position;
+				Assert.True(Dialogs.Find<Control>(f, "editbtn").Enabled);
+				Assert.Empty(dialog(f, "editbtn", v =>
+				{
+					Assert.False(Dialogs.Find<GridEX>(v, "vaccinegrid").Enabled);
+					Assert.Equal(expacct, Dialogs.Find<MultiColumnCombo>(v, "expacctlist").Value);
+					Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(v, "dateval").Value = new DateTime(2024, 6, 2);
+					type(v, "notes", "booster");
+					Dialogs.Click(v, "savebtn");
+				}));
+			}
+			DataRow r = Assert.Single(kept("[SEQUENCE]=?", seq));
+			Assert.Equal(animal["B1"], r["INVENT_SEQ"].ToString());
+			Assert.Equal("B1", r["TAG"].ToString());
+			Assert.Equal(ledgerseq, r["LEDGER_SEQ"].ToString());
+			Assert.Equal(blackleg, r["ITEM_APPLD"].ToString());
+			Assert.Equal(new DateTime(2024, 6, 2), Convert.ToDateTime(r["DATE"]));
+			Assert.Equal("booster", r["NOTES"].ToString());
 		}
 	}
 }
+
