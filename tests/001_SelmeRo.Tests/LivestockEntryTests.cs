@@ -155,6 +155,21 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void AHerdNeedsARanchAndABreed()
+		{
+			ranch("HERDS", "Prairie Hay Co", "Heifer Pen");
+			using (lsmgr_herd f = open(new lsmgr_herd()))
+			{
+				Dialogs.Click(f, "addbtn");
+				type(f, "name", "Yearlings");
+				Assert.Equal(new[] { "Ranch is required" }, Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				type(f, "ranchlist", "HERDS");
+				Assert.Equal(new[] { "Primary Breed is required" }, Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+			}
+			Assert.Equal("0", value("SELECT COUNT(*) FROM LSMGR_HERD WHERE HERDNAME='Yearlings'"));
+		}
+
+		[Fact]
 		public void BulkEntrySavesTheLinesTypedAndNeedsOne()
 		{
 			string ranchseq = ranch("BULK", "Sandhill Cattle Co", "Bulk Herd");

@@ -90,13 +90,13 @@ namespace selmero.LivestockManager {
 			}
 			// Reads SEQUENCE from the dropdown's current row; an empty value means no ranch is
 			// chosen.
-			if (((Janus.Windows.GridEX.GridEX) ranchlist.DropDownList).GetValue("SEQUENCE").ToString().Length == 0)
+			if (Convert.ToString(((Janus.Windows.GridEX.GridEX) ranchlist.DropDownList).GetValue("SEQUENCE")).Length == 0)
 			{
 				MessageBox.Show("Ranch is required");
 				ranchlist.Focus();
 				return;
 			}
-			if (((Janus.Windows.GridEX.GridEX) breedlist.DropDownList).GetValue("SEQUENCE").ToString().Length == 0)
+			if (Convert.ToString(((Janus.Windows.GridEX.GridEX) breedlist.DropDownList).GetValue("SEQUENCE")).Length == 0)
 			{
 				MessageBox.Show("Primary Breed is required");
 				breedlist.Focus();
