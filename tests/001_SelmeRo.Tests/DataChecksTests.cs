@@ -88,7 +88,7 @@ namespace SelmeRo.Tests
 		[Fact]
 		public void TransactionsWithMissingDetailAreListedAndDeleted()
 		{
-			chart("Check Farm");
+			chart("Missing Detail Farm");
 			dbutil db = new dbutil();
 			db.insertmasterrecord("S1", "1", "201", "05/01/2026", "", "Sound", "CHK", "100", "", "");
 			db.insertdetailrecord(null, "SD1", "S1", "", "FEED", "05/01/2026", "100", "", "0", "None", "", "", "", "false", "");
