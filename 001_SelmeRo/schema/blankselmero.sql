@@ -828,3 +828,8 @@ INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',3,'CROP','Crops/Var
 INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',4,'FARM','Farms');
 INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',5,'ELEVATOR','Elevators');
 INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',6,'COSTCTR','Cost Centers');
+
+-- UIPREFS: the one row of transaction-window preferences that the transaction window and its
+-- preferences dialog read and update (running balance in the register, cursor on the date, sorted
+-- by transaction date, the check boxes off).
+INSERT INTO UIPREFS (TRNDISPREG,TRNCURLOC,TRNACCTNUMS,TRNSRCHACCT,TRNTOOLTIPS,TRNSORTBY) VALUES ('1','1',FALSE,FALSE,FALSE,'1');

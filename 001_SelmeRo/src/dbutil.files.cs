@@ -89,10 +89,12 @@ namespace selmero
 			}
 		}
 
-		/// <summary>unpacks a compressed (zip) file into its own folder</summary>
+		/// <summary>unpacks a compressed (zip) file into its own folder; a file that isn't there unpacks nothing, as its callers look for what it unpacks</summary>
 		public void uncompressfile(string file)
 		{
 			string dir = Path.GetDirectoryName(file.Replace('\\', Path.DirectorySeparatorChar));
+			if (!File.Exists(file))
+				return;
 			using (ZipArchive zip = ZipFile.OpenRead(file))
 			{
 				foreach (ZipArchiveEntry entry in zip.Entries)
