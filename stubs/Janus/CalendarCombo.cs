@@ -29,6 +29,8 @@ namespace Janus.Windows.CalendarCombo
             get => value;
             set
             {
+                // A date given is held: a box that held none shows it, as the picker checks its box.
+                if (IsNullDate) IsNullDate = false;
                 if (value == this.value) return;
                 this.value = value;
                 var shown = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value;
@@ -94,7 +96,9 @@ namespace Janus.Windows.CalendarCombo
             set { if (value == null || value is DBNull) IsNullDate = true; else { Value = (DateTime)value; IsNullDate = false; } }
         }
 
-        public override string Text { get => IsNullDate ? "" : base.Text; set => base.Text = value; }
+        /// <summary>Set, a date's text in any form that the culture reads (as .NET's picker takes it;
+        /// Mono's takes only its own format).</summary>
+        public override string Text { get => IsNullDate ? "" : base.Text; set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); } }
 
 
         public void BeginInit() { }
