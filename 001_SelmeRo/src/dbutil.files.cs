@@ -22,12 +22,14 @@ namespace selmero
 
 		/// <summary>
 		/// Backs up the current profile's selmero.edb and the listed ledgers (with their closed years
-		/// when history is set) into dir; returns the backup file's name.
+		/// when history is set) into dir; returns the backup file's name within dir, as the backup
+		/// dialog copies it from there.
 		/// </summary>
 		public string backupfiles(string dir, List<string> ledgers, bool history, bool appenddate)
 		{
 			string path = getdatapath(null);
-			string name = dir + "\\SelmeRo8" + (appenddate ? "_" + DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture) : "") + ".ebk";
+			string backupname = "SelmeRo8" + (appenddate ? "_" + DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture) : "") + ".ebk";
+			string name = dir + "\\" + backupname;
 			Directory.CreateDirectory(dir);
 			if (File.Exists(name))
 				File.Delete(name);
@@ -45,7 +47,7 @@ namespace selmero
 				}
 			}
 			logmessage("Backup written to " + name);
-			return name;
+			return backupname;
 		}
 
 		/// <summary>

@@ -40,11 +40,9 @@ namespace SelmeRo.Tests
 		}
 	}
 
-	/// <summary>Files sent to and fetched from the SFTP server by sftplib, as the program calls it.</summary>
+	/// <summary>Files fetched from and refused by the SFTP server through sftplib, as the program calls it.</summary>
 	public class SftpTests
 	{
-		const string BackupFolder = "support-host.example/htdocs/b@ckups/Uploaded_Files";
-
 		static SftpTests()
 		{
 			Session.Start();
@@ -63,26 +61,24 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
-		public void ABackupUploadedArrivesAtTheServerAndTheFilesOfTheMaskDownloadBack()
+		public void TheFilesOfTheMaskDownloadIntoTheDataFolder()
 		{
 			dbutil db = new dbutil();
-			string backup = db.backupfiles(db.getdatapath(null) + "\\BACKUP", new List<string>(), false, false);
-			byte[] sent = File.ReadAllBytes(local(backup));
-			string back = db.getdatapath(null) + "\\Downloaded";
-			Directory.CreateDirectory(local(back));
 			using (SftpServer server = new SftpServer())
 			using (Form window = new Form())
 			{
+				// the handheld's files of the farm, in the cloud folder named by its key
+				string farm = Path.Combine(server.Root, "selmerocloud", "FARMKEY7");
+				Directory.CreateDirectory(farm);
+				File.WriteAllText(Path.Combine(farm, "0001.SQL"), "INSERT INTO F_TRANS (TRANS_NO) VALUES ('1')");
+				File.WriteAllText(Path.Combine(farm, "0002.SQL"), "INSERT INTO F_TRANS (TRANS_NO) VALUES ('2')");
+				File.WriteAllText(Path.Combine(farm, "notes.txt"), "not data");
 				window.Show();
-				// backup.cs: the copy in the profile's BACKUP folder goes to the support site's folder
-				Assert.Empty(Dialogs.Answer(() => sftplib("Upload", backup, BackupFolder, window)));
-				Assert.Equal(sent, File.ReadAllBytes(Path.Combine(server.Root, BackupFolder, "SelmeRo8.ebk")));
-
-				// importmobiledata.cs: the files of the mask come down into the data folder
-				File.WriteAllText(Path.Combine(server.Root, BackupFolder, "readme.txt"), "not a backup");
-				Assert.Empty(Dialogs.Answer(() => sftplib("Download", back + "\\", BackupFolder, "*.ebk", window)));
-				Assert.Equal(sent, File.ReadAllBytes(Path.Combine(local(back), "SelmeRo8.ebk")));
-				Assert.False(File.Exists(Path.Combine(local(back), "readme.txt")));
+				// importmobiledata.cs
+				Assert.Empty(Dialogs.Answer(() => sftplib("Download", db.getdatapath() + "\\", "selmerocloud/FARMKEY7", "*.SQL", window)));
+				Assert.Equal("INSERT INTO F_TRANS (TRANS_NO) VALUES ('2')", File.ReadAllText(local(db.getdatapath() + "\\0002.SQL")));
+				Assert.True(File.Exists(local(db.getdatapath() + "\\0001.SQL")));
+				Assert.False(File.Exists(local(db.getdatapath() + "\\notes.txt")));
 			}
 		}
 

@@ -182,7 +182,7 @@ namespace SelmeRo.Tests
 			run(db.getconnectionstring("SAFE", true), "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,AMOUNT) VALUES ('KEEP',2,100)");
 			db.setsysdatavalue("DEFPTR", "Office Printer");
 			string dir = Path.Combine(datahome, "backups");
-			string backup = db.backupfiles(dir, new List<string> { "SAFE" }, true, false);
+			string backup = Path.Combine(dir, db.backupfiles(dir, new List<string> { "SAFE" }, true, false));
 			// the closed years travel with their ledger, but only the ledger is offered for restore
 			Assert.Equal(new List<string> { "SAFE" }, db.getrestoreledgerlist(backup));
 
