@@ -9,7 +9,8 @@ namespace selmero
     /// Chooses the background picture of a module's main window. The hidden dbkey box names the
     /// setting (AC_BMPFILE, FR_BMPFILE or LS_BMPFILE) that the module switches read: a full path,
     /// a bare file name in the IMAGES folder beside the program, or empty for the module's own
-    /// picture.
+    /// picture. Saved, the picture shows at once, since the menu that opens this window is that
+    /// of the module shown.
     /// </summary>
     public partial class setbkgrnd : Form
     {
@@ -25,9 +26,11 @@ namespace selmero
         }
 
         // the file that a setting names, as the module switches read it
-        private static string imagefile(string setting)
+        private string imagefile(string setting)
         {
-            if (setting.Length > 0 && Path.GetFileName(setting).ToUpper() == setting.ToUpper())
+            if (setting.Length <= 0)
+                return Application.StartupPath + "\\IMAGES\\" + (dbkey.Text == "FR_BMPFILE" ? "BARN1.JPG" : dbkey.Text == "LS_BMPFILE" ? "HERD1.JPG" : "FARM2.JPG");
+            if (Path.GetFileName(setting).ToUpper() == setting.ToUpper())
                 return Application.StartupPath + "\\IMAGES\\" + setting;
             return setting;
         }
@@ -40,7 +43,7 @@ namespace selmero
             preview.Image = null;
             if (old != null)
                 old.Dispose();
-            if (file.Length == 0 || !File.Exists(file))
+            if (!File.Exists(file))
                 return;
             try
             {
@@ -81,9 +84,7 @@ namespace selmero
                 return;
             }
             db.setsysdatavalue(dbkey.Text, setting);
-            // the window shows the background of the module whose menu opened this one
-            if (this.MdiParent is mainfrm)
-                ((mainfrm)this.MdiParent).OnResize(null, null);
+            db.Change_BackgroundImage(imagefile(setting));
             this.Close();
         }
 

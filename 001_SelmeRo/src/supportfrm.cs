@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 
 namespace selmero
@@ -18,7 +19,8 @@ namespace selmero
 
         private void remotebtn_Click(object sender, EventArgs e)
         {
-            string prog = Application.StartupPath + "\\TeamViewerQS_en-idcrjcezf7.exe";
+            // the program's folder, where selmero.exe is
+            string prog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TeamViewerQS_en-idcrjcezf7.exe");
 
             try
             {

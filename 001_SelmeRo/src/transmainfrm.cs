@@ -242,7 +242,7 @@ namespace selmero
         {
             // Alt+C (key code 67) opens the pop-up calculator. A non-empty result is parsed into
             // the field when the dialog returns OK, and the key is marked handled either way.
-            if (e.KeyValue == 67 && e.Alt)
+            if (e.KeyCode == Keys.C && e.Alt)
             {
                 calculatorfrm f = new calculatorfrm();
                 f.Location = addeditamt.Location;
@@ -264,7 +264,7 @@ namespace selmero
 
         private void opentrychange_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 67 && e.Alt)
+            if (e.KeyCode == Keys.C && e.Alt)
             {
                 calculatorfrm f = new calculatorfrm();
                 f.Location = addeditamt.Location;
@@ -286,7 +286,7 @@ namespace selmero
 
         private void addeditamt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 67 && e.Alt)
+            if (e.KeyCode == Keys.C && e.Alt)
             {
                 calculatorfrm f = new calculatorfrm();
                 f.Location = addeditamt.Location;
@@ -665,7 +665,7 @@ namespace selmero
 
         private void trn_amount_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 67 && e.Alt)
+            if (e.KeyCode == Keys.C && e.Alt)
             {
                 calculatorfrm f = new calculatorfrm();
                 // Only the transaction amount field enables the calculator's insert button.
