@@ -60,6 +60,27 @@ namespace SelmeRo.Tests
 			return m;
 		}
 
+		/// <summary>a handler of a window, called as its menu item or control calls it</summary>
+		static void handler(object window, string name, params object[] args)
+		{
+			MethodInfo m = window.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+			try
+			{
+				m.Invoke(window, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+			}
+			catch (TargetInvocationException ex)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+			}
+		}
+
+		/// <summary>runs a menu's handler on the main window, answering as Dialogs.Answer does</summary>
+		static List<string> menu(string name, Action<Form> window, params string[] answers)
+		{
+			using (mainfrm m = Window())
+				return Dialogs.Answer(() => handler(m, name), window, answers);
+		}
+
 		/// <summary>the support key in the ini file, through the program's own (internal) inifile</summary>
 		static string supportkey
 		{
@@ -85,70 +106,59 @@ namespace SelmeRo.Tests
 			return Application.OpenForms.OfType<T>().FirstOrDefault();
 		}
 
-		static Control control(Form f, string name)
+		static Control control(Control f, string name)
 		{
-			return f.Controls.Find(name, true)[0];
+			return Dialogs.Find<Control>(f, name);
 		}
 
 		// ---- calculator ----
 
-		/// <summary>a calculator run as a user: each key pressed in turn, then Insert</summary>
-		static void calculate(calculatorfrm f, params string[] keys)
+		/// <summary>
+		/// Alt+C in the distribution amount opens the calculator, where the keys are pressed in
+		/// turn and then Insert; returns the amount field's value afterwards.
+		/// </summary>
+		static double calculate(transmainfrm t, params string[] keys)
 		{
-			foreach (string key in keys)
-				User.Press(f, key);
-			User.Press(f, "insertbtn");
+			Dialogs.Answer(() => handler(t, "addeditamt_KeyDown", t, new KeyEventArgs(Keys.Alt | Keys.C)), f =>
+			{
+				if (!(f is calculatorfrm))
+					return;
+				foreach (string key in keys)
+					Dialogs.Click(f, key);
+				Dialogs.Click(f, "insertbtn");
+			});
+			return Convert.ToDouble(Dialogs.Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(t, "addeditamt").Value);
 		}
 
 		[Fact]
 		public void CalculatorResultGoesIntoTheAmountField()
 		{
-			double amount = -1;
-			User.Run(() =>
-			{
-				transmainfrm t = new transmainfrm();
-				User.Call(t, "addeditamt_KeyDown", t, new KeyEventArgs(Keys.Alt | Keys.C));
-				amount = Convert.ToDouble(((Janus.Windows.GridEX.EditControls.NumericEditBox)control(t, "addeditamt")).Value);
-				t.Dispose();
-			}, (calculatorfrm f) => calculate(f, "num1", "num2", "dotbtn", "num5", "mulbtn", "num4", "equalsbtn"));
-			Assert.Equal(50d, amount);
+			using (transmainfrm t = new transmainfrm())
+				Assert.Equal(50d, calculate(t, "num1", "num2", "dotbtn", "num5", "mulbtn", "num4", "equalsbtn"));
 		}
 
 		[Fact]
 		public void CalculatorWorksLeftToRightAndADivisionByZeroInsertsNothing()
 		{
-			string shown = null, afterzero = null;
-			User.Run(() =>
+			using (transmainfrm t = new transmainfrm())
 			{
-				calculatorfrm c = new calculatorfrm();
-				c.Show();
-				// 12 + 3 * 2 on a desk calculator is 30; a second operator replaces the first
-				foreach (string key in new[] { "num1", "num2", "addbtn", "num3", "mulbtn", "divbtn", "mulbtn", "num2", "equalsbtn" })
-					User.Press(c, key);
-				shown = c.Controls["result"].Text;
-				foreach (string key in new[] { "num7", "divbtn", "num0", "equalsbtn" })
-					User.Press(c, key);
-				afterzero = c.Controls["result"].Text;
-				c.Close();
-			});
-			Assert.Equal("30", shown);
-			Assert.Equal("", afterzero);
+				// 12 + 3 * 2 on a desk calculator is 30; a second operator replaces the one before
+				Assert.Equal(30d, calculate(t, "num1", "num2", "addbtn", "num3", "mulbtn", "divbtn", "mulbtn", "num2"));
+				Assert.Equal(30d, calculate(t, "num7", "divbtn", "num0", "equalsbtn"));
+			}
 		}
 
 		[Fact]
 		public void CalculatorFromTheMenuHasNoFieldToInsertInto()
 		{
-			bool? insert = null;
-			User.Run(() =>
-			{
-				mainfrm m = Window();
-				User.Call(m, "calculatorToolStripMenuItem1_Click");
-				calculatorfrm c = open<calculatorfrm>();
-				insert = c.Controls["insertbtn"].Enabled;
-				Assert.False(c.Modal);
-				c.Close();
-			});
+			bool insert = true, modal = true;
+			menu("calculatorToolStripMenuItem1_Click", null);
+			calculatorfrm c = open<calculatorfrm>();
+			insert = control(c, "insertbtn").Enabled;
+			modal = c.Modal;
+			c.Close();
 			Assert.False(insert);
+			Assert.False(modal);
 		}
 
 		// ---- diary ----
@@ -157,31 +167,25 @@ namespace SelmeRo.Tests
 		public void DiaryEntryIsSavedAndShownOnItsDate()
 		{
 			DateTime day = new DateTime(2024, 3, 14);
-			string shown = null, othershown = null;
-			DateTime[] bold = null;
-			User.Run(() =>
+			using (mainfrm m = Window())
 			{
-				mainfrm m = Window();
-				User.Call(m, "toolStripMenuItem1_Click");
+				handler(m, "toolStripMenuItem1_Click");
 				diaryfrm d = open<diaryfrm>();
 				((MonthCalendar)control(d, "calendar")).SetDate(day);
 				control(d, "diarytext").Text = "Sprayed the north field";
-				User.Press(d, "savebtn");
+				Dialogs.Click(d, "savebtn");
 				d.Close();
 
-				User.Call(m, "toolStripMenuItem1_Click");
+				handler(m, "toolStripMenuItem1_Click");
 				d = open<diaryfrm>();
 				MonthCalendar cal = (MonthCalendar)control(d, "calendar");
 				cal.SetDate(day.AddDays(1));
-				othershown = control(d, "diarytext").Text;
+				Assert.Equal("", control(d, "diarytext").Text);
 				cal.SetDate(day);
-				shown = control(d, "diarytext").Text;
-				bold = cal.BoldedDates;
+				Assert.Equal("Sprayed the north field", control(d, "diarytext").Text);
+				Assert.Contains(day, cal.BoldedDates);
 				d.Close();
-			});
-			Assert.Equal("Sprayed the north field", shown);
-			Assert.Equal("", othershown);
-			Assert.Contains(day, bold);
+			}
 			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
 				Assert.Equal("Sprayed the north field", Jet.Command(c, "SELECT DIARYTEXT FROM DIARY WHERE DIARYDATE=?", "03/14/2024").ExecuteScalar());
 		}
@@ -190,25 +194,21 @@ namespace SelmeRo.Tests
 		public void DiaryEntryLeftForAnotherDayIsKeptAndAnEmptyOneRemoved()
 		{
 			DateTime day = new DateTime(2024, 5, 2);
-			string kept = null;
-			User.Run(() =>
+			using (diaryfrm d = new diaryfrm())
 			{
-				diaryfrm d = new diaryfrm();
 				d.Show();
 				MonthCalendar cal = (MonthCalendar)control(d, "calendar");
-				Control text = control(d, "diarytext");
+				TextBox text = (TextBox)control(d, "diarytext");
 				cal.SetDate(day);
-				((TextBox)text).Modified = true;
 				text.Text = "Hauled corn";
+				text.Modified = true;
 				cal.SetDate(day.AddDays(3));
 				cal.SetDate(day);
-				kept = text.Text;
+				Assert.Equal("Hauled corn", text.Text);
 				text.Text = "";
-				User.Press(d, "savebtn");
+				Dialogs.Click(d, "savebtn");
 				Assert.DoesNotContain(day, cal.BoldedDates);
-				d.Close();
-			});
-			Assert.Equal("Hauled corn", kept);
+			}
 			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
 				Assert.Equal(0, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM DIARY WHERE DIARYDATE=?", "05/02/2024").ExecuteScalar()));
 		}
@@ -219,25 +219,22 @@ namespace SelmeRo.Tests
 		public void BackgroundPictureIsKeptForTheModule()
 		{
 			string picture = Path.Combine(temp, "pasture.png");
+			string missing = Path.Combine(temp, "missing.png");
 			using (Bitmap b = new Bitmap(40, 30))
 				b.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
-			Size shown = Size.Empty;
-			List<string> messages = User.Run(() =>
+			using (mainfrm m = Window())
 			{
-				mainfrm m = Window();
-				User.Call(m, "lsmgrbackgroundMenuItem_Click");
+				handler(m, "lsmgrbackgroundMenuItem_Click");
 				setbkgrnd f = open<setbkgrnd>();
-				f.Controls["filename"].Text = Path.Combine(temp, "missing.png");
-				User.Press(f, "savebtn");
+				control(f, "filename").Text = missing;
+				Assert.Equal(new[] { "The picture " + missing + " could not be opened" }, Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
 				Assert.Equal("", new dbutil().getsysdatavalue("LS_BMPFILE"));
-				f.Controls["filename"].Text = picture;
-				User.Press(f, "savebtn");
+				control(f, "filename").Text = picture;
+				Dialogs.Click(f, "savebtn");
 				Assert.True(f.IsDisposed);
-				shown = m.Controls.OfType<MdiClient>().Single().BackgroundImage.Size;
-			});
-			Assert.Equal(new[] { "The picture " + Path.Combine(temp, "missing.png") + " could not be opened" }, messages);
+				Assert.Equal(new Size(40, 30), m.Controls.OfType<MdiClient>().Single().BackgroundImage.Size);
+			}
 			Assert.Equal(picture, new dbutil().getsysdatavalue("LS_BMPFILE"));
-			Assert.Equal(new Size(40, 30), shown);
 			new dbutil().setsysdatavalue("LS_BMPFILE", "");
 		}
 
@@ -247,51 +244,58 @@ namespace SelmeRo.Tests
 		public void ManualOpensInTheHelpWindowAndAMissingOneIsSaid()
 		{
 			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HELP") + "\\MANUAL\\";
-			bool stays = false, closes = false;
-			List<string> messages = User.Run(() =>
+			// as the help menus open it, on the manuals beside the program
+			foreach (string manual in new[] { "MANUAL.pdf", "CF_MANUAL.pdf", "CFSA_MANUAL.pdf" })
 			{
-				// as the help menus open it, on the manuals beside the program
-				foreach (string manual in new[] { "MANUAL.pdf", "CF_MANUAL.pdf", "CFSA_MANUAL.pdf" })
+				using (helpfrm h = new helpfrm())
 				{
-					helpfrm h = new helpfrm();
-					h.Controls["helpurl"].Text = folder + manual;
+					control(h, "helpurl").Text = folder + manual;
 					h.Text = "Manual";
-					h.Show();
-					Application.DoEvents();
-					stays = h.Visible;
-					h.Close();
+					Assert.Empty(Dialogs.Answer(() => { h.Show(); Application.DoEvents(); }));
+					Assert.True(h.Visible);
 				}
-				helpfrm missing = new helpfrm();
-				missing.Controls["helpurl"].Text = folder + "NOSUCH.pdf";
-				missing.Text = "Manual";
-				missing.Show();
-				Application.DoEvents();
-				closes = missing.IsDisposed;
-			});
-			Assert.Equal(new[] { "The manual " + folder + "NOSUCH.pdf could not be found" }, messages);
-			Assert.True(stays);
-			Assert.True(closes);
+			}
+			helpfrm gone = new helpfrm();
+			control(gone, "helpurl").Text = folder + "NOSUCH.pdf";
+			gone.Text = "Manual";
+			Assert.Equal(new[] { "The manual " + folder + "NOSUCH.pdf could not be found" }, Dialogs.Answer(() => { gone.Show(); Application.DoEvents(); }, "OK"));
+			Assert.True(gone.IsDisposed);
 		}
 
 		[Fact]
 		public void AboutBoxShowsTheVersionThatRuns()
 		{
 			string version = null;
-			User.Run(() => User.Call(Window(), "aboutToolStripMenuItem_Click"), (AboutBox1 f) =>
+			menu("aboutToolStripMenuItem_Click", f =>
 			{
+				if (!(f is AboutBox1))
+					return;
 				version = control(f, "labelVersion").Text;
-				User.Press(f, "okButton");
+				Dialogs.Click(f, "okButton");
 			});
 			Assert.StartsWith("Version 8.0.0.0", version);
 		}
 
 		// ---- support key and updates ----
 
+		/// <summary>the support key dialog answered: a key typed and OK, or a button</summary>
+		static Action<Form> supportkeydialog(string key, string button)
+		{
+			return f =>
+			{
+				if (!(f is supportkeyfrm))
+					return;
+				if (key != null)
+					control(f, "supportkey").Text = key;
+				Dialogs.Click(f, button);
+			};
+		}
+
 		[Fact]
 		public void AnExpiredSupportKeyIsRefusedAndErased()
 		{
 			supportkey = keyfor(DateTime.Now.AddDays(-1));
-			List<string> messages = User.Run(() => User.Call(Window(), "checkForUpdatesToolStripMenuItem_Click"));
+			List<string> messages = menu("checkForUpdatesToolStripMenuItem_Click", null, "OK");
 			Assert.Equal(new[] { "Your support contract has expired, please contact Greenacre Software" }, messages);
 			Assert.Equal("", supportkey);
 			Assert.False(mainfrm.updateinprogress);
@@ -300,30 +304,20 @@ namespace SelmeRo.Tests
 		[Fact]
 		public void SupportKeyTypedIsKeptAndCheckedBeforeAnyUpdate()
 		{
+			// an expired key typed: kept as typed, refused, no update
 			string expired = keyfor(DateTime.Now.AddYears(-1));
 			supportkey = "";
-			// an expired key typed: kept as typed, refused, no update
-			List<string> messages = User.Run(() => User.Call(Window(), "checkForUpdatesToolStripMenuItem_Click"), (supportkeyfrm f) =>
-			{
-				f.Controls["supportkey"].Text = expired;
-				User.Press(f, "okbtn");
-			});
-			Assert.Equal(new[] { "This support contract has expired, please contact Greenacre Software" }, messages);
+			Assert.Equal(new[] { "This support contract has expired, please contact Greenacre Software" },
+				menu("checkForUpdatesToolStripMenuItem_Click", supportkeydialog(expired, "okbtn"), "OK"));
 			Assert.Equal(expired, supportkey);
 
 			// a key that is no number
 			supportkey = "";
-			messages = User.Run(() => User.Call(Window(), "checkForUpdatesToolStripMenuItem_Click"), (supportkeyfrm f) =>
-			{
-				f.Controls["supportkey"].Text = "ABCD-1234";
-				User.Press(f, "okbtn");
-			});
-			Assert.Equal("Invalid Support Key - ABCD-1234", messages[0]);
+			Assert.Equal("Invalid Support Key - ABCD-1234", menu("checkForUpdatesToolStripMenuItem_Click", supportkeydialog("ABCD-1234", "okbtn"), "OK", "OK")[0]);
 
 			// Cancel stops, and leaves no key
 			supportkey = "";
-			messages = User.Run(() => User.Call(Window(), "checkForUpdatesToolStripMenuItem_Click"), (supportkeyfrm f) => User.Press(f, "cancelbtn"));
-			Assert.Empty(messages);
+			Assert.Empty(menu("checkForUpdatesToolStripMenuItem_Click", supportkeydialog(null, "cancelbtn")));
 			Assert.Equal("", supportkey);
 			Assert.False(mainfrm.updateinprogress);
 		}
@@ -332,19 +326,15 @@ namespace SelmeRo.Tests
 		public void SupportKeyDialogRenewOpensTheRenewalPage()
 		{
 			supportkey = "";
-			string url = null;
-			User.Run(() =>
-			{
-				User.Call(Window(), "checkForUpdatesToolStripMenuItem_Click");
-				webfrm w = open<webfrm>();
-				url = w.Controls["weburl"].Text;
-				w.Close();
-			}, (supportkeyfrm f) => User.Press(f, "renewbtn"));
+			menu("checkForUpdatesToolStripMenuItem_Click", supportkeydialog(null, "renewbtn"));
+			webfrm w = open<webfrm>();
+			string url = control(w, "weburl").Text;
+			w.Close();
 			Assert.Equal("http://www.farm-software.example/?page=early-bird-special&fd=true&v=c&fh=true", url);
 		}
 
 		/// <summary>runs the update check that the menu runs behind the support key, against the stand-in site</summary>
-		List<string> checkforupdates(ezf8update updater, Func<string, DialogResult> answer)
+		List<string> checkforupdates(ezf8update updater, params string[] answers)
 		{
 			int port = 20000 + new Random().Next(20000);
 			MakerSite.MakerSite site = new MakerSite.MakerSite(port, Path.Combine(temp, "site"));
@@ -355,7 +345,7 @@ namespace SelmeRo.Tests
 			try
 			{
 				mainfrm.updateinprogress = true;
-				return User.Run(() => updater.updater_checknow(), null, answer);
+				return Dialogs.Answer(() => updater.updater_checknow(), answers);
 			}
 			finally
 			{
@@ -374,14 +364,13 @@ namespace SelmeRo.Tests
 		public void UpdateCheckFindsANewerVersionAndNoneWhenCurrent()
 		{
 			publish("updates", "8.1.0.0");
-			List<string> messages = checkforupdates(new ezf8update(), m => DialogResult.No);
-			Assert.Equal(new[] { "Version 8.1.0.0 of SelmeRo is available, you have version 8.0.0.0.\nDo you want to download and install it now?" }, messages);
+			Assert.Equal(new[] { "Version 8.1.0.0 of SelmeRo is available, you have version 8.0.0.0.\nDo you want to download and install it now?" },
+				checkforupdates(new ezf8update(), "No"));
 			Assert.False(mainfrm.updateinprogress);
 			Assert.False(Directory.Exists(datapath + "\\System\\Update") && Directory.GetFiles(datapath + "\\System\\Update").Length > 0);
 
 			publish("updates", "8.0.0.0");
-			messages = checkforupdates(new ezf8update(), m => DialogResult.OK);
-			Assert.Equal(new[] { "You have the latest version of SelmeRo (8.0.0.0)" }, messages);
+			Assert.Equal(new[] { "You have the latest version of SelmeRo (8.0.0.0)" }, checkforupdates(new ezf8update(), "OK"));
 			Assert.False(mainfrm.updateinprogress);
 		}
 
@@ -390,13 +379,13 @@ namespace SelmeRo.Tests
 		{
 			// the academic edition's folder has no update file: the site is said unreachable
 			publish("updates", "9.0.0.0");
-			List<string> messages = checkforupdates(new ezf8update_ACADEMIC(), m => DialogResult.OK);
-			Assert.Equal(new[] { "The update server could not be reached, please try again later" }, messages);
+			Assert.Equal(new[] { "The update server could not be reached, please try again later" }, checkforupdates(new ezf8update_ACADEMIC(), "OK"));
 
 			// the crop edition's newer version taken, but its installer isn't on the site
 			publish("updates/cf", "8.0.1.0");
-			messages = checkforupdates(new ezf8update_CF(), m => m.StartsWith("Version 8.0.1.0") ? DialogResult.Yes : DialogResult.OK);
+			List<string> messages = checkforupdates(new ezf8update_CF(), "Yes", "OK");
 			Assert.Equal(2, messages.Count);
+			Assert.StartsWith("Version 8.0.1.0", messages[0]);
 			Assert.Equal("The update could not be downloaded, please try again later", messages[1]);
 			Assert.False(mainfrm.updateinprogress);
 		}
@@ -408,13 +397,15 @@ namespace SelmeRo.Tests
 		{
 			string exe = "TeamViewerQS_en-idcrjcezf7.exe";
 			List<int> before = remotesupport(exe);
-			List<int> started = null;
-			List<string> messages = User.Run(() => User.Call(Window(), "supportbtn_Click"), (supportfrm f) =>
+			List<int> started = new List<int>();
+			List<string> messages = menu("supportbtn_Click", f =>
 			{
-				User.Press(f, "remotebtn");
-				User.Press(f, "closebtn");
+				if (!(f is supportfrm))
+					return;
+				Dialogs.Click(f, "remotebtn");
+				Dialogs.Click(f, "closebtn");
 			});
-			for (int i = 0; i < 50 && (started == null || started.Count == 0); i++)
+			for (int i = 0; i < 50 && started.Count == 0; i++)
 			{
 				System.Threading.Thread.Sleep(100);
 				started = remotesupport(exe).Except(before).ToList();
@@ -453,18 +444,17 @@ namespace SelmeRo.Tests
 			string script = datapath + "\\System\\Scripts\\harvest.au3";
 			File.WriteAllText(script, "MsgBox(0, \"Harvest\", \"start\")\n");
 			string loaded = null;
-			User.Run(() =>
+			// as the script menu opens it on the file chosen
+			codeeditor ed = new codeeditor();
+			control(ed, "filename").Text = script;
+			Dialogs.Answer(() => ed.ShowDialog(), f =>
 			{
-				// as the script menu opens it on the file chosen
-				codeeditor ed = new codeeditor();
-				ed.Controls["filename"].Text = script;
-				ed.ShowDialog();
-			}, (codeeditor f) =>
-			{
+				if (!(f is codeeditor))
+					return;
 				loaded = control(f, "code").Text;
 				control(f, "code").Text = "MsgBox(0, \"Harvest\", \"done\")\n";
-				User.Press(f, "savebtn");
-				User.Press(f, "closebtn");
+				Dialogs.Click(f, "savebtn");
+				Dialogs.Click(f, "closebtn");
 			});
 			Assert.Equal("MsgBox(0, \"Harvest\", \"start\")\n", loaded);
 			Assert.Equal("MsgBox(0, \"Harvest\", \"done\")\n", File.ReadAllText(script));
@@ -476,13 +466,21 @@ namespace SelmeRo.Tests
 		public void SignatureScanWithNoScannerIsSaid()
 		{
 			mainfrm.currentledger = "SIGTEST";
-			List<string> messages = User.Run(() => User.Call(Window(), "scanSignatureToolStripMenuItem_Click"), (scansigfrm f) =>
+			bool scan = true;
+			List<string> messages = menu("scanSignatureToolStripMenuItem_Click", f =>
 			{
-				User.Press(f, "selectdevbtn");
-				Assert.False(control(f, "scanbtn").Enabled);
-				User.Press(f, "cancelbtn");
-			});
+				if (!(f is scansigfrm))
+					return;
+				// pressed from the window's queue, so that the message box it shows is answered
+				f.BeginInvoke((Action)(() =>
+				{
+					Dialogs.Click(f, "selectdevbtn");
+					scan = control(f, "scanbtn").Enabled;
+					Dialogs.Click(f, "cancelbtn");
+				}));
+			}, "OK");
 			Assert.Equal(new[] { "No Scanning Devices Were Detected" }, messages);
+			Assert.False(scan);
 			Assert.False(File.Exists(datapath + "\\Documents\\SIGTEST.sig"));
 		}
 	}
