@@ -333,8 +333,8 @@ namespace SelmeRo.Tests
 			Assert.Equal("http://www.farm-software.example/?page=early-bird-special&fd=true&v=c&fh=true", url);
 		}
 
-		/// <summary>runs the update check that the menu runs behind the support key, against the stand-in site</summary>
-		List<string> checkforupdates(ezf8update updater, params string[] answers)
+		/// <summary>runs a job against the stand-in of the maker's site, which serves the test's site folder</summary>
+		List<string> online(Action job, Action<Form> window, params string[] answers)
 		{
 			int port = 20000 + new Random().Next(20000);
 			MakerSite.MakerSite site = new MakerSite.MakerSite(port, Path.Combine(temp, "site"));
@@ -344,8 +344,7 @@ namespace SelmeRo.Tests
 			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port + "/");
 			try
 			{
-				mainfrm.updateinprogress = true;
-				return Dialogs.Answer(() => updater.updater_checknow(), answers);
+				return Dialogs.Answer(job, window, answers);
 			}
 			finally
 			{
@@ -354,22 +353,34 @@ namespace SelmeRo.Tests
 			}
 		}
 
-		void publish(string folder, string version)
+		/// <summary>the update check that the menu runs behind the support key, once it has set updateinprogress</summary>
+		List<string> checkforupdates(ezf8update updater, params string[] answers)
 		{
-			Directory.CreateDirectory(Path.Combine(temp, "site", folder));
-			File.WriteAllText(Path.Combine(temp, "site", folder, "version.txt"), version + "\nSelmeRoSetup.exe\n");
+			mainfrm.updateinprogress = true;
+			return online(() => updater.updater_checknow(), null, answers);
+		}
+
+		void publish(string file, string text)
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(temp, "site", file)));
+			File.WriteAllText(Path.Combine(temp, "site", file), text);
+		}
+
+		void publish(string folder, string version, string installer)
+		{
+			publish(folder + "/version.txt", version + "\n" + installer + "\n");
 		}
 
 		[Fact]
 		public void UpdateCheckFindsANewerVersionAndNoneWhenCurrent()
 		{
-			publish("updates", "8.1.0.0");
+			publish("updates", "8.1.0.0", "SelmeRoSetup.exe");
 			Assert.Equal(new[] { "Version 8.1.0.0 of SelmeRo is available, you have version 8.0.0.0.\nDo you want to download and install it now?" },
 				checkforupdates(new ezf8update(), "No"));
 			Assert.False(mainfrm.updateinprogress);
 			Assert.False(Directory.Exists(datapath + "\\System\\Update") && Directory.GetFiles(datapath + "\\System\\Update").Length > 0);
 
-			publish("updates", "8.0.0.0");
+			publish("updates", "8.0.0.0", "SelmeRoSetup.exe");
 			Assert.Equal(new[] { "You have the latest version of SelmeRo (8.0.0.0)" }, checkforupdates(new ezf8update(), "OK"));
 			Assert.False(mainfrm.updateinprogress);
 		}
@@ -378,16 +389,44 @@ namespace SelmeRo.Tests
 		public void UpdateCheckOfAnEditionReadsItsOwnFolderAndSaysWhatFails()
 		{
 			// the academic edition's folder has no update file: the site is said unreachable
-			publish("updates", "9.0.0.0");
+			publish("updates", "9.0.0.0", "SelmeRoSetup.exe");
 			Assert.Equal(new[] { "The update server could not be reached, please try again later" }, checkforupdates(new ezf8update_ACADEMIC(), "OK"));
 
 			// the crop edition's newer version taken, but its installer isn't on the site
-			publish("updates/cf", "8.0.1.0");
+			publish("updates/cf", "8.0.1.0", "SelmeRoSetup.exe");
 			List<string> messages = checkforupdates(new ezf8update_CF(), "Yes", "OK");
 			Assert.Equal(2, messages.Count);
 			Assert.StartsWith("Version 8.0.1.0", messages[0]);
 			Assert.Equal("The update could not be downloaded, please try again later", messages[1]);
 			Assert.False(mainfrm.updateinprogress);
+		}
+
+		[Fact]
+		public void TrayNoticeComesFromTheMakersSiteOnce()
+		{
+			new dbutil().setmiscvalue("LASTNOTIFYTXT", "");
+			publish("notify.txt", "Version 8.1 is out");
+			publish("notify.html", "<html><body>Version 8.1 is out</body></html>");
+			using (mainfrm m = Window())
+			using (NotifyIcon icon = new NotifyIcon())
+			{
+				// the tray icon that InitializeComponent makes
+				typeof(mainfrm).GetField("notifyIcon1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, icon);
+				online(() => handler(m, "baloontimer_Tick"), null);
+				Assert.Equal("Version 8.1 is out", icon.BalloonTipText);
+				Assert.Equal("Version 8.1 is out", new dbutil().getmiscvalue("LASTNOTIFYTXT"));
+
+				// a notice shown once, in this session or an earlier one, isn't shown again
+				icon.BalloonTipText = "";
+				online(() => handler(m, "baloontimer_Tick"), null);
+				Assert.Equal("", icon.BalloonTipText);
+
+				// the balloon clicked opens the notice's page
+				online(() => handler(m, "notifyIcon1_BalloonTipClicked"), null);
+				webfrm w = open<webfrm>();
+				Assert.Equal("http://www.farm-software.example/notify.html", control(w, "weburl").Text);
+				w.Close();
+			}
 		}
 
 		// ---- support dialog ----
