@@ -56,14 +56,25 @@ static char *trim(char *s)
 	return s;
 }
 
-/* the section name of a "[name]" line, or NULL */
-static char *sectionof(char *line)
+/* what a line of the file is: 's' a "[section]" line (its name in *name), 'k' a "key=value" line
+ * (*name and *value), else 0; the line is taken apart in a copy */
+static int parse(const char *line, char *copy, size_t size, char **name, char **value)
 {
-	char *s = trim(line), *end;
-	if (*s != '[' || (end = strchr(s, ']')) == NULL)
-		return NULL;
+	char *s, *end;
+
+	snprintf(copy, size, "%s", line);
+	s = trim(copy);
+	if (*s == '[' && (end = strchr(s, ']')) != NULL) {
+		*end = 0;
+		*name = trim(s + 1);
+		return 's';
+	}
+	if ((end = strchr(s, '=')) == NULL)
+		return 0;
 	*end = 0;
-	return trim(s + 1);
+	*name = trim(s);
+	*value = trim(end + 1);
+	return 'k';
 }
 
 int GetPrivateProfileString(const char *section, const char *key, const char *def, char *ret, int size, const char *file)
@@ -79,17 +90,12 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
 	resolve(file, path, sizeof path);
 	f = fopen(path, "r");
 	while (f && fgets(line, sizeof line, f)) {
-		char copy[LINE], *name, *eq;
-		snprintf(copy, sizeof copy, "%s", line);
-		if ((name = sectionof(copy)) != NULL) {
+		char copy[LINE], *name, *v;
+		int kind = parse(line, copy, sizeof copy, &name, &v);
+		if (kind == 's')
 			insection = strcasecmp(name, section) == 0;
-			continue;
-		}
-		if (!insection || (eq = strchr(line, '=')) == NULL)
-			continue;
-		*eq = 0;
-		if (strcasecmp(trim(line), key) == 0) {
-			snprintf(found, sizeof found, "%s", trim(eq + 1));
+		else if (kind == 'k' && insection && strcasecmp(name, key) == 0) {
+			snprintf(found, sizeof found, "%s", v);
 			value = found;
 			break;
 		}
@@ -117,27 +123,23 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 	resolve(file, path, sizeof path);
 	f = fopen(path, "r");
 	while (f && fgets(line, sizeof line, f)) {
-		char copy[LINE], *name, *eq;
-		snprintf(copy, sizeof copy, "%s", line);
-		if ((name = sectionof(copy)) != NULL) {
+		char copy[LINE], *name, *v;
+		int kind = parse(line, copy, sizeof copy, &name, &v);
+		if (kind == 's') {
 			if (insection && !done && key && value) {
 				fprintf(mem, "%s=%s\n", key, value);
 				done = 1;
 			}
 			insection = strcasecmp(name, section) == 0;
 			seen |= insection;
-			if (insection && !key)
-				continue;
-		} else if (insection && !key) {
+		}
+		if (insection && !key)
 			continue;
-		} else if (insection && (eq = strchr(copy, '=')) != NULL) {
-			*eq = 0;
-			if (strcasecmp(trim(copy), key) == 0) {
-				if (value && !done)
-					fprintf(mem, "%s=%s\n", key, value);
-				done = 1;
-				continue;
-			}
+		if (kind == 'k' && insection && strcasecmp(name, key) == 0) {
+			if (value && !done)
+				fprintf(mem, "%s=%s\n", key, value);
+			done = 1;
+			continue;
 		}
 		fputs(line, mem);
 		if (line[strlen(line) - 1] != '\n')
