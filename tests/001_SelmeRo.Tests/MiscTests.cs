@@ -504,7 +504,7 @@ namespace SelmeRo.Tests
 		[Fact]
 		public void SignatureScanWithNoScannerIsSaid()
 		{
-			mainfrm.currentledger = "SIGTEST";
+			string ledger = Session.Ledger("Signature Farm");
 			bool scan = true;
 			List<string> messages = menu("scanSignatureToolStripMenuItem_Click", f =>
 			{
@@ -520,7 +520,7 @@ namespace SelmeRo.Tests
 			}, "OK");
 			Assert.Equal(new[] { "No Scanning Devices Were Detected" }, messages);
 			Assert.False(scan);
-			Assert.False(File.Exists(datapath + "\\Documents\\SIGTEST.sig"));
+			Assert.False(File.Exists(datapath + "\\Documents\\" + ledger + ".sig"));
 		}
 	}
 }
