@@ -477,26 +477,63 @@ namespace SelmeRo.Tests
 
 		// ---- script editor ----
 
+		/// <summary>a file dialog (Mono's) answered: a file name typed and a button pressed</summary>
+		static void choose(Form dialog, string file, string button)
+		{
+			foreach (Control c in dialog.Controls)
+				if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+					c.Text = file;
+			foreach (Control c in dialog.Controls)
+				if (c is Button && c.Text.Replace("&", "") == button)
+					((Button)c).PerformClick();
+		}
+
 		[Fact]
 		public void ScriptIsSavedThroughTheEditor()
 		{
 			string script = datapath + "\\System\\Scripts\\harvest.au3";
 			File.WriteAllText(script, "MsgBox(0, \"Harvest\", \"start\")\n");
 			string loaded = null;
-			// as the script menu opens it on the file chosen
-			codeeditor ed = new codeeditor();
-			control(ed, "filename").Text = script;
-			Dialogs.Answer(() => ed.ShowDialog(), f =>
+			menu("editToolStripMenuItem2_Click", f =>
 			{
-				if (!(f is codeeditor))
-					return;
-				loaded = control(f, "code").Text;
-				control(f, "code").Text = "MsgBox(0, \"Harvest\", \"done\")\n";
-				Dialogs.Click(f, "savebtn");
-				Dialogs.Click(f, "closebtn");
+				if (f is codeeditor)
+				{
+					loaded = control(f, "code").Text;
+					control(f, "code").Text = "MsgBox(0, \"Harvest\", \"done\")\n";
+					Dialogs.Click(f, "savebtn");
+					Dialogs.Click(f, "closebtn");
+				}
+				else if (!(f is mainfrm))
+					choose(f, script.Replace('\\', '/'), "Open");
 			});
 			Assert.Equal("MsgBox(0, \"Harvest\", \"start\")\n", loaded);
 			Assert.Equal("MsgBox(0, \"Harvest\", \"done\")\n", File.ReadAllText(script));
+		}
+
+		[Fact]
+		public void NewScriptIsNamedWhenFirstSaved()
+		{
+			string script = (datapath + "\\System\\Scripts\\").Replace('\\', '/') + "planting.au3";
+			int dialogs = 0;
+			// no file chosen: the editor opens with no name, and Save asks for one
+			menu("editToolStripMenuItem2_Click", f =>
+			{
+				if (f is codeeditor)
+				{
+					control(f, "code").Text = "Run(\"planting\")\n";
+					f.BeginInvoke((Action)(() =>
+					{
+						Dialogs.Click(f, "savebtn");
+						Dialogs.Click(f, "closebtn");
+					}));
+				}
+				else if (!(f is mainfrm) && dialogs++ == 0)
+					choose(f, "", "Cancel");
+				else if (!(f is mainfrm))
+					choose(f, script, "Save");
+			});
+			Assert.Equal(2, dialogs);
+			Assert.Equal("Run(\"planting\")\n", File.ReadAllText(script));
 		}
 
 		// ---- signature ----
