@@ -1242,15 +1242,15 @@ namespace selmero
 				
 			}
 
-			shareagreement fm = new shareagreement();
+			picklist_shareagreements fm = new picklist_shareagreements();
 			
 			if(shareagreementlist.SelectedIndex>=0)
 			{
-				fm.Controls["agreementid"].Text=shareagreementlist.DropDownList.GetValue("SEQUENCE").ToString();
+				fm.Controls["listid"].Text=shareagreementlist.DropDownList.GetValue("SEQUENCE").ToString();
 			}
 			else
 			{
-				fm.Controls["agreementid"].Text="";
+				fm.Controls["listid"].Text="";
 			}
 			fm.StartPosition=FormStartPosition.CenterParent;
 			fm.ShowDialog(this);
