@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace selmero
 {
-	static class Program
+	public static class Program
 	{
 		/// <summary>
 		/// The start: one copy of the program runs; a second start brings the first forward and ends.
@@ -15,8 +15,33 @@ namespace selmero
 				return;
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			KeepOwnersEnabled();
 			Application.Run(new mainfrm());
 			SingleInstance.Stop();
+		}
+
+		/// <summary>
+		/// The program's dialogs end by Hide(). Mono then leaves the window that opened the dialog
+		/// disabled, where .NET enables it again; so once no modal dialog is showing, the open
+		/// windows are enabled again, as the next message arrives.
+		/// </summary>
+		public static void KeepOwnersEnabled()
+		{
+			Application.AddMessageFilter(new OwnersEnabled());
+		}
+
+		class OwnersEnabled : IMessageFilter
+		{
+			public bool PreFilterMessage(ref Message m)
+			{
+				foreach (Form open in Application.OpenForms)
+					if (open.Modal && open.Visible)
+						return false;
+				foreach (Form open in Application.OpenForms)
+					if (!open.Enabled)
+						open.Enabled = true;
+				return false;
+			}
 		}
 	}
 }

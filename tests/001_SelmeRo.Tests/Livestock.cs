@@ -36,14 +36,12 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// Clicks a button of a window that opens a dialog, the dialog handled by window and its
-		/// message boxes answered; returns the message boxes' texts. Mono leaves the window that
-		/// opened a dialog disabled when the dialog ends by Hide(), as the program's dialogs end
-		/// (.NET enables it again), so it is enabled again here as .NET does.
+		/// message boxes answered; returns the message boxes' texts.
 		/// </summary>
 		public static List<string> dialog(Form owner, string button, Action<Form> window, params string[] answers)
 		{
 			List<string> shown = Dialogs.Answer(() => Dialogs.Click(owner, button), window, answers);
-			owner.Enabled = true;
+			Application.DoEvents();
 			return shown;
 		}
 

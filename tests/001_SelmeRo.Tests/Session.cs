@@ -27,6 +27,8 @@ namespace SelmeRo.Tests
 			string datapath = db.getdatapath("DEFAULT");
 			db.createprofiledir(datapath);
 			db.createnewvsifile(datapath);
+			// as the start does, on the thread that the tests show the windows on
+			Program.KeepOwnersEnabled();
 		}
 
 		/// <summary>Makes sure the data folder is made; call it before the first use of dbutil.</summary>
