@@ -189,5 +189,41 @@ namespace SelmeRo.Tests
 			Assert.Contains("Urea 46-0-0", report);
 			Assert.Contains("1,200.00", report);
 		}
+
+		[Fact]
+		public void ACropAddedInItsPickListIsOfferedInTheSale()
+		{
+			farmfield("HOME FARM", "SOUTH 80", "2023", 80);
+			bool offered = false;
+			using (activities a = new activities())
+			{
+				a.Show();
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 12;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				{
+					if (w is picklist_crop)
+					{
+						find<Control>(w, "crop").Text = "Corn";
+						find<Control>(w, "variety").Text = "P1197";
+						find<NumericEditBox>(w, "testweight").Value = 56;
+						Dialogs.Click(w, "savebtn");
+						return;
+					}
+					Assert.IsType<prodsale>(w);
+					// The crop's add button opens its pick list (the branch above fills it), once
+					// this answer has returned.
+					w.BeginInvoke((Action)delegate
+					{
+						Dialogs.Click(w, "cropadd");
+						MultiColumnCombo croplist = find<MultiColumnCombo>(w, "croplist");
+						croplist.Value = "Corn P1197";
+						offered = croplist.SelectedIndex >= 0 && Convert.ToDouble(find<NumericEditBox>(w, "stdtestweight").Value) == 56;
+						Dialogs.Click(w, "cancelbtn");
+					});
+				}));
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.True(offered);
+		}
 	}
 }

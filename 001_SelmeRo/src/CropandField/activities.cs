@@ -34,7 +34,9 @@ namespace selmero.CropandField
 
 		private void closebtn_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			// Close, not Hide, ends the modal loop, so the window that opened this one takes input
+			// again.
+			this.Close();
 			this.Dispose();
 		}
 
@@ -331,7 +333,17 @@ namespace selmero.CropandField
 			{
 				return;
 			}
+			showentry(f);
+		}
+
+		/// <summary>
+		/// Shows an entry form, then the list again. The entry forms end with Hide and Dispose,
+		/// which on Mono leaves the window that opened them disabled: this one is enabled again.
+		/// </summary>
+		private void showentry(Form f)
+		{
 			f.ShowDialog(this);
+			this.Enabled = true;
 			fillactivitygrid();
 		}
 
@@ -358,8 +370,7 @@ namespace selmero.CropandField
 				MessageBox.Show("This activity was entered on the mobile device and can't be edited here");
 				return;
 			}
-			f.ShowDialog(this);
-			fillactivitygrid();
+			showentry(f);
 		}
 
 		/// <summary>
@@ -395,8 +406,7 @@ namespace selmero.CropandField
 		{
 			importmobiledata f = new importmobiledata();
 			f.StartPosition = FormStartPosition.CenterParent;
-			f.ShowDialog(this);
-			fillactivitygrid();
+			showentry(f);
 		}
 	}
 }

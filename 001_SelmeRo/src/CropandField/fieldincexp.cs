@@ -25,7 +25,7 @@ namespace selmero.CropandField
 
 		private void closebtn_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			this.Close();
 			this.Dispose();
 		}
 

@@ -33,7 +33,9 @@ namespace selmero.CropandField
 			mainfrm.ipcstr2 = "";
 			mainfrm.ipcstr3 = "";
 			mainfrm.ipcstr4 = "";
-			this.Hide();
+			// Close, not Hide, ends the modal loop, so the window that opened this one takes input
+			// again.
+			this.Close();
 			this.Dispose();
 		}
 
@@ -258,7 +260,7 @@ namespace selmero.CropandField
 				worktypelist.Text, sqlnumber(acresworked.Value), pwrequiplist.Text, sqlnumber(machinehrs.Value), sqlnumber(machineleaseperhr.Value), sqlnumber(machineleasecost.Value),
 				pullequiplist.Text, sqlnumber(pullequiphrs.Value), sqlnumber(pullequipleaseperhr.Value), sqlnumber(pullequipleasecost.Value),
 				operatorlist.Text, sqlnumber(manhrsunits.Value), sqlnumber(laborcost.Value), sqlnumber(fuelrateperhr.Value), sqlnumber(fueldused.Value), sqlnumber(totalfuelcost.Value) });
-			this.Hide();
+			this.Close();
 			this.Dispose();
 		}
 

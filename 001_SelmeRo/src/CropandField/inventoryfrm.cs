@@ -25,7 +25,9 @@ namespace selmero.CropandField
 
 		private void cancelbtn_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			// Close, not Hide, ends the modal loop, so the window that opened this one takes input
+			// again.
+			this.Close();
 			this.Dispose();
 		}
 
@@ -126,7 +128,7 @@ namespace selmero.CropandField
 			util.insertmasterrecord(id, transtype, "", inventry_date.Text, "", inventry_acctlist.Text + " Inventory Adjustment", inventry_acctid.Text, inventry_amt.Value.ToString(), "", inventry_memo.Text);
 			string contra = util.get_contra_seq(transtype == "1" ? "EXPENSE" : "INCOME");
 			util.insertdetailrecord(null, util.getnextsequence(), id, "", contra, inventry_date.Text, inventry_amt.Value.ToString(), inventry_memo.Text, inventry_qty.Value.ToString(), "None", "", inventry_shareqty.Value.ToString(), inventry_cost.Value.ToString(), "false", "");
-			this.Hide();
+			this.Close();
 			this.Dispose();
 		}
 	}

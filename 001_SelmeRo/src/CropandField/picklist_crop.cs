@@ -22,7 +22,9 @@ namespace selmero
 
 		private void cancelbtn_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			// Close, not Hide, ends the modal loop, so the window that opened this one takes input
+			// again.
+			this.Close();
 			this.Dispose();
 		}
 
@@ -193,7 +195,7 @@ namespace selmero
 				return;
 			}
 			saverec();
-			this.Hide();
+			this.Close();
 			this.Dispose();
 		}
 	}

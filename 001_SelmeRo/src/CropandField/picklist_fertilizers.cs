@@ -20,7 +20,9 @@ namespace selmero.CropandField
 
 		private void cancelbtn_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			// Close, not Hide, ends the modal loop, so the window that opened this one takes input
+			// again.
+			this.Close();
 			this.Dispose();
 		}
 
@@ -165,7 +167,7 @@ namespace selmero.CropandField
 				return;
 			}
 			saverec();
-			this.Hide();
+			this.Close();
 			this.Dispose();
 		}
 	}
