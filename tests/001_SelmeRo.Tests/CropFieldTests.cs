@@ -158,6 +158,52 @@ namespace SelmeRo.Tests
 			return text;
 		}
 
+		/// <summary>A crop of the pick list, entered in its dialog.</summary>
+		static void crop(string name, string variety)
+		{
+			using (picklist_crop p = new picklist_crop())
+			{
+				p.Controls["cropid"].Text = "";
+				p.Show();
+				find<Control>(p, "crop").Text = name;
+				find<Control>(p, "variety").Text = variety;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+		}
+
+		/// <summary>An elevator of the pick list, entered in its dialog.</summary>
+		static void elevator(string name)
+		{
+			using (picklist_elevator p = new picklist_elevator())
+			{
+				p.Controls["elevatorid"].Text = "";
+				p.Show();
+				find<Control>(p, "elevator").Text = name;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+		}
+
+		/// <summary>Adds an activity of that kind in the activities window: its entry form opens, fill fills it, Save.</summary>
+		static void addactivity(activities a, int kind, Action<Form> fill)
+		{
+			find<MultiColumnCombo>(a, "activitylist").SelectedIndex = kind;
+			Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+			{
+				fill(w);
+				Dialogs.Click(w, "savebtn");
+			}));
+		}
+
+		/// <summary>A crop sale from the field to the elevator, entered in prodsale.</summary>
+		static void sale(Form w, string elevatorname, string cropname, double quantity, double price)
+		{
+			find<Janus.Windows.EditControls.UIRadioButton>(w, "salerb").Checked = true;
+			find<MultiColumnCombo>(w, "storedinlist").Text = elevatorname;
+			find<MultiColumnCombo>(w, "croplist").Value = cropname;
+			find<NumericEditBox>(w, "quantity").Value = quantity;
+			find<NumericEditBox>(w, "unitprice").Value = price;
+		}
+
 		[Fact]
 		public void AFertilizerApplicationEnteredInTheActivitiesIsListedAndReported()
 		{
@@ -224,6 +270,45 @@ namespace SelmeRo.Tests
 				Dialogs.Click(a, "closebtn");
 			}
 			Assert.True(offered);
+		}
+
+		[Fact]
+		public void TheFieldAnalysisSumsTheFieldsIncomeAndExpenses()
+		{
+			farmfield("RIVER FARM", "EAST 60", "2021", 60);
+			fertilizer("Potash 0-0-60", "Ton", 500, "Lbs", 100);
+			crop("Soybeans", "AG2433");
+			elevator("Grain Co-op");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "Potash 0-0-60");
+				addactivity(a, 10, w =>
+				{
+					find<MultiColumnCombo>(w, "expensetypelist").Value = "23";
+					find<NumericEditBox>(w, "amount").Value = 150;
+				});
+				addactivity(a, 11, w =>
+				{
+					find<Janus.Windows.EditControls.UIRadioButton>(w, "insurancerb").Checked = true;
+					find<NumericEditBox>(w, "amount").Value = 500;
+				});
+				addactivity(a, 12, w => sale(w, "Grain Co-op", "Soybeans AG2433", 1000, 9));
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 0;
+				Assert.Equal(4, find<GridEX>(a, "activitygrid").RowCount);
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2021";
+				Assert.Equal(1, find<GridEX>(f, "fieldgrid").RowCount);
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// income 9,000.00 + 500.00, expenses 1,500.00 (6,000 lb at 0.25) + 150.00
+			foreach (string line in new[] { "RIVER FARM", "EAST 60", "INCOME", "Crop Sales", "$9,000.00", "Insurance Payments", "$500.00", "EXPENSES", "Fertilizer", "$1,500.00", "Repairs", "$150.00", "$7,850.00" })
+				Assert.Contains(line, report);
 		}
 	}
 }
