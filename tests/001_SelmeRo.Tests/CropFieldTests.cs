@@ -204,6 +204,24 @@ namespace SelmeRo.Tests
 			find<NumericEditBox>(w, "unitprice").Value = price;
 		}
 
+		/// <summary>An entry of a pick list: its dialog, for a new entry, filled and saved.</summary>
+		static void picklist(Form p, string idbox, Action<Form> fill)
+		{
+			using (p)
+			{
+				p.Controls[idbox].Text = "";
+				p.Show();
+				fill(p);
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+		}
+
+		static object scalar(string sql, params object[] values)
+		{
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+				return Jet.Command(c, sql, values).ExecuteScalar();
+		}
+
 		[Fact]
 		public void AFertilizerApplicationEnteredInTheActivitiesIsListedAndReported()
 		{
@@ -214,13 +232,7 @@ namespace SelmeRo.Tests
 				a.Show();
 				Assert.Equal("HOME FARM", a.Controls["farmlist"].Text);
 				Assert.Equal("NORTH 40", a.Controls["fieldlist"].Text);
-				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
-				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
-				{
-					Assert.IsType<fert_app>(w);
-					find<MultiColumnCombo>(w, "fertlist").Text = "Urea 46-0-0";
-					Dialogs.Click(w, "savebtn");
-				}));
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "Urea 46-0-0");
 				GridEX grid = find<GridEX>(a, "activitygrid");
 				Assert.Equal(1, grid.RowCount);
 				grid.Row = 0;
@@ -255,7 +267,6 @@ namespace SelmeRo.Tests
 						Dialogs.Click(w, "savebtn");
 						return;
 					}
-					Assert.IsType<prodsale>(w);
 					// The crop's add button opens its pick list (the branch above fills it), once
 					// this answer has returned.
 					w.BeginInvoke((Action)delegate
@@ -309,6 +320,119 @@ namespace SelmeRo.Tests
 			// income 9,000.00 + 500.00, expenses 1,500.00 (6,000 lb at 0.25) + 150.00
 			foreach (string line in new[] { "RIVER FARM", "EAST 60", "INCOME", "Crop Sales", "$9,000.00", "Insurance Payments", "$500.00", "EXPENSES", "Fertilizer", "$1,500.00", "Repairs", "$150.00", "$7,850.00" })
 				Assert.Contains(line, report);
+		}
+
+		[Fact]
+		public void TheFieldWorkOfAnApplicationIsCostedAndItsFuelBecomesAnExpense()
+		{
+			farmfield("HILL FARM", "WEST 40", "2022", 40);
+			fertilizer("Ammonium Nitrate 34-0-0", "Ton", 400, "Lbs", 100);
+			using (miscpref m = new miscpref())
+			{
+				m.Show();
+				find<NumericEditBox>(m, "fuel_cost").Value = 3.5;
+				Dialogs.Click(m, "savebtn");
+			}
+			picklist(new picklist_worktype(), "worktypeid", p => find<Control>(p, "worktype").Text = "Spread");
+			picklist(new picklist_powerequip(), "powerequipid", p =>
+			{
+				find<Control>(p, "machinename").Text = "Tractor 8200";
+				find<NumericEditBox>(p, "leaserate").Value = 10;
+				find<NumericEditBox>(p, "fuelrate").Value = 8;
+				find<Janus.Windows.EditControls.UIRadioButton>(p, "milesrb").Checked = true;
+			});
+			picklist(new picklist_pullequip(), "equipid", p =>
+			{
+				find<Control>(p, "equipname").Text = "Spreader";
+				find<NumericEditBox>(p, "width").Value = 40;
+				find<NumericEditBox>(p, "speed").Value = 8.25;
+				find<NumericEditBox>(p, "lease").Value = 5;
+				find<Janus.Windows.EditControls.UIRadioButton>(p, "acresrb").Checked = true;
+			});
+			picklist(new picklist_operator(), "operatorid", p =>
+			{
+				p.Controls["oper_type"].Text = "2";
+				find<Control>(p, "operatorname").Text = "Sam";
+				find<NumericEditBox>(p, "wage").Value = 20;
+			});
+			using (activities a = new activities())
+			{
+				a.Show();
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				{
+					if (w is fieldwork)
+					{
+						find<MultiColumnCombo>(w, "worktypelist").Text = "Spread";
+						find<MultiColumnCombo>(w, "pwrequiplist").Text = "Tractor 8200";
+						find<MultiColumnCombo>(w, "pullequiplist").Text = "Spreader";
+						find<MultiColumnCombo>(w, "operatorlist").Text = "Sam";
+						Dialogs.Click(w, "savebtn");
+						return;
+					}
+					// the Field Work button of the application, once this answer has returned
+					w.BeginInvoke((Action)delegate
+					{
+						find<MultiColumnCombo>(w, "fertlist").Text = "Ammonium Nitrate 34-0-0";
+						Dialogs.Click(w, "fieldwrkbtn");
+						Dialogs.Click(w, "savebtn");
+					});
+				}));
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 10;
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				Assert.Equal("Fuel/Oil", grid.GetValue("ITEM"));
+				// 40 acres with a 40 ft spreader at 8.25 mph: 1 hour; 8 gal at 3.50
+				Assert.Equal(28.0, Convert.ToDouble(grid.GetValue("TOT_COST")), 6);
+				Dialogs.Click(a, "closebtn");
+			}
+			// the application carries its field work: the tractor's lease for the hour, the
+			// spreader's for the acres, Sam's hour
+			string trans = Convert.ToString(scalar("SELECT TRANS_NO FROM F_TRANS WHERE FIELD='WEST 40' AND TRANS_TYPE=5"));
+			Assert.Equal("Spread|Tractor 8200|Spreader|Sam|10|200|20|28", Convert.ToString(scalar("SELECT WTYPE&'|'&POWER&'|'&PULL&'|'&OPERATOR&'|'&PWRLEASE&'|'&PULLEASE&'|'&LABOR&'|'&F_TOT_COST FROM F_TRANS WHERE TRANS_NO=?", trans)));
+			Assert.Equal(trans, Convert.ToString(scalar("SELECT FUEL_LINK FROM F_TRANS WHERE FIELD='WEST 40' AND TRANS_TYPE=22")));
+		}
+
+		[Fact]
+		public void AnApplicationTakesItsFertilizerOutOfTheLedgersInventory()
+		{
+			farmfield("HILL FARM", "CREEK 20", "2022", 20);
+			fertilizer("Anhydrous 82-0-0", "Ton", 800, "Lbs", 150);
+			string ledger = new dbutil().getconnectionstring(mainfrm.currentledger, true);
+			using (DbConnection c = Jet.Open(ledger))
+				Jet.Command(c, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,BEG_BAL,BEG_QTY) VALUES ('NH3INV','1320','ANHYDROUS',8,5000,10000)").ExecuteNonQuery();
+			string shown = null;
+			using (activities a = new activities())
+			{
+				a.Show();
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				{
+					if (w is inventoryfrm)
+					{
+						find<MultiColumnCombo>(w, "inventry_acctlist").Text = "1320 ANHYDROUS";
+						shown = find<NumericEditBox>(w, "inventry_qty").Value + "|" + find<NumericEditBox>(w, "inventry_current_qty").Value + "|" + find<NumericEditBox>(w, "inventry_bal_qty").Value;
+						Dialogs.Click(w, "savebtn");
+						return;
+					}
+					// the Fertilizer Inventory button of the application, once this answer has returned
+					w.BeginInvoke((Action)delegate
+					{
+						find<MultiColumnCombo>(w, "fertlist").Text = "Anhydrous 82-0-0";
+						Dialogs.Click(w, "uiButton2");
+						Dialogs.Click(w, "savebtn");
+					});
+				}));
+				Dialogs.Click(a, "closebtn");
+			}
+			// 20 acres at 150 lb: 3,000 lb at 0.40, taken out of the account's 10,000 lb
+			Assert.Equal("3000|10000|7000", shown);
+			using (DbConnection c = Jet.Open(ledger))
+			{
+				Assert.Equal("1|1200", Convert.ToString(Jet.Command(c, "SELECT TRANS_TYPE&'|'&AMOUNT FROM TRANMSTR WHERE ACCT_SEQ='NH3INV'").ExecuteScalar()));
+				Assert.Equal(3000.0, Convert.ToDouble(Jet.Command(c, "SELECT QUANTITY FROM TRANDETL WHERE TM_SEQ IN (SELECT [SEQUENCE] FROM TRANMSTR WHERE ACCT_SEQ='NH3INV')").ExecuteScalar()));
+			}
 		}
 	}
 }

@@ -71,9 +71,11 @@ namespace selmero.CropandField
 			}
 			fillacctlist();
 			inventry_acctlist.ValueChanged += new EventHandler(inventry_acctlist_ValueChanged);
-			if (inventry_acctid.Text.Length > 0)
+			// The account the caller names is taken when it is one of the list's.
+			inventry_acctlist.Value = inventry_acctid.Text;
+			if (inventry_acctlist.SelectedIndex < 0)
 			{
-				inventry_acctlist.Value = inventry_acctid.Text;
+				inventry_acctid.Text = "";
 			}
 			inventry_qty.ValueChanged += new EventHandler(inventry_calcvalues);
 			inventry_amt.ValueChanged += new EventHandler(inventry_calcvalues);
@@ -88,7 +90,7 @@ namespace selmero.CropandField
 		private void inventry_acctlist_ValueChanged(object sender, EventArgs e)
 		{
 			dbutil db = new dbutil();
-			inventry_acctid.Text = Convert.ToString(inventry_acctlist.Value);
+			inventry_acctid.Text = inventry_acctlist.SelectedIndex >= 0 ? Convert.ToString(inventry_acctlist.Value) : "";
 			string acctid = inventry_acctid.Text;
 			inventry_current_qty.Value = db.getbegqty("assets", acctid) + db.getacctqty(acctid, null, null);
 			inventry_current_shareqty.Value = db.getbegshareqty("assets", acctid) + db.getacctshareqty(acctid, null, null);
