@@ -434,5 +434,116 @@ namespace SelmeRo.Tests
 				Assert.Equal(3000.0, Convert.ToDouble(Jet.Command(c, "SELECT QUANTITY FROM TRANDETL WHERE TM_SEQ IN (SELECT [SEQUENCE] FROM TRANMSTR WHERE ACCT_SEQ='NH3INV')").ExecuteScalar()));
 			}
 		}
+
+		[Fact]
+		public void TheFullCropSaleReportShowsEachSalesQuantitiesAndNotes()
+		{
+			farmfield("SALE FARM", "PIVOT 1", "2020", 120);
+			crop("Wheat", "HRW");
+			elevator("Central Elevator");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 12, w =>
+				{
+					sale(w, "Central Elevator", "Wheat HRW", 2000, 6.5);
+					find<Control>(w, "grade").Text = "1";
+					find<Control>(w, "ticketnum").Text = "77";
+					find<Control>(w, "notes").Text = "Protein premium";
+				});
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = cropreport("crop_sale", "2020", "SALE FARM", "PIVOT 1");
+			foreach (string line in new[] { "Wheat", "HRW", "Central Elevator", "$13,000.00", "Gross Qty:", "2000.00", "Share Qty:", "Grade:", "Notes:", "Protein premium" })
+				Assert.Contains(line, report);
+		}
+
+		[Fact]
+		public void TheLandlordReportSplitsAShareRentedFieldByItsAgreement()
+		{
+			picklist(new picklist_shareagreements(), "listid", p =>
+			{
+				find<Control>(p, "agreenum").Text = "A-1";
+				find<Control>(p, "listvalue").Text = "Smith 60/40";
+				find<NumericEditBox>(p, "production").Value = 60;
+				find<NumericEditBox>(p, "fertilizer").Value = 50;
+			});
+			farmfield("SMITH FARM", "HOME 100", "2019", 100, "A-1");
+			fertilizer("MAP 11-52-0", "Ton", 600, "Lbs", 100);
+			crop("Corn", "DKC62");
+			elevator("River Elevator");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "MAP 11-52-0");
+				addactivity(a, 12, w => sale(w, "River Elevator", "Corn DKC62", 5000, 4));
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2019";
+				find<Janus.Windows.EditControls.UIRadioButton>(f, "landlordrb").Checked = true;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// the corn's whole value, 60% the operator's; the fertilizer (10,000 lb at 0.30) half each
+			foreach (string line in new[] { "Smith 60/40", "SMITH FARM", "HOME 100", "Crop Sales", "$20,000.00", "12000.000", "8000.000", "Fertilizer", "$3,000.00", "1500.000" })
+				Assert.Contains(line, report);
+		}
+
+		[Fact]
+		public void ANewCropYearTakesTheFieldsOfTheYearShown()
+		{
+			farmfield("COPY FARM", "BOTTOM 30", "2017", 30);
+			List<string> messages;
+			using (picklist_farm f = new picklist_farm())
+			{
+				f.Show();
+				GridEX farmlist = find<GridEX>(f, "farmlist");
+				farmlist.Row = rowof(farmlist, "FARM", "COPY FARM");
+				MultiColumnCombo cropyear = find<MultiColumnCombo>(f, "cropyear");
+				Assert.Equal("2017", cropyear.Text);
+				// offered: the year after, with the fields of 2017
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w => Dialogs.Click(w, "savebtn")));
+				Assert.Equal("2018", cropyear.Text);
+				GridEX fields = find<GridEX>(f, "fieldlist");
+				Assert.Equal(1, fields.RowCount);
+				fields.Row = 0;
+				Assert.Equal("BOTTOM 30", fields.GetValue("FIELD"));
+				Assert.Equal(30.0, Convert.ToDouble(fields.GetValue("C_ACRES")));
+				// a year the farm has already is refused, and so is one that isn't four digits
+				messages = Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w => w.BeginInvoke((Action)delegate
+				{
+					find<Control>(w, "newyear").Text = "2017";
+					Dialogs.Click(w, "savebtn");
+					find<Control>(w, "newyear").Text = "17";
+					Dialogs.Click(w, "savebtn");
+					Dialogs.Click(w, "cancelbtn");
+				}), "OK", "OK");
+				Dialogs.Click(f, "closebtn");
+			}
+			Assert.Equal(new[] { "COPY FARM already has the crop year 2017", "Please enter a four-digit crop year" }, messages);
+			Assert.Equal(2, Convert.ToInt32(scalar("SELECT COUNT(*) FROM F_FLDATA WHERE FARM='COPY FARM' AND FIELD='BOTTOM 30'")));
+		}
+
+		[Fact]
+		public void MetricConversionsGoBothWays()
+		{
+			using (metric_convert m = new metric_convert())
+			{
+				m.Show();
+				MultiColumnCombo conversion = find<MultiColumnCombo>(m, "conversionlist");
+				Assert.Equal("Acres - Hectares", conversion.Text);
+				find<NumericEditBox>(m, "englishval").Value = 100.0;
+				Assert.Equal(40.468564224, Convert.ToDouble(find<NumericEditBox>(m, "metricval").Value), 9);
+				conversion.Text = "Gallons - Liters";
+				Assert.Equal("Liters:", find<Control>(m, "metriclbl").Text);
+				Assert.Equal(378.5411784, Convert.ToDouble(find<NumericEditBox>(m, "metricval").Value), 7);
+				find<NumericEditBox>(m, "metricval").Value = 37.85411784;
+				Assert.Equal(10.0, Convert.ToDouble(find<NumericEditBox>(m, "englishval").Value), 9);
+				Dialogs.Click(m, "closebtn");
+			}
+		}
 	}
 }
