@@ -104,8 +104,8 @@ namespace SelmeRo.Tests
 			}
 		}
 
-		/// <summary>Ticks the check box of a row, as a user clicks it.</summary>
-		static void tick(GridEX grid, int row)
+		/// <summary>Ticks (or clears) the check box of a row, as a user clicks it.</summary>
+		static void tick(GridEX grid, int row, bool on = true)
 		{
 			// the grid shows its rows once the window has drawn
 			Application.DoEvents();
@@ -117,7 +117,7 @@ namespace SelmeRo.Tests
 					{
 						if (col is DataGridViewCheckBoxColumn && ((GridEXColumn)col.Tag).ActAsSelector)
 						{
-							dgv.Rows[row].Cells[col.Index].Value = true;
+							dgv.Rows[row].Cells[col.Index].Value = on;
 							return;
 						}
 					}
@@ -544,6 +544,156 @@ namespace SelmeRo.Tests
 				Assert.Equal(10.0, Convert.ToDouble(find<NumericEditBox>(m, "englishval").Value), 9);
 				Dialogs.Click(m, "closebtn");
 			}
+		}
+
+		[Fact]
+		public void ThePickListsRefuseACropOrChemicalTheyHaveAndEditTheirOwn()
+		{
+			crop("Oats", "Jerry");
+			List<string> messages = new List<string>();
+			using (picklist_crop p = new picklist_crop())
+			{
+				p.Controls["cropid"].Text = "";
+				p.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
+				find<Control>(p, "crop").Text = "oats";
+				find<Control>(p, "variety").Text = "JERRY";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
+				Assert.True(p.Visible);
+				Dialogs.Click(p, "cancelbtn");
+			}
+			string cropid = Convert.ToString(scalar("SELECT [SEQUENCE] FROM F_CROP WHERE CROP='Oats'"));
+			using (picklist_crop p = new picklist_crop())
+			{
+				p.Controls["cropid"].Text = cropid;
+				p.Show();
+				Assert.Equal("Jerry", find<Control>(p, "variety").Text);
+				find<NumericEditBox>(p, "testweight").Value = 32;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+			Assert.Equal("1|32", Convert.ToString(scalar("SELECT COUNT(*)&'|'&MAX(TEST_WT) FROM F_CROP WHERE UCASE(CROP)='OATS'")));
+
+			fertilizer("Lime", "Ton", 40, "Lbs", 2000);
+			using (picklist_fertilizers p = new picklist_fertilizers())
+			{
+				p.Controls["listid"].Text = "";
+				p.Show();
+				find<Control>(p, "listvalue").Text = "LIME";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
+				Dialogs.Click(p, "cancelbtn");
+			}
+			string listid = Convert.ToString(scalar("SELECT [SEQUENCE] FROM F_CHEM WHERE ITEMNAME='Lime'"));
+			using (picklist_fertilizers p = new picklist_fertilizers())
+			{
+				p.Controls["listid"].Text = listid;
+				p.Show();
+				// a ton at 40.00 applied by the pound: 0.02 a pound, 2,000 lb an acre
+				Assert.Equal(0.02, Convert.ToDouble(find<NumericEditBox>(p, "appcostperunit").Value), 9);
+				find<NumericEditBox>(p, "unitperacre").Value = 3000;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+			Assert.Equal("1|4|3000|60", Convert.ToString(scalar("SELECT COUNT(*)&'|'&MAX(ITEMTYPE)&'|'&MAX(RATE_ACRE)&'|'&MAX(COST_ACRE) FROM F_CHEM WHERE UCASE(ITEMNAME)='LIME'")));
+			Assert.Equal(new[] { "Please enter the crop", "That crop and variety already exist", "That chemical already exists" }, messages);
+		}
+
+		[Fact]
+		public void FieldWorkWantsAWorkTypeAndAnAdjustmentAnAccount()
+		{
+			mainfrm.ipcstr1 = "";
+			List<string> messages = new List<string>();
+			using (fieldwork f = new fieldwork())
+			{
+				// as fert_app opens it
+				f.Controls["farm"].Text = "NO FARM";
+				f.Controls["field"].Text = "NO FIELD";
+				f.Controls["cropyear"].Text = "2016";
+				f.Controls["parentform"].Text = "FERT_APP";
+				f.Controls["recid"].Text = "";
+				f.Controls["numfields"].Text = "1";
+				f.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				Assert.True(f.Visible);
+				Dialogs.Click(f, "cancelbtn");
+			}
+			Assert.Equal("", mainfrm.ipcstr1);
+			Session.Ledger("Cropland Farms");
+			using (inventoryfrm f = new inventoryfrm())
+			{
+				// as prodsale opens it for a crop going into storage
+				f.Controls["inventry_accttypes"].Text = "4";
+				f.Controls["inventry_qty"].Text = "100";
+				f.Controls["inventry_amt"].Text = "400";
+				f.Controls["inventry_addsub"].Text = "+";
+				f.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				Assert.True(f.Visible);
+				Dialogs.Click(f, "cancelbtn");
+			}
+			Assert.Equal(new[] { "Please select a work type", "Please select an inventory account" }, messages);
+		}
+
+		[Fact]
+		public void DeletingAnActivityAsksAndTakesItsFuelWithIt()
+		{
+			farmfield("DELETE FARM", "GONE 10", "2016", 10);
+			fertilizer("Sulfur 0-0-0-90", "Ton", 1000, "Lbs", 10);
+			picklist(new picklist_worktype(), "worktypeid", p => find<Control>(p, "worktype").Text = "Broadcast");
+			using (activities a = new activities())
+			{
+				a.Show();
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				{
+					if (w is fieldwork)
+					{
+						find<MultiColumnCombo>(w, "worktypelist").Text = "Broadcast";
+						Dialogs.Click(w, "savebtn");
+						return;
+					}
+					w.BeginInvoke((Action)delegate
+					{
+						find<MultiColumnCombo>(w, "fertlist").Text = "Sulfur 0-0-0-90";
+						Dialogs.Click(w, "fieldwrkbtn");
+						Dialogs.Click(w, "savebtn");
+					});
+				}));
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 0;
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(2, grid.RowCount);
+				grid.Row = rowof(grid, "ITEM", "Sulfur 0-0-0-90");
+				Assert.Equal(new[] { "Are you sure you want to delete this activity?" }, Dialogs.Answer(() => Dialogs.Click(a, "deletebtn"), "No"));
+				Assert.Equal(2, grid.RowCount);
+				grid.Row = rowof(grid, "ITEM", "Sulfur 0-0-0-90");
+				Dialogs.Answer(() => Dialogs.Click(a, "deletebtn"), "Yes");
+				Assert.Equal(0, grid.RowCount);
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM F_TRANS WHERE FIELD='GONE 10'")));
+		}
+
+		[Fact]
+		public void TheAnalysisWantsAFieldAndTheLandlordReportAShareRentedOne()
+		{
+			farmfield("OWN FARM", "HOME 5", "2015", 5);
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 11, w => find<NumericEditBox>(w, "amount").Value = 75);
+				Dialogs.Click(a, "closebtn");
+			}
+			List<string> messages = new List<string>();
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2015";
+				GridEX fields = find<GridEX>(f, "fieldgrid");
+				tick(fields, 0, false);
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), "OK"));
+				tick(fields, 0);
+				find<Janus.Windows.EditControls.UIRadioButton>(f, "landlordrb").Checked = true;
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), "OK"));
+			}
+			Assert.Equal(new[] { "No fields are selected", "The fields selected have no share agreement, or no income or expenses" }, messages);
 		}
 	}
 }
