@@ -222,6 +222,31 @@ namespace SelmeRo.Tests
 				return Jet.Command(c, sql, values).ExecuteScalar();
 		}
 
+		/// <summary>
+		/// Applies a fertilizer in the activities window, and on the way opens the dialog of one of
+		/// fert_app's buttons (its Field Work or Fertilizer Inventory), which child fills.
+		/// </summary>
+		static void applywith(activities a, string fert, string button, Action<Form> child)
+		{
+			find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
+			Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+			{
+				if (!(w is fert_app))
+				{
+					child(w);
+					Dialogs.Click(w, "savebtn");
+					return;
+				}
+				// the button, once this answer has returned
+				w.BeginInvoke((Action)delegate
+				{
+					find<MultiColumnCombo>(w, "fertlist").Text = fert;
+					Dialogs.Click(w, button);
+					Dialogs.Click(w, "savebtn");
+				});
+			}));
+		}
+
 		[Fact]
 		public void AFertilizerApplicationEnteredInTheActivitiesIsListedAndReported()
 		{
@@ -358,26 +383,13 @@ namespace SelmeRo.Tests
 			using (activities a = new activities())
 			{
 				a.Show();
-				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
-				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				applywith(a, "Ammonium Nitrate 34-0-0", "fieldwrkbtn", w =>
 				{
-					if (w is fieldwork)
-					{
-						find<MultiColumnCombo>(w, "worktypelist").Text = "Spread";
-						find<MultiColumnCombo>(w, "pwrequiplist").Text = "Tractor 8200";
-						find<MultiColumnCombo>(w, "pullequiplist").Text = "Spreader";
-						find<MultiColumnCombo>(w, "operatorlist").Text = "Sam";
-						Dialogs.Click(w, "savebtn");
-						return;
-					}
-					// the Field Work button of the application, once this answer has returned
-					w.BeginInvoke((Action)delegate
-					{
-						find<MultiColumnCombo>(w, "fertlist").Text = "Ammonium Nitrate 34-0-0";
-						Dialogs.Click(w, "fieldwrkbtn");
-						Dialogs.Click(w, "savebtn");
-					});
-				}));
+					find<MultiColumnCombo>(w, "worktypelist").Text = "Spread";
+					find<MultiColumnCombo>(w, "pwrequiplist").Text = "Tractor 8200";
+					find<MultiColumnCombo>(w, "pullequiplist").Text = "Spreader";
+					find<MultiColumnCombo>(w, "operatorlist").Text = "Sam";
+				});
 				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 10;
 				GridEX grid = find<GridEX>(a, "activitygrid");
 				Assert.Equal(1, grid.RowCount);
@@ -406,24 +418,11 @@ namespace SelmeRo.Tests
 			using (activities a = new activities())
 			{
 				a.Show();
-				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
-				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				applywith(a, "Anhydrous 82-0-0", "uiButton2", w =>
 				{
-					if (w is inventoryfrm)
-					{
-						find<MultiColumnCombo>(w, "inventry_acctlist").Text = "1320 ANHYDROUS";
-						shown = find<NumericEditBox>(w, "inventry_qty").Value + "|" + find<NumericEditBox>(w, "inventry_current_qty").Value + "|" + find<NumericEditBox>(w, "inventry_bal_qty").Value;
-						Dialogs.Click(w, "savebtn");
-						return;
-					}
-					// the Fertilizer Inventory button of the application, once this answer has returned
-					w.BeginInvoke((Action)delegate
-					{
-						find<MultiColumnCombo>(w, "fertlist").Text = "Anhydrous 82-0-0";
-						Dialogs.Click(w, "uiButton2");
-						Dialogs.Click(w, "savebtn");
-					});
-				}));
+					find<MultiColumnCombo>(w, "inventry_acctlist").Text = "1320 ANHYDROUS";
+					shown = find<NumericEditBox>(w, "inventry_qty").Value + "|" + find<NumericEditBox>(w, "inventry_current_qty").Value + "|" + find<NumericEditBox>(w, "inventry_bal_qty").Value;
+				});
 				Dialogs.Click(a, "closebtn");
 			}
 			// 20 acres at 150 lb: 3,000 lb at 0.40, taken out of the account's 10,000 lb
@@ -641,22 +640,7 @@ namespace SelmeRo.Tests
 			using (activities a = new activities())
 			{
 				a.Show();
-				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
-				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
-				{
-					if (w is fieldwork)
-					{
-						find<MultiColumnCombo>(w, "worktypelist").Text = "Broadcast";
-						Dialogs.Click(w, "savebtn");
-						return;
-					}
-					w.BeginInvoke((Action)delegate
-					{
-						find<MultiColumnCombo>(w, "fertlist").Text = "Sulfur 0-0-0-90";
-						Dialogs.Click(w, "fieldwrkbtn");
-						Dialogs.Click(w, "savebtn");
-					});
-				}));
+				applywith(a, "Sulfur 0-0-0-90", "fieldwrkbtn", w => find<MultiColumnCombo>(w, "worktypelist").Text = "Broadcast");
 				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 0;
 				GridEX grid = find<GridEX>(a, "activitygrid");
 				Assert.Equal(2, grid.RowCount);
