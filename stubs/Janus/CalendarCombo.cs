@@ -94,7 +94,18 @@ namespace Janus.Windows.CalendarCombo
             set { if (value == null || value is DBNull) IsNullDate = true; else { Value = (DateTime)value; IsNullDate = false; } }
         }
 
-        public override string Text { get => IsNullDate ? "" : base.Text; set => base.Text = value; }
+        /// <summary>The date as the box shows it; set, any date text (a DATE read back from a
+        /// table) chooses that date.</summary>
+        public override string Text
+        {
+            get => IsNullDate ? "" : base.Text;
+            set
+            {
+                DateTime d;
+                if (DateTime.TryParse(value, out d)) { Value = d; IsNullDate = false; }
+                else base.Text = value;
+            }
+        }
 
 
         public void BeginInit() { }

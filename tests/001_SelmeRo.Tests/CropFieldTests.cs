@@ -679,5 +679,33 @@ namespace SelmeRo.Tests
 			}
 			Assert.Equal(new[] { "No fields are selected", "The fields selected have no share agreement, or no income or expenses" }, messages);
 		}
+
+		[Fact]
+		public void AnActivityChosenOpensInItsFormToBeChanged()
+		{
+			farmfield("EDIT FARM", "FLAT 50", "2014", 50);
+			fertilizer("Potassium Sulfate", "Ton", 1000, "Lbs", 100);
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "Potassium Sulfate");
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				grid.Row = 0;
+				Assert.Equal(2500.0, Convert.ToDouble(grid.GetValue("TOT_COST")), 6);
+				string loaded = null;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "editbtn"), w =>
+				{
+					loaded = w.GetType().Name + "|" + find<MultiColumnCombo>(w, "fertlist").Text;
+					find<NumericEditBox>(w, "unitperacre").Value = 40;
+					Dialogs.Click(w, "savebtn");
+				}));
+				Assert.Equal("fert_app|Potassium Sulfate", loaded);
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				// 50 acres at 40 lb, 0.50 a pound
+				Assert.Equal(1000.0, Convert.ToDouble(grid.GetValue("TOT_COST")), 6);
+				Dialogs.Click(a, "closebtn");
+			}
+		}
 	}
 }
