@@ -707,5 +707,42 @@ namespace SelmeRo.Tests
 				Dialogs.Click(a, "closebtn");
 			}
 		}
+
+		[Fact]
+		public void ACropSaleEnteredFromATransactionLineIsLinkedToIt()
+		{
+			farmfield("TRAN FARM", "SECTION 9", "2013", 160);
+			crop("Barley", "Conlon");
+			elevator("Malt House");
+			bool forsale = false;
+			using (activities a = new activities())
+			{
+				// as the transaction window's Crop Sales tab opens it to add a sale to a line
+				a.ControlBox = false;
+				a.Controls["masterid"].Text = "TM9";
+				a.Controls["detailid"].Text = "TD9";
+				a.Controls["acctid"].Text = "4010";
+				a.Controls["activityindex"].Text = "12";
+				a.Controls["td_seq"].Text = "TD9";
+				a.Controls["tm_seq"].Text = "TM9";
+				a.Controls["ledger_seq"].Text = mainfrm.currentledgerseq;
+				// the sale opens as the window does
+				Assert.Empty(Dialogs.Answer(() => a.Show(), w =>
+				{
+					if (w == a)
+						return;
+					forsale = find<Janus.Windows.EditControls.UIRadioButton>(w, "salerb").Checked;
+					sale(w, "Malt House", "Barley Conlon", 3000, 5);
+					Dialogs.Click(w, "savebtn");
+				}));
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				Assert.Equal("Harvest/Sales", grid.GetValue("ACTIVITY"));
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.True(forsale);
+			Assert.Equal("TM9|" + mainfrm.currentledgerseq + "|16|15000", Convert.ToString(scalar("SELECT TM_SEQ&'|'&LEDGER_SEQ&'|'&TRANS_TYPE&'|'&TOT_COST FROM F_TRANS WHERE TD_SEQ='TD9'")));
+		}
 	}
 }
