@@ -422,7 +422,7 @@ namespace selmero
 
             tablename = "ASSETS";
             // This keeps only ASSETS rows of ACCT_TYPE 4 that have a non-empty GROUP_SEQ.
-            sql = "select * from " + tablename + " WHERE (GROUP_SEQ <> NULL AND LEN(GROUP_SEQ)>0) AND ACCT_TYPE=4";
+            sql = "select * from " + tablename + " WHERE (GROUP_SEQ IS NOT NULL AND LEN(GROUP_SEQ)>0) AND ACCT_TYPE=4";
             cmd.CommandText = sql;
             adapter.SelectCommand = cmd;
             adapter.Fill(dtst, tablename);
@@ -981,7 +981,7 @@ namespace selmero
                         // the connection again.
                         OleDbConnection conn = new OleDbConnection(sqlutil.getconnectionstring("selmero", false));
                         OleDbCommand cmd = conn.CreateCommand();
-                        addtextparam(cmd, arrread[TRANS_TRANS_NO].Substring(3, arrread[TRANS_TRANS_NO].Length - 3));
+                        addtextparam(cmd, arrread[TRANS_TRANS_NO]);
                         addtextparam(cmd, arrread[TRANS_TD_SEQ]);
                         addtextparam(cmd, arrread[TRANS_TM_SEQ]);
                         addtextparam(cmd, arrread[TRANS_LEDGER_SEQ]);
