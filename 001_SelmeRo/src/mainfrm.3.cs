@@ -216,10 +216,11 @@ namespace selmero
 			// The farm is captured after the dialog closes and before the refill, so the same farm
 			// can be reselected. Farm values are stored upper-cased (UCASE in fillfarmcombo),
 			// which is why ToUpper is applied before restoring it.
-			string curfarm = farmcombo.Value.ToString();
+			object curfarm = farmcombo.Value;
 
 			fillfarmcombo();
-			farmcombo.Value = curfarm.ToUpper();
+			if (curfarm != null)
+				farmcombo.Value = curfarm.ToString().ToUpper();
 		}
 
 		private void manageProfilesToolStripMenuItem_Click(System.Object sender, System.EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -14,7 +15,7 @@ namespace SelmeRo.Tests
 {
 	/// <summary>
 	/// The Crop &amp; Field module on a farm, field and crop year set up in the farm window
-	/// (picklist_farm, with cropyearfrm), with a ledger behind it.
+	/// (picklist_farm), with a ledger behind it.
 	/// </summary>
 	public class CropFieldTests
 	{
@@ -30,7 +31,7 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// The farm with the field of those acres in the crop year, made in the farm window as a
-		/// user does (the farm, its crop year, the field), then chosen as mainfrm's farm, field and
+		/// user does (the farm, the field in its crop year), then chosen as mainfrm's farm, field and
 		/// crop year. agreement is the AGREE_NO of a share agreement the field is share-rented on.
 		/// </summary>
 		static void farmfield(string farm, string field, string year, double acres, string agreement = null)
@@ -47,18 +48,11 @@ namespace SelmeRo.Tests
 					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "farmsavebtn")));
 				}
 				farmlist.Row = rowof(farmlist, "FARM", farm);
+				// the farm's year, or a first one typed in
 				MultiColumnCombo cropyear = find<MultiColumnCombo>(f, "cropyear");
 				cropyear.Value = year;
 				if (cropyear.Text != year)
-				{
-					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w =>
-					{
-						find<Control>(w, "newyear").Text = year;
-						Dialogs.Click(w, "savebtn");
-					}));
-					cropyear.Value = year;
-				}
-				Assert.Equal(year, cropyear.Text);
+					cropyear.Text = year;
 				Dialogs.Click(f, "fieldadd");
 				find<Control>(f, "fieldidnum").Text = field;
 				find<NumericEditBox>(f, "fieldacres").Value = acres;
@@ -520,9 +514,16 @@ namespace SelmeRo.Tests
 					Dialogs.Click(w, "savebtn");
 					Dialogs.Click(w, "cancelbtn");
 				}), "OK", "OK");
+				// a year without fields has none to give
+				cropyear.Text = "2010";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w => w.BeginInvoke((Action)delegate
+				{
+					Dialogs.Click(w, "savebtn");
+					Dialogs.Click(w, "cancelbtn");
+				}), "OK"));
 				Dialogs.Click(f, "closebtn");
 			}
-			Assert.Equal(new[] { "COPY FARM already has the crop year 2017", "Please enter a four-digit crop year" }, messages);
+			Assert.Equal(new[] { "COPY FARM already has the crop year 2017", "Please enter a four-digit crop year", "COPY FARM has no fields in 2010 to copy" }, messages);
 			Assert.Equal(2, Convert.ToInt32(scalar("SELECT COUNT(*) FROM F_FLDATA WHERE FARM='COPY FARM' AND FIELD='BOTTOM 30'")));
 		}
 
@@ -743,6 +744,64 @@ namespace SelmeRo.Tests
 			}
 			Assert.True(forsale);
 			Assert.Equal("TM9|" + mainfrm.currentledgerseq + "|16|15000", Convert.ToString(scalar("SELECT TM_SEQ&'|'&LEDGER_SEQ&'|'&TRANS_TYPE&'|'&TOT_COST FROM F_TRANS WHERE TD_SEQ='TD9'")));
+		}
+
+		/// <summary>
+		/// The module from the main window's menus, behind the licence check (in a process of its
+		/// own, as StartTests does it): Farms &amp; Fields sets up a farm and a field in its crop
+		/// year, which the farm and field combos then offer; Activity opens on them, and the crop year
+		/// chosen there comes back to the crop year combo.
+		/// </summary>
+		[Fact]
+		public void TheModuleWorksFromTheMainWindowsMenus()
+		{
+			StartTests.runner("cropfieldmenus");
+		}
+
+		internal static void cropfieldmenus()
+		{
+			Session.Ledger("Menu Farms");
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			// the menus place their windows by the active one: the main window, which the user clicks
+			Process.Start("xdotool", "windowfocus --sync " + m.Handle.ToInt64()).WaitForExit();
+			for (int i = 0; i < 100 && Form.ActiveForm != m; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.Same(m, Form.ActiveForm);
+			menu(m, "cropFieldManagerToolStripMenuItem_Click", null);
+			Assert.Empty(menu(m, "farmsFieldsToolStripMenuItem_Click", w => w.BeginInvoke((Action)delegate
+				{
+					Dialogs.Click(w, "farmadd");
+					find<Control>(w, "farmidnum").Text = "MENU FARM";
+					Dialogs.Click(w, "farmsavebtn");
+					find<Control>(w, "cropyear").Text = "2012";
+					Dialogs.Click(w, "fieldadd");
+					find<Control>(w, "fieldidnum").Text = "MAIN 25";
+					find<NumericEditBox>(w, "cropacres").Value = 25;
+					Dialogs.Click(w, "fieldsavebtn");
+					Dialogs.Click(w, "closebtn");
+				})));
+			Assert.Equal("MENU FARM", find<MultiColumnCombo>(m, "farmcombo").Text);
+			Assert.Equal("MAIN 25", find<MultiColumnCombo>(m, "fieldcombo").Text);
+			string opened = null;
+			Assert.Empty(menu(m, "activityToolStripMenuItem_Click", w =>
+			{
+				opened = w.Controls["farmlist"].Text + "|" + w.Controls["fieldlist"].Text + "|" + w.Controls["cropyearlist"].Text;
+				Dialogs.Click(w, "closebtn");
+			}));
+			Assert.Equal("MENU FARM|MAIN 25|2012", opened);
+			Assert.Equal("2012", mainfrm.currentcropyear);
+			Assert.Equal("2012", find<MultiColumnCombo>(m, "cropyearcombo").Text);
+		}
+
+		/// <summary>A menu item's handler on the main window, its windows and message boxes answered.</summary>
+		static List<string> menu(mainfrm m, string name, Action<Form> window)
+		{
+			MethodInfo handler = typeof(mainfrm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			return Dialogs.Answer(() => handler.Invoke(m, new object[] { null, EventArgs.Empty }), window);
 		}
 	}
 }

@@ -97,7 +97,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>Runs a scenario through this assembly's Main, in the program's folder.</summary>
-		static void runner(string scenario)
+		internal static void runner(string scenario)
 		{
 			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(StartTests).Assembly.CodeBase).LocalPath + "\" " + scenario);
 			start.UseShellExecute = false;
@@ -116,7 +116,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>The main window made and shown behind the licence check, as in ledgerswitch.</summary>
-		static mainfrm behindthecheck(out List<string> shown)
+		internal static mainfrm behindthecheck(out List<string> shown)
 		{
 			// a registered user who has checked for updates today
 			dbutil db = new dbutil();
@@ -353,12 +353,17 @@ namespace SelmeRo.Tests
 					StartTests.ledgerswitch();
 					return 0;
 				}
+				if (args.Length == 1 && args[0] == "cropfieldmenus")
+				{
+					CropFieldTests.cropfieldmenus();
+					return 0;
+				}
 				if (args.Length == 1 && args[0] == "backupprefs")
 				{
 					StartTests.backupprefs();
 					return 0;
 				}
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs");
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus");
 			}
 			catch (Exception ex)
 			{

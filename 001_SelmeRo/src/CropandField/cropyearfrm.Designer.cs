@@ -30,7 +30,7 @@ namespace selmero.CropandField
 		{
 			this.label1 = new System.Windows.Forms.Label();
 			this.newyear = new Janus.Windows.GridEX.EditControls.EditBox();
-			this.copyfieldscb = new Janus.Windows.EditControls.UICheckBox();
+			this.copylbl = new System.Windows.Forms.Label();
 			this.savebtn = new Janus.Windows.EditControls.UIButton();
 			this.cancelbtn = new Janus.Windows.EditControls.UIButton();
 			this.yearval = new Janus.Windows.GridEX.EditControls.EditBox();
@@ -52,20 +52,19 @@ namespace selmero.CropandField
 			this.newyear.TabIndex = 0;
 			this.newyear.MaxLength = 4;
 			// 
-			// copyfieldscb
+			// copylbl
 			// 
-			this.copyfieldscb.Location = new System.Drawing.Point(12, 42);
-			this.copyfieldscb.Name = "copyfieldscb";
-			this.copyfieldscb.Size = new System.Drawing.Size(240, 18);
-			this.copyfieldscb.TabIndex = 1;
-			this.copyfieldscb.Text = "Copy the fields of the crop year shown";
+			this.copylbl.AutoSize = true;
+			this.copylbl.Location = new System.Drawing.Point(12, 45);
+			this.copylbl.Name = "copylbl";
+			this.copylbl.Text = "The fields of the crop year shown are copied to it.";
 			// 
 			// savebtn
 			// 
 			this.savebtn.Location = new System.Drawing.Point(50, 80);
 			this.savebtn.Name = "savebtn";
 			this.savebtn.Size = new System.Drawing.Size(67, 25);
-			this.savebtn.TabIndex = 2;
+			this.savebtn.TabIndex = 1;
 			this.savebtn.Text = "&Save";
 			this.savebtn.Click += new System.EventHandler(this.savebtn_Click);
 			// 
@@ -74,7 +73,7 @@ namespace selmero.CropandField
 			this.cancelbtn.Location = new System.Drawing.Point(140, 80);
 			this.cancelbtn.Name = "cancelbtn";
 			this.cancelbtn.Size = new System.Drawing.Size(67, 25);
-			this.cancelbtn.TabIndex = 3;
+			this.cancelbtn.TabIndex = 2;
 			this.cancelbtn.Text = "&Cancel";
 			this.cancelbtn.Click += new System.EventHandler(this.cancelbtn_Click);
 			// 
@@ -84,7 +83,7 @@ namespace selmero.CropandField
 			this.yearval.Location = new System.Drawing.Point(170, 12);
 			this.yearval.Name = "yearval";
 			this.yearval.Size = new System.Drawing.Size(60, 20);
-			this.yearval.TabIndex = 4;
+			this.yearval.TabIndex = 3;
 			this.yearval.TabStop = false;
 			this.yearval.Visible = false;
 			// 
@@ -94,7 +93,7 @@ namespace selmero.CropandField
 			this.farmval.Location = new System.Drawing.Point(170, 36);
 			this.farmval.Name = "farmval";
 			this.farmval.Size = new System.Drawing.Size(60, 20);
-			this.farmval.TabIndex = 5;
+			this.farmval.TabIndex = 4;
 			this.farmval.TabStop = false;
 			this.farmval.Visible = false;
 			// 
@@ -102,10 +101,10 @@ namespace selmero.CropandField
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(262, 120);
+			this.ClientSize = new System.Drawing.Size(300, 120);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.newyear);
-			this.Controls.Add(this.copyfieldscb);
+			this.Controls.Add(this.copylbl);
 			this.Controls.Add(this.savebtn);
 			this.Controls.Add(this.cancelbtn);
 			this.Controls.Add(this.yearval);
@@ -121,7 +120,7 @@ namespace selmero.CropandField
 
 		private System.Windows.Forms.Label label1;
 		private Janus.Windows.GridEX.EditControls.EditBox newyear;
-		private Janus.Windows.EditControls.UICheckBox copyfieldscb;
+		private System.Windows.Forms.Label copylbl;
 		private Janus.Windows.EditControls.UIButton savebtn;
 		private Janus.Windows.EditControls.UIButton cancelbtn;
 		private Janus.Windows.GridEX.EditControls.EditBox yearval;
