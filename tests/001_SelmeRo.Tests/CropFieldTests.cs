@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -14,7 +15,7 @@ namespace SelmeRo.Tests
 {
 	/// <summary>
 	/// The Crop &amp; Field module on a farm, field and crop year set up in the farm window
-	/// (picklist_farm, with cropyearfrm), with a ledger behind it.
+	/// (picklist_farm), with a ledger behind it.
 	/// </summary>
 	public class CropFieldTests
 	{
@@ -30,7 +31,7 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// The farm with the field of those acres in the crop year, made in the farm window as a
-		/// user does (the farm, its crop year, the field), then chosen as mainfrm's farm, field and
+		/// user does (the farm, the field in its crop year), then chosen as mainfrm's farm, field and
 		/// crop year. agreement is the AGREE_NO of a share agreement the field is share-rented on.
 		/// </summary>
 		static void farmfield(string farm, string field, string year, double acres, string agreement = null)
@@ -47,18 +48,11 @@ namespace SelmeRo.Tests
 					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "farmsavebtn")));
 				}
 				farmlist.Row = rowof(farmlist, "FARM", farm);
+				// the farm's year, or a first one typed in
 				MultiColumnCombo cropyear = find<MultiColumnCombo>(f, "cropyear");
 				cropyear.Value = year;
 				if (cropyear.Text != year)
-				{
-					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w =>
-					{
-						find<Control>(w, "newyear").Text = year;
-						Dialogs.Click(w, "savebtn");
-					}));
-					cropyear.Value = year;
-				}
-				Assert.Equal(year, cropyear.Text);
+					cropyear.Text = year;
 				Dialogs.Click(f, "fieldadd");
 				find<Control>(f, "fieldidnum").Text = field;
 				find<NumericEditBox>(f, "fieldacres").Value = acres;
@@ -104,8 +98,8 @@ namespace SelmeRo.Tests
 			}
 		}
 
-		/// <summary>Ticks the check box of a row, as a user clicks it.</summary>
-		static void tick(GridEX grid, int row)
+		/// <summary>Ticks (or clears) the check box of a row, as a user clicks it.</summary>
+		static void tick(GridEX grid, int row, bool on = true)
 		{
 			// the grid shows its rows once the window has drawn
 			Application.DoEvents();
@@ -117,7 +111,7 @@ namespace SelmeRo.Tests
 					{
 						if (col is DataGridViewCheckBoxColumn && ((GridEXColumn)col.Tag).ActAsSelector)
 						{
-							dgv.Rows[row].Cells[col.Index].Value = true;
+							dgv.Rows[row].Cells[col.Index].Value = on;
 							return;
 						}
 					}
@@ -158,6 +152,95 @@ namespace SelmeRo.Tests
 			return text;
 		}
 
+		/// <summary>A crop of the pick list, entered in its dialog.</summary>
+		static void crop(string name, string variety)
+		{
+			using (picklist_crop p = new picklist_crop())
+			{
+				p.Controls["cropid"].Text = "";
+				p.Show();
+				find<Control>(p, "crop").Text = name;
+				find<Control>(p, "variety").Text = variety;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+		}
+
+		/// <summary>An elevator of the pick list, entered in its dialog.</summary>
+		static void elevator(string name)
+		{
+			using (picklist_elevator p = new picklist_elevator())
+			{
+				p.Controls["elevatorid"].Text = "";
+				p.Show();
+				find<Control>(p, "elevator").Text = name;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+		}
+
+		/// <summary>Adds an activity of that kind in the activities window: its entry form opens, fill fills it, Save.</summary>
+		static void addactivity(activities a, int kind, Action<Form> fill)
+		{
+			find<MultiColumnCombo>(a, "activitylist").SelectedIndex = kind;
+			Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+			{
+				fill(w);
+				Dialogs.Click(w, "savebtn");
+			}));
+		}
+
+		/// <summary>A crop sale from the field to the elevator, entered in prodsale.</summary>
+		static void sale(Form w, string elevatorname, string cropname, double quantity, double price)
+		{
+			find<Janus.Windows.EditControls.UIRadioButton>(w, "salerb").Checked = true;
+			find<MultiColumnCombo>(w, "storedinlist").Text = elevatorname;
+			find<MultiColumnCombo>(w, "croplist").Value = cropname;
+			find<NumericEditBox>(w, "quantity").Value = quantity;
+			find<NumericEditBox>(w, "unitprice").Value = price;
+		}
+
+		/// <summary>An entry of a pick list: its dialog, for a new entry, filled and saved.</summary>
+		static void picklist(Form p, string idbox, Action<Form> fill)
+		{
+			using (p)
+			{
+				p.Controls[idbox].Text = "";
+				p.Show();
+				fill(p);
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+		}
+
+		static object scalar(string sql, params object[] values)
+		{
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+				return Jet.Command(c, sql, values).ExecuteScalar();
+		}
+
+		/// <summary>
+		/// Applies a fertilizer in the activities window, and on the way opens the dialog of one of
+		/// fert_app's buttons (its Field Work or Fertilizer Inventory), which child fills.
+		/// </summary>
+		static void applywith(activities a, string fert, string button, Action<Form> child)
+		{
+			find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
+			Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+			{
+				if (!(w is fert_app))
+				{
+					child(w);
+					Dialogs.Click(w, "savebtn");
+					return;
+				}
+				// the button, once this answer has returned
+				w.BeginInvoke((Action)delegate
+				{
+					find<MultiColumnCombo>(w, "fertlist").Text = fert;
+					Dialogs.Click(w, button);
+					Dialogs.Click(w, "savebtn");
+				});
+			}));
+		}
+
 		[Fact]
 		public void AFertilizerApplicationEnteredInTheActivitiesIsListedAndReported()
 		{
@@ -168,13 +251,7 @@ namespace SelmeRo.Tests
 				a.Show();
 				Assert.Equal("HOME FARM", a.Controls["farmlist"].Text);
 				Assert.Equal("NORTH 40", a.Controls["fieldlist"].Text);
-				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 5;
-				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
-				{
-					Assert.IsType<fert_app>(w);
-					find<MultiColumnCombo>(w, "fertlist").Text = "Urea 46-0-0";
-					Dialogs.Click(w, "savebtn");
-				}));
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "Urea 46-0-0");
 				GridEX grid = find<GridEX>(a, "activitygrid");
 				Assert.Equal(1, grid.RowCount);
 				grid.Row = 0;
@@ -188,6 +265,543 @@ namespace SelmeRo.Tests
 			string report = cropreport("fertilizer", "2023", "HOME FARM", "NORTH 40");
 			Assert.Contains("Urea 46-0-0", report);
 			Assert.Contains("1,200.00", report);
+		}
+
+		[Fact]
+		public void ACropAddedInItsPickListIsOfferedInTheSale()
+		{
+			farmfield("HOME FARM", "SOUTH 80", "2023", 80);
+			bool offered = false;
+			using (activities a = new activities())
+			{
+				a.Show();
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 12;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
+				{
+					if (w is picklist_crop)
+					{
+						find<Control>(w, "crop").Text = "Corn";
+						find<Control>(w, "variety").Text = "P1197";
+						find<NumericEditBox>(w, "testweight").Value = 56;
+						Dialogs.Click(w, "savebtn");
+						return;
+					}
+					// The crop's add button opens its pick list (the branch above fills it), once
+					// this answer has returned.
+					w.BeginInvoke((Action)delegate
+					{
+						Dialogs.Click(w, "cropadd");
+						MultiColumnCombo croplist = find<MultiColumnCombo>(w, "croplist");
+						croplist.Value = "Corn P1197";
+						offered = croplist.SelectedIndex >= 0 && Convert.ToDouble(find<NumericEditBox>(w, "stdtestweight").Value) == 56;
+						Dialogs.Click(w, "cancelbtn");
+					});
+				}));
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.True(offered);
+		}
+
+		[Fact]
+		public void TheFieldAnalysisSumsTheFieldsIncomeAndExpenses()
+		{
+			farmfield("RIVER FARM", "EAST 60", "2021", 60);
+			fertilizer("Potash 0-0-60", "Ton", 500, "Lbs", 100);
+			crop("Soybeans", "AG2433");
+			elevator("Grain Co-op");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "Potash 0-0-60");
+				addactivity(a, 10, w =>
+				{
+					find<MultiColumnCombo>(w, "expensetypelist").Value = "23";
+					find<NumericEditBox>(w, "amount").Value = 150;
+				});
+				addactivity(a, 11, w =>
+				{
+					find<Janus.Windows.EditControls.UIRadioButton>(w, "insurancerb").Checked = true;
+					find<NumericEditBox>(w, "amount").Value = 500;
+				});
+				addactivity(a, 12, w => sale(w, "Grain Co-op", "Soybeans AG2433", 1000, 9));
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 0;
+				Assert.Equal(4, find<GridEX>(a, "activitygrid").RowCount);
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2021";
+				Assert.Equal(1, find<GridEX>(f, "fieldgrid").RowCount);
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// income 9,000.00 + 500.00, expenses 1,500.00 (6,000 lb at 0.25) + 150.00
+			foreach (string line in new[] { "RIVER FARM", "EAST 60", "INCOME", "Crop Sales", "$9,000.00", "Insurance Payments", "$500.00", "EXPENSES", "Fertilizer", "$1,500.00", "Repairs", "$150.00", "$7,850.00" })
+				Assert.Contains(line, report);
+		}
+
+		[Fact]
+		public void TheFieldWorkOfAnApplicationIsCostedAndItsFuelBecomesAnExpense()
+		{
+			farmfield("HILL FARM", "WEST 40", "2022", 40);
+			fertilizer("Ammonium Nitrate 34-0-0", "Ton", 400, "Lbs", 100);
+			using (miscpref m = new miscpref())
+			{
+				m.Show();
+				find<NumericEditBox>(m, "fuel_cost").Value = 3.5;
+				Dialogs.Click(m, "savebtn");
+			}
+			picklist(new picklist_worktype(), "worktypeid", p => find<Control>(p, "worktype").Text = "Spread");
+			picklist(new picklist_powerequip(), "powerequipid", p =>
+			{
+				find<Control>(p, "machinename").Text = "Tractor 8200";
+				find<NumericEditBox>(p, "leaserate").Value = 10;
+				find<NumericEditBox>(p, "fuelrate").Value = 8;
+				find<Janus.Windows.EditControls.UIRadioButton>(p, "milesrb").Checked = true;
+			});
+			picklist(new picklist_pullequip(), "equipid", p =>
+			{
+				find<Control>(p, "equipname").Text = "Spreader";
+				find<NumericEditBox>(p, "width").Value = 40;
+				find<NumericEditBox>(p, "speed").Value = 8.25;
+				find<NumericEditBox>(p, "lease").Value = 5;
+				find<Janus.Windows.EditControls.UIRadioButton>(p, "acresrb").Checked = true;
+			});
+			picklist(new picklist_operator(), "operatorid", p =>
+			{
+				p.Controls["oper_type"].Text = "2";
+				find<Control>(p, "operatorname").Text = "Sam";
+				find<NumericEditBox>(p, "wage").Value = 20;
+			});
+			using (activities a = new activities())
+			{
+				a.Show();
+				applywith(a, "Ammonium Nitrate 34-0-0", "fieldwrkbtn", w =>
+				{
+					find<MultiColumnCombo>(w, "worktypelist").Text = "Spread";
+					find<MultiColumnCombo>(w, "pwrequiplist").Text = "Tractor 8200";
+					find<MultiColumnCombo>(w, "pullequiplist").Text = "Spreader";
+					find<MultiColumnCombo>(w, "operatorlist").Text = "Sam";
+				});
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 10;
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				Assert.Equal("Fuel/Oil", grid.GetValue("ITEM"));
+				// 40 acres with a 40 ft spreader at 8.25 mph: 1 hour; 8 gal at 3.50
+				Assert.Equal(28.0, Convert.ToDouble(grid.GetValue("TOT_COST")), 6);
+				Dialogs.Click(a, "closebtn");
+			}
+			// the application carries its field work: the tractor's lease for the hour, the
+			// spreader's for the acres, Sam's hour
+			string trans = Convert.ToString(scalar("SELECT TRANS_NO FROM F_TRANS WHERE FIELD='WEST 40' AND TRANS_TYPE=5"));
+			Assert.Equal("Spread|Tractor 8200|Spreader|Sam|10|200|20|28", Convert.ToString(scalar("SELECT WTYPE&'|'&POWER&'|'&PULL&'|'&OPERATOR&'|'&PWRLEASE&'|'&PULLEASE&'|'&LABOR&'|'&F_TOT_COST FROM F_TRANS WHERE TRANS_NO=?", trans)));
+			Assert.Equal(trans, Convert.ToString(scalar("SELECT FUEL_LINK FROM F_TRANS WHERE FIELD='WEST 40' AND TRANS_TYPE=22")));
+		}
+
+		[Fact]
+		public void AnApplicationTakesItsFertilizerOutOfTheLedgersInventory()
+		{
+			farmfield("HILL FARM", "CREEK 20", "2022", 20);
+			fertilizer("Anhydrous 82-0-0", "Ton", 800, "Lbs", 150);
+			string ledger = new dbutil().getconnectionstring(mainfrm.currentledger, true);
+			using (DbConnection c = Jet.Open(ledger))
+				Jet.Command(c, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,BEG_BAL,BEG_QTY) VALUES ('NH3INV','1320','ANHYDROUS',8,5000,10000)").ExecuteNonQuery();
+			string shown = null;
+			using (activities a = new activities())
+			{
+				a.Show();
+				applywith(a, "Anhydrous 82-0-0", "uiButton2", w =>
+				{
+					find<MultiColumnCombo>(w, "inventry_acctlist").Text = "1320 ANHYDROUS";
+					shown = find<NumericEditBox>(w, "inventry_qty").Value + "|" + find<NumericEditBox>(w, "inventry_current_qty").Value + "|" + find<NumericEditBox>(w, "inventry_bal_qty").Value;
+				});
+				Dialogs.Click(a, "closebtn");
+			}
+			// 20 acres at 150 lb: 3,000 lb at 0.40, taken out of the account's 10,000 lb
+			Assert.Equal("3000|10000|7000", shown);
+			using (DbConnection c = Jet.Open(ledger))
+			{
+				Assert.Equal("1|1200", Convert.ToString(Jet.Command(c, "SELECT TRANS_TYPE&'|'&AMOUNT FROM TRANMSTR WHERE ACCT_SEQ='NH3INV'").ExecuteScalar()));
+				Assert.Equal(3000.0, Convert.ToDouble(Jet.Command(c, "SELECT QUANTITY FROM TRANDETL WHERE TM_SEQ IN (SELECT [SEQUENCE] FROM TRANMSTR WHERE ACCT_SEQ='NH3INV')").ExecuteScalar()));
+			}
+		}
+
+		[Fact]
+		public void TheFullCropSaleReportShowsEachSalesQuantitiesAndNotes()
+		{
+			farmfield("SALE FARM", "PIVOT 1", "2020", 120);
+			crop("Wheat", "HRW");
+			elevator("Central Elevator");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 12, w =>
+				{
+					sale(w, "Central Elevator", "Wheat HRW", 2000, 6.5);
+					find<Control>(w, "grade").Text = "1";
+					find<Control>(w, "ticketnum").Text = "77";
+					find<Control>(w, "notes").Text = "Protein premium";
+				});
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = cropreport("crop_sale", "2020", "SALE FARM", "PIVOT 1");
+			foreach (string line in new[] { "Wheat", "HRW", "Central Elevator", "$13,000.00", "Gross Qty:", "2000.00", "Share Qty:", "Grade:", "Notes:", "Protein premium" })
+				Assert.Contains(line, report);
+		}
+
+		[Fact]
+		public void TheLandlordReportSplitsAShareRentedFieldByItsAgreement()
+		{
+			picklist(new picklist_shareagreements(), "listid", p =>
+			{
+				find<Control>(p, "agreenum").Text = "A-1";
+				find<Control>(p, "listvalue").Text = "Smith 60/40";
+				find<NumericEditBox>(p, "production").Value = 60;
+				find<NumericEditBox>(p, "fertilizer").Value = 50;
+			});
+			farmfield("SMITH FARM", "HOME 100", "2019", 100, "A-1");
+			fertilizer("MAP 11-52-0", "Ton", 600, "Lbs", 100);
+			crop("Corn", "DKC62");
+			elevator("River Elevator");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "MAP 11-52-0");
+				addactivity(a, 12, w => sale(w, "River Elevator", "Corn DKC62", 5000, 4));
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2019";
+				find<Janus.Windows.EditControls.UIRadioButton>(f, "landlordrb").Checked = true;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// the corn's whole value, 60% the operator's; the fertilizer (10,000 lb at 0.30) half each
+			foreach (string line in new[] { "Smith 60/40", "SMITH FARM", "HOME 100", "Crop Sales", "$20,000.00", "12000.000", "8000.000", "Fertilizer", "$3,000.00", "1500.000" })
+				Assert.Contains(line, report);
+		}
+
+		[Fact]
+		public void ANewCropYearTakesTheFieldsOfTheYearShown()
+		{
+			farmfield("COPY FARM", "BOTTOM 30", "2017", 30);
+			List<string> messages;
+			using (picklist_farm f = new picklist_farm())
+			{
+				f.Show();
+				GridEX farmlist = find<GridEX>(f, "farmlist");
+				farmlist.Row = rowof(farmlist, "FARM", "COPY FARM");
+				MultiColumnCombo cropyear = find<MultiColumnCombo>(f, "cropyear");
+				Assert.Equal("2017", cropyear.Text);
+				// offered: the year after, with the fields of 2017
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w => Dialogs.Click(w, "savebtn")));
+				Assert.Equal("2018", cropyear.Text);
+				GridEX fields = find<GridEX>(f, "fieldlist");
+				Assert.Equal(1, fields.RowCount);
+				fields.Row = 0;
+				Assert.Equal("BOTTOM 30", fields.GetValue("FIELD"));
+				Assert.Equal(30.0, Convert.ToDouble(fields.GetValue("C_ACRES")));
+				// a year the farm has already is refused, and so is one that isn't four digits
+				messages = Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w => w.BeginInvoke((Action)delegate
+				{
+					find<Control>(w, "newyear").Text = "2017";
+					Dialogs.Click(w, "savebtn");
+					find<Control>(w, "newyear").Text = "17";
+					Dialogs.Click(w, "savebtn");
+					Dialogs.Click(w, "cancelbtn");
+				}), "OK", "OK");
+				// a year without fields has none to give
+				cropyear.Text = "2010";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "cropyearadd"), w => w.BeginInvoke((Action)delegate
+				{
+					Dialogs.Click(w, "savebtn");
+					Dialogs.Click(w, "cancelbtn");
+				}), "OK"));
+				Dialogs.Click(f, "closebtn");
+			}
+			Assert.Equal(new[] { "COPY FARM already has the crop year 2017", "Please enter a four-digit crop year", "COPY FARM has no fields in 2010 to copy" }, messages);
+			Assert.Equal(2, Convert.ToInt32(scalar("SELECT COUNT(*) FROM F_FLDATA WHERE FARM='COPY FARM' AND FIELD='BOTTOM 30'")));
+		}
+
+		[Fact]
+		public void MetricConversionsGoBothWays()
+		{
+			using (metric_convert m = new metric_convert())
+			{
+				m.Show();
+				MultiColumnCombo conversion = find<MultiColumnCombo>(m, "conversionlist");
+				Assert.Equal("Acres - Hectares", conversion.Text);
+				find<NumericEditBox>(m, "englishval").Value = 100.0;
+				Assert.Equal(40.468564224, Convert.ToDouble(find<NumericEditBox>(m, "metricval").Value), 9);
+				conversion.Text = "Gallons - Liters";
+				Assert.Equal("Liters:", find<Control>(m, "metriclbl").Text);
+				Assert.Equal(378.5411784, Convert.ToDouble(find<NumericEditBox>(m, "metricval").Value), 7);
+				find<NumericEditBox>(m, "metricval").Value = 37.85411784;
+				Assert.Equal(10.0, Convert.ToDouble(find<NumericEditBox>(m, "englishval").Value), 9);
+				Dialogs.Click(m, "closebtn");
+			}
+		}
+
+		[Fact]
+		public void ThePickListsRefuseACropOrChemicalTheyHaveAndEditTheirOwn()
+		{
+			crop("Oats", "Jerry");
+			List<string> messages = new List<string>();
+			using (picklist_crop p = new picklist_crop())
+			{
+				p.Controls["cropid"].Text = "";
+				p.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
+				find<Control>(p, "crop").Text = "oats";
+				find<Control>(p, "variety").Text = "JERRY";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
+				Assert.True(p.Visible);
+				Dialogs.Click(p, "cancelbtn");
+			}
+			string cropid = Convert.ToString(scalar("SELECT [SEQUENCE] FROM F_CROP WHERE CROP='Oats'"));
+			using (picklist_crop p = new picklist_crop())
+			{
+				p.Controls["cropid"].Text = cropid;
+				p.Show();
+				Assert.Equal("Jerry", find<Control>(p, "variety").Text);
+				find<NumericEditBox>(p, "testweight").Value = 32;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+			Assert.Equal("1|32", Convert.ToString(scalar("SELECT COUNT(*)&'|'&MAX(TEST_WT) FROM F_CROP WHERE UCASE(CROP)='OATS'")));
+
+			fertilizer("Lime", "Ton", 40, "Lbs", 2000);
+			using (picklist_fertilizers p = new picklist_fertilizers())
+			{
+				p.Controls["listid"].Text = "";
+				p.Show();
+				find<Control>(p, "listvalue").Text = "LIME";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
+				Dialogs.Click(p, "cancelbtn");
+			}
+			string listid = Convert.ToString(scalar("SELECT [SEQUENCE] FROM F_CHEM WHERE ITEMNAME='Lime'"));
+			using (picklist_fertilizers p = new picklist_fertilizers())
+			{
+				p.Controls["listid"].Text = listid;
+				p.Show();
+				// a ton at 40.00 applied by the pound: 0.02 a pound, 2,000 lb an acre
+				Assert.Equal(0.02, Convert.ToDouble(find<NumericEditBox>(p, "appcostperunit").Value), 9);
+				find<NumericEditBox>(p, "unitperacre").Value = 3000;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+			Assert.Equal("1|4|3000|60", Convert.ToString(scalar("SELECT COUNT(*)&'|'&MAX(ITEMTYPE)&'|'&MAX(RATE_ACRE)&'|'&MAX(COST_ACRE) FROM F_CHEM WHERE UCASE(ITEMNAME)='LIME'")));
+			Assert.Equal(new[] { "Please enter the crop", "That crop and variety already exist", "That chemical already exists" }, messages);
+		}
+
+		[Fact]
+		public void FieldWorkWantsAWorkTypeAndAnAdjustmentAnAccount()
+		{
+			mainfrm.ipcstr1 = "";
+			List<string> messages = new List<string>();
+			using (fieldwork f = new fieldwork())
+			{
+				// as fert_app opens it
+				f.Controls["farm"].Text = "NO FARM";
+				f.Controls["field"].Text = "NO FIELD";
+				f.Controls["cropyear"].Text = "2016";
+				f.Controls["parentform"].Text = "FERT_APP";
+				f.Controls["recid"].Text = "";
+				f.Controls["numfields"].Text = "1";
+				f.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				Assert.True(f.Visible);
+				Dialogs.Click(f, "cancelbtn");
+			}
+			Assert.Equal("", mainfrm.ipcstr1);
+			Session.Ledger("Cropland Farms");
+			using (inventoryfrm f = new inventoryfrm())
+			{
+				// as prodsale opens it for a crop going into storage
+				f.Controls["inventry_accttypes"].Text = "4";
+				f.Controls["inventry_qty"].Text = "100";
+				f.Controls["inventry_amt"].Text = "400";
+				f.Controls["inventry_addsub"].Text = "+";
+				f.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				Assert.True(f.Visible);
+				Dialogs.Click(f, "cancelbtn");
+			}
+			Assert.Equal(new[] { "Please select a work type", "Please select an inventory account" }, messages);
+		}
+
+		[Fact]
+		public void DeletingAnActivityAsksAndTakesItsFuelWithIt()
+		{
+			farmfield("DELETE FARM", "GONE 10", "2016", 10);
+			fertilizer("Sulfur 0-0-0-90", "Ton", 1000, "Lbs", 10);
+			picklist(new picklist_worktype(), "worktypeid", p => find<Control>(p, "worktype").Text = "Broadcast");
+			using (activities a = new activities())
+			{
+				a.Show();
+				applywith(a, "Sulfur 0-0-0-90", "fieldwrkbtn", w => find<MultiColumnCombo>(w, "worktypelist").Text = "Broadcast");
+				find<MultiColumnCombo>(a, "activitylist").SelectedIndex = 0;
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(2, grid.RowCount);
+				grid.Row = rowof(grid, "ITEM", "Sulfur 0-0-0-90");
+				Assert.Equal(new[] { "Are you sure you want to delete this activity?" }, Dialogs.Answer(() => Dialogs.Click(a, "deletebtn"), "No"));
+				Assert.Equal(2, grid.RowCount);
+				grid.Row = rowof(grid, "ITEM", "Sulfur 0-0-0-90");
+				Dialogs.Answer(() => Dialogs.Click(a, "deletebtn"), "Yes");
+				Assert.Equal(0, grid.RowCount);
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM F_TRANS WHERE FIELD='GONE 10'")));
+		}
+
+		[Fact]
+		public void TheAnalysisWantsAFieldAndTheLandlordReportAShareRentedOne()
+		{
+			farmfield("OWN FARM", "HOME 5", "2015", 5);
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 11, w => find<NumericEditBox>(w, "amount").Value = 75);
+				Dialogs.Click(a, "closebtn");
+			}
+			List<string> messages = new List<string>();
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2015";
+				GridEX fields = find<GridEX>(f, "fieldgrid");
+				tick(fields, 0, false);
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), "OK"));
+				tick(fields, 0);
+				find<Janus.Windows.EditControls.UIRadioButton>(f, "landlordrb").Checked = true;
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), "OK"));
+			}
+			Assert.Equal(new[] { "No fields are selected", "The fields selected have no share agreement, or no income or expenses" }, messages);
+		}
+
+		[Fact]
+		public void AnActivityChosenOpensInItsFormToBeChanged()
+		{
+			farmfield("EDIT FARM", "FLAT 50", "2014", 50);
+			fertilizer("Potassium Sulfate", "Ton", 1000, "Lbs", 100);
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "Potassium Sulfate");
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				grid.Row = 0;
+				Assert.Equal(2500.0, Convert.ToDouble(grid.GetValue("TOT_COST")), 6);
+				string loaded = null;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "editbtn"), w =>
+				{
+					loaded = w.GetType().Name + "|" + find<MultiColumnCombo>(w, "fertlist").Text;
+					find<NumericEditBox>(w, "unitperacre").Value = 40;
+					Dialogs.Click(w, "savebtn");
+				}));
+				Assert.Equal("fert_app|Potassium Sulfate", loaded);
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				// 50 acres at 40 lb, 0.50 a pound
+				Assert.Equal(1000.0, Convert.ToDouble(grid.GetValue("TOT_COST")), 6);
+				Dialogs.Click(a, "closebtn");
+			}
+		}
+
+		[Fact]
+		public void ACropSaleEnteredFromATransactionLineIsLinkedToIt()
+		{
+			farmfield("TRAN FARM", "SECTION 9", "2013", 160);
+			crop("Barley", "Conlon");
+			elevator("Malt House");
+			bool forsale = false;
+			using (activities a = new activities())
+			{
+				// as the transaction window's Crop Sales tab opens it to add a sale to a line
+				a.ControlBox = false;
+				a.Controls["masterid"].Text = "TM9";
+				a.Controls["detailid"].Text = "TD9";
+				a.Controls["acctid"].Text = "4010";
+				a.Controls["activityindex"].Text = "12";
+				a.Controls["td_seq"].Text = "TD9";
+				a.Controls["tm_seq"].Text = "TM9";
+				a.Controls["ledger_seq"].Text = mainfrm.currentledgerseq;
+				// the sale opens as the window does
+				Assert.Empty(Dialogs.Answer(() => a.Show(), w =>
+				{
+					if (w == a)
+						return;
+					forsale = find<Janus.Windows.EditControls.UIRadioButton>(w, "salerb").Checked;
+					sale(w, "Malt House", "Barley Conlon", 3000, 5);
+					Dialogs.Click(w, "savebtn");
+				}));
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				Assert.Equal("Harvest/Sales", grid.GetValue("ACTIVITY"));
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.True(forsale);
+			Assert.Equal("TM9|" + mainfrm.currentledgerseq + "|16|15000", Convert.ToString(scalar("SELECT TM_SEQ&'|'&LEDGER_SEQ&'|'&TRANS_TYPE&'|'&TOT_COST FROM F_TRANS WHERE TD_SEQ='TD9'")));
+		}
+
+		/// <summary>
+		/// The module from the main window's menus, behind the licence check (in a process of its
+		/// own, as StartTests does it): Farms &amp; Fields sets up a farm and a field in its crop
+		/// year, which the farm and field combos then offer; Activity opens on them, and the crop year
+		/// chosen there comes back to the crop year combo.
+		/// </summary>
+		[Fact]
+		public void TheModuleWorksFromTheMainWindowsMenus()
+		{
+			StartTests.runner("cropfieldmenus");
+		}
+
+		internal static void cropfieldmenus()
+		{
+			Session.Ledger("Menu Farms");
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			// the menus place their windows by the active one: the main window, which the user clicks
+			Process.Start("xdotool", "windowfocus --sync " + m.Handle.ToInt64()).WaitForExit();
+			for (int i = 0; i < 100 && Form.ActiveForm != m; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.Same(m, Form.ActiveForm);
+			menu(m, "cropFieldManagerToolStripMenuItem_Click", null);
+			Assert.Empty(menu(m, "farmsFieldsToolStripMenuItem_Click", w => w.BeginInvoke((Action)delegate
+				{
+					Dialogs.Click(w, "farmadd");
+					find<Control>(w, "farmidnum").Text = "MENU FARM";
+					Dialogs.Click(w, "farmsavebtn");
+					find<Control>(w, "cropyear").Text = "2012";
+					Dialogs.Click(w, "fieldadd");
+					find<Control>(w, "fieldidnum").Text = "MAIN 25";
+					find<NumericEditBox>(w, "cropacres").Value = 25;
+					Dialogs.Click(w, "fieldsavebtn");
+					Dialogs.Click(w, "closebtn");
+				})));
+			Assert.Equal("MENU FARM", find<MultiColumnCombo>(m, "farmcombo").Text);
+			Assert.Equal("MAIN 25", find<MultiColumnCombo>(m, "fieldcombo").Text);
+			string opened = null;
+			Assert.Empty(menu(m, "activityToolStripMenuItem_Click", w =>
+			{
+				opened = w.Controls["farmlist"].Text + "|" + w.Controls["fieldlist"].Text + "|" + w.Controls["cropyearlist"].Text;
+				Dialogs.Click(w, "closebtn");
+			}));
+			Assert.Equal("MENU FARM|MAIN 25|2012", opened);
+			Assert.Equal("2012", mainfrm.currentcropyear);
+			Assert.Equal("2012", find<MultiColumnCombo>(m, "cropyearcombo").Text);
+		}
+
+		/// <summary>A menu item's handler on the main window, its windows and message boxes answered.</summary>
+		static List<string> menu(mainfrm m, string name, Action<Form> window)
+		{
+			MethodInfo handler = typeof(mainfrm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			return Dialogs.Answer(() => handler.Invoke(m, new object[] { null, EventArgs.Empty }), window);
 		}
 	}
 }

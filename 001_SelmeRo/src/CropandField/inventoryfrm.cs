@@ -25,7 +25,9 @@ namespace selmero.CropandField
 
 		private void cancelbtn_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			// Close, not Hide, ends the modal loop, so the window that opened this one takes input
+			// again.
+			this.Close();
 			this.Dispose();
 		}
 
@@ -69,9 +71,11 @@ namespace selmero.CropandField
 			}
 			fillacctlist();
 			inventry_acctlist.ValueChanged += new EventHandler(inventry_acctlist_ValueChanged);
-			if (inventry_acctid.Text.Length > 0)
+			// The account the caller names is taken when it is one of the list's.
+			inventry_acctlist.Value = inventry_acctid.Text;
+			if (inventry_acctlist.SelectedIndex < 0)
 			{
-				inventry_acctlist.Value = inventry_acctid.Text;
+				inventry_acctid.Text = "";
 			}
 			inventry_qty.ValueChanged += new EventHandler(inventry_calcvalues);
 			inventry_amt.ValueChanged += new EventHandler(inventry_calcvalues);
@@ -86,7 +90,7 @@ namespace selmero.CropandField
 		private void inventry_acctlist_ValueChanged(object sender, EventArgs e)
 		{
 			dbutil db = new dbutil();
-			inventry_acctid.Text = Convert.ToString(inventry_acctlist.Value);
+			inventry_acctid.Text = inventry_acctlist.SelectedIndex >= 0 ? Convert.ToString(inventry_acctlist.Value) : "";
 			string acctid = inventry_acctid.Text;
 			inventry_current_qty.Value = db.getbegqty("assets", acctid) + db.getacctqty(acctid, null, null);
 			inventry_current_shareqty.Value = db.getbegshareqty("assets", acctid) + db.getacctshareqty(acctid, null, null);
@@ -126,7 +130,7 @@ namespace selmero.CropandField
 			util.insertmasterrecord(id, transtype, "", inventry_date.Text, "", inventry_acctlist.Text + " Inventory Adjustment", inventry_acctid.Text, inventry_amt.Value.ToString(), "", inventry_memo.Text);
 			string contra = util.get_contra_seq(transtype == "1" ? "EXPENSE" : "INCOME");
 			util.insertdetailrecord(null, util.getnextsequence(), id, "", contra, inventry_date.Text, inventry_amt.Value.ToString(), inventry_memo.Text, inventry_qty.Value.ToString(), "None", "", inventry_shareqty.Value.ToString(), inventry_cost.Value.ToString(), "false", "");
-			this.Hide();
+			this.Close();
 			this.Dispose();
 		}
 	}
