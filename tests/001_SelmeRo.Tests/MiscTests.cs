@@ -429,6 +429,30 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		[Fact]
+		public void NewsWindowListsTheSitesFeed()
+		{
+			publish("news.xml", "<?xml version=\"1.0\"?><rss version=\"2.0\"><channel><title>SelmeRo News</title><link>http://www.farm-software.example/</link><description>News</description>"
+				+ "<item><title>Version 8.1 released</title><link>http://www.farm-software.example/v81.html</link><pubDate>Mon, 04 Mar 2024 09:00:00 GMT</pubDate></item>"
+				+ "<item><title>Spring webinar</title><link>http://www.farm-software.example/webinar.html</link><pubDate>Fri, 01 Mar 2024 09:00:00 GMT</pubDate></item>"
+				+ "</channel></rss>");
+			List<string> titles = new List<string>();
+			List<string> messages = online(() =>
+			{
+				news n = new news();
+				n.Tag = "http://www.farm-software.example/news.xml";
+				n.Show();
+				Application.DoEvents();
+				n.loadnews();
+				Janus.Windows.GridEX.GridEX list = Dialogs.Find<Janus.Windows.GridEX.GridEX>(n, "newslist");
+				foreach (Janus.Windows.GridEX.GridEXRow row in list.GetRows())
+					titles.Add(row.Cells["TITLE"].Value.ToString());
+				n.Close();
+			}, null);
+			Assert.Empty(messages);
+			Assert.Equal(new[] { "Version 8.1 released", "Spring webinar" }, titles.ToArray());
+		}
+
 		// ---- support dialog ----
 
 		[Fact]
@@ -537,6 +561,47 @@ namespace SelmeRo.Tests
 		}
 
 		// ---- signature ----
+
+		[Fact]
+		public void ScannedSignatureIsKeptForTheLedgersChecks()
+		{
+			string ledger = Session.Ledger("Signed Checks Farm");
+			string page = Path.Combine(temp, "signature.png");
+			using (Bitmap b = new Bitmap(60, 20))
+				b.Save(page, System.Drawing.Imaging.ImageFormat.Png);
+			Size shown = Size.Empty;
+			Environment.SetEnvironmentVariable("TWAIN_SCANNER_IMAGE", page);
+			try
+			{
+				menu("scanSignatureToolStripMenuItem_Click", f =>
+				{
+					if (!(f is scansigfrm))
+						return;
+					Dialogs.Click(f, "selectdevbtn");
+					Dialogs.Click(f, "scanbtn");
+					Dialogs.Click(f, "savebtn");
+				});
+				// opened again, it shows the signature kept
+				menu("scanSignatureToolStripMenuItem_Click", f =>
+				{
+					if (!(f is scansigfrm))
+						return;
+					shown = ((PictureBox)control(f, "preview")).Image.Size;
+					Dialogs.Click(f, "cancelbtn");
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TWAIN_SCANNER_IMAGE", null);
+			}
+			Assert.Equal(new Size(60, 20), shown);
+			// as the transaction window reads it for the checks
+			string docs = datapath + "\\Documents\\";
+			new dbutil().uncompressfile(docs + ledger + ".sig");
+			using (Image sig = Image.FromStream(new MemoryStream(File.ReadAllBytes(docs + "signature.ezf"))))
+				Assert.Equal(new Size(60, 20), sig.Size);
+			File.Delete(docs + "signature.ezf");
+		}
 
 		[Fact]
 		public void SignatureScanWithNoScannerIsSaid()
