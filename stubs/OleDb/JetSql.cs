@@ -488,12 +488,6 @@ namespace System.Data.OleDb
 						break;
 					default:
 						r = Parse(prec + 1);
-						// Jet's query engine reads x <> Null as x Is Not Null.
-						if (op == "<>" && r.Sql == "NULL")
-						{
-							l = new Expr { Sql = "(" + l.Sql + " IS NOT NULL)", Type = "YESNO" };
-							break;
-						}
 						if (prec == 4)
 						{
 							Coerce(l.Type, r);
