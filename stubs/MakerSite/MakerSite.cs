@@ -35,6 +35,9 @@ namespace MakerSite
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
+        /// <summary>The port it listens on (the one the system chose, when started on port 0).</summary>
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
         public void Stop()
         {
             listener.Stop();

@@ -20,8 +20,8 @@ namespace SelmeRo.Tests
 		{
 			Session.Ledger("Backed Up Farm");
 			dbutil db = new dbutil();
-			string dir = Path.Combine(Session.DataHome, "backups");
-			// the backup preferences' default folder
+			// the backup preferences' default folder, one that no other test makes
+			string dir = Path.Combine(Session.DataHome, "support backups");
 			db.setsysdatavalue("BUDEFDIR", dir);
 			using (SftpServer server = new SftpServer())
 			using (backup f = new backup())

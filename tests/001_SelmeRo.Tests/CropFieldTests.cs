@@ -795,6 +795,9 @@ namespace SelmeRo.Tests
 			Assert.Equal("MENU FARM|MAIN 25|2012", opened);
 			Assert.Equal("2012", mainfrm.currentcropyear);
 			Assert.Equal("2012", find<MultiColumnCombo>(m, "cropyearcombo").Text);
+			// the user leaves without a backup, and the window goes before the process ends
+			Dialogs.Answer(m.Close, f => Dialogs.Click(f, "nobtn"));
+			Assert.True(m.IsDisposed);
 		}
 
 		/// <summary>A menu item's handler on the main window, its windows and message boxes answered.</summary>

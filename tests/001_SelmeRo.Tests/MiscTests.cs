@@ -336,12 +336,11 @@ namespace SelmeRo.Tests
 		/// <summary>runs a job against the stand-in of the maker's site, which serves the test's site folder</summary>
 		List<string> online(Action job, Action<Form> window, params string[] answers)
 		{
-			int port = 20000 + new Random().Next(20000);
-			MakerSite.MakerSite site = new MakerSite.MakerSite(port, Path.Combine(temp, "site"));
+			MakerSite.MakerSite site = new MakerSite.MakerSite(0, Path.Combine(temp, "site"));
 			IWebProxy proxy = WebRequest.DefaultWebProxy;
 			site.Start();
 			// the setting that points the maker's site at this machine
-			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port + "/");
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + site.Port + "/");
 			try
 			{
 				return Dialogs.Answer(job, window, answers);
