@@ -50,6 +50,8 @@ namespace SelmeRo.Tests
 				}
 				Assert.False(program.Process.HasExited);
 
+				// the second start brought the main window forward, over the key dialog
+				xdotool("windowraise " + window("^Enter License Key$"));
 				click(window("^Cancel$"));
 				program.Ended();
 			}
@@ -63,6 +65,7 @@ namespace SelmeRo.Tests
 			{
 				program.UntilKeyDialog();
 				string keydialog = window("^Enter License Key$");
+				xdotool("windowraise " + keydialog);
 				xdotool("mousemove --window " + keydialog + " 200 32 click 1");
 				xdotool("type --delay 50 ABCD-EFGH-1234");
 				click(window("^Save$"));
