@@ -186,14 +186,20 @@ namespace SelmeRo.Tests
 			public readonly string Home;
 			public readonly Process Process;
 			readonly StringBuilder errors = new StringBuilder();
+			readonly Process server;
 
 			public Started(string home = null)
 			{
 				Home = home ?? Path.Combine(Path.GetTempPath(), "selmerostart_" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(Home);
+				// a display of the program's own (a second start shares the first one's), where no
+				// window of another test stands
+				if (display == null)
+					server = StartDisplay();
 				ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "selmero.exe") + "\"");
 				start.UseShellExecute = false;
 				start.RedirectStandardError = true;
+				start.EnvironmentVariables["DISPLAY"] = display;
 				start.EnvironmentVariables["XDG_DATA_HOME"] = Home;
 				start.EnvironmentVariables["MONO_IOMAP"] = "all";
 				Process = Process.Start(start);
@@ -261,8 +267,39 @@ namespace SelmeRo.Tests
 				if (!Process.HasExited)
 					Process.Kill();
 				Process.Dispose();
+				if (server != null)
+				{
+					server.Kill();
+					server.Dispose();
+					display = null;
+				}
+			}
+
+			/// <summary>An Xvfb server on a free display number, which the program and xdotool use.</summary>
+			static Process StartDisplay()
+			{
+				for (int n = 400 + new Random().Next(400); ; n++)
+				{
+					if (File.Exists("/tmp/.X" + n + "-lock") || File.Exists("/tmp/.X11-unix/X" + n))
+						continue;
+					ProcessStartInfo start = new ProcessStartInfo("Xvfb", ":" + n + " -screen 0 1280x1024x24 -ac -nolisten tcp");
+					start.UseShellExecute = false;
+					start.RedirectStandardError = true;
+					Process xvfb = Process.Start(start);
+					xvfb.ErrorDataReceived += (sender, e) => { };
+					xvfb.BeginErrorReadLine();
+					for (int i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + n) && !xvfb.HasExited; i++)
+						Thread.Sleep(100);
+					if (xvfb.HasExited)
+						continue;
+					display = ":" + n;
+					return xvfb;
+				}
 			}
 		}
+
+		/// <summary>The display of the program that the test started.</summary>
+		static string display;
 
 		/// <summary>The backup preferences and the question on leaving, behind the licence check; see above.</summary>
 		internal static void backupprefs()
@@ -317,6 +354,8 @@ namespace SelmeRo.Tests
 		{
 			ProcessStartInfo start = new ProcessStartInfo("xdotool", args);
 			start.UseShellExecute = false;
+			if (display != null)
+				start.EnvironmentVariables["DISPLAY"] = display;
 			start.RedirectStandardOutput = true;
 			start.RedirectStandardError = true;
 			using (Process p = Process.Start(start))
