@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
@@ -454,17 +454,11 @@ namespace selmero
 			}
 		}
 
-		/// <summary>deletes a ledger's file (and its closed years) and its LEDGER row</summary>
-		public void deleteledgerdb(string dirname)
+		/// <summary>deletes one of a ledger's database files (removeledger hands each file of the ledger in turn)</summary>
+		public void deleteledgerdb(string file)
 		{
-			string path = getdatapath(null) + "\\Ledgers";
-			foreach (string file in Directory.GetFiles(path, "*.edb"))
-			{
-				string name = Path.GetFileNameWithoutExtension(file);
-				if (name.ToUpper() == dirname.ToUpper() || name.ToUpper().EndsWith("__" + dirname.ToUpper()))
-					File.Delete(file);
-			}
-			execute(systemconnection(), "DELETE FROM LEDGER WHERE UCASE(DIRNAME)=?", dirname.ToUpper());
+			File.Delete(file);
+			logmessage("Ledger file deleted: " + file);
 		}
 
 		//****************************************************************

@@ -53,7 +53,7 @@ namespace selmero
 				dbutil abc = new dbutil();
 				// The pattern matches any .edb file whose name ends with the ledger name, e.g.
 				// ledger "north" matches both "north.edb" and "oldnorth.edb".
-				string[] oldled = Directory.GetFiles(abc.getdatapath(mainfrm.currentprofile) + "\\ledgers\\", "*" + mainfrm.currentledger + ".edb");
+				string[] oldled = Directory.GetFiles(abc.getdatapath(mainfrm.currentprofile) + "\\Ledgers\\", "*" + mainfrm.currentledger + ".edb");
 				foreach (string currfilename in oldled)
 				{
 					abc.deleteledgerdb(currfilename);

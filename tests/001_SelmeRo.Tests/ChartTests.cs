@@ -150,5 +150,42 @@ namespace SelmeRo.Tests
 				Assert.Equal(new[] { "Vendor|Feed Mill Co-op" }, rows(Dialogs.Find<GridEX>(f, "contactgrid"), "CONTACTTYPE", "NAME"));
 			}
 		}
+
+		/// <summary>
+		/// Opening balances, Assets (beg_assets, an MDI child of the main window as its menu opens
+		/// it): a unit price typed for an inventory with its beginning quantity gives the balance
+		/// and market value; Save keeps the row edited and leaves the others. Liabilities
+		/// (beg_liability) keeps a balance typed.
+		/// </summary>
+		[Fact]
+		public void AnOpeningInventorysPriceGivesItsBalanceWhenSaved()
+		{
+			Session.Ledger("Opening Balance Farm");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,[GROUP],GROUP_SEQ) VALUES ('AG','1000','CURRENT ASSETS','CURRENT ASSETS','')");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL) VALUES ('CHK','1010','CHECKING',1,'AG',1000)");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL,BEG_QTY,BEG_SHARE) VALUES ('CORN','1310','CORN',4,'AG',0,100,0)");
+			exec("INSERT INTO LIABILTY ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL) VALUES ('LOAN','2010','BANK LOAN',2,'LG',0)");
+			using (mainfrm m = MiscTests.Window())
+			{
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "assetsToolStripMenuItem_Click")));
+				beg_assets f = (beg_assets)m.MdiChildren[0];
+				GridEX grid = Dialogs.Find<GridEX>(f, "begassetsgrid");
+				int corn = Array.FindIndex(grid.GetRows(), r => r.Cells["SEQUENCE"].Value.ToString() == "CORN");
+				Livestock.cell(grid, corn, "UNIT_COST", "2.5");
+				Assert.Equal(250d, Convert.ToDouble(grid.GetRows()[corn].Cells["BEG_BAL"].Value));
+				Dialogs.Click(f, "savebtn");
+				Assert.True(f.IsDisposed);
+
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "liabilitiesToolStripMenuItem_Click")));
+				Form l = m.MdiChildren[0];
+				Livestock.cell(Dialogs.Find<GridEX>(l, "begliabilitygrid"), 0, "BEG_BAL", "5000");
+				Dialogs.Click(l, "savebtn");
+			}
+			Assert.Equal(5000d, Convert.ToDouble(scalar("SELECT BEG_BAL FROM LIABILTY WHERE [SEQUENCE]='LOAN'")));
+			Assert.Equal(250d, Convert.ToDouble(scalar("SELECT BEG_BAL FROM ASSETS WHERE [SEQUENCE]='CORN'")));
+			Assert.Equal(250d, Convert.ToDouble(scalar("SELECT BEG_MKTVAL FROM ASSETS WHERE [SEQUENCE]='CORN'")));
+			Assert.Equal(2.5d, Convert.ToDouble(scalar("SELECT UNIT_COST FROM ASSETS WHERE [SEQUENCE]='CORN'")));
+			Assert.Equal(1000d, Convert.ToDouble(scalar("SELECT BEG_BAL FROM ASSETS WHERE [SEQUENCE]='CHK'")));
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX.EditControls;
@@ -114,6 +115,82 @@ namespace SelmeRo.Tests
 			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM TRANMSTR WHERE [SEQUENCE] IN ('S2','S3')")));
 			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM TRANDETL WHERE TM_SEQ='S3'")));
 			Assert.Equal("204 Reconciled 50.00\n", db.checktransactiondetail(null).Split('~')[0]);
+		}
+
+		/// <summary>
+		/// The Reconcile Date Editor (reconciledate_maint, as its menu opens it): a statement date
+		/// changed for the checking account moves the statement and the transactions cleared on
+		/// it; then an added statement is kept with its balance.
+		/// </summary>
+		[Fact]
+		public void AStatementDateChangedInTheEditorTakesItsClearedTransactions()
+		{
+			chart("Statement Date Farm");
+			dbutil db = new dbutil();
+			db.insertmasterrecord("C1", "1", "301", "03/10/2025", "", "Feed Mill", "CHK", "100", "", "");
+			db.insertmasterrecord("C2", "1", "302", "04/10/2025", "", "Vet", "CHK", "60", "", "");
+			exec("UPDATE TRANMSTR SET CLEARED='03/31/2025' WHERE [SEQUENCE]='C1'");
+			exec("INSERT INTO RECONCILE ([SEQUENCE],ACCT_SEQ,AMOUNT,RECONCILEDATE) VALUES ('R1','CHK',900,?)", new DateTime(2025, 3, 31));
+
+			Assert.Equal(new[] { "This action cannot be reversed. Are you sure you want to change this data?" }, editor(f =>
+			{
+				Dialogs.Find<UIRadioButton>(f, "changedaterb").Checked = true;
+				Dialogs.Find<MultiColumnCombo>(f, "acctcombo").Value = "CHK";
+				Dialogs.Find<MultiColumnCombo>(f, "existingdate").Value = "R1";
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "changetodate").Value = new DateTime(2025, 4, 1);
+			}, "applybtn"));
+			Assert.Equal(new DateTime(2025, 4, 1), scalar("SELECT RECONCILEDATE FROM RECONCILE WHERE [SEQUENCE]='R1'"));
+			Assert.Equal("04/01/2025", scalar("SELECT CLEARED FROM TRANMSTR WHERE [SEQUENCE]='C1'"));
+			Assert.Equal(DBNull.Value, scalar("SELECT CLEARED FROM TRANMSTR WHERE [SEQUENCE]='C2'"));
+
+			List<string> asked = editor(f =>
+			{
+				Dialogs.Find<UIRadioButton>(f, "addrecdaterb").Checked = true;
+				Dialogs.Find<MultiColumnCombo>(f, "acctcombo").Value = "CHK";
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "recdate").Value = new DateTime(2025, 4, 30);
+				Dialogs.Find<NumericEditBox>(f, "addbal").Value = 840m;
+			}, "addbtn");
+			Assert.StartsWith("Are you sure you want to insert the amount of 840", Assert.Single(asked));
+			Assert.EndsWith(" for 04/30/2025?", asked[0]);
+			Assert.Equal(840d, Convert.ToDouble(scalar("SELECT AMOUNT FROM RECONCILE WHERE ACCT_SEQ='CHK' AND RECONCILEDATE=?", new DateTime(2025, 4, 30))));
+		}
+
+		/// <summary>
+		/// The Data Viewer (rawdataeditor): the profile's database is shown first; Ledger lists the
+		/// ledgers, the last used first, and a table chosen of its tables shows its rows.
+		/// </summary>
+		[Fact]
+		public void TheDataViewerShowsTheRowsOfALedgersTable()
+		{
+			chart("Data Viewer Farm");
+			mainfrm.currentprofile = "default";
+			new dbutil().insertmasterrecord("V1", "1", "401", "06/01/2025", "", "Seed Dealer", "CHK", "80", "", "");
+			using (rawdataeditor f = new rawdataeditor())
+			{
+				f.Show();
+				ComboBox tables = Dialogs.Find<ComboBox>(f, "tablelist");
+				Assert.Contains("SYSDATA", tables.Items.Cast<string>());
+				Dialogs.Find<RadioButton>(f, "ledgerrb").Checked = true;
+				Assert.Equal(mainfrm.currentledger, Dialogs.Find<ComboBox>(f, "ledgerlist").Text);
+				tables.SelectedItem = "TRANMSTR";
+				Janus.Windows.GridEX.GridEX grid = Dialogs.Find<Janus.Windows.GridEX.GridEX>(f, "rawdatagrid");
+				Assert.Equal("Seed Dealer", Assert.Single(grid.GetRows()).Cells["VENDOR"].Value);
+				tables.SelectedItem = "ASSETS";
+				Assert.Equal(new[] { "1000", "1010", "1500" }, grid.GetRows().Select(r => r.Cells["ACCT"].Value.ToString()).OrderBy(a => a));
+			}
+		}
+
+		/// <summary>the Reconcile Date Editor shown as its menu shows it, filled in, its button clicked and its questions answered Yes; returns them</summary>
+		static List<string> editor(Action<Form> fill, string button)
+		{
+			List<string> shown = null;
+			using (reconciledate_maint f = new reconciledate_maint())
+				Dialogs.Answer(() => f.ShowDialog(), w =>
+				{
+					fill(w);
+					shown = Dialogs.Answer(() => Dialogs.Click(w, button), "Yes");
+				});
+			return shown;
 		}
 	}
 }

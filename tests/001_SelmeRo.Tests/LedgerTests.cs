@@ -102,5 +102,28 @@ namespace SelmeRo.Tests
 				count += ledger.StartsWith("WILLOWBEND|") ? 1 : 0;
 			Assert.Equal(1, count);
 		}
+
+		/// <summary>
+		/// File, Remove Ledger on the current ledger: Remove takes its row off the ledger list and
+		/// deletes its file and its closed years' files; another ledger stays.
+		/// </summary>
+		[Fact]
+		public void ARemovedLedgerLeavesTheListWithItsFiles()
+		{
+			dbutil db = new dbutil();
+			string kept = Session.Ledger("Kept Acres");
+			string gone = Session.Ledger("Sold Acres");
+			string ledgers = (db.getdatapath("DEFAULT") + "\\Ledgers\\").Replace('\\', '/');
+			File.Copy(ledgers + gone + ".edb", ledgers + "2019__" + gone + ".edb");
+			DialogResult result = DialogResult.None;
+			using (removeledger f = new removeledger())
+				Assert.Empty(Dialogs.Answer(() => result = f.ShowDialog(), w => Dialogs.Click(w, "removebtn")));
+			Assert.Equal(DialogResult.Yes, result);
+			Assert.Null(seqof("Sold Acres"));
+			Assert.NotNull(seqof("Kept Acres"));
+			Assert.False(File.Exists(ledgers + gone + ".edb"));
+			Assert.False(File.Exists(ledgers + "2019__" + gone + ".edb"));
+			Assert.True(File.Exists(ledgers + kept + ".edb"));
+		}
 	}
 }

@@ -51,7 +51,7 @@ namespace SelmeRo.Tests
 		/// Form's own, and an MDI container as the constructor makes it, shown. Handlers that use
 		/// none of its controls run on it as on the program's window.
 		/// </summary>
-		static mainfrm Window()
+		internal static mainfrm Window()
 		{
 			mainfrm m = (mainfrm)FormatterServices.GetUninitializedObject(typeof(mainfrm));
 			typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(m, null);
@@ -61,7 +61,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>a handler of a window, called as its menu item or control calls it</summary>
-		static void handler(object window, string name, params object[] args)
+		internal static void handler(object window, string name, params object[] args)
 		{
 			MethodInfo m = window.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
 			try
