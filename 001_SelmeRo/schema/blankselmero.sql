@@ -847,3 +847,8 @@ INSERT INTO LISTS ([TYPE],ID,CODE,[DESC]) VALUES ('PICKLIST',6,'COSTCTR','Cost C
 -- preferences dialog read and update (running balance in the register, cursor on the date, sorted
 -- by transaction date, the check boxes off).
 INSERT INTO UIPREFS (TRNDISPREG,TRNCURLOC,TRNACCTNUMS,TRNSRCHACCT,TRNTOOLTIPS,TRNSORTBY) VALUES ('1','1',FALSE,FALSE,FALSE,'1');
+
+-- SYSDATA: the profile's one row of settings, which the payroll defaults dialog and the payroll
+-- entry read and update (they read its rates as numbers) and the other settings update; the rates
+-- start at nothing, overtime as a rate multiplier, liabilities not tracked.
+INSERT INTO SYSDATA (FICA_EMPL,MEDI_EMPL,FICA,MEDICARE,STATE_TAX,COUNTY_TAX,FED_TAX,MISC_TAX,RETIREMENT,FUTA,FUTALIMIT,TRACK_LIAB,OVERTYPE,OVERTIME) VALUES (0,0,0,0,0,0,0,0,0,0,0,FALSE,'1',0);

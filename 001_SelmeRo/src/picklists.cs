@@ -49,6 +49,7 @@ namespace selmero
         }
 
         string g_selectstring = "";
+        string g_connectstring = "";
 
         public picklists()
         {
@@ -429,8 +430,9 @@ namespace selmero
                     break;
             }
 
-            // Kept so printpicklist can run the same query for the report.
+            // Kept so printpicklist can run the same query on the same database for the report.
             g_selectstring = sql;
+            g_connectstring = tempstring;
 
             OleDbConnection cn = new OleDbConnection(tempstring);
             cn.Open();
@@ -501,12 +503,12 @@ namespace selmero
             sqlstring = g_selectstring;
             dbu.debugmessage(sqlstring);
 
-            constring = dbu.getconnectionstring(mainfrm.currentledger, true);
+            constring = g_connectstring;
 
             dbAutoTrack.DataReports.dbATReport objRpt;
             dbAutoTrack.DataReports.ExternalDataSource objDataSource;
 
-            // The report is handed the list name shown in the combo, the open ledger's connection
+            // The report is handed the list name shown in the combo, the list's connection
             // string and the saved query. NAME is the only field declared for it, which is why
             // every list query aliases its text column to NAME.
             objRpt = new selmero.rpt_picklist(DateTime.Now.ToString("MM/dd/yyyy"),

@@ -168,5 +168,84 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("The IRS has added some categories to the Schedule F", notices[0]);
 			Assert.Equal("1", new dbutil().getmiscvalue("SCHEDFNOTICE"));
 		}
+
+		/// <summary>
+		/// Payroll defaults (pref_payroll, an MDI child of the main window as its menu opens it): the
+		/// rates typed are kept in the profile's settings and shown again, and "apply to all" gives
+		/// each employee of the ledger the employee's shares.
+		/// </summary>
+		[Fact]
+		public void PayrollDefaultsAreKeptAndAppliedToTheEmployees()
+		{
+			string ledger = Session.Ledger("Payroll Default Farm");
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(ledger, true)))
+				Jet.Command(c, "INSERT INTO EMPLOYEE ([SEQUENCE],ACCT_SEQ,FICA,FED_TAX) VALUES ('EMP1','E1',0,0)").ExecuteNonQuery();
+			using (mainfrm m = MiscTests.Window())
+			{
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "payrollToolStripMenuItem_Click")));
+				Form f = m.MdiChildren[0];
+				fill(f, "fica_emp", "6.2", "fica", "6.2", "medi_emp", "1.45", "medi", "1.45", "fed", "10");
+				Dialogs.Find<CheckBox>(f, "applytoall").Checked = true;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
+
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "payrollToolStripMenuItem_Click")));
+				f = m.MdiChildren[0];
+				Assert.Equal(6.2, Convert.ToDouble(Dialogs.Find<NumericEditBox>(f, "fica_emp").Value));
+				Assert.Equal(10.0, Convert.ToDouble(Dialogs.Find<NumericEditBox>(f, "fed").Value));
+			}
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(ledger, true)))
+			using (DbDataReader r = Jet.Command(c, "select FICA,MEDICARE,FED_TAX from EMPLOYEE").ExecuteReader())
+			{
+				Assert.True(r.Read());
+				Assert.Equal(6.2, Convert.ToDouble(r["FICA"]));
+				Assert.Equal(1.45, Convert.ToDouble(r["MEDICARE"]));
+				Assert.Equal(10.0, Convert.ToDouble(r["FED_TAX"]));
+			}
+		}
+
+		/// <summary>
+		/// Invoice preferences (pref_invoice, as its menu opens it): the first number, footer,
+		/// terms, tax rates and account order are kept for the ledger and shown again; a sales tax
+		/// type added through New Sales Tax Type is listed, and one chosen is deleted.
+		/// </summary>
+		[Fact]
+		public void InvoicePreferencesAndSalesTaxTypesAreKeptForTheLedger()
+		{
+			string ledger = Session.Ledger("Invoice Preference Farm");
+			using (mainfrm m = MiscTests.Window())
+			{
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "invoiceToolStripMenuItem_Click")));
+				Form f = m.MdiChildren[0];
+				fill(f, "startnum", "1001", "footertext", "Thank you for your business");
+				Dialogs.Find<MultiColumnCombo>(f, "paymenttermlist").Value = 30;
+				Dialogs.Find<NumericEditBox>(f, "tax1val").Value = 7.5m;
+				Dialogs.Find<RadioButton>(f, "sortbynamerb").Checked = true;
+				foreach (string tax in new[] { "County", "City" })
+					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "addtaxtypebtn"), w =>
+					{
+						fill(w, "name", tax);
+						Dialogs.Find<NumericEditBox>(w, "taxrate").Value = 0.015m;
+						Dialogs.Click(w, "savebtn");
+					}));
+				GridEX taxes = Dialogs.Find<GridEX>(f, "staxtypelist");
+				Assert.Equal(2, taxes.RowCount);
+				taxes.Row = Array.FindIndex(taxes.GetRows(), r => r.Cells["NAME"].Value.ToString() == "City");
+				Dialogs.Click(f, "deltaxtypebtn");
+				Assert.Equal("County", Assert.Single(taxes.GetRows()).Cells["NAME"].Value);
+				Dialogs.Click(f, "savebtn");
+
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "invoiceToolStripMenuItem_Click")));
+				f = m.MdiChildren[0];
+				Assert.Equal("1001", Dialogs.Find<Control>(f, "startnum").Text);
+				Assert.Equal("Thank you for your business", Dialogs.Find<Control>(f, "footertext").Text);
+				Assert.Equal("Net 30", Dialogs.Find<MultiColumnCombo>(f, "paymenttermlist").Text);
+				Assert.Equal(7.5, Convert.ToDouble(Dialogs.Find<NumericEditBox>(f, "tax1val").Value), 6);
+				Assert.True(Dialogs.Find<RadioButton>(f, "sortbynamerb").Checked);
+			}
+			dbutil db = new dbutil();
+			Assert.Equal(0.075, double.Parse(db.getinvprefvalue("TAX1")), 6);
+			using (DbConnection c = Jet.Open(db.getconnectionstring(ledger, true)))
+				Assert.Equal(0.015, Convert.ToDouble(Jet.Command(c, "select RATE from SALESTAXTYPE where NAME='County'").ExecuteScalar()), 6);
+		}
 	}
 }

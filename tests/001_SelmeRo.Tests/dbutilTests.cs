@@ -204,10 +204,10 @@ namespace SelmeRo.Tests
 			string program = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
 			string other = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Jet OLEDB:Database Password=guess";
 			db.setdbpasswd(file, "DB_PASSWORD_PLACEHOLDER");
-			Assert.Equal("0", scalar(program, "SELECT COUNT(*) FROM SYSDATA").ToString());
+			Assert.Equal("1", scalar(program, "SELECT COUNT(*) FROM SYSDATA").ToString());
 			Assert.ThrowsAny<Exception>(() => Jet.Open(other));
 			db.setdbpasswd(file, null);
-			Assert.Equal("0", scalar(other, "SELECT COUNT(*) FROM SYSDATA").ToString());
+			Assert.Equal("1", scalar(other, "SELECT COUNT(*) FROM SYSDATA").ToString());
 		}
 
 		[Fact]
