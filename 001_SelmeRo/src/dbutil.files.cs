@@ -282,10 +282,31 @@ namespace selmero
 			return (max + 1).ToString(CultureInfo.InvariantCulture);
 		}
 
-		/// <summary>fills the livestock lists on first use: the breeding methods, as lsmgr_common's update does</summary>
+		/// <summary>
+		/// The livestock tables as the program ships them, on first use and when the sample data is
+		/// reloaded: each LSMGR_ table of the profile's database is emptied and given the rows of the
+		/// empty database beside the program (the list types, statuses and sexes), so the livestock
+		/// data entered goes; then the breeding methods, as lsmgr_common's update adds them.
+		/// </summary>
 		public void populate_lsmgr_tables()
 		{
 			string connstr = systemconnection();
+			string template = jetconnectionstring(templatefile("blankselmero.edb"), SYSTEMPASSWD);
+			foreach (string table in gettablelist(template))
+			{
+				if (!table.ToUpper().StartsWith("LSMGR_"))
+					continue;
+				DataTable rows = gettable(template, "SELECT * FROM [" + table + "]");
+				execute(connstr, "DELETE FROM [" + table + "]");
+				List<string> columns = new List<string>(), marks = new List<string>();
+				foreach (DataColumn col in rows.Columns)
+				{
+					columns.Add("[" + col.ColumnName + "]");
+					marks.Add("?");
+				}
+				foreach (DataRow row in rows.Rows)
+					execute(connstr, "INSERT INTO [" + table + "] (" + string.Join(",", columns) + ") VALUES (" + string.Join(",", marks) + ")", row.ItemArray);
+			}
 			if (getrowcount("LSMGR_LISTTYPES", false, "WHERE LISTCODE=19") == 0)
 				execute(connstr, "INSERT INTO LSMGR_LISTTYPES (LISTNAME,LISTCODE) VALUES (?,?)", "Breeding Method", "19");
 			if (getrowcount("LSMGR_PICKLIST", false, "WHERE ITEMTYPE=19") == 0)
