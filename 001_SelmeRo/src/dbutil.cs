@@ -672,24 +672,20 @@ namespace selmero
 		}
 
 		/// <summary>
-		/// Copies a row of import data into selmero.edb. data is "COLUMN=value" pairs separated by
-		/// "~"; the values are passed as parameters.
+		/// Runs an INSERT of a row of import data on selmero.edb: the C&amp;F import wizard builds
+		/// the statement, its values written in (text quoted and cleaned, dates between #). A row
+		/// that the database refuses is logged and left out.
 		/// </summary>
 		public void insertselmerorecord(string table, string data)
 		{
-			List<string> names = new List<string>();
-			List<string> marks = new List<string>();
-			List<object> values = new List<object>();
-			foreach (string pair in data.Split('~'))
+			try
 			{
-				int eq = pair.IndexOf('=');
-				if (eq <= 0)
-					continue;
-				names.Add("[" + pair.Substring(0, eq).Trim() + "]");
-				marks.Add("?");
-				values.Add(pair.Substring(eq + 1));
+				execute(systemconnection(), data);
 			}
-			execute(systemconnection(), "INSERT INTO [" + table + "] (" + string.Join(",", names.ToArray()) + ") VALUES (" + string.Join(",", marks.ToArray()) + ")", values.ToArray());
+			catch (Exception ex)
+			{
+				logmessage("Import into " + table + " failed: " + ex.Message + " (" + data + ")");
+			}
 		}
 
 		/// <summary>

@@ -15,8 +15,9 @@ using Xunit;
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// The data import wizard (importwiz, as the Data Import Wizard menu opens it) on an older
-	/// version's data folder: its dBase tables converted by the dbf2mdb program beside selmero.
+	/// The data import wizard (importwiz, as the Data Import Wizard menu opens it), the Crop &amp;
+	/// Field one (cf_importwiz) and the version 7 imports on an older version's data folder: its
+	/// dBase tables converted by the dbf2mdb program beside selmero.
 	/// </summary>
 	public class ImportWizTests
 	{
@@ -130,6 +131,77 @@ namespace SelmeRo.Tests
 				Assert.False(r.Read());
 			}
 		}
+
+		/// <summary>A FoxPro memo file (.fpt) of 64-byte blocks holding the texts, the first at block 8.</summary>
+		static void fpt(string path, params string[] texts)
+		{
+			using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+			{
+				byte[] header = new byte[512];
+				header[7] = 64;
+				w.Write(header);
+				foreach (string text in texts)
+				{
+					byte[] data = Encoding.GetEncoding(1252).GetBytes(text);
+					w.Write(new byte[] { 0, 0, 0, 1, (byte)(data.Length >> 24), (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length });
+					w.Write(data);
+					w.Write(new byte[(64 - (8 + data.Length) % 64) % 64]);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Version 7's memos, vendors and diary, each through its import window as the Import menu
+		/// opens it: the old folder chosen, every entry listed and ticked, Import copies them in
+		/// (the vendors into the current ledger, the diary's yyyyMMdd dates as dates).
+		/// </summary>
+		[Fact]
+		public void Version7MemosVendorsAndDiaryAreImported()
+		{
+			string ledger = Session.Ledger("Version Seven Farm");
+			string old = Path.Combine(Session.DataHome, "EZFARM7");
+			Directory.CreateDirectory(old);
+			dbf(Path.Combine(old, "f_list.dbf"), new[] { "SEQUENCE C 10", "ITEMTYPE N 3", "ITEMNAME C 30" },
+				new[] { "0000000701", "15", "Hauling" }, new[] { "0000000702", "13", "River Elevator" });
+			dbf(Path.Combine(old, "vendor.dbf"), new[] { "SEQUENCE C 10", "NAME C 30", "ADDRESS C 30", "CITYSTZIP C 30", "TELEPHONE C 14", "TEN99 L 1" },
+				new[] { "0000000711", "Valley Implement", "4 Depot St", "Ames, IA 50010", "555-0111", "T" });
+			dbf(Path.Combine(old, "foxuser.dbf"), new[] { "ID C 12", "NAME C 24", "DATA M 10" },
+				new[] { "DIARYDATA", "20061225", "8" }, new[] { "PREFW", "WINDOW", "0" });
+			fpt(Path.Combine(old, "foxuser.fpt"), "Fed cattle early");
+
+			string[] lines = beside("Version7", old, ledger).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToArray();
+			Assert.Equal(new[] { "memos 1: 1 Memos Imported", "vendors 1: 1 Vendors Imported", "diary 1: 1 Memos Imported" }, lines);
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+			{
+				Assert.Equal("Hauling", Jet.Command(c, "SELECT ITEMNAME FROM F_LIST WHERE [SEQUENCE]='0000000701' AND ITEMTYPE=15").ExecuteScalar());
+				Assert.Equal(0, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM F_LIST WHERE [SEQUENCE]='0000000702'").ExecuteScalar()));
+				Assert.Equal("Fed cattle early", Jet.Command(c, "SELECT DIARYTEXT FROM DIARY WHERE DIARYDATE=?", new DateTime(2006, 12, 25)).ExecuteScalar());
+			}
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(ledger, true)))
+				Assert.Equal("Ames, IA 50010", Jet.Command(c, "SELECT CITYSTZIP FROM VENDOR WHERE NAME='Valley Implement'").ExecuteScalar());
+		}
+
+		/// <summary>
+		/// The Crop &amp; Field import wizard on a 7.21 data folder: its farms and fields are copied
+		/// into the profile, each row as the wizard writes it.
+		/// </summary>
+		[Fact]
+		public void TheCropAndFieldWizardCopiesTheOlderFarmsAndFields()
+		{
+			string old = Path.Combine(Session.DataHome, "EZFARMCF");
+			Directory.CreateDirectory(old);
+			dbf(Path.Combine(old, "f_farm.dbf"), new[] { "SEQUENCE C 10", "FARM C 20", "OWNER C 20" },
+				new[] { "0000000801", "Old Home Farm", "Olsen" });
+			dbf(Path.Combine(old, "f_fldata.dbf"), new[] { "SEQUENCE C 10", "FARM C 20", "FIELD C 20", "YEAR C 4", "C_ACRES N 8 2" },
+				new[] { "0000000802", "Old Home Farm", "Creek Bottom", "2006", "42.50" });
+
+			Assert.Equal("shown:The data has been imported", beside("CropField", old).Trim());
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+			{
+				Assert.Equal("Olsen", Jet.Command(c, "SELECT OWNER FROM F_FARM WHERE FARM='Old Home Farm'").ExecuteScalar());
+				Assert.Equal(42.5, Convert.ToDouble(Jet.Command(c, "SELECT C_ACRES FROM F_FLDATA WHERE FIELD='Creek Bottom' AND [YEAR]='2006'").ExecuteScalar()));
+			}
+		}
 	}
 
 	/// <summary>What the wizard's own process runs (apart from the tests, whose start makes a data folder of its own).</summary>
@@ -141,6 +213,47 @@ namespace SelmeRo.Tests
 		/// messages shown ("shown:" and their texts), then the ledgers offered, one
 		/// "DBA|DIRNAME|SEQUENCE" a line.
 		/// </summary>
+		/// <summary>
+		/// The three version 7 imports as the Import menu opens them, on the folder args[0], the
+		/// current ledger args[1]: the folder typed and confirmed in the folder dialog, Import.
+		/// Prints "name rows: messages" for each.
+		/// </summary>
+		public static void Version7(string[] args)
+		{
+			mainfrm.currentprofile = "default";
+			mainfrm.currentledger = args[1];
+			// the folder that the start makes
+			Directory.CreateDirectory(new dbutil().getdatapath(null) + "\\Migrate");
+			foreach (Form f in new Form[] { new import7memos(), new import7vendors(), new import7diary() })
+			{
+				f.Show();
+				Dialogs.Find<Control>(f, "datadir").Text = args[0];
+				Dialogs.Answer(() => Dialogs.Click(f, "dirbtn"), w => w.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+				GridEX grid = f.Controls.Find(f is import7memos ? "memogrid" : f is import7vendors ? "vendorgrid" : "diarygrid", true).OfType<GridEX>().First();
+				int rows = grid.GetCheckedRows().Length;
+				Console.WriteLine(f.GetType().Name.Substring(7) + " " + rows + ": " + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "OK")));
+			}
+		}
+
+		/// <summary>
+		/// The Crop &amp; Field import wizard as its menu opens it: 7.21 data, Next, the folder
+		/// args[0], Import. Prints the messages shown.
+		/// </summary>
+		public static void CropField(string[] args)
+		{
+			mainfrm.currentprofile = "default";
+			dbutil u = new dbutil();
+			Directory.CreateDirectory(u.getdatapath(null) + "\\Migrate");
+			cf_importwiz f = new cf_importwiz();
+			f.Show();
+			GridEX types = Dialogs.Find<GridEX>(f, "datatypegrid");
+			types.Row = -1;
+			types.Row = 0;
+			Dialogs.Click(f, "nextbtn");
+			Dialogs.Find<TextBox>(f, "datadir").Text = args[0];
+			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "OK")));
+		}
+
 		public static void Wizard(string[] args)
 		{
 			dbutil u = new dbutil();
