@@ -1,15 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using dbAutoTrack.DataReports;
 using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
 using selmero;
 using Xunit;
 
 namespace SelmeRo.Tests
 {
-	/// <summary>Manage Profiles (profile_manage, as its menu opens it) and New Profile (profilefrm).</summary>
+	/// <summary>
+	/// Manage Profiles (profile_manage, as its menu opens it) and New Profile (profilefrm); the
+	/// registration information (pref_reginfo).
+	/// </summary>
 	public class ProfileTests
 	{
 		static ProfileTests()
@@ -70,6 +76,52 @@ namespace SelmeRo.Tests
 				Dialogs.Find<CheckBox>(f, "usedefprofile").Checked = true;
 			}
 			Assert.Equal("TRUE", db.getmiscvalue("ALWAYSDEFPROFILE"));
+		}
+
+		/// <summary>
+		/// Registration: Continue asks for the fields it needs; View shows the registration in the
+		/// report viewer and marks it printed (as the start asks until it is); Continue keeps it,
+		/// and the default profile gets its sample ledger. It is shown again when reopened.
+		/// </summary>
+		[Fact]
+		public void TheRegistrationIsKeptAndMarkedPrintedWhenViewed()
+		{
+			mainfrm.currentprofile = "default";
+			mainfrm.versiondisp = "8.0";
+			dbutil db = new dbutil();
+			// not registered yet: no registration row
+			using (DbConnection c = Jet.Open(db.getreginfoconnectionstring()))
+				Jet.Command(c, "DELETE FROM REGINFO").ExecuteNonQuery();
+			using (pref_reginfo f = new pref_reginfo())
+			{
+				f.Show();
+				Dialogs.Find<Control>(f, "name").Text = "";
+				Assert.Equal(new[] { "Please Complete All of the Required Fields" }, Dialogs.Answer(() => Dialogs.Click(f, "continuebtn"), "OK"));
+				string[] fields = { "name", "Hilltop Farms", "addr1", "1 Ridge Rd", "city", "Ames", "zip", "50010", "phone", "515-555-0100", "country", "USA", "machineid", "SN-1001" };
+				for (int i = 0; i < fields.Length; i += 2)
+					Dialogs.Find<Control>(f, fields[i]).Text = fields[i + 1];
+				Dialogs.Find<MultiColumnCombo>(f, "state").Value = "IA";
+				string shown = null;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "viewbtn"), w =>
+				{
+					shown = ReportTests.Shown((ReportDocument)((rpt_viewer)w).printViewer1.Document);
+					w.Close();
+				}));
+				Assert.Contains("[Hilltop Farms]", shown);
+				Assert.Contains("[Ames IA 50010]", shown);
+				Assert.True(Dialogs.Find<CheckBox>(f, "printed").Checked);
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "continuebtn")));
+			}
+			Assert.Equal("50010", db.getreginfovalue("ZIP"));
+			Assert.Equal("TRUE", db.getreginfovalue("PRINTED").ToUpper());
+			Assert.True(db.ledgerexists("SAMPLE"));
+			using (pref_reginfo f = new pref_reginfo())
+			{
+				f.Show();
+				Assert.Equal("Hilltop Farms", Dialogs.Find<Control>(f, "name").Text);
+				Assert.Equal("IA", Dialogs.Find<MultiColumnCombo>(f, "state").Text);
+				Assert.Equal("SN-1001", Dialogs.Find<Control>(f, "machineid").Text);
+			}
 		}
 	}
 }
