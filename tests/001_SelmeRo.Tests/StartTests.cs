@@ -405,7 +405,22 @@ namespace SelmeRo.Tests
 					StartTests.backupprefs();
 					return 0;
 				}
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus");
+				if (args.Length == 1 && args[0] == "reloadsample")
+				{
+					MainWindowTests.reloadsample();
+					return 0;
+				}
+				if (args.Length == 1 && args[0] == "removeyear")
+				{
+					MainWindowTests.removeyear();
+					return 0;
+				}
+				if (args.Length == 1 && args[0] == "profileswitch")
+				{
+					MainWindowTests.profileswitch();
+					return 0;
+				}
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|reloadsample|removeyear|profileswitch");
 			}
 			catch (Exception ex)
 			{

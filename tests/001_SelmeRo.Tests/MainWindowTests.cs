@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using selmero;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// Jobs of the main window that act on its own boxes: reloading the livestock sample data,
+	/// removing an archived year, switching profiles. Behind the licence check, each in a process
+	/// of its own as StartTests runs the ledger switch (StartRunner).
+	/// </summary>
+	public class MainWindowTests
+	{
+		[Fact]
+		public void ReloadingTheSampleDataPutsTheLivestockTablesBackAsShipped()
+		{
+			StartTests.runner("reloadsample");
+		}
+
+		[Fact]
+		public void AnArchivedYearRemovedLeavesTheYearList()
+		{
+			StartTests.runner("removeyear");
+		}
+
+		[Fact]
+		public void AProfileChosenInTheProfileBoxBecomesCurrentWithItsLedgers()
+		{
+			StartTests.runner("profileswitch");
+		}
+
+		/// <summary>a control of the main window by its field</summary>
+		static T field<T>(mainfrm m, string name)
+		{
+			return (T)typeof(mainfrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+		}
+
+		static List<string> menu(mainfrm m, string name, params string[] answers)
+		{
+			using (new Leaving(m))
+				return Dialogs.Answer(() => MiscTests.handler(m, name), answers);
+		}
+
+		/// <summary>the user leaves the main window at the end, without a backup</summary>
+		sealed class Leaving : IDisposable
+		{
+			readonly mainfrm main;
+			public Leaving(mainfrm m) { main = m; }
+			public void Dispose() { }
+			public static void Close(mainfrm m)
+			{
+				Dialogs.Answer(m.Close, f => Dialogs.Click(f, "nobtn"));
+				Assert.True(m.IsDisposed);
+			}
+		}
+
+		static string count(string sql)
+		{
+			return Livestock.value(sql);
+		}
+
+		internal static void reloadsample()
+		{
+			Session.Ledger("Reload Sample Farm");
+			string template = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "blankselmero.edb";
+			int shipped;
+			using (DbConnection c = Jet.Open(template))
+				shipped = Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM LSMGR_PICKLIST").ExecuteScalar());
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+			{
+				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('RS1','Entered Ranch',?)", mainfrm.currentledgerseq).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_PICKLIST ([SEQUENCE],ITEMTYPE,ITEMCODE,ITEMNAME) VALUES ('RSRED',13,900,'Red')").ExecuteNonQuery();
+			}
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			MultiColumnCombo ranches = field<MultiColumnCombo>(m, "ranchcombo");
+			Assert.Equal(new[] { "This action will delete any livestock data you have entered.", "Are you sure you want to reload the sample data?" },
+				menu(m, "reloadSampleDataToolStripMenuItem_Click", "OK", "Yes"));
+			Assert.Equal("0", count("SELECT COUNT(*) FROM LSMGR_RANCH"));
+			Assert.Equal("0", count("SELECT COUNT(*) FROM LSMGR_PICKLIST WHERE ITEMNAME='Red'"));
+			// the shipped lists, and the breeding methods
+			Assert.Equal((shipped + 3).ToString(), count("SELECT COUNT(*) FROM LSMGR_PICKLIST"));
+			Assert.Equal("3", count("SELECT COUNT(*) FROM LSMGR_PICKLIST WHERE ITEMTYPE=19"));
+			Assert.Equal("Active", count("SELECT ITEMNAME FROM LSMGR_PICKLIST WHERE ITEMTYPE=101 AND ITEMCODE=1"));
+			Assert.Equal(0, ranches.DropDownList.RowCount);
+			Leaving.Close(m);
+		}
+
+		internal static void removeyear()
+		{
+			string ledger = Session.Ledger("Archive Year Farm");
+			string seq = mainfrm.currentledgerseq;
+			string folder = (new dbutil().getdatapath(null) + "\\Ledgers\\").Replace('\\', '/');
+			File.Copy(folder + ledger + ".edb", folder + "2019__" + ledger + ".edb");
+			File.Copy(folder + ledger + ".edb", folder + "2019~~" + ledger + ".edb");
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			field<MultiColumnCombo>(m, "ledgercombo").Value = seq;
+			MultiColumnCombo years = field<MultiColumnCombo>(m, "ledgeryearcombo");
+			Assert.Equal(new[] { "Current", "2019" }, years.DropDownList.GetRows().Select(r => r.Cells["YEAR"].Value.ToString()));
+
+			Assert.Equal(new[] { "You cannot remove the current ledger year" }, menu(m, "removeYearToolStripMenuItem_Click", "OK"));
+			years.Value = "2019";
+			Assert.Equal("2019", mainfrm.currentledgeryear);
+			Assert.Equal(new[] { "Are you sure you want to remove ledger year 2019?" }, menu(m, "removeYearToolStripMenuItem_Click", "Yes"));
+			Assert.False(File.Exists(folder + "2019__" + ledger + ".edb"));
+			Assert.False(File.Exists(folder + "2019~~" + ledger + ".edb"));
+			Assert.True(File.Exists(folder + ledger + ".edb"));
+			Assert.Equal(new[] { "Current" }, years.DropDownList.GetRows().Select(r => r.Cells["YEAR"].Value.ToString()));
+			Assert.Equal("Current", mainfrm.currentledgeryear);
+			Leaving.Close(m);
+		}
+
+		internal static void profileswitch()
+		{
+			Session.Ledger("Home Profile Farm");
+			dbutil db = new dbutil();
+			string west = db.getdatapath("DEFAULT") + "\\Profiles\\WEST UNIT";
+			db.createprofiledir(west);
+			Assert.True(db.createprofileentry("WEST UNIT", west));
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			ToolStripComboBox profiles = field<ToolStripComboBox>(m, "profilecombo");
+			MultiColumnCombo ledgers = field<MultiColumnCombo>(m, "ledgercombo");
+			Assert.Contains("WEST UNIT", profiles.Items.Cast<string>());
+
+			profiles.SelectedItem = "WEST UNIT";
+			Assert.Equal("WEST UNIT", mainfrm.currentprofile);
+			Assert.Equal(0, ledgers.DropDownList.RowCount);
+			Assert.True(Directory.Exists((west + "\\Pictures").Replace('\\', '/')));
+
+			profiles.SelectedItem = profiles.Items.Cast<string>().First(p => p.ToUpper() == "DEFAULT");
+			Assert.Equal("DEFAULT", mainfrm.currentprofile.ToUpper());
+			Assert.Contains(ledgers.DropDownList.GetRows(), r => r.Cells["DBA"].Value.ToString() == "Home Profile Farm");
+			Leaving.Close(m);
+		}
+	}
+}
