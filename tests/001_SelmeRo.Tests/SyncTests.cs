@@ -11,7 +11,8 @@ namespace SelmeRo.Tests
 {
 	/// <summary>
 	/// The Crop &amp; Field data exchanged with the handheld (syncfrm, as the Synchronize with Smart
-	/// Device menu opens it), whose file system is the folder that RAPI_DEVICE_FOLDER names.
+	/// Device menu opens it), whose file system is the folder that RAPI_DEVICE_FOLDER names; the
+	/// cloud menus: activating the PC, exporting and importing.
 	/// </summary>
 	public class SyncTests
 	{
@@ -116,6 +117,49 @@ namespace SelmeRo.Tests
 				Assert.Equal("Crop & Field data has been copied", shown.Last());
 			}
 			Assert.Contains("North Place", File.ReadAllText(farms));
+		}
+
+		/// <summary>
+		/// Cloud, Activate: the licence key goes to the cloud's SFTP server as a file named by the
+		/// code the user is shown, and the PC is activated. Export then writes the crop tables for
+		/// the device, and Import takes the field work that came back and says how much.
+		/// </summary>
+		[Fact]
+		public void AnActivatedPcExportsItsCropDataAndImportsTheFieldWorkBack()
+		{
+			farm();
+			dbutil db = new dbutil();
+			string id = "";
+			LLIB.CLLib.LLGetMachineId(ref id);
+			using (mainfrm m = MiscTests.Window())
+			{
+				Assert.Equal(new[] { "The mobile device must be activated before upload/download operations" },
+					Dialogs.Answer(() => MiscTests.handler(m, "exportDataToCloudToolStripMenuItem_Click"), "OK"));
+				using (SftpServer server = new SftpServer())
+				{
+					Assert.Equal(new[] { "PC Activation Complete. Select Activate Cloud on your mobile device and enter the following code: " + id },
+						Dialogs.Answer(() => MiscTests.handler(m, "activateToolStripMenuItem_Click"), "OK"));
+					Assert.True(File.Exists(Path.Combine(server.Root, "selmerocloud/htdocs/activation", id + ".txt")));
+				}
+				Assert.EndsWith("~" + id, db.getsysdatavalue("mobilekey"));
+
+				Assert.Equal(new[] { "Upload Complete, Select Download on the Mobile App to Retrieve the Data" },
+					Dialogs.Answer(() => MiscTests.handler(m, "exportDataToCloudToolStripMenuItem_Click"), "OK"));
+				string update = (db.getdatapath("DEFAULT") + "\\System\\Update\\mobile_" + id).Replace('\\', '/');
+				Assert.Contains("North Place", File.ReadAllText(update + ".xml"));
+
+				System.Data.DataSet back = new System.Data.DataSet("MOBILE");
+				System.Data.DataTable trans = back.Tables.Add("F_TRANS");
+				foreach (string col in new[] { "TRANS_NO", "YEAR", "FARM", "FIELD" })
+					trans.Columns.Add(col);
+				trans.Rows.Add("CLOUD1", "2025", "North Place", "Cloud Field");
+				back.WriteXml(update + "_in.xml", System.Data.XmlWriteMode.WriteSchema);
+				Assert.Equal(new[] { "         1 records imported\n\nData will now be synchronized" },
+					Dialogs.Answer(() => MiscTests.handler(m, "importDataFromCloudToolStripMenuItem_Click"), "OK"));
+				Assert.False(File.Exists(update + "_in.xml"));
+			}
+			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
+				Assert.Equal("Cloud Field", Jet.Command(c, "SELECT FIELD FROM F_TRANS WHERE TRANS_NO='CLOUD1'").ExecuteScalar());
 		}
 	}
 }
