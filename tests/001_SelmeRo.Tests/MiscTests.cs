@@ -276,6 +276,36 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("Version 8.0.0.0", version);
 		}
 
+		/// <summary>
+		/// The licence agreement in the main window: its text, and the licence described as the
+		/// licence library has it (not registered: a trial).
+		/// </summary>
+		[Fact]
+		public void LicenceAgreementShowsItsTermsAndTheLicence()
+		{
+			using (mainfrm m = Window())
+			{
+				Assert.Empty(Dialogs.Answer(() => handler(m, "licenseAgreementToolStripMenuItem1_Click")));
+				Form f = m.MdiChildren.Single(c => c is license);
+				Assert.Contains("must have a licensed registered copy", control(f, "licensetext").Text);
+				Assert.StartsWith("SelmeRo Trial ", control(f, "licdesc").Text);
+			}
+		}
+
+		/// <summary>View Log File shows the program's log, its latest message last.</summary>
+		[Fact]
+		public void LogViewerShowsTheLatestMessageLast()
+		{
+			new dbutil().logmessage("log viewer test message");
+			string shown = null;
+			menu("viewLogFileToolStripMenuItem_Click", f =>
+			{
+				shown = control(f, "logfilebox").Text;
+				f.Close();
+			});
+			Assert.Contains("log viewer test message", shown.TrimEnd().Split('\n').Last());
+		}
+
 		// ---- support key and updates ----
 
 		/// <summary>the support key dialog answered: a key typed and OK, or a button</summary>
