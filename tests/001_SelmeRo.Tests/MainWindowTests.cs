@@ -13,8 +13,9 @@ namespace SelmeRo.Tests
 {
 	/// <summary>
 	/// Jobs of the main window that act on its own boxes: reloading the livestock sample data,
-	/// removing an archived year, switching profiles. Behind the licence check, each in a process
-	/// of its own as StartTests runs the ledger switch (StartRunner).
+	/// removing an archived year, switching profiles, switching to the Livestock Manager and back
+	/// to accounting. Behind the licence check, each in a process of its own as StartTests runs
+	/// the ledger switch (StartRunner).
 	/// </summary>
 	public class MainWindowTests
 	{
@@ -36,6 +37,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("profileswitch");
 		}
 
+		[Fact]
+		public void TheLivestockManagerAndAccountingTakeTheMainWindowInTurn()
+		{
+			StartTests.runner("modules");
+		}
+
 		/// <summary>a control of the main window by its field</summary>
 		static T field<T>(mainfrm m, string name)
 		{
@@ -44,21 +51,14 @@ namespace SelmeRo.Tests
 
 		static List<string> menu(mainfrm m, string name, params string[] answers)
 		{
-			using (new Leaving(m))
-				return Dialogs.Answer(() => MiscTests.handler(m, name), answers);
+			return Dialogs.Answer(() => MiscTests.handler(m, name), answers);
 		}
 
 		/// <summary>the user leaves the main window at the end, without a backup</summary>
-		sealed class Leaving : IDisposable
+		static void leave(mainfrm m)
 		{
-			readonly mainfrm main;
-			public Leaving(mainfrm m) { main = m; }
-			public void Dispose() { }
-			public static void Close(mainfrm m)
-			{
-				Dialogs.Answer(m.Close, f => Dialogs.Click(f, "nobtn"));
-				Assert.True(m.IsDisposed);
-			}
+			Dialogs.Answer(m.Close, f => Dialogs.Click(f, "nobtn"));
+			Assert.True(m.IsDisposed);
 		}
 
 		static string count(string sql)
@@ -90,7 +90,7 @@ namespace SelmeRo.Tests
 			Assert.Equal("3", count("SELECT COUNT(*) FROM LSMGR_PICKLIST WHERE ITEMTYPE=19"));
 			Assert.Equal("Active", count("SELECT ITEMNAME FROM LSMGR_PICKLIST WHERE ITEMTYPE=101 AND ITEMCODE=1"));
 			Assert.Equal(0, ranches.DropDownList.RowCount);
-			Leaving.Close(m);
+			leave(m);
 		}
 
 		internal static void removeyear()
@@ -115,7 +115,7 @@ namespace SelmeRo.Tests
 			Assert.True(File.Exists(folder + ledger + ".edb"));
 			Assert.Equal(new[] { "Current" }, years.DropDownList.GetRows().Select(r => r.Cells["YEAR"].Value.ToString()));
 			Assert.Equal("Current", mainfrm.currentledgeryear);
-			Leaving.Close(m);
+			leave(m);
 		}
 
 		internal static void profileswitch()
@@ -139,7 +139,35 @@ namespace SelmeRo.Tests
 			profiles.SelectedItem = profiles.Items.Cast<string>().First(p => p.ToUpper() == "DEFAULT");
 			Assert.Equal("DEFAULT", mainfrm.currentprofile.ToUpper());
 			Assert.Contains(ledgers.DropDownList.GetRows(), r => r.Cells["DBA"].Value.ToString() == "Home Profile Farm");
-			Leaving.Close(m);
+			leave(m);
+		}
+
+		internal static void modules()
+		{
+			Session.Ledger("Module Switch Farm");
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			// the menus title the active window: the main window, which the user clicks
+			System.Diagnostics.Process.Start("xdotool", "windowfocus --sync " + m.Handle.ToInt64()).WaitForExit();
+			for (int i = 0; i < 100 && Form.ActiveForm != m; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.Same(m, Form.ActiveForm);
+			Assert.Equal(new[] { "This is the initial release of Livestock Manager.\n\nAdditional features and reports will be added regularly.\nPlease check for updates often", "Would You Like To Check For Program Updates Now?" },
+				menu(m, "livestockManagerToolStripMenuItem_Click", "OK", "No"));
+			Assert.Equal("SelmeRo - Livestock Manager", m.Text);
+			Assert.True(field<MenuStrip>(m, "lsmgrMenuStrip").Visible);
+			Assert.False(field<MenuStrip>(m, "acctngmenustrip").Visible);
+			// the notice once a version
+			Assert.Empty(menu(m, "livestockManagerToolStripMenuItem_Click"));
+
+			Assert.Empty(menu(m, "lsmgrmodacctngMenuItem_Click"));
+			Assert.Equal("SelmeRo - ACCOUNTING", m.Text);
+			Assert.True(field<MenuStrip>(m, "acctngmenustrip").Visible);
+			Assert.False(field<MenuStrip>(m, "lsmgrMenuStrip").Visible);
+			leave(m);
 		}
 	}
 }

@@ -420,7 +420,12 @@ namespace SelmeRo.Tests
 					MainWindowTests.profileswitch();
 					return 0;
 				}
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|reloadsample|removeyear|profileswitch");
+				if (args.Length == 1 && args[0] == "modules")
+				{
+					MainWindowTests.modules();
+					return 0;
+				}
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|reloadsample|removeyear|profileswitch|modules");
 			}
 			catch (Exception ex)
 			{
