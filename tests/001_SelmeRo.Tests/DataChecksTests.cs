@@ -10,7 +10,11 @@ using Xunit;
 
 namespace SelmeRo.Tests
 {
-	/// <summary>The Data Checks menu's Move Account (move_account) and Check Transactions (checktrandetail), on ledgers made by ledgerfrm.</summary>
+	/// <summary>
+	/// The Data Checks menu's Move Account (move_account), Check Transactions (checktrandetail) and
+	/// Check Group Integrity, the Data Viewer (rawdataeditor) and the Reconcile Date Editor
+	/// (reconciledate_maint), on ledgers made by ledgerfrm.
+	/// </summary>
 	public class DataChecksTests
 	{
 		static string connstr;
@@ -153,6 +157,23 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("Are you sure you want to insert the amount of 840", Assert.Single(asked));
 			Assert.EndsWith(" for 04/30/2025?", asked[0]);
 			Assert.Equal(840d, Convert.ToDouble(scalar("SELECT AMOUNT FROM RECONCILE WHERE ACCT_SEQ='CHK' AND RECONCILEDATE=?", new DateTime(2025, 4, 30))));
+		}
+
+		/// <summary>
+		/// Check Group Integrity: an account whose group is no account of the chart is named, with
+		/// the request to correct it; a sound chart has no problems.
+		/// </summary>
+		[Fact]
+		public void AnAccountWhoseGroupIsGoneIsNamedByTheGroupCheck()
+		{
+			chart("Group Check Farm");
+			using (mainfrm m = MiscTests.Window())
+			{
+				Assert.Equal(new[] { "No problems were found" }, Dialogs.Answer(() => MiscTests.handler(m, "checkGroupIntegrityToolStripMenuItem_Click"), "OK"));
+				exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('FUEL','5020','FUEL',3,'GONE')");
+				Assert.Equal(new[] { "The following accounts have an invalid Group ID:\n\n5020 FUEL\n\nPlease correct this before entering transactions" },
+					Dialogs.Answer(() => MiscTests.handler(m, "checkGroupIntegrityToolStripMenuItem_Click"), "OK"));
+			}
 		}
 
 		/// <summary>
