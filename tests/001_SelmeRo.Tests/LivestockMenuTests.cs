@@ -33,7 +33,7 @@ namespace SelmeRo.Tests
 			{
 				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('CCR1','Calf Crop Ranch',?)", ledgerseq).ExecuteNonQuery();
 				Jet.Command(c, "INSERT INTO LSMGR_HERD ([SEQUENCE],HERDNAME,RANCH_SEQ) VALUES ('CCH1','Spring Calvers','CCR1')").ExecuteNonQuery();
-				Jet.Command(c, "INSERT INTO LSMGR_PICKLIST ([SEQUENCE],ITEMTYPE,ITEMCODE,ITEMNAME) VALUES ('CCBLACK',13,901,'Black Baldy')").ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_PICKLIST ([SEQUENCE],ITEMTYPE,ITEMCODE,ITEMNAME) VALUES ('CCBLACK',13,901,'Red Roan Calf')").ExecuteNonQuery();
 				Jet.Command(c, "INSERT INTO LSMGR_PICKLIST ([SEQUENCE],ITEMTYPE,ITEMCODE,ITEMNAME) VALUES ('CCEASY',4,901,'Unassisted Birth')").ExecuteNonQuery();
 				Jet.Command(c, "INSERT INTO LSMGR_PICKLIST ([SEQUENCE],ITEMTYPE,ITEMCODE,ITEMNAME) VALUES ('CCHEREF',2,901,'Hereford Cross')").ExecuteNonQuery();
 			}
@@ -61,7 +61,7 @@ namespace SelmeRo.Tests
 				{
 					cell(grid, i, "tagid", calves[i, 0]);
 					cell(grid, i, "sex", calves[i, 1]);
-					cell(grid, i, "color", "Black Baldy");
+					cell(grid, i, "color", "Red Roan Calf");
 					cell(grid, i, "birthdate", calves[i, 2]);
 					cell(grid, i, "eob", "Unassisted Birth");
 					cell(grid, i, "breed", "Hereford Cross");

@@ -48,6 +48,8 @@ namespace SelmeRo.Tests
 					Dialogs.Find<Control>(w, "memo").Text = "Seed corn deposit";
 					Dialogs.Click(w, "savebtn");
 				}));
+				// the window is enabled again once the dialog has gone (Program.KeepOwnersEnabled)
+				Application.DoEvents();
 				Assert.Contains("Seed corn deposit", names(f));
 				string printed = null;
 				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w =>

@@ -47,7 +47,7 @@ namespace SelmeRo.Tests
 		/// <summary>
 		/// A profile added gets its own data folder under Profiles and is listed; a name in use is
 		/// refused; a profile deleted leaves the list (its folder stays). "Always use the default
-		/// profile" is kept.
+		/// profile" is kept as ticked.
 		/// </summary>
 		[Fact]
 		public void AProfileAddedHasItsOwnFolderAndIsListedUntilDeleted()
@@ -73,9 +73,12 @@ namespace SelmeRo.Tests
 				Assert.DoesNotContain("NORTH UNIT", listed(f));
 				Assert.False(db.profileexists("NORTH UNIT"));
 
-				Dialogs.Find<CheckBox>(f, "usedefprofile").Checked = true;
+				CheckBox always = Dialogs.Find<CheckBox>(f, "usedefprofile");
+				always.Checked = true;
+				Assert.Equal("TRUE", db.getmiscvalue("ALWAYSDEFPROFILE"));
+				always.Checked = false;
 			}
-			Assert.Equal("TRUE", db.getmiscvalue("ALWAYSDEFPROFILE"));
+			Assert.Equal("FALSE", db.getmiscvalue("ALWAYSDEFPROFILE"));
 		}
 
 		/// <summary>

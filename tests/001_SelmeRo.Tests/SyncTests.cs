@@ -152,11 +152,13 @@ namespace SelmeRo.Tests
 				System.Data.DataTable trans = back.Tables.Add("F_TRANS");
 				foreach (string col in new[] { "TRANS_NO", "YEAR", "FARM", "FIELD" })
 					trans.Columns.Add(col);
-				trans.Rows.Add("CLOUD1", "2025", "North Place", "Cloud Field");
+				trans.Rows.Add("CLOUD1", "2024", "Cloud Place", "Cloud Field");
 				back.WriteXml(update + "_in.xml", System.Data.XmlWriteMode.WriteSchema);
 				Assert.Equal(new[] { "         1 records imported\n\nData will now be synchronized" },
 					Dialogs.Answer(() => MiscTests.handler(m, "importDataFromCloudToolStripMenuItem_Click"), "OK"));
 				Assert.False(File.Exists(update + "_in.xml"));
+				// the data goes out again; the folder is left as found (the update check downloads into it)
+				File.Delete(update + ".xml");
 			}
 			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
 				Assert.Equal("Cloud Field", Jet.Command(c, "SELECT FIELD FROM F_TRANS WHERE TRANS_NO='CLOUD1'").ExecuteScalar());
