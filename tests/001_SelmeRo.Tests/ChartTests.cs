@@ -187,5 +187,36 @@ namespace SelmeRo.Tests
 			Assert.Equal(2.5d, Convert.ToDouble(scalar("SELECT UNIT_COST FROM ASSETS WHERE [SEQUENCE]='CORN'")));
 			Assert.Equal(1000d, Convert.ToDouble(scalar("SELECT BEG_BAL FROM ASSETS WHERE [SEQUENCE]='CHK'")));
 		}
+
+		/// <summary>
+		/// Add Sub-Account (COAacct, as the chart's Add menu opens it on the expense class): the
+		/// number, name, group and type typed are kept in the ledger's chart; a number in use is
+		/// refused.
+		/// </summary>
+		[Fact]
+		public void ASubAccountAddedToTheChartIsKeptInItsGroup()
+		{
+			Session.Ledger("Sub Account Farm");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,[GROUP],GROUP_SEQ) VALUES ('OPEX','5000','OPERATING EXPENSES','OPERATING EXPENSES','')");
+			Func<string, string, List<string>> add = (num, name) =>
+			{
+				using (COAacct f = new COAacct())
+				{
+					f.Text = "Add Sub-Account";
+					f.Controls["groupid"].Text = "";
+					f.Controls["typeid"].Text = "5";
+					f.Show();
+					Dialogs.Find<Control>(f, "acctnum").Text = num;
+					Dialogs.Find<Control>(f, "acctname").Text = name;
+					Dialogs.Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "acctgrouplist").Value = "OPEX";
+					Dialogs.Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "accttype").Value = 3;
+					return Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK");
+				}
+			};
+			Assert.Empty(add("5010", "FEED"));
+			Assert.Equal("OPEX|FEED|3", scalar("SELECT GROUP_SEQ & '|' & SUB_ACCT & '|' & ACCT_TYPE FROM ACOUNT WHERE ACCT='5010'"));
+			Assert.Equal(new[] { "That Account Number Already Exists [5010] []" }, add("5010", "SEED"));
+			Assert.Equal(1, Convert.ToInt32(scalar("SELECT COUNT(*) FROM ACOUNT WHERE ACCT='5010'")));
+		}
 	}
 }
