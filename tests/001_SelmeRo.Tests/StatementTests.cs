@@ -35,6 +35,8 @@ namespace SelmeRo.Tests
 					text = Of((ReportDocument)((rpt_viewer)w).printViewer1.Document);
 				if (w is PrintViewerRibbonStyle)
 					text = Of((ReportDocument)((PrintViewerRibbonStyle)w).PrintViewer.Document);
+				if (w is dbAutoTrack.DataReports.Viewer.PrintViewerRibbonStyle)
+					text = Of(((dbAutoTrack.DataReports.Viewer.PrintViewerRibbonStyle)w).PrintViewer.Document);
 				w.Close();
 			});
 			Assert.Empty(shown);

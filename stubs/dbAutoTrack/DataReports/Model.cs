@@ -234,10 +234,12 @@ namespace dbAutoTrack.DataReports
 		}
 
 		/// <summary>Values take the schema's type where they can, so that a Double field
-		/// unboxes as double; DBNull and values that don't convert stay as they are.</summary>
+		/// unboxes as double; a number in a Decimal field stays a double, as Jet reads it and as
+		/// the reports unbox it; DBNull and values that don't convert stay as they are.</summary>
 		private static object Convert(object v, TypeCode t)
 		{
 			if (v == null || v is DBNull || t == TypeCode.Object || t == TypeCode.Empty) return v;
+			if (t == TypeCode.Decimal && v is IConvertible && System.Convert.GetTypeCode(v) >= TypeCode.SByte && System.Convert.GetTypeCode(v) <= TypeCode.Double) t = TypeCode.Double;
 			try { return System.Convert.ChangeType(v, t); }
 			catch (Exception) { return v; }
 		}

@@ -516,7 +516,7 @@ namespace dbAutoTrack.DataReports
 					{
 						case AggregateType.MAX:
 						case AggregateType.maximum:
-							return _count == 0 ? (object)null : _max;
+							return _count == 0 ? (object)DBNull.Value : _max;
 						case AggregateType.Average:
 						case AggregateType.Avg:
 						case AggregateType.avg:

@@ -1,0 +1,416 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Globalization;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using selmero;
+using selmero.Reports;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// The accounting reports of the main window's Reports and Lists menus, each run as its menu
+	/// item runs it (the dialog it opens, its options, Print) on a ledger made by ledgerfrm with
+	/// known accounts and transactions; the report's pages are read as the viewer shows them.
+	/// </summary>
+	public class AccountingReportTests
+	{
+		static void exec(string sql, params object[] values)
+		{
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+				Jet.Command(c, sql, values).ExecuteNonQuery();
+		}
+
+		/// <summary>a day of the ledger's year, as the program writes dates</summary>
+		internal static string date(int month, int day)
+		{
+			int year = DateTime.Parse(mainfrm.currentledgerbegdate, CultureInfo.InvariantCulture).Year;
+			return new DateTime(year, month, day).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// A ledger of that name with a small farm's chart (checking, cows and a tractor in a bank
+		/// group, a tractor note, the owner's equity, corn sales, seed) and three transactions on
+		/// the checking account: the corn sold (1,500.00), seed bought from Feed Mill (420.00) and a
+		/// payment on the note (1,000.00). Checking ends at 1,080.00.
+		/// </summary>
+		internal static dbutil farm(string name)
+		{
+			Session.Ledger(name);
+			license.applevel = "PREM";
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('BANK','1000','Bank Accounts',0)");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL) VALUES ('CHK','1010','Checking',1,'BANK',1000)");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL,BEG_QTY,UNIT_COST) VALUES ('COWS','1300','Cows',11,'BANK',5000,10,500)");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL) VALUES ('TRAC','1510','Tractor',13,'BANK',20000)");
+			exec("INSERT INTO LIABILTY ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('LOANS','2000','Loans',0)");
+			exec("INSERT INTO LIABILTY ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL) VALUES ('NOTE','2010','Tractor Note',2,'LOANS',8000)");
+			exec("INSERT INTO EQUITY ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('EQG','3000','Equity',0)");
+			exec("INSERT INTO EQUITY ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL) VALUES ('OWN','3010','Owner Equity',1,'EQG',5000)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('CROPS','4000','Crop Sales',0)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('CORN','4010','Corn',1,'CROPS')");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('INPUTS','5000','Crop Inputs',0)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('SEED','5010','Seed',3,'INPUTS')");
+			exec("INSERT INTO VENDOR ([SEQUENCE],NAME,ADDRESS,CITYSTZIP,TELEPHONE,TEN99,TAX_ID) VALUES ('V1','Feed Mill','1 Mill Rd','Town, ST 55555','555-0100',?,'41-1234567')", true);
+			dbutil db = new dbutil();
+			db.insertmasterrecord("T1", "2", "", date(2, 10), "", "Elevator", "CHK", "1500", "", "");
+			db.insertdetailrecord(null, "D1", "T1", "", "CORN", date(2, 10), "1500", "corn sold", "100", "None", "", "", "", "false", "");
+			db.insertmasterrecord("T2", "1", "101", date(3, 5), "V1", "Feed Mill", "CHK", "420", "", "");
+			db.insertdetailrecord(null, "D2", "T2", "", "SEED", date(3, 5), "420", "seed corn", "0", "None", "", "", "", "false", "");
+			db.insertmasterrecord("T3", "1", "102", date(4, 15), "", "First Bank", "CHK", "1000", "", "");
+			db.insertdetailrecord(null, "D3", "T3", "", "NOTE", date(4, 15), "1000", "note payment", "0", "None", "", "", "", "false", "");
+			return db;
+		}
+
+		/// <summary>the dialog shown as its menu item shows it, set up by choose, then Print; the report's text</summary>
+		internal static string print<T>(Action<T> choose = null, string button = "printbtn") where T : Form, new()
+		{
+			using (T f = new T())
+			{
+				f.Show();
+				if (choose != null)
+					choose(f);
+				string t = null;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, button), w =>
+				{
+					PropertyInfo viewer = w.GetType().GetProperty("PrintViewer");
+					shown = (dbAutoTrack.DataReports.ReportDocument)(viewer != null ? ((dbAutoTrack.DataReports.Viewer.PrintViewer)viewer.GetValue(w, null)).Document : ((rpt_viewer)w).printViewer1.Document);
+					t = ReportText.Of(shown);
+					w.Close();
+				}));
+				return t;
+			}
+		}
+
+		/// <summary>the report that the last print showed</summary>
+		static dbAutoTrack.DataReports.ReportDocument shown;
+
+		/// <summary>
+		/// The text that the last report shows in the line of the text row and under the heading
+		/// column (the first of each on a page), or null.
+		/// </summary>
+		internal static string cell(string row, string column)
+		{
+			foreach (object page in (System.Collections.IEnumerable)typeof(dbAutoTrack.DataReports.ReportDocument).GetField("Pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shown))
+			{
+				List<KeyValuePair<System.Drawing.RectangleF, string>> texts = new List<KeyValuePair<System.Drawing.RectangleF, string>>();
+				foreach (object item in (System.Collections.IEnumerable)page.GetType().GetField("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page))
+				{
+					FieldInfo text = item.GetType().GetField("Text", BindingFlags.NonPublic | BindingFlags.Instance);
+					if (text != null)
+						texts.Add(new KeyValuePair<System.Drawing.RectangleF, string>((System.Drawing.RectangleF)item.GetType().GetField("_r", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item), (string)text.GetValue(item)));
+				}
+				int r = texts.FindIndex(t => t.Value == row), c = texts.FindIndex(t => t.Value == column);
+				if (r < 0 || c < 0)
+					continue;
+				System.Drawing.RectangleF rr = texts[r].Key, cr = texts[c].Key;
+				foreach (KeyValuePair<System.Drawing.RectangleF, string> t in texts)
+				{
+					if (Math.Abs(t.Key.Top - rr.Top) < 2 && t.Key.Left < cr.Right && t.Key.Right > cr.Left)
+						return t.Value;
+				}
+			}
+			return null;
+		}
+
+		static void index(Form f, string list, int i)
+		{
+			Dialogs.Find<Janus.Windows.EditControls.UIComboBox>(f, list).SelectedIndex = i;
+		}
+
+		/// <summary>a menu item's handler of the main window, behind the licence check; the text of the report it shows</summary>
+		internal static string menu(string name)
+		{
+			mainfrm main = (mainfrm)FormatterServices.GetUninitializedObject(typeof(mainfrm));
+			// the window's own state, which the handlers' cursor needs, without the start's
+			typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+			MethodInfo handler = typeof(mainfrm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			string shown = null;
+			Assert.Empty(Dialogs.Answer(() => handler.Invoke(main, new object[] { null, EventArgs.Empty }), w =>
+			{
+				shown = ReportText.Of((dbAutoTrack.DataReports.ReportDocument)((rpt_viewer)w).printViewer1.Document);
+				w.Close();
+			}));
+			return shown;
+		}
+
+		[Fact]
+		public void TheChartOfAccountsListsEveryClassWithItsTypes()
+		{
+			farm("Rpt Chart Report");
+			// All Accounts
+			string text = print<rptctl_chart_of_accounts>(f => index(f, "rpttypelist", 5));
+			Assert.Contains("1010 Checking\nCHECKING", text);
+			Assert.Contains("1510 Tractor\nMACHINERY", text);
+			Assert.Contains("2010 Tractor Note\nLOAN", text);
+			Assert.Contains("4010 Corn", text);
+			Assert.Contains("5010 Seed", text);
+			Assert.True(text.IndexOf("Liability") < text.IndexOf("2010 Tractor Note"));
+		}
+
+		[Fact]
+		public void TheAssetLedgersShowEachAccountsValueAndTheirTotal()
+		{
+			farm("Rpt Ledgers Report");
+			string text = print<rptctl_ledger>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Contains("1010 - Checking", text);
+			Assert.Contains("$1,080.00", text);
+			Assert.Contains("$20,000.00", text);
+			Assert.Contains("$26,080.00", text);
+		}
+
+		[Fact]
+		public void TheAssetRegisterRunsTheBalanceFromTheBeginningBalance()
+		{
+			farm("Rpt Register");
+			string text = print<rptctl_tran_reg>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Contains("1010-Checking", text);
+			Assert.Contains("$1,000.00", text);
+			Assert.Contains("$2,500.00", text);
+			Assert.Contains("$2,080.00", text);
+			Assert.Contains("$1,080.00", text);
+		}
+
+		[Fact]
+		public void TheEquityRegisterStartsFromTheAccountsBeginningBalance()
+		{
+			farm("Rpt Equity Register");
+			new dbutil().insertmasterrecord("E1", "1", "103", date(5, 1), "", "Owner Draw", "OWN", "300", "", "");
+			string text = print<rptctl_tran_reg>(f => { index(f, "accttypelist", 2); Dialogs.Click(f, "allbtn"); });
+			Assert.Contains("3010-Owner Equity", text);
+			Assert.Contains("Owner Draw", text);
+			Assert.Contains("$5,000.00", text);
+			Assert.Contains("$4,700.00", text);
+		}
+
+		[Fact]
+		public void TheGroupAccountReportTotalsTheAccountsOfTheGroup()
+		{
+			farm("Rpt Group Report");
+			string text = print<rptctl_group_account>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Contains("1000-Bank Accounts", text);
+			Assert.Contains("1010-Checking\n$1,500.00\n-$1,420.00\n$1,000.00\n$1,080.00", text);
+		}
+
+		[Fact]
+		public void TheVendorListShowsEachVendorsAddressAndPhone()
+		{
+			farm("Rpt Vendor List");
+			string text = menu("vendorListToolStripMenuItem_Click");
+			Assert.Contains("Feed Mill", text);
+			Assert.Contains("1 Mill Rd Town, ST 55555", text);
+			Assert.Contains("555-0100", text);
+		}
+	
+		[Fact]
+		public void TheIncomeExpenseReportShowsEachAccountsYearAndTheNetIncome()
+		{
+			farm("Rpt IE");
+			string text = print<rptctl_inc_exp>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Equal("$1,500.00", cell("4010 Corn", "YTD"));
+			Assert.Equal("$125.00", cell("4010 Corn", "Average"));
+			Assert.Equal("$420.00", cell("5010 Seed", "YTD"));
+			Assert.Contains("$1,080.00\nNet Income:", text);
+		}
+
+		[Fact]
+		public void TheMonthlyIncomeExpenseReportPutsEachAmountInItsMonth()
+		{
+			farm("Rpt IE Monthly");
+			print<rptctl_inc_exp>(f => { index(f, "rpttypelist", 2); Dialogs.Click(f, "allbtn"); });
+			Assert.Equal("1500.00", cell("4010 Corn", "Feb"));
+			Assert.Equal("0.00", cell("4010 Corn", "Mar"));
+			Assert.Equal("420.00", cell("5010 Seed", "Mar"));
+			Assert.Equal("1,500.00", cell("4010 Corn", "Total"));
+		}
+
+		[Fact]
+		public void TheIncomeExpenseStatementTotalsIncomeAndExpense()
+		{
+			farm("Rpt IE Statement");
+			string text = print<rptctl_inc_exp>(f => { index(f, "rpttypelist", 3); Dialogs.Click(f, "allbtn"); });
+			Assert.Contains("4010 Corn\n$1,500.00", text);
+			Assert.Contains("5010 Seed\n$420.00", text);
+			Assert.Contains("$1,080.00\nNet Income:", text);
+		}
+
+		[Fact]
+		public void TheCashFlowShowsTheYearsInflowsAndOutflows()
+		{
+			farm("Rpt CF");
+			string text = print<rptctl_cash_flow>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Equal("1,500.00", cell("4010 Corn", "YTD"));
+			Assert.Equal("420.00", cell("5010 Seed", "YTD"));
+			Assert.Contains("$1,080.00\nNet Inflows:", text);
+		}
+
+		[Fact]
+		public void TheMonthlyCashFlowPutsEachFlowInItsMonth()
+		{
+			farm("Rpt CF Monthly");
+			string text = print<rptctl_cash_flow>(f => { index(f, "rpttypelist", 1); Dialogs.Click(f, "allbtn"); });
+			Assert.Equal("1500.00", cell("4010 Corn", "Feb"));
+			Assert.Equal("420.00", cell("5010 Seed", "Mar"));
+			Assert.Contains("1080.00\nNet Inflows:", text);
+		}
+
+		[Fact]
+		public void TheCashFlowStatementNetsTheInflowsAndOutflows()
+		{
+			farm("Rpt CF Statement");
+			string text = print<rptctl_cash_flow>(f => { index(f, "rpttypelist", 2); Dialogs.Click(f, "allbtn"); });
+			Assert.Contains("4010 Corn\n1,500.00", text);
+			Assert.Contains("5010 Seed\n420.00", text);
+			Assert.Contains("$1,080.00\nNet Inflows:", text);
+		}
+
+		[Fact]
+		public void TheCashFlowAgainstThePlanShowsBothForEachMonth()
+		{
+			farm("Rpt CF Plan");
+			exec("INSERT INTO BUDGET (ACCT_SEQ,JAN,FEB,MAR,APR,MAY,JUN,JUL,AUG,SEP,OCT,NOV,[DEC]) VALUES ('CORN',0,1200,0,0,0,0,0,0,0,0,0,0)");
+			print<rptctl_cash_flow>(f => { index(f, "rpttypelist", 4); Dialogs.Click(f, "allbtn"); });
+			Assert.Equal("1,500.00", cell("A", "Feb"));
+			Assert.Equal("1,200.00", cell("P", "Feb"));
+		}
+
+		[Fact]
+		public void TheNetWorthIsTheAssetsLessTheLiabilities()
+		{
+			farm("Rpt Net Worth");
+			string text = print<rptctl_net_worth>();
+			Assert.Contains("Assets\n$26,080.00", text);
+			Assert.Contains("Liabilities\n$8,000.00", text);
+			Assert.Contains("Net Worth\n$18,080.00", text);
+		}
+
+		[Fact]
+		public void TheBalanceSheetListsTheBalancesAndTheOwnersEquity()
+		{
+			farm("Rpt Balance Sheet");
+			string text = print<rptctl_balance_sheet>();
+			Assert.Contains("1010 Checking\n\n$1,080.00", text);
+			Assert.Contains("1300 Cows\n10.000\n$5,000.00", text);
+			Assert.Contains("2010 Tractor Note\n\n$8,000.00", text);
+			Assert.Contains("Total:\n$26,080.00", text);
+			// the equity accounts, and the owners' equity as the report figures it
+			Assert.Contains("$5,000.00\n$23,080.00\n$31,080.00", text);
+		}
+
+		[Fact]
+		public void TheAssetInventoryValuesEachAccountsQuantityAtItsUnitCost()
+		{
+			farm("Rpt Inventory");
+			string text = print<rptctl_asset_inventory>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Equal("10.000", cell("1300 - Cows", "Quantity"));
+			Assert.Equal("$5,000.00", cell("1300 - Cows", "Total"));
+		}
+	
+		[Fact]
+		public void ThePayrollRegisterListsEachPaycheckAndTotalsThem()
+		{
+			dbutil db = farm("Rpt Payroll Register");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('EMP','5300','Hired Hand',30,'INPUTS')");
+			exec("INSERT INTO EMPLOYEE ([SEQUENCE],ACCT_SEQ,SSN,HOURLY,WAGE) VALUES ('E1','EMP','123-45-6789',?,20)", true);
+			for (int i = 0; i < 2; i++)
+			{
+				db.insertmasterrecord("P" + i, "1", "20" + i, date(6 + i, 1), "", "Hired Hand", "CHK", "800", "", "");
+				db.insertdetailrecord(null, "PD" + i, "P" + i, "", "EMP", date(6 + i, 1), "800", "wages", "0", "None", "", "", "", "false", "");
+				exec("INSERT INTO PAYROLL ([SEQUENCE],TD_SEQ,[DATE],[CHECK],HOURS_REG,GROSS,FICA_WHD,MEDI_WHD,FED_WHD,STATE_WHD,ADVANCE) VALUES (?,?,?,?,50,1000,62,14.5,100,23.5,0)",
+					"PR" + i, "PD" + i, DateTime.Parse(date(6 + i, 1), CultureInfo.InvariantCulture), true);
+			}
+			string text = print<rptctl_payroll>(f => Dialogs.Find<GridEX>(f, "acctgrid").CheckAllRecords());
+			Assert.Contains("Hired Hand\nDate\nGross", text);
+			Assert.Contains("06/01/" + mainfrm.currentledgerbegdate.Substring(6, 4) + "\n50.00\n1000.00\n62.00", text);
+			// the employee's totals: gross, FICA, net pay
+			Assert.Contains("124.00\n2000.00", text);
+			Assert.Contains("Grand Total:\n1600.00", text);
+		}
+
+		[Fact]
+		public void TheLoanActivityRunsTheLoansBalance()
+		{
+			dbutil db = farm("Rpt Loan");
+			// payments and an advance entered in the note's own register
+			db.insertmasterrecord("L1", "1", "", date(4, 15), "", "First Bank", "NOTE", "1000", "", "");
+			db.insertdetailrecord(null, "LD1", "L1", "", "CHK", date(4, 15), "1000", "payment", "0", "None", "", "", "", "false", "");
+			db.insertmasterrecord("L2", "2", "", date(6, 1), "", "First Bank", "NOTE", "500", "", "");
+			db.insertdetailrecord(null, "LD2", "L2", "", "CHK", date(6, 1), "500", "advance", "0", "None", "", "", "", "false", "");
+			string text = print<rptctl_loan_activity>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Contains("2010 - Tractor Note", text);
+			// from 8,000.00: the payment takes 1,000.00 off, the advance adds 500.00
+			Assert.Contains("$8,000.00\n$1,000.00", text);
+			Assert.Contains("$7,000.00\n$0.00\n-$500.00", text);
+			Assert.Contains("$7,500.00\nSub-Total:", text);
+		}
+
+		[Fact]
+		public void ThePartnershipReportSplitsEachLineByThePartnersShares()
+		{
+			farm("Rpt Partnership");
+			exec("INSERT INTO PARTNER ([SEQUENCE],NAME) VALUES ('PA','Pat')");
+			exec("INSERT INTO PARTNER ([SEQUENCE],NAME) VALUES ('PL','Lee')");
+			exec("INSERT INTO PARTPERC ([SEQUENCE],ACCT_SEQ,PART_SEQ,[PERCENT]) VALUES ('PP1','CORN','PA',60)");
+			exec("INSERT INTO PARTPERC ([SEQUENCE],ACCT_SEQ,PART_SEQ,[PERCENT]) VALUES ('PP2','CORN','PL',40)");
+			exec("INSERT INTO PARTTRAN ([SEQUENCE],AMOUNT,PART_SEQ,TD_SEQ) VALUES ('PT1',900,'PA','D1')");
+			exec("INSERT INTO PARTTRAN ([SEQUENCE],AMOUNT,PART_SEQ,TD_SEQ) VALUES ('PT2',600,'PL','D1')");
+			string text = print<rptctl_parttran>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Contains("4010-Corn", text);
+			Assert.Contains("40.00\nLee\nElevator\ncorn sold", text);
+			Assert.Contains("$600.00\n$1,500.00", text);
+			Assert.Contains("$900.00\n$1,500.00", text);
+			// Partners, Percentage Report
+			Assert.Contains("4010-Corn\n%\n40.00\nLee\n%\n60.00\nPat", menu("percentageReportToolStripMenuItem1_Click"));
+		}
+
+		[Fact]
+		public void TheSalesTaxReportSeparatesTheTaxFromTheSales()
+		{
+			farm("Rpt Sales Tax");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HAY','4020','Hay',15,'CROPS')");
+			exec("INSERT INTO SALESTAXTYPE ([SEQUENCE],NAME,RATE) VALUES ('ST1','County',0.07)");
+			exec("INSERT INTO INVOICE ([SEQUENCE],INV_NUM,INV_DATE,[DATE],ACCT_SEQ,VENDOR_SEQ,QTY,UNIT_PRICE,AMOUNT,TAX,STAX_SEQ,PAIDAMT) VALUES ('I1','1001',?,?,'HAY','V1',10,10,107,7,'ST1',0)",
+				DateTime.Parse(date(5, 1), CultureInfo.InvariantCulture), DateTime.Parse(date(5, 1), CultureInfo.InvariantCulture));
+			exec("INSERT INTO INVOICE ([SEQUENCE],INV_NUM,INV_DATE,[DATE],ACCT_SEQ,VENDOR_SEQ,QTY,UNIT_PRICE,AMOUNT,TAX,STAX_SEQ,PAIDAMT) VALUES ('I2','1002',?,?,'HAY','V1',20,10,214,14,'ST1',0)",
+				DateTime.Parse(date(5, 20), CultureInfo.InvariantCulture), DateTime.Parse(date(5, 20), CultureInfo.InvariantCulture));
+			string text = print<rptctl_salestax>();
+			// two invoices of 300.00 in sales and 21.00 in tax
+			Assert.Equal("$300.00", cell("4020 - Hay", "Sales (less tax)"));
+			Assert.Equal("$21.00", cell("4020 - Hay", "Tax"));
+			Assert.Equal("$321.00", cell("4020 - Hay", "Gross Sales"));
+		}
+
+		[Fact]
+		public void TheAgingSummaryPutsEachOpenInvoiceInItsPeriod()
+		{
+			farm("Rpt Aging");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HAY','4020','Hay',15,'CROPS')");
+			int[] days = { 0, 10, 45, 75, 120 };
+			for (int i = 0; i < days.Length; i++)
+				exec("INSERT INTO INVOICE ([SEQUENCE],INV_NUM,INV_DATE,ACCT_SEQ,VENDOR_SEQ,AMOUNT,TAX,PAIDAMT) VALUES (?,?,?,'HAY','V1',?,0,?)",
+					"A" + i, "20" + i, DateTime.Today.AddDays(-days[i]), 100 * (i + 1), i == 4 ? 100 : 0);
+			// A/R, Aging Summary
+			string text = menu("agingSummaryToolStripMenuItem_Click");
+			Assert.Contains("Current\n$1,400.00\n$400.00\n$400.00\n$300.00\n$200.00\nFeed Mill\n$100.00", text);
+		}
+
+		[Fact]
+		public void TheMilkSalesReportListsEachTicket()
+		{
+			dbutil db = farm("Rpt Milk");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('MILK','4030','Milk',16,'CROPS')");
+			db.insertmasterrecord("M1", "2", "", date(3, 15), "", "Dairy Coop", "CHK", "2000", "", "");
+			db.insertdetailrecord(null, "MD1", "M1", "", "MILK", date(3, 15), "2000", "milk check", "0", "None", "", "", "", "false", "");
+			exec("INSERT INTO MILKTRAN ([SEQUENCE],TD_SEQ,[DATE],TICKET,MILK_LBS,UNITPRICE,AMOUNT,ADVANCE,NET,BUTTERFAT,PROTEIN) VALUES ('MT1','MD1',?,'T-77',10000,0.2,2000,0,2000,3.8,3.1)",
+				DateTime.Parse(date(3, 15), CultureInfo.InvariantCulture));
+			string text = print<rptctl_milksales>();
+			Assert.Contains("T-77\nDairy Coop\n2000\n0\n2000\n0.2", text);
+			Assert.Contains("10000.0000", text);
+			// no solids were measured: the summary's maximum is left blank
+			Assert.DoesNotContain("solids", text);
+		}
+	}
+}
