@@ -57,6 +57,10 @@ namespace System.Data.OleDb
 		readonly OleDbConnection schema;
 		List<string> used = new List<string>();
 		readonly JetStatement st = new JetStatement();
+		// the names given in the select list being read (AS), which Jet lets a later item of the
+		// list use for the expression they name; naming while such a name is read
+		Dictionary<string, Expr> aliases = new Dictionary<string, Expr>(StringComparer.OrdinalIgnoreCase);
+		bool selectList, naming;
 
 		internal static JetStatement Translate(string sql, OleDbConnection schema)
 		{
@@ -246,6 +250,8 @@ namespace System.Data.OleDb
 			bool clause = false, select = false, union = false, order = false;
 			string limit = null, insert = null;
 			List<string> insertColumns = null;
+			Dictionary<string, Expr> outerAliases = aliases;
+			bool outerSelectList = selectList;
 			while (true)
 			{
 				Tok t = Peek;
@@ -268,6 +274,9 @@ namespace System.Data.OleDb
 					Expr e = Parse(0);
 					if (union && order && e.Column != null)
 						e.Sql = Q(e.Column);
+					if (naming && items.Count > 0)
+						aliases[e.Column ?? e.Sql] = items[items.Count - 1];
+					naming = false;
 					parts.Add(e.Sql);
 					items.Add(e);
 					continue;
@@ -279,6 +288,8 @@ namespace System.Data.OleDb
 					case "SELECT":
 						parts.Add(w);
 						select = true;
+						aliases = new Dictionary<string, Expr>(StringComparer.OrdinalIgnoreCase);
+						selectList = true;
 						while (true)
 						{
 							if (Word("DISTINCT") || Word("DISTINCTROW"))
@@ -370,6 +381,14 @@ namespace System.Data.OleDb
 						union = true;
 						parts.Add(w);
 						break;
+					case "AS":
+						parts.Add(w);
+						naming = selectList;
+						break;
+					case "FROM":
+						parts.Add(w);
+						selectList = false;
+						break;
 					case "ORDER":
 						order = true;
 						parts.Add(w);
@@ -381,6 +400,11 @@ namespace System.Data.OleDb
 			}
 			if (limit != null)
 				parts.Add("LIMIT " + limit);
+			if (select)
+			{
+				aliases = outerAliases;
+				selectList = outerSelectList;
+			}
 			var r = new Expr { Sql = string.Join(" ", parts), Items = items };
 			if (!clause && items.Count == 1)
 			{
@@ -575,7 +599,12 @@ namespace System.Data.OleDb
 				names.Add(Name());
 			}
 			string column = names[names.Count - 1], table = names.Count > 1 ? names[names.Count - 2] : null;
-			return new Expr { Sql = string.Join(".", names.Select(Q)), Column = column, Type = Resolve(table, column) };
+			string type = Resolve(table, column);
+			// a name that an earlier item of the select list gave its expression, and no column has
+			Expr named;
+			if (selectList && !naming && table == null && type == null && aliases.TryGetValue(column, out named))
+				return new Expr { Sql = "(" + named.Sql + ")", Type = named.Type };
+			return new Expr { Sql = string.Join(".", names.Select(Q)), Column = column, Type = type };
 		}
 
 		/// <summary>The Jet type of a column: of the table named, else of the first table of the statement that has it.</summary>

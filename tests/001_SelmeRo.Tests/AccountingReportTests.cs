@@ -90,30 +90,58 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// The text that the last report shows in the line of the text row and under the heading
-		/// column (the first of each on a page), or null.
+		/// column (the first of each on a page), or without a column the next text right of row;
+		/// null when there is none.
 		/// </summary>
-		internal static string cell(string row, string column)
+		internal static string cell(string row, string column = null)
 		{
 			foreach (object page in (System.Collections.IEnumerable)typeof(dbAutoTrack.DataReports.ReportDocument).GetField("Pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shown))
 			{
 				List<KeyValuePair<System.Drawing.RectangleF, string>> texts = new List<KeyValuePair<System.Drawing.RectangleF, string>>();
-				foreach (object item in (System.Collections.IEnumerable)page.GetType().GetField("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page))
-				{
-					FieldInfo text = item.GetType().GetField("Text", BindingFlags.NonPublic | BindingFlags.Instance);
-					if (text != null)
-						texts.Add(new KeyValuePair<System.Drawing.RectangleF, string>((System.Drawing.RectangleF)item.GetType().GetField("_r", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item), (string)text.GetValue(item)));
-				}
-				int r = texts.FindIndex(t => t.Value == row), c = texts.FindIndex(t => t.Value == column);
+				items(page, System.Drawing.PointF.Empty, texts);
+				int r = texts.FindIndex(t => t.Value == row), c = column == null ? r : texts.FindIndex(t => t.Value == column);
 				if (r < 0 || c < 0)
 					continue;
 				System.Drawing.RectangleF rr = texts[r].Key, cr = texts[c].Key;
+				string next = null;
+				float left = float.MaxValue;
 				foreach (KeyValuePair<System.Drawing.RectangleF, string> t in texts)
 				{
-					if (Math.Abs(t.Key.Top - rr.Top) < 2 && t.Key.Left < cr.Right && t.Key.Right > cr.Left)
+					if (Math.Abs(t.Key.Top - rr.Top) >= 2)
+						continue;
+					if (column != null && t.Key.Left < cr.Right && t.Key.Right > cr.Left)
 						return t.Value;
+					if (column == null && t.Key.Left >= rr.Right - 1 && t.Key.Left < left && t.Value.Length > 0)
+					{
+						left = t.Key.Left;
+						next = t.Value;
+					}
 				}
+				if (next != null)
+					return next;
 			}
 			return null;
+		}
+
+		/// <summary>the texts of a page and of the subreports on it, where they stand on the page</summary>
+		static void items(object page, System.Drawing.PointF at, List<KeyValuePair<System.Drawing.RectangleF, string>> texts)
+		{
+			foreach (object item in (System.Collections.IEnumerable)page.GetType().GetField("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page))
+			{
+				FieldInfo text = item.GetType().GetField("Text", BindingFlags.NonPublic | BindingFlags.Instance);
+				FieldInfo band = item.GetType().GetField("Band", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (text != null)
+				{
+					System.Drawing.RectangleF r = (System.Drawing.RectangleF)item.GetType().GetField("_r", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
+					r.Offset(at);
+					texts.Add(new KeyValuePair<System.Drawing.RectangleF, string>(r, (string)text.GetValue(item)));
+				}
+				if (band != null)
+				{
+					System.Drawing.PointF to = (System.Drawing.PointF)item.GetType().GetField("_at", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
+					items(band.GetValue(item), new System.Drawing.PointF(at.X + to.X, at.Y + to.Y), texts);
+				}
+			}
 		}
 
 		static void index(Form f, string list, int i)
@@ -411,6 +439,69 @@ namespace SelmeRo.Tests
 			Assert.Contains("10000.0000", text);
 			// no solids were measured: the summary's maximum is left blank
 			Assert.DoesNotContain("solids", text);
+		}
+	
+		[Fact]
+		public void TheLivestockReportsListTheHerdsSalesBirthsAndPurchasesAndCountIt()
+		{
+			dbutil db = farm("Rpt Livestock");
+			// the cows' register: two sold, three born, four bought
+			string[] seqs = { "LS", "LB", "LP" };
+			int[] types = { 8, 1, 9 }, quantities = { 2, 3, 4 }, amounts = { 2400, 0, 3200 };
+			for (int i = 0; i < 3; i++)
+			{
+				db.insertmasterrecord(seqs[i], i == 0 ? "2" : "1", "", date(5 + i, 1), "", i == 0 ? "Sale Barn" : "Neighbor", "COWS", amounts[i].ToString(), "", "");
+				// every figure filled, as the livestock entry writes them
+				exec("INSERT INTO LVSTKTRN ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],TRNTYPE,QUANTITY,AMOUNT,TOTAL_WT,PRICELB,TW_HEAD,DRESS_WT,DRESSLB,DW_HEAD,SHARE_QTY,UNIT_COST,[MEMO]) VALUES (?,?,'COWS',?,?,?,?,?,1,1200,0,0,0,0,0,?)",
+					seqs[i] + "1", seqs[i], DateTime.Parse(date(5 + i, 1), CultureInfo.InvariantCulture), types[i], quantities[i], amounts[i], 1200 * quantities[i], "lot " + i);
+			}
+			// Sales, Production, Purchases, then Summary
+			string[] reports = new string[4];
+			foreach (int i in new[] { 0, 1, 3 })
+				reports[i] = print<rptctl_lvstk>(f => { index(f, "rpttypelist", i); Dialogs.Click(f, "allbtn"); });
+			string summary = print<rptctl_lvstk>(f => { index(f, "rpttypelist", 2); Dialogs.Click(f, "allbtn"); });
+			Assert.Equal("10", cell("Beginning Quantity"));
+			Assert.Equal("3", cell("Born"));
+			Assert.Equal("2", cell("Sold"));
+			Assert.Equal("4", cell("Purchased"));
+			Assert.Equal("15", cell("Ending Quantity"));
+			Assert.Contains("1300-Cows", reports[0]);
+			Assert.Contains("Sale Barn\nlot 0\n" + date(5, 1) + "\n$2,400.00\n2.00\n$1,200.00", reports[0]);
+			Assert.Contains("lot 1\n" + date(6, 1) + "\n$0.00\n3.000", reports[1]);
+			Assert.Contains("Neighbor\nlot 2\n" + date(7, 1) + "\n$3,200.00\n4.0", reports[3]);
+		}
+	
+		[Fact]
+		public void TheFiveYearComparisonReadsEachClosedYear()
+		{
+			dbutil db = farm("Rpt Five Years");
+			int year = DateTime.Parse(mainfrm.currentledgerbegdate, CultureInfo.InvariantCulture).Year;
+			// five closed years, which the report reads one each: the ledger's file as it stood, each
+			// with that year's corn and seed
+			string file = (db.getdatapath(null) + "\\Ledgers\\" + mainfrm.currentledger + ".edb").Replace('\\', System.IO.Path.DirectorySeparatorChar);
+			for (int back = 1; back <= 5; back++)
+			{
+				string archive = (year - back) + "__" + mainfrm.currentledger;
+				System.IO.File.Copy(file, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(file), archive + ".edb"), true);
+				using (DbConnection c = Jet.Open(db.getconnectionstring(archive, true)))
+				{
+					Jet.Command(c, "DELETE FROM TRANDETL").ExecuteNonQuery();
+					Jet.Command(c, "DELETE FROM TRANMSTR").ExecuteNonQuery();
+					Jet.Command(c, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,[DATE],ACCT_SEQ,AMOUNT,VENDOR) VALUES ('C',2,?,'CHK',?,'Elevator')", new DateTime(year - back, 9, 1), 1000 * back).ExecuteNonQuery();
+					Jet.Command(c, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES ('CD','C','CORN',?,?,0)", new DateTime(year - back, 9, 1), 1000 * back).ExecuteNonQuery();
+					Jet.Command(c, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,[DATE],ACCT_SEQ,AMOUNT,VENDOR) VALUES ('S',1,?,'CHK',?,'Feed Mill')", new DateTime(year - back, 4, 1), 100 * back).ExecuteNonQuery();
+					Jet.Command(c, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES ('SD','S','SEED',?,?,0)", new DateTime(year - back, 4, 1), 100 * back).ExecuteNonQuery();
+				}
+			}
+			print<rptctl_inc_exp>(f => { index(f, "rpttypelist", 5); Dialogs.Click(f, "allbtn"); });
+			string first = (year - 1).ToString(), last = (year - 5).ToString();
+			Assert.Equal("$1,000.00", cell("4010 Corn", first));
+			Assert.Equal("$5,000.00", cell("4010 Corn", last));
+			Assert.Equal("$500.00", cell("5010 Seed", last));
+			// the income total of each year, and its net income (written in the user's currency)
+			Assert.Equal("$5,000.00", cell("Total", last));
+			Assert.Equal(900.0.ToString("C2"), cell("Net Income:", first));
+			Assert.Equal(4500.0.ToString("C2"), cell("Net Income:", last));
 		}
 	}
 }

@@ -42,11 +42,11 @@ namespace SelmeRo.Tests
 		{
 			Session.Ledger("Schedule F Farm");
 			dbutil db = new dbutil();
-			// as the tax forms and the chart of accounts copy them (payroll accounts take line 24)
+			// as the tax forms and the chart of accounts copy them (payroll accounts take ID 24, line 22)
 			db.updateschedftable("2026");
 			string connstr = db.getconnectionstring(mainfrm.currentledger, true);
-			Assert.Equal(80, Convert.ToInt32(scalar(connstr, "SELECT COUNT(*) FROM SCHEDF")));
-			Assert.Equal("24", scalar(connstr, "SELECT [LINE] FROM SCHEDF WHERE ID=24 AND CASHACC=?", Convert.ToDouble(mainfrm.currentledgercashacc)));
+			Assert.Equal(84, Convert.ToInt32(scalar(connstr, "SELECT COUNT(*) FROM SCHEDF")));
+			Assert.Equal("22", scalar(connstr, "SELECT [LINE] FROM SCHEDF WHERE ID=24 AND CASHACC=?", Convert.ToDouble(mainfrm.currentledgercashacc)));
 			Assert.Equal("Labor hired (less employment credits)", scalar(db.getconnectionstring("selmero", false), "SELECT [DESC] FROM SCHEDF WHERE ID=24 AND CASHACC=2"));
 			Assert.Equal("Long Term", db.getlistvalue("CIL", "L", "DESC"));
 		}

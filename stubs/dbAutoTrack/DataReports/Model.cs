@@ -77,12 +77,13 @@ namespace dbAutoTrack.DataReports
 
 		internal bool IsSummary { get { return SummaryFunc != AggregateType.None; } }
 
-		/// <summary>The text drawn: the value in its output format; a bound box without a value
-		/// is blank, an unbound one shows its design text.</summary>
+		/// <summary>The text drawn: the value in its output format; a box bound to a field, or
+		/// naming one that the report lacks (the lines of Schedule F that have no amount), is blank
+		/// without a value, an unbound one shows its design text.</summary>
 		internal string DisplayText(bool bound)
 		{
 			object v = Value;
-			if (v == null) return bound ? "" : Text;
+			if (v == null) return bound || !string.IsNullOrEmpty(DataField) ? "" : Text;
 			if (v is DBNull) return "";
 			if (!string.IsNullOrEmpty(OutputFormat))
 			{
@@ -235,10 +236,12 @@ namespace dbAutoTrack.DataReports
 
 		/// <summary>Values take the schema's type where they can, so that a Double field
 		/// unboxes as double; a number in a Decimal field stays a double, as Jet reads it and as
-		/// the reports unbox it; DBNull and values that don't convert stay as they are.</summary>
+		/// the reports unbox it, and a String field keeps the value as read (the five-year
+		/// comparison unboxes its String AMT as double); DBNull and values that don't convert
+		/// stay as they are.</summary>
 		private static object Convert(object v, TypeCode t)
 		{
-			if (v == null || v is DBNull || t == TypeCode.Object || t == TypeCode.Empty) return v;
+			if (v == null || v is DBNull || t == TypeCode.Object || t == TypeCode.Empty || t == TypeCode.String) return v;
 			if (t == TypeCode.Decimal && v is IConvertible && System.Convert.GetTypeCode(v) >= TypeCode.SByte && System.Convert.GetTypeCode(v) <= TypeCode.Double) t = TypeCode.Double;
 			try { return System.Convert.ChangeType(v, t); }
 			catch (Exception) { return v; }

@@ -200,7 +200,7 @@ namespace dbAutoTrack.DataReports
 					dbATTextBox box = c as dbATTextBox;
 					if (box != null && box.IsSummary)
 					{
-						_sums[box] = new Accumulator(box, ScopeOf(box, s));
+						_sums[box] = new Accumulator(box, ScopeOf(box, s), _fields.Find(box.DataField) != null);
 						continue;
 					}
 					dbATField f = _fields.Find(c.DataField);
@@ -351,7 +351,8 @@ namespace dbAutoTrack.DataReports
 			{
 				dbATTextBox box = c as dbATTextBox;
 				Accumulator a;
-				if (box != null && _sums.TryGetValue(box, out a)) box.Value = a.Result;
+				// a summary of a field that the report lacks keeps the value its code gave it
+				if (box != null && _sums.TryGetValue(box, out a) && (a.OfField || (object)box.Value == null)) box.Value = a.Result;
 			}
 			s.OnInitialize();
 			if (!s.Visible) return;
@@ -483,12 +484,13 @@ namespace dbAutoTrack.DataReports
 		{
 			private readonly dbATTextBox _box;
 			internal readonly int Group;
+			internal readonly bool OfField;
 			private double _sum, _max;
 			private int _count;
 			private object _last;
 			private readonly HashSet<string> _seen = new HashSet<string>();
 
-			internal Accumulator(dbATTextBox box, int group) { _box = box; Group = group; Reset(); }
+			internal Accumulator(dbATTextBox box, int group, bool field) { _box = box; Group = group; OfField = field; Reset(); }
 
 			internal void Reset() { _sum = 0; _max = double.MinValue; _count = 0; _last = null; _seen.Clear(); }
 
