@@ -13,9 +13,10 @@ using Xunit;
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// The accounting reports of the main window's Reports and Lists menus, each run as its menu
-	/// item runs it (the dialog it opens, its options, Print) on a ledger made by ledgerfrm with
-	/// known accounts and transactions; the report's pages are read as the viewer shows them.
+	/// The accounting reports of the main window's Reports and Lists menus (and the Livestock
+	/// Manager's pick lists), each run as its menu item runs it (the dialog it opens, its options,
+	/// Print) on a ledger made by ledgerfrm with known accounts and transactions; the report's
+	/// pages are read as the viewer shows them.
 	/// </summary>
 	public class AccountingReportTests
 	{
@@ -394,16 +395,22 @@ namespace SelmeRo.Tests
 			Assert.Contains("4010-Corn\n%\n40.00\nLee\n%\n60.00\nPat", menu("percentageReportToolStripMenuItem1_Click"));
 		}
 
-		[Fact]
-		public void TheSalesTaxReportSeparatesTheTaxFromTheSales()
+		/// <summary>two invoices of hay to Feed Mill with the county's 7% sales tax: 100.00 + 7.00 and 200.00 + 14.00</summary>
+		static void invoices()
 		{
-			farm("Rpt Sales Tax");
 			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HAY','4020','Hay',15,'CROPS')");
 			exec("INSERT INTO SALESTAXTYPE ([SEQUENCE],NAME,RATE) VALUES ('ST1','County',0.07)");
 			exec("INSERT INTO INVOICE ([SEQUENCE],INV_NUM,INV_DATE,[DATE],ACCT_SEQ,VENDOR_SEQ,QTY,UNIT_PRICE,AMOUNT,TAX,STAX_SEQ,PAIDAMT) VALUES ('I1','1001',?,?,'HAY','V1',10,10,107,7,'ST1',0)",
 				DateTime.Parse(date(5, 1), CultureInfo.InvariantCulture), DateTime.Parse(date(5, 1), CultureInfo.InvariantCulture));
 			exec("INSERT INTO INVOICE ([SEQUENCE],INV_NUM,INV_DATE,[DATE],ACCT_SEQ,VENDOR_SEQ,QTY,UNIT_PRICE,AMOUNT,TAX,STAX_SEQ,PAIDAMT) VALUES ('I2','1002',?,?,'HAY','V1',20,10,214,14,'ST1',0)",
 				DateTime.Parse(date(5, 20), CultureInfo.InvariantCulture), DateTime.Parse(date(5, 20), CultureInfo.InvariantCulture));
+		}
+
+		[Fact]
+		public void TheSalesTaxReportSeparatesTheTaxFromTheSales()
+		{
+			farm("Rpt Sales Tax");
+			invoices();
 			string text = print<rptctl_salestax>();
 			// two invoices of 300.00 in sales and 21.00 in tax
 			Assert.Equal("$300.00", cell("4020 - Hay", "Sales (less tax)"));
@@ -502,6 +509,30 @@ namespace SelmeRo.Tests
 			Assert.Equal("$5,000.00", cell("Total", last));
 			Assert.Equal(900.0.ToString("C2"), cell("Net Income:", first));
 			Assert.Equal(4500.0.ToString("C2"), cell("Net Income:", last));
+		}
+	
+		[Fact]
+		public void TheInvoiceSummaryTotalsEachInvoiceOfTheCustomer()
+		{
+			farm("Rpt Invoices");
+			invoices();
+			string text = print<rptctl_invoice>(f =>
+			{
+				Dialogs.Find<Janus.Windows.EditControls.UIRadioButton>(f, "formatsummary").Checked = true;
+				Dialogs.Find<GridEX>(f, "acctgrid").CheckAllRecords();
+			});
+			Assert.Contains("Feed Mill\n$100.00\n$107.00\n$7.00\n1001\n$200.00\n$214.00\n$14.00\n1002", text);
+			Assert.Contains("$300.00\n$321.00\nCustomer Totals\n$21.00", text);
+		}
+	
+		[Fact]
+		public void TheLivestockPickListsReportListsEachListsItems()
+		{
+			farm("Rpt Livestock Lists");
+			// Livestock Manager, Reports, Picklists: the profile's lists, each under its name
+			string text = menu("picklistsToolStripMenuItem2_Click");
+			Assert.Contains("Sex\n1\nBull", text);
+			Assert.Contains("4\nCow", text);
 		}
 	}
 }

@@ -34,7 +34,7 @@ namespace SelmeRo.Tests
 		/// user does (the farm, the field in its crop year), then chosen as mainfrm's farm, field and
 		/// crop year. agreement is the AGREE_NO of a share agreement the field is share-rented on.
 		/// </summary>
-		static void farmfield(string farm, string field, string year, double acres, string agreement = null)
+		internal static void farmfield(string farm, string field, string year, double acres, string agreement = null)
 		{
 			Session.Ledger("Cropland Farms");
 			using (picklist_farm f = new picklist_farm())
@@ -72,7 +72,7 @@ namespace SelmeRo.Tests
 			mainfrm.currentcropyear = year;
 		}
 
-		static int rowof(GridEX grid, string column, string value)
+		internal static int rowof(GridEX grid, string column, string value)
 		{
 			for (int i = 0; i < grid.RowCount; i++)
 			{
@@ -83,7 +83,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>A fertilizer of the pick list, entered in its dialog.</summary>
-		static void fertilizer(string name, string purchaseunit, double purchasecost, string appunit, double rate)
+		internal static void fertilizer(string name, string purchaseunit, double purchasecost, string appunit, double rate)
 		{
 			using (picklist_fertilizers p = new picklist_fertilizers())
 			{
@@ -99,7 +99,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>Ticks (or clears) the check box of a row, as a user clicks it.</summary>
-		static void tick(GridEX grid, int row, bool on = true)
+		internal static void tick(GridEX grid, int row, bool on = true)
 		{
 			// the grid shows its rows once the window has drawn
 			Application.DoEvents();
@@ -131,7 +131,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>A Crop &amp; Field report of rptctl, for the crop year, farm and field, as its menu item opens it; returns its text.</summary>
-		static string cropreport(string reportname, string year, string farm, string field)
+		internal static string cropreport(string reportname, string year, string farm, string field)
 		{
 			string text = null;
 			using (selmero.CropandField.Reports.rptctl r = new selmero.CropandField.Reports.rptctl())
@@ -153,7 +153,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>A crop of the pick list, entered in its dialog.</summary>
-		static void crop(string name, string variety)
+		internal static void crop(string name, string variety)
 		{
 			using (picklist_crop p = new picklist_crop())
 			{
@@ -166,7 +166,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>An elevator of the pick list, entered in its dialog.</summary>
-		static void elevator(string name)
+		internal static void elevator(string name)
 		{
 			using (picklist_elevator p = new picklist_elevator())
 			{
@@ -178,7 +178,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>Adds an activity of that kind in the activities window: its entry form opens, fill fills it, Save.</summary>
-		static void addactivity(activities a, int kind, Action<Form> fill)
+		internal static void addactivity(activities a, int kind, Action<Form> fill)
 		{
 			find<MultiColumnCombo>(a, "activitylist").SelectedIndex = kind;
 			Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "addbtn"), w =>
@@ -189,7 +189,7 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>A crop sale from the field to the elevator, entered in prodsale.</summary>
-		static void sale(Form w, string elevatorname, string cropname, double quantity, double price)
+		internal static void sale(Form w, string elevatorname, string cropname, double quantity, double price)
 		{
 			find<Janus.Windows.EditControls.UIRadioButton>(w, "salerb").Checked = true;
 			find<MultiColumnCombo>(w, "storedinlist").Text = elevatorname;

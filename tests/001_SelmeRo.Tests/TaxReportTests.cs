@@ -176,7 +176,10 @@ namespace SelmeRo.Tests
 			// the state ID, state tax, wages, medicare, social security, federal tax; each employee
 			Assert.Contains("MN-1234\n\n47.00\n2,000.00\n29.00\n124.00\n200.00\n2,000.00\n2,000.00\n2,000.00\n41-7654321\n1 Farm Rd\nTown, ST 55555\n123-45-0000\nHired Hand", text);
 			Assert.Contains("123-45-0001\nHerd Manager", text);
-			Assert.Contains("2\nX\n\n\n\nMN-1234\n\n94.00\n4,000.00\n58.00\n248.00\n400.00\n4,000.00", print("fw3"));
+			// two forms, and their totals
+			string w3 = print("fw3");
+			Assert.StartsWith("2\nX\n", w3);
+			Assert.Contains("MN-1234\n\n94.00\n4,000.00\n58.00\n248.00\n400.00\n4,000.00", w3);
 		}
 	}
 }

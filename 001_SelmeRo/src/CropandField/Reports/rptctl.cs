@@ -1481,10 +1481,10 @@ namespace selmero.CropandField.Reports
                     typelist = "12";
                     break;
                 case "Insurance":
-                    typelist = "13";
+                    typelist = "14";
                     break;
                 case "Disaster":
-                    typelist = "14";
+                    typelist = "13";
                     break;
                 case "Other":
                     typelist = "15";
