@@ -534,5 +534,31 @@ namespace SelmeRo.Tests
 			Assert.Contains("Sex\n1\nBull", text);
 			Assert.Contains("4\nCow", text);
 		}
+	
+		[Fact]
+		public void TheMachineryBalanceSheetDepreciatesEachMachine()
+		{
+			farm("Rpt Machinery");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL,INIT_PRICE,PRICE_PER,BEG_QTY,CIL) VALUES ('TRK','1520','Truck',13,'BANK',30000,30000,25000,1,'I')");
+			exec("INSERT INTO MACDEP ([SEQUENCE],ACCT_SEQ,DEPVAL1,DEPVAL2,DEPVAL3,DEPVAL4,DEPVAL5,DEPVAL6,DEPVAL7) VALUES ('MD1','TRK',1000,1500,0,0,0,0,0)");
+			string text = print<rptctl_balance_sheet>(f => Dialogs.Find<Janus.Windows.EditControls.UIRadioButton>(f, "typemachinery").Checked = true);
+			// bought at 30,000.00, worth 25,000.00, 2,500.00 depreciated
+			Assert.Contains("1520 Truck\n1.000\n$30,000.00\n$27,500.00\n$25,000.00", text);
+			Assert.DoesNotContain("1510 Tractor", text);
+		}
+
+		[Fact]
+		public void TheRegisterInDetailListsEachLineWithItsAccount()
+		{
+			farm("Rpt Register Detail");
+			string text = print<rptctl_tran_reg>(f =>
+			{
+				Dialogs.Click(f, "allbtn");
+				Dialogs.Find<Janus.Windows.EditControls.UIRadioButton>(f, "formatdetail").Checked = true;
+			});
+			// each line under its income or expense account, the balance run from 1,000.00
+			Assert.Contains("$2,500.00\n4010-Corn (Elevator)\ncorn sold\n" + date(2, 10), text);
+			Assert.Contains("$2,080.00\n5010-Seed (Feed Mill)\nseed corn\n" + date(3, 5) + "\n101\n$420.00", text);
+		}
 	}
 }
