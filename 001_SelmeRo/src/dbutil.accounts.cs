@@ -209,7 +209,9 @@ namespace selmero
 
 		/// <summary>
 		/// Adds an account type to a class (1 assets .. 5 expense) unless one of that name is there:
-		/// with the id that the forms use for it when that id is free, else the next id of the class.
+		/// with the id that the forms use for it when that id is free, else the next id of the class
+		/// past 39: the forms give the ids up to 39 their own meanings (the transaction window's
+		/// detail tabs, the chart's sales tax paid account 38), which a type added here must not take.
 		/// </summary>
 		void checkaccttype(int parentid, int id, string type)
 		{
@@ -217,7 +219,7 @@ namespace selmero
 			if (getvalue(connstr, "SELECT COUNT(*) FROM ACCTTYPES WHERE PARENTID=? AND UCASE([TYPE])=?", parentid, type.ToUpper()) != "0")
 				return;
 			if (id <= 0 || getvalue(connstr, "SELECT COUNT(*) FROM ACCTTYPES WHERE PARENTID=? AND ID=?", parentid, id) != "0")
-				id = (int)getnumber(connstr, "SELECT MAX(ID) FROM ACCTTYPES WHERE PARENTID=?", parentid) + 1;
+				id = Math.Max((int)getnumber(connstr, "SELECT MAX(ID) FROM ACCTTYPES WHERE PARENTID=?", parentid) + 1, 40);
 			execute(connstr, "INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (?,?,?)", id, parentid, type);
 		}
 
@@ -606,14 +608,14 @@ namespace selmero
 			return max > 0 ? (max + 1).ToString(CultureInfo.InvariantCulture) : "";
 		}
 
-		/// <summary>the date of the account's latest transaction, else today</summary>
+		/// <summary>the date of the account's latest transaction, else empty (the window then takes the ledger's beginning date)</summary>
 		public string getnexttrandate(string acctseq)
 		{
 			string date = getvalue(ledgerconnection(), "SELECT MAX([DATE]) FROM TRANMSTR WHERE ACCT_SEQ=?", acctseq ?? "");
 			DateTime d;
 			if (DateTime.TryParse(date, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out d))
 				return d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-			return DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+			return "";
 		}
 
 		/// <summary>whether a transaction has rows of that special table (PAYROLL, MILKTRAN, LVSTKTRN, INVOICE) behind it</summary>

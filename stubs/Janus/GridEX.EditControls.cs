@@ -222,9 +222,7 @@ namespace Janus.Windows.GridEX.EditControls
             set
             {
                 if (value < -1 || value >= DropDownList.RowCount) return;
-                selectedIndex = value;
-                DropDownList.Row = value;
-                SetValue(value < 0 ? null : RowValue(value, ValueMember ?? DisplayMember), value < 0 ? "" : System.Convert.ToString(RowValue(value, DisplayMember ?? ValueMember)));
+                SetValue(value < 0 ? null : RowValue(value, ValueMember ?? DisplayMember), value < 0 ? "" : System.Convert.ToString(RowValue(value, DisplayMember ?? ValueMember)), value);
             }
         }
 
@@ -248,7 +246,7 @@ namespace Janus.Windows.GridEX.EditControls
             {
                 int found = IndexOf(value);
                 if (found >= 0) SelectedIndex = found;
-                else { selectedIndex = -1; DropDownList.Row = -1; SetValue(value is DBNull ? null : value, comboStyle == ComboStyle.DropDown ? System.Convert.ToString(value) : ""); }
+                else SetValue(value is DBNull ? null : value, comboStyle == ComboStyle.DropDown ? System.Convert.ToString(value) : "", -1);
             }
         }
 
@@ -274,10 +272,13 @@ namespace Janus.Windows.GridEX.EditControls
             return -1;
         }
 
-        void SetValue(object v, string text)
+        /// <summary>Chooses the row (and the list's current row, whose handlers see the new value already).</summary>
+        void SetValue(object v, string text, int index)
         {
             bool changed = !Equals(v, value);
             value = v;
+            selectedIndex = index;
+            DropDownList.Row = index;
             settingText = true;
             box.Text = text;
             settingText = false;
@@ -292,22 +293,24 @@ namespace Janus.Windows.GridEX.EditControls
             for (int i = 0; i < DropDownList.RowCount; i++)
                 if (string.Equals(System.Convert.ToString(RowValue(i, DisplayMember ?? ValueMember)), box.Text, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    selectedIndex = i;
-                    DropDownList.Row = i;
                     bool changed = !Equals(value, RowValue(i, ValueMember ?? DisplayMember));
                     value = RowValue(i, ValueMember ?? DisplayMember);
+                    selectedIndex = i;
+                    DropDownList.Row = i;
                     if (changed) ValueChanged?.Invoke(this, EventArgs.Empty);
                     return;
                 }
+            bool cleared = value != null;
+            value = null;
             selectedIndex = -1;
             DropDownList.Row = -1;
-            if (value != null) { value = null; ValueChanged?.Invoke(this, EventArgs.Empty); }
+            if (cleared) ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
 
         /// <summary>Empties the choice and the text.</summary>
-        public void Clear() { selectedIndex = -1; SetValue(null, ""); }
+        public void Clear() { SetValue(null, "", -1); }
 
         public void BeginInit() { }
         public void EndInit() { }

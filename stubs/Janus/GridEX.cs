@@ -391,6 +391,9 @@ namespace Janus.Windows.GridEX
                 syncing = true;
                 try { dgv.CurrentCell = dgv[dgv.CurrentCell?.ColumnIndex ?? FirstVisibleColumn(), row]; }
                 catch (InvalidOperationException) { }
+                // Mono's view, scrolling to a row while it shows no whole row, reads the row before
+                // its first; the cell is current by then, and its row is selected here
+                catch (ArgumentOutOfRangeException) { dgv.ClearSelection(); dgv.Rows[row].Selected = true; }
                 finally { syncing = false; }
             }
             SelectionChanged?.Invoke(this, EventArgs.Empty);

@@ -171,8 +171,8 @@ namespace Janus.Windows.UI.Dock
         public bool AutoHideActive { get; set; }
         public UIPanelManager PanelManager { get; internal set; }
         internal UIPanelGroup Group;
-        public void BeginInit() { }
-        public void EndInit() { }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
     }
 
     public class UIPanelInnerContainer : Panel { }
@@ -216,6 +216,7 @@ namespace Janus.Windows.UI.Dock
         readonly Panel body = new Panel { Dock = DockStyle.Fill };
         UIPanelBase selected;
         PanelGroupStyle groupStyle;
+        bool initializing, selectedWhileInitializing;
 
         public UIPanelGroup()
         {
@@ -264,11 +265,28 @@ namespace Janus.Windows.UI.Dock
             get => selected;
             set
             {
-                if (value == null || value == selected) return;
+                if (value == null) return;
+                // chosen while the group is being initialized, the panel is announced when the
+                // group is first shown (its form loaded)
+                selectedWhileInitializing |= initializing;
+                if (value == selected) return;
                 selected = value;
                 foreach (var p in Panels) p.Visible = p == value;
-                SelectedPanelChanged?.Invoke(this, new PanelActionEventArgs(value));
+                if (!initializing) SelectedPanelChanged?.Invoke(this, new PanelActionEventArgs(value));
             }
+        }
+
+        public override void BeginInit() { initializing = true; }
+        public override void EndInit() { initializing = false; }
+
+        /// <summary>Shown for the first time, the group raises SelectedPanelChanged for a panel
+        /// chosen while it was being initialized.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible || initializing || !selectedWhileInitializing || selected == null) return;
+            selectedWhileInitializing = false;
+            SelectedPanelChanged?.Invoke(this, new PanelActionEventArgs(selected));
         }
 
         public void SelectPanel(UIPanelBase panel, bool activate)

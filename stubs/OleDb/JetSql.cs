@@ -632,7 +632,7 @@ namespace System.Data.OleDb
 				case "IIF":
 					if (a.Length != 3)
 						break;
-					return new Expr { Sql = "(CASE WHEN " + a[0] + " THEN " + a[1] + " ELSE " + a[2] + " END)", Type = args[1].Type ?? args[2].Type };
+					return new Expr { Sql = "(CASE WHEN " + a[0] + " THEN " + Widened(args[1], args[2]) + " ELSE " + Widened(args[2], args[1]) + " END)", Type = args[1].Type ?? args[2].Type };
 				case "ISNULL":
 					if (a.Length != 1)
 						break;
@@ -664,6 +664,17 @@ namespace System.Data.OleDb
 			if ((name == "IIF" || name == "ISNULL"))
 				throw Error("Wrong number of arguments used with function in query expression '" + name + "'.");
 			return new Expr { Sql = name + "(" + string.Join(", ", a) + ")", Type = type };
+		}
+
+		/// <summary>
+		/// One value of an IIf, as Jet types the IIf: the wider of its two values' types, so a whole
+		/// number beside a real value (a Double column, Round, Val) reads back as a real too.
+		/// </summary>
+		static string Widened(Expr value, Expr other)
+		{
+			bool whole = System.Text.RegularExpressions.Regex.IsMatch(value.Sql, @"^-?\d+$");
+			bool real = other.Type == "DOUBLE" || other.Type == "SINGLE" || other.Type == "CURRENCY";
+			return whole && real && !System.Text.RegularExpressions.Regex.IsMatch(other.Sql, @"^-?[\d.]+$") ? value.Sql + ".0" : value.Sql;
 		}
 
 		/// <summary>CREATE TABLE / INDEX, DROP TABLE / INDEX, ALTER TABLE and ALTER DATABASE PASSWORD.</summary>

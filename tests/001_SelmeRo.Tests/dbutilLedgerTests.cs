@@ -52,9 +52,11 @@ namespace SelmeRo.Tests
 			// as the Transactions menu makes them
 			db.checkincexpaccttypes();
 			Assert.Equal("INCOME CONTRA\nEXPENSE CONTRA\n", db.checkcontraaccts());
+			// the income class's contra type under an id of its own (the two classes' added types
+			// start at the same id), and an income type whose id is the expense class's contra id
+			exec("UPDATE ACCTTYPES SET ID=99 WHERE PARENTID=4 AND [TYPE]='CONTRA'");
 			int incomecontra = Convert.ToInt32(scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=4 AND [TYPE]='CONTRA'"));
 			int expensecontra = Convert.ToInt32(scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=5 AND [TYPE]='CONTRA'"));
-			// an income type whose id is the expense class's contra id
 			exec("DELETE FROM ACCTTYPES WHERE PARENTID=4 AND ID=" + expensecontra);
 			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (" + expensecontra + ",4,'GRAIN SALES')");
 			account("ACOUNT", "GRAIN", "4100", expensecontra);
