@@ -405,7 +405,9 @@ namespace SelmeRo.Tests
 					StartTests.backupprefs();
 					return 0;
 				}
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus");
+				if (args.Length == 1 && TransactionRegisterTests.scenario(args[0]))
+					return 0;
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint");
 			}
 			catch (Exception ex)
 			{

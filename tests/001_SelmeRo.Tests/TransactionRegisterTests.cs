@@ -1,0 +1,471 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Windows.Forms;
+using dbAutoTrack.DataReports;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using Janus.Windows.UI.Dock;
+using Janus.Windows.UI.Tab;
+using selmero;
+using Xunit;
+
+namespace SelmeRo.Tests
+{
+	/// <summary>
+	/// The transaction window (transmainfrm) as the main window's Transactions menu opens it, behind
+	/// the licence check, on a ledger made by ledgerfrm whose chart of accounts is made in the chart's
+	/// own dialogs (editCOA, COAgroup, COAacct): checks, deposits and transfers with their
+	/// distribution lines, the register and its running balance, editing and deleting, the partner
+	/// shares of a line, a check printed to the viewer. Each test runs in a process of its own whose
+	/// program folder is the program's (StartRunner), as the main window looks for its templates there.
+	/// </summary>
+	public class TransactionRegisterTests
+	{
+		[Fact]
+		public void ChecksDepositsAndTransfersGoToTheRegisterWithItsRunningBalance()
+		{
+			StartTests.runner("transactions");
+		}
+
+		[Fact]
+		public void ATransactionIsEditedThroughItsLinesAndDeletedWhenTheUserConfirms()
+		{
+			StartTests.runner("transactionedit");
+		}
+
+		[Fact]
+		public void ThePartnerSharesOfALineAreTotalledAndADifferenceFromTheLineIsTold()
+		{
+			StartTests.runner("transactionpartners");
+		}
+
+		[Fact]
+		public void AMarkedCheckIsPrintedToTheViewerAndStampedPrinted()
+		{
+			StartTests.runner("transactionprint");
+		}
+
+		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
+		internal static bool scenario(string name)
+		{
+			MethodInfo m = typeof(TransactionRegisterTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static);
+			if (m == null || !name.StartsWith("transaction"))
+				return false;
+			try
+			{
+				m.Invoke(null, null);
+			}
+			catch (TargetInvocationException ex)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+			}
+			return true;
+		}
+
+		internal static void transactions()
+		{
+			mainfrm m = start("Checkbook Farm");
+			// the window isn't opened without the contra accounts: the chart is, to add them
+			List<string> shown = menu(m, "transactionsToolStripMenuItem_Click", null, "OK");
+			Assert.Contains("INCOME CONTRA\nEXPENSE CONTRA\n", shown[0]);
+			transmainfrm t = open(m, chart(m, find<editCOA>()));
+
+			// a class chosen lists its accounts; the asset class's first is chosen
+			choose(t, "Income");
+			Assert.Equal(new[] { "CORN SALES", "INCOME CONTRA", "TRANSFER IN" }, column(get<MultiColumnCombo>(t, "acctlist").DropDownList, "SUB_ACCT"));
+			choose(t, "Asset");
+			Assert.Equal("FARM CHECKING", get<MultiColumnCombo>(t, "acctlist").Text);
+			Assert.Equal("Check", get<UIComboBox>(t, "trn_trantype").Text);
+
+			// a check is saved only when its lines take up its amount
+			begin(t, 0, "Farmers Co-op", "101", 2, 500);
+			line(t, "5010", 300);
+			Assert.Equal(-200d, get<NumericEditBox>(t, "trn_amtremaining").Value);
+			Assert.False(get<Control>(t, "trn_save").Enabled);
+			line(t, "5020", 200);
+			Assert.Equal(0d, get<NumericEditBox>(t, "trn_amtremaining").Value);
+			click(t, "trn_save");
+
+			begin(t, 1, "North Elevator", "", 5, 1200);
+			line(t, "4010", 1200);
+			click(t, "trn_save");
+
+			// a withdrawal to the transfer account goes on to the savings account chosen
+			begin(t, 2, "Move to savings", "", 9, 250);
+			line(t, "9950", 250);
+			Assert.True(get<Control>(t, "opentry").Visible);
+			Assert.Equal("TRANSFER FROM FARM CHECKING", get<Control>(t, "opentry_payee").Text);
+			get<MultiColumnCombo>(t, "opentryacctlist").Value = "1020";
+			click(t, "opentrysave");
+			click(t, "trn_save");
+
+			Assert.Equal(new[] { "101|Farmers Co-op|500||-500", "|North Elevator||1200|700", "|Move to savings|250||450" }, register(t));
+			get<MultiColumnCombo>(t, "acctlist").Value = "1020";
+			Assert.Equal(new[] { "|TRANSFER FROM FARM CHECKING||250|250" }, register(t));
+			leave(m);
+		}
+
+		internal static void transactionedit()
+		{
+			mainfrm m = start("Edit Farm");
+			transmainfrm t = open(m, chart(m, null));
+			begin(t, 0, "Farmers Co-op", "101", 2, 500);
+			line(t, "5010", 300);
+			line(t, "5020", 200);
+			click(t, "trn_save");
+			begin(t, 1, "North Elevator", "", 5, 1200);
+			// a line needs an account
+			click(t, "trndtl_add");
+			get<NumericEditBox>(t, "addeditamt").Value = 1200d;
+			Assert.Equal(new[] { "Invalid Account Information - Please re-enter" }, Dialogs.Answer(() => click(t, "addeditsave"), "OK"));
+			line(t, "4010", 1200);
+			click(t, "trn_save");
+
+			// the check opened from the register: its seed line and its amount raised by 50
+			GridEX raw = get<GridEX>(t, "rawdata");
+			raw.Row = 0;
+			handler(t, "rawdata_doubleclick");
+			Assert.Equal("EDIT", get<Control>(t, "trnmode").Text);
+			GridEX lines = get<GridEX>(t, "trn_trandetail");
+			lines.Row = 1;
+			handler(t, "trndtl_edit_Click");
+			Assert.Equal("5020", get<MultiColumnCombo>(t, "addeditacct").Value);
+			get<NumericEditBox>(t, "addeditamt").Value = 250d;
+			click(t, "addeditsave");
+			get<NumericEditBox>(t, "trn_amount").Value = 550d;
+			Assert.Equal(new[] { "5010|300", "5020|250" }, rows(lines, "ACCOUNT", "AMOUNT"));
+			click(t, "trn_save");
+			Assert.Equal(new[] { "101|Farmers Co-op|550||-550", "|North Elevator||1200|650" }, register(t));
+
+			// a delete is asked first: No keeps the deposit, Yes deletes it and its line
+			raw.Row = 1;
+			Assert.Equal(new[] { "You are about to DELETE this transaction\n\nAre You Sure?" }, Dialogs.Answer(() => click(t, "trandelbtn"), "No"));
+			Assert.Equal(2, raw.RowCount);
+			raw.Row = 1;
+			Dialogs.Answer(() => click(t, "trandelbtn"), "Yes");
+			Assert.Equal(new[] { "101|Farmers Co-op|550||-550" }, register(t));
+			Assert.Equal(1, count("TRANMSTR"));
+			Assert.Equal(2, count("TRANDETL"));
+			leave(m);
+		}
+
+		internal static void transactionpartners()
+		{
+			mainfrm m = start("Partner Farm");
+			transmainfrm t = open(m, chart(m, null));
+			begin(t, 1, "North Elevator", "", 5, 1200);
+			line(t, "4010", 1200);
+			click(t, "trn_save");
+			// two partners of 60 and 40 percent, and their shares of the period's lines
+			menu(m, "partnersToolStripMenuItem_Click", w =>
+			{
+				foreach (string[] partner in new[] { new[] { "Ann", "60" }, new[] { "Bob", "40" } })
+				{
+					Dialogs.Click(w, "newbtn");
+					Dialogs.Find<Control>(w, "name").Text = partner[0];
+					Dialogs.Find<NumericEditBox>(w, "percent").Value = double.Parse(partner[1]);
+					Dialogs.Click(w, "savebtn");
+				}
+				w.Close();
+			});
+			menu(m, "massRecalculateToolStripMenuItem_Click", w =>
+			{
+				Dialogs.Click(w, "recalcbtn");
+				w.BeginInvoke((Action)(() => Dialogs.Click(w, "closebtn")));
+			}, "Yes", "OK");
+
+			// the deposit's line has partners: their tab lists the shares and totals them
+			GridEX raw = get<GridEX>(t, "rawdata");
+			raw.Row = 0;
+			GridEX lines = get<GridEX>(t, "trn_trandetail");
+			lines.Row = 0;
+			handler(t, "trn_trandetail_click");
+			UITab tabs = get<UITab>(t, "accttrantabs");
+			Assert.Equal("Partners", tabs.TabPages["detail3"].Text);
+			tabs.SelectedTab = tabs.TabPages["detail3"];
+			GridEX shares = get<GridEX>(t, "detail3_dtlgrid");
+			Assert.Equal(new[] { "Ann|720", "Bob|480" }, rows(shares, "NAME", "AMOUNT"));
+			Assert.Equal(1200d, shares.GetTotalRow().Cells["AMOUNT"].Value);
+
+			// a share changed so that they no longer make the line's amount is told, and saved
+			shares.Row = 0;
+			click(t, "detail3_edit");
+			Assert.Equal("Ann", get<Control>(t, "partname").Text);
+			get<NumericEditBox>(t, "partamt").Value = 700d;
+			Assert.Equal(new[] { "The sum of the partner amounts does not equal the original transaction amount" }, Dialogs.Answer(() => click(t, "partsavebtn"), "OK"));
+			Assert.Equal(1180d, shares.GetTotalRow().Cells["AMOUNT"].Value);
+			shares.Row = 1;
+			click(t, "detail3_edit");
+			get<NumericEditBox>(t, "partamt").Value = 500d;
+			Assert.Empty(Dialogs.Answer(() => click(t, "partsavebtn")));
+			Assert.Equal(new[] { "Ann|700", "Bob|500" }, rows(shares, "NAME", "AMOUNT"));
+			Assert.Equal(1200d, shares.GetTotalRow().Cells["AMOUNT"].Value);
+			tabs.SelectedTab = tabs.TabPages["main"];
+			leave(m);
+		}
+
+		internal static void transactionprint()
+		{
+			mainfrm m = start("Print Farm");
+			transmainfrm t = open(m, chart(m, null));
+			begin(t, 0, "Farmers Co-op", "101", 2, 500);
+			line(t, "5010", 500);
+			click(t, "trn_save");
+			UIButton print = get<UIButton>(t, "printbtn");
+			// nothing marked, nothing printed
+			Assert.Equal(new[] { "No Transactions are Selected for Printing" }, Dialogs.Answer(() => print.DropDownContextMenu.Items[0].PerformClick(), "OK"));
+
+			// the check form chosen in Check Setup, the check marked, previewed
+			menu(m, "checkPrintingToolStripMenuItem_Click", null);
+			pref_check setup = find<pref_check>();
+			Dialogs.Find<UIComboBox>(setup, "formlist").SelectedValue = "14";
+			Dialogs.Click(setup, "savebtn");
+			GridEX raw = get<GridEX>(t, "rawdata");
+			raw.GetRow(0).Cells["printed"].Value = 1;
+			string text = null;
+			Assert.Empty(Dialogs.Answer(() => print.DropDownContextMenu.Items[0].PerformClick(), later(w =>
+			{
+				if (w is print_checks)
+				{
+					Dialogs.Click(w, "previewbtn");
+					return;
+				}
+				text = ReportText.Of((ReportDocument)((rpt_viewer)w).printViewer1.Document);
+				w.Close();
+			})));
+			Assert.Contains("Farmers Co-op", text);
+			Assert.Contains(date(2) + "\n500.00\n", text);
+			Assert.Contains("Five hundred dollars and zero cents", text);
+			Assert.Equal(DateTime.Today, (DateTime)raw.GetRow(0).Cells["PRINTDATE"].Value);
+			leave(m);
+		}
+
+		// ---- the program as a user reaches it ----
+
+		/// <summary>The main window behind the licence check on that ledger, a premium edition.</summary>
+		static mainfrm start(string ledger)
+		{
+			Session.Ledger(ledger);
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			license.applevel = "PREM";
+			return m;
+		}
+
+		/// <summary>
+		/// The user leaves without a backup. The dialogs that the program hid and left undisposed go
+		/// first: Mono would dispose them as the process ends, after the fonts they lay out with.
+		/// </summary>
+		static void leave(mainfrm m)
+		{
+			foreach (Form f in windows)
+				f.Dispose();
+			Dialogs.Answer(m.Close, f => Dialogs.Click(f, "nobtn"));
+		}
+
+		static readonly List<Form> windows = new List<Form>();
+
+		/// <summary>A window's handling, run once the window has loaded; the window is kept for leave.</summary>
+		static Action<Form> later(Action<Form> window)
+		{
+			return w =>
+			{
+				windows.Add(w);
+				if (window != null)
+					w.BeginInvoke((Action)(() => window(w)));
+			};
+		}
+
+		/// <summary>A menu item's handler on the main window, its windows and message boxes answered.</summary>
+		static List<string> menu(mainfrm m, string name, Action<Form> window, params string[] answers)
+		{
+			return Dialogs.Answer(() => handler(m, name), later(window), answers);
+		}
+
+		static void handler(object window, string name)
+		{
+			MethodInfo h = window.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			try
+			{
+				h.Invoke(window, new object[] { null, EventArgs.Empty });
+			}
+			catch (TargetInvocationException ex)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+			}
+		}
+
+		static T find<T>() where T : Form
+		{
+			foreach (Form f in Application.OpenForms)
+			{
+				if (f is T)
+					return (T)f;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The chart made in the chart of accounts window (the one given, else the menu's): a group
+		/// of each class used, and under it the accounts, with their types, through Add Group and
+		/// Add Sub-Account. The window is closed.
+		/// </summary>
+		static editCOA chart(mainfrm m, editCOA coa)
+		{
+			if (coa == null)
+			{
+				menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+				coa = find<editCOA>();
+			}
+			add(coa, "1", "1000", "CASH ACCOUNTS", "1010|FARM CHECKING|CHECKING", "1020|FARM SAVINGS|SAVINGS");
+			add(coa, "4", "4000", "FARM INCOME", "4010|CORN SALES|OTHER", "4900|INCOME CONTRA|CONTRA", "4950|TRANSFER IN|TRANSFER IN");
+			add(coa, "5", "5000", "FARM EXPENSE", "5010|FERTILIZER|OTHER", "5020|SEED|OTHER", "9900|EXPENSE CONTRA|CONTRA", "9950|TRANSFER OUT|TRANSFER OUT");
+			// each account as it was given: the contra types that the program adds take ids that
+			// the chart gives no meaning of its own
+			Dialogs.Find<MultiColumnCombo>(coa, "accttypelist").Value = "5";
+			Assert.Equal(new[] { "5000|", "5010|FERTILIZER", "5020|SEED", "9900|EXPENSE CONTRA", "9950|TRANSFER OUT" }, rows(Dialogs.Find<GridEX>(coa, "acctgrid"), "ACCT", "SUB_ACCT"));
+			coa.Close();
+			return coa;
+		}
+
+		/// <summary>A group of the class, then its accounts, each given as "number|name|type".</summary>
+		static void add(editCOA coa, string cls, string number, string group, params string[] accounts)
+		{
+			Dialogs.Find<MultiColumnCombo>(coa, "accttypelist").Value = cls;
+			command(coa, 0, w =>
+			{
+				w.Controls["acctnum"].Text = number;
+				w.Controls["groupname"].Text = group;
+				Dialogs.Click(w, "savebtn");
+			});
+			foreach (string account in accounts)
+			{
+				string[] parts = account.Split('|');
+				command(coa, 1, w =>
+				{
+					Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = group;
+					Dialogs.Find<Control>(w, "acctnum").Text = parts[0];
+					Dialogs.Find<Control>(w, "acctname").Text = parts[1];
+					Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = parts[2];
+					if (cls == "1")
+						Dialogs.Find<MultiColumnCombo>(w, "acctterm").SelectedIndex = 0;
+					Dialogs.Click(w, "savebtn");
+				});
+			}
+		}
+
+		/// <summary>The chart's Add button's command (0 Add Group, 1 Add Sub-Account), its dialog filled and saved.</summary>
+		static void command(editCOA coa, int command, Action<Form> fill)
+		{
+			UIButton add = Dialogs.Find<UIButton>(coa, "addbtn");
+			Assert.Empty(Dialogs.Answer(() => add.DropDownContextMenu.Items[command].PerformClick(), later(fill)));
+		}
+
+		/// <summary>The transaction window that the Transactions menu opens.</summary>
+		static transmainfrm open(mainfrm m, editCOA closed)
+		{
+			Assert.True(closed.IsDisposed);
+			Assert.Empty(menu(m, "transactionsToolStripMenuItem_Click", null));
+			transmainfrm t = find<transmainfrm>();
+			Assert.Equal("Transactions for " + mainfrm.currentledgerdba, t.Text);
+			return t;
+		}
+
+		/// <summary>The class's button of the window's class list, clicked.</summary>
+		static void choose(transmainfrm t, string cls)
+		{
+			foreach (Control c in get<UIPanelGroup>(t, "transtypepanel").Controls)
+			{
+				foreach (Control b in c.Controls)
+				{
+					if (b is Button && b.Text == cls)
+						((Button)b).PerformClick();
+				}
+			}
+			Assert.Equal(cls, get<UIPanelGroup>(t, "transtypepanel").SelectedPanel.Text);
+		}
+
+		static T get<T>(transmainfrm t, string name) where T : class
+		{
+			return (T)typeof(transmainfrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(t);
+		}
+
+		static void click(transmainfrm t, string button)
+		{
+			get<Button>(t, button).PerformClick();
+		}
+
+		/// <summary>This year's date, that many days into March.</summary>
+		static string date(int day)
+		{
+			DateTime beg = DateTime.Parse(mainfrm.currentledgerbegdate, CultureInfo.InvariantCulture);
+			return new DateTime(beg.Year, 3, day).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// A new transaction of the type at that place of the type list: its payee (a vendor that
+		/// isn't listed yet is added through the vendor button, as a user adds one, unless it is a
+		/// withdrawal's), number, date and amount.
+		/// </summary>
+		static void begin(transmainfrm t, int type, string payee, string number, int day, double amount)
+		{
+			UIComboBox types = get<UIComboBox>(t, "trn_trantype");
+			if (types.SelectedIndex != type)
+				types.SelectedIndex = type;
+			click(t, "trn_new");
+			MultiColumnCombo payees = get<MultiColumnCombo>(t, "trn_payee");
+			payees.Text = payee;
+			if (payees.Value == null && type < 2)
+			{
+				Assert.Empty(Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w => Dialogs.Click(w, "savebtn"))));
+				Assert.Equal(payee, payees.Text);
+			}
+			get<Control>(t, "trn_num").Text = number;
+			get<Control>(t, "trn_date").Text = date(day);
+			get<NumericEditBox>(t, "trn_amount").Value = amount;
+		}
+
+		/// <summary>A distribution line of the account of that number and amount, added and saved.</summary>
+		static void line(transmainfrm t, string account, double amount)
+		{
+			click(t, "trndtl_add");
+			Assert.True(get<Control>(t, "addedittrans").Visible);
+			get<MultiColumnCombo>(t, "addeditacct").Value = account;
+			get<NumericEditBox>(t, "addeditamt").Value = amount;
+			Assert.Empty(Dialogs.Answer(() => click(t, "addeditsave")));
+		}
+
+		/// <summary>The register's rows: number, payee, withdrawal, deposit, running balance.</summary>
+		static string[] register(transmainfrm t)
+		{
+			return rows(get<GridEX>(t, "rawdata"), "TRANS_NUM", "VENDOR", "WITHDRAWAL", "DEPOSIT", "balance").ToArray();
+		}
+
+		static List<string> rows(GridEX grid, params string[] columns)
+		{
+			List<string> list = new List<string>();
+			foreach (GridEXRow r in grid.GetRows())
+			{
+				List<string> cells = new List<string>();
+				foreach (string c in columns)
+					cells.Add(Convert.ToString(r.Cells[c].Value, CultureInfo.InvariantCulture));
+				list.Add(string.Join("|", cells));
+			}
+			return list;
+		}
+
+		static int count(string table)
+		{
+			using (System.Data.Common.DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+				return Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM " + table).ExecuteScalar());
+		}
+
+		static string[] column(GridEX grid, string column)
+		{
+			return rows(grid, column).ToArray();
+		}
+	}
+}
