@@ -31,7 +31,7 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
-		public void ATransactionIsEditedThroughItsLinesAndDeletedWhenTheUserConfirms()
+		public void ATransactionIsEditedThroughItsLinesAndDeletedOrVoidedWhenTheUserConfirms()
 		{
 			StartTests.runner("transactionedit");
 		}
@@ -149,6 +149,12 @@ namespace SelmeRo.Tests
 			Assert.Equal(new[] { "101|Farmers Co-op|550||-550" }, register(t));
 			Assert.Equal(1, count("TRANMSTR"));
 			Assert.Equal(2, count("TRANDETL"));
+
+			// a voided check keeps its number, loses its amount and its lines
+			raw.Row = 0;
+			Assert.Equal(new[] { "You are about to VOID this transaction\n\nAre You Sure?" }, Dialogs.Answer(() => click(t, "tranvoidbtn"), "Yes"));
+			Assert.Equal(new[] { "101|***  VOID  ***|||0" }, register(t));
+			Assert.Equal(0, count("TRANDETL"));
 			leave(m);
 		}
 
