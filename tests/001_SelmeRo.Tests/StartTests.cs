@@ -425,7 +425,9 @@ namespace SelmeRo.Tests
 					MainWindowTests.modules();
 					return 0;
 				}
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|reloadsample|removeyear|profileswitch|modules");
+				if (args.Length == 1 && TransactionRegisterTests.scenario(args[0]))
+					return 0;
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules");
 			}
 			catch (Exception ex)
 			{
