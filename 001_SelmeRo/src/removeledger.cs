@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace selmero
 {
@@ -51,12 +52,13 @@ namespace selmero
 			if (removedb.Checked)
 			{
 				dbutil abc = new dbutil();
-				// The pattern matches any .edb file whose name ends with the ledger name, e.g.
-				// ledger "north" matches both "north.edb" and "oldnorth.edb".
+				// The ledger's own file and its years' files (<year>__<ledger>.edb, <year>~~<ledger>.edb);
+				// another ledger whose name ends with this one's, e.g. "oldnorth" of "north", keeps its file.
 				string[] oldled = Directory.GetFiles(abc.getdatapath(mainfrm.currentprofile) + "\\Ledgers\\", "*" + mainfrm.currentledger + ".edb");
 				foreach (string currfilename in oldled)
 				{
-					abc.deleteledgerdb(currfilename);
+					if (Regex.IsMatch(Path.GetFileName(currfilename), "^(\\d+(__|~~))?" + Regex.Escape(mainfrm.currentledger) + "\\.edb$", RegexOptions.IgnoreCase))
+						abc.deleteledgerdb(currfilename);
 				}
 			}
 			this.Hide ();

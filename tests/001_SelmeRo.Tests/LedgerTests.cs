@@ -105,25 +105,30 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// File, Remove Ledger on the current ledger: Remove takes its row off the ledger list and
-		/// deletes its file and its closed years' files; another ledger stays.
+		/// deletes its file and its closed years' files; another ledger, whose name ends with the
+		/// removed one's, stays with its files.
 		/// </summary>
 		[Fact]
 		public void ARemovedLedgerLeavesTheListWithItsFiles()
 		{
 			dbutil db = new dbutil();
-			string kept = Session.Ledger("Kept Acres");
+			string kept = Session.Ledger("Old Sold Acres");
 			string gone = Session.Ledger("Sold Acres");
 			string ledgers = (db.getdatapath("DEFAULT") + "\\Ledgers\\").Replace('\\', '/');
 			File.Copy(ledgers + gone + ".edb", ledgers + "2019__" + gone + ".edb");
+			File.Copy(ledgers + gone + ".edb", ledgers + "2019~~" + gone + ".edb");
+			File.Copy(ledgers + kept + ".edb", ledgers + "2019__" + kept + ".edb");
 			DialogResult result = DialogResult.None;
 			using (removeledger f = new removeledger())
 				Assert.Empty(Dialogs.Answer(() => result = f.ShowDialog(), w => Dialogs.Click(w, "removebtn")));
 			Assert.Equal(DialogResult.Yes, result);
 			Assert.Null(seqof("Sold Acres"));
-			Assert.NotNull(seqof("Kept Acres"));
+			Assert.NotNull(seqof("Old Sold Acres"));
 			Assert.False(File.Exists(ledgers + gone + ".edb"));
 			Assert.False(File.Exists(ledgers + "2019__" + gone + ".edb"));
+			Assert.False(File.Exists(ledgers + "2019~~" + gone + ".edb"));
 			Assert.True(File.Exists(ledgers + kept + ".edb"));
+			Assert.True(File.Exists(ledgers + "2019__" + kept + ".edb"));
 		}
 	}
 }
