@@ -181,12 +181,13 @@ namespace selmero
 
 		private void chartOfAccountsToolStripMenuItem2_Click(object sender, System.EventArgs e)
 		{
-			// Only one chart of accounts editor is kept open. An existing one is brought forward
-			// instead of opening a second.
+			// Only one chart of accounts editor is kept open. An existing one, also one that its
+			// Close hid, is shown and brought forward instead of opening a second.
 			foreach (Form f in Application.OpenForms) 
 			{
 				if (f is editCOA) 
 				{
+					f.Show();
 					f.BringToFront();
 					return;
 				}

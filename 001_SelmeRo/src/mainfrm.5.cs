@@ -195,14 +195,15 @@ namespace selmero
 
         private void lsmgrCOAMenuItem_Click(object sender, EventArgs e)
         {
-            // Only one chart-of-accounts editor is allowed. An open one is brought forward instead
-            // of creating a second.
+            // Only one chart-of-accounts editor is allowed. An open one, also one that its Close
+            // hid, is shown and brought forward instead of creating a second.
             foreach (Form f in Application.OpenForms)
             {
 
                 if (f is editCOA)
                 {
 
+                    f.Show();
                     f.BringToFront();
                     // Returning inside the loop ends the enumeration of Application.OpenForms
                     // before any new form is added to it.

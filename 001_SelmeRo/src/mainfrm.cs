@@ -338,6 +338,7 @@ namespace selmero
 			{ 
 				if (tmpfrm is editCOA)
 				{
+					tmpfrm.Show();
 					tmpfrm.BringToFront();
 					return;
 				}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using selmero;
@@ -148,6 +149,28 @@ namespace SelmeRo.Tests
 				}, "OK");
 				Assert.Equal("V1 Feed Mill", opened);
 				Assert.Equal(new[] { "Vendor|Feed Mill Co-op" }, rows(Dialogs.Find<GridEX>(f, "contactgrid"), "CONTACTTYPE", "NAME"));
+			}
+		}
+
+		/// <summary>
+		/// The chart of accounts as the Accounting, Crop &amp; Field and Livestock menus open it: its
+		/// Close hides it, and each menu shows it again.
+		/// </summary>
+		[Fact]
+		public void TheChartOfAccountsOpensAgainAfterItsClose()
+		{
+			Session.Ledger("Chart Reopen Farm");
+			license.applevel = "PREM";
+			using (mainfrm m = MiscTests.Window())
+			{
+				foreach (string item in new[] { "chartOfAccountsToolStripMenuItem_Click", "chartOfAccountsToolStripMenuItem2_Click", "lsmgrCOAMenuItem_Click" })
+				{
+					Dialogs.Answer(() => MiscTests.handler(m, item));
+					editCOA coa = Application.OpenForms.OfType<editCOA>().Single();
+					Assert.True(coa.Visible, item);
+					Dialogs.Click(coa, "closebtn");
+					Assert.False(coa.Visible);
+				}
 			}
 		}
 
