@@ -226,7 +226,8 @@ namespace selmero
             mycom.Parameters.AddWithValue("RETIREMENT", retire.Text);
             mycom.Parameters.AddWithValue("TRACK_LIAB", trackliability.Checked);
             mycom.Parameters.AddWithValue("OVERTYPE", OTmethod.Value.ToString());
-            mycom.Parameters.AddWithValue("OVERTIME", OTval.Text);
+            // OVERTIME is kept as stored: the box shows it times 100.
+            mycom.Parameters.AddWithValue("OVERTIME", Convert.ToDouble(OTval.Value) / 100);
 
             myda.UpdateCommand = mycom;
             myda.UpdateCommand.ExecuteNonQuery();

@@ -171,8 +171,9 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// Payroll defaults (pref_payroll, an MDI child of the main window as its menu opens it): the
-		/// rates typed are kept in the profile's settings and shown again, and "apply to all" gives
-		/// each employee of the ledger the employee's shares.
+		/// rates typed are kept in the profile's settings and shown again, also the overtime rate
+		/// after a second save, and "apply to all" gives each employee of the ledger the employee's
+		/// shares.
 		/// </summary>
 		[Fact]
 		public void PayrollDefaultsAreKeptAndAppliedToTheEmployees()
@@ -184,7 +185,7 @@ namespace SelmeRo.Tests
 			{
 				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "payrollToolStripMenuItem_Click")));
 				Form f = m.MdiChildren[0];
-				fill(f, "fica_emp", "6.2", "fica", "6.2", "medi_emp", "1.45", "medi", "1.45", "fed", "10");
+				fill(f, "fica_emp", "6.2", "fica", "6.2", "medi_emp", "1.45", "medi", "1.45", "fed", "10", "OTval", "150");
 				Dialogs.Find<CheckBox>(f, "applytoall").Checked = true;
 				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
 
@@ -192,7 +193,9 @@ namespace SelmeRo.Tests
 				f = m.MdiChildren[0];
 				Assert.Equal(6.2, Convert.ToDouble(Dialogs.Find<NumericEditBox>(f, "fica_emp").Value));
 				Assert.Equal(10.0, Convert.ToDouble(Dialogs.Find<NumericEditBox>(f, "fed").Value));
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
 			}
+			Assert.Equal(1.5, Convert.ToDouble(new dbutil().getsysdatavalue("OVERTIME")));
 			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(ledger, true)))
 			using (DbDataReader r = Jet.Command(c, "select FICA,MEDICARE,FED_TAX from EMPLOYEE").ExecuteReader())
 			{
