@@ -83,7 +83,8 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// Purchase: the ranch chosen names its ledger and offers the ledger's livestock accounts
-		/// (no group, types 11 and 12), after None. (Submit has no handler in the first commit.)
+		/// (no group, types 11 and 12), after None; opened again, it shows that ranch. (Submit has
+		/// no handler in the first commit.)
 		/// </summary>
 		[Fact]
 		public void APurchasesRanchOffersItsLedgersLivestockAccounts()
@@ -96,6 +97,12 @@ namespace SelmeRo.Tests
 				Assert.Equal("Calf Crop Ranch", Dialogs.Find<Control>(f, "ledgername").Text);
 				GridEXColumn invacct = Dialogs.Find<GridEX>(f, "purchasegrid").RootTable.Columns["invacct"];
 				Assert.Equal(new[] { "0000 - [None]", "1400 - [Feeder Cattle]" }, invacct.ValueList.Select(i => i.Value));
+			}
+			using (lsmgr_purchase f = new lsmgr_purchase())
+			{
+				f.Show();
+				Assert.Equal(ranchseq, Dialogs.Find<MultiColumnCombo>(f, "ranchlist").Value);
+				Assert.Equal("Calf Crop Ranch", Dialogs.Find<Control>(f, "ledgername").Text);
 			}
 		}
 

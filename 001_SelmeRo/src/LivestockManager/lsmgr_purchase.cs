@@ -303,10 +303,10 @@ namespace selmero.LivestockManager
 			ranchlist.DropDownList.AutoSizeColumns();
 			conn.Close();
 			ranchlist.Text = "";
-			// A ledger already held in mainfrm takes precedence over picking the first row.
-			if (mainfrm.currentranchledger != "")
+			// The current ranch held in mainfrm takes precedence over picking the first row.
+			if (mainfrm.currentranch != "")
 			{
-				ranchlist.Value = mainfrm.currentranchledger;
+				ranchlist.Value = mainfrm.currentranch;
 			}
 			else if (ranchlist.DropDownList.RowCount > 0)
 			{
