@@ -389,6 +389,9 @@ namespace selmero
 			DataSet ds;
 			string tblname="";
 			string sqlstr ="";
+			// As in fillranchcombo, the change handler is detached while the list is rebuilt and
+			// reselected, so choosing the first herd does not overwrite the saved one.
+			herdcombo.ValueChanged -=new EventHandler(herdcombo_ValueChanged);
 
 
 			
@@ -444,6 +447,7 @@ namespace selmero
 			// whatever the combo accepted.
 			db.setmiscvalue("LSMGR_LSTHERD_SEQ",herdcombo.Value.ToString());
 			}
+			herdcombo.ValueChanged +=new EventHandler(herdcombo_ValueChanged);
 		}
 
 		public void fillfarmcombo()

@@ -264,6 +264,22 @@ namespace selmero
             }
         }
 
+        private void herdcombo_ValueChanged(object sender, EventArgs e)
+        {
+            dbutil db = new dbutil();
+            try
+            {
+                currentherd = herdcombo.Value.ToString();
+                db.setmiscvalue("LSMGR_LSTHERD_SEQ", herdcombo.Value.ToString());
+                db.logmessage("herd changed-" + herdcombo.Value.ToString());
+            }
+            catch (Exception er)
+            {
+                db.logmessage(er.Message);
+                currentherd = "";
+            }
+        }
+
         private void defaultValuesToolStripMenuItem_Click(object sender, EventArgs e)
         {
 

@@ -4044,6 +4044,7 @@ namespace selmero {
             this.herdcombo.Name = "herdcombo";
             this.herdcombo.Size = new System.Drawing.Size(150, 20);
             this.herdcombo.TabIndex = 1;
+            this.herdcombo.ValueChanged += new System.EventHandler(this.herdcombo_ValueChanged);
             // 
             // uiTab1
             // 

@@ -43,6 +43,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("modules");
 		}
 
+		[Fact]
+		public void TheHerdChosenInTheMainWindowIsTheActivitiesHerdAndIsChosenAtTheNextStart()
+		{
+			StartTests.runner("herdchoice");
+		}
+
 		/// <summary>a control of the main window by its field</summary>
 		static T field<T>(mainfrm m, string name)
 		{
@@ -142,12 +148,9 @@ namespace SelmeRo.Tests
 			leave(m);
 		}
 
-		internal static void modules()
+		/// <summary>the menus title the active window: the main window, which the user clicks</summary>
+		static void focus(mainfrm m)
 		{
-			Session.Ledger("Module Switch Farm");
-			List<string> shown;
-			mainfrm m = StartTests.behindthecheck(out shown);
-			// the menus title the active window: the main window, which the user clicks
 			System.Diagnostics.Process.Start("xdotool", "windowfocus --sync " + m.Handle.ToInt64()).WaitForExit();
 			for (int i = 0; i < 100 && Form.ActiveForm != m; i++)
 			{
@@ -155,6 +158,52 @@ namespace SelmeRo.Tests
 				System.Threading.Thread.Sleep(20);
 			}
 			Assert.Same(m, Form.ActiveForm);
+		}
+
+		/// <summary>
+		/// A herd chosen in the Livestock Manager's herd box is the one Activities opens on, and the
+		/// next start chooses it again (LSMGR_LSTHERD_SEQ).
+		/// </summary>
+		internal static void herdchoice()
+		{
+			Session.Ledger("Herd Choice Farm");
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+			{
+				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('HR1','North Range',?)", mainfrm.currentledgerseq).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('HR2','South Range',?)", mainfrm.currentledgerseq).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_HERD ([SEQUENCE],HERDNAME,RANCH_SEQ) VALUES ('HH1','Cows','HR2')").ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_HERD ([SEQUENCE],HERDNAME,RANCH_SEQ) VALUES ('HH2','Yearlings','HR2')").ExecuteNonQuery();
+			}
+			for (int start = 1; start <= 2; start++)
+			{
+				List<string> shown;
+				mainfrm m = StartTests.behindthecheck(out shown);
+				focus(m);
+				menu(m, "livestockManagerToolStripMenuItem_Click", "OK", "No");
+				MultiColumnCombo herds = field<MultiColumnCombo>(m, "herdcombo");
+				if (start == 1)
+				{
+					field<MultiColumnCombo>(m, "ranchcombo").Value = "HR2";
+					herds.Value = "HH2";
+					object opened = null;
+					Dialogs.Answer(() => MiscTests.handler(m, "lsmgractivityMenuItem_Click"), w =>
+					{
+						opened = Dialogs.Find<MultiColumnCombo>(w, "herdlist").Value;
+						w.Close();
+					});
+					Assert.Equal("HH2", opened);
+				}
+				Assert.Equal("HH2", herds.Value);
+				leave(m);
+			}
+		}
+
+		internal static void modules()
+		{
+			Session.Ledger("Module Switch Farm");
+			List<string> shown;
+			mainfrm m = StartTests.behindthecheck(out shown);
+			focus(m);
 			Assert.Equal(new[] { "This is the initial release of Livestock Manager.\n\nAdditional features and reports will be added regularly.\nPlease check for updates often", "Would You Like To Check For Program Updates Now?" },
 				menu(m, "livestockManagerToolStripMenuItem_Click", "OK", "No"));
 			Assert.Equal("SelmeRo - Livestock Manager", m.Text);

@@ -425,9 +425,14 @@ namespace SelmeRo.Tests
 					MainWindowTests.modules();
 					return 0;
 				}
+				if (args.Length == 1 && args[0] == "herdchoice")
+				{
+					MainWindowTests.herdchoice();
+					return 0;
+				}
 				if (args.Length == 1 && TransactionRegisterTests.scenario(args[0]))
 					return 0;
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules");
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules|herdchoice");
 			}
 			catch (Exception ex)
 			{
