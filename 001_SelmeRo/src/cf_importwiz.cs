@@ -362,7 +362,7 @@ public class cf_importwiz : System.Windows.Forms.Form
 				serverpath = "f_soilt";
 				insertdata(serverpath,uniqpath);
 				uiProgressBar1.Value += 1;
-				serverpath = "f_storage";
+				serverpath = "f_storag";
 				insertdata(serverpath,uniqpath);
 				uiProgressBar1.Value += 1;
 				serverpath = "f_trans";
@@ -412,6 +412,8 @@ public class cf_importwiz : System.Windows.Forms.Form
 		}
 
 		filltabledata(mdb.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + table + ".mdb", table);
+		// the grid holds the rows: the working copy goes, so that the next import finds only its own
+		File.Delete(mdb.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + table + ".mdb");
 
 		inserttxt = "insert into " + table + " (";
 		var first = true;

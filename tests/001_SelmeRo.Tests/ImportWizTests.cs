@@ -182,8 +182,9 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>
-		/// The Crop &amp; Field import wizard on a 7.21 data folder: its farms and fields are copied
-		/// into the profile, each row as the wizard writes it.
+		/// The Crop &amp; Field import wizard on a 7.21 data folder: its farms, fields and storage
+		/// (f_storag.dbf) are copied into the profile, each row as the wizard writes it; an import
+		/// from another folder then brings only that folder's rows.
 		/// </summary>
 		[Fact]
 		public void TheCropAndFieldWizardCopiesTheOlderFarmsAndFields()
@@ -194,12 +195,23 @@ namespace SelmeRo.Tests
 				new[] { "0000000801", "Old Home Farm", "Olsen" });
 			dbf(Path.Combine(old, "f_fldata.dbf"), new[] { "SEQUENCE C 10", "FARM C 20", "FIELD C 20", "YEAR C 4", "C_ACRES N 8 2" },
 				new[] { "0000000802", "Old Home Farm", "Creek Bottom", "2006", "42.50" });
+			dbf(Path.Combine(old, "f_storag.dbf"), new[] { "SEQUENCE C 10", "NAME C 20", "CAPACITY N 8 0" },
+				new[] { "0000000803", "North Bin", "12000" });
+			string other = Path.Combine(Session.DataHome, "EZFARMCF2");
+			Directory.CreateDirectory(other);
+			dbf(Path.Combine(other, "f_farm.dbf"), new[] { "SEQUENCE C 10", "FARM C 20", "OWNER C 20" },
+				new[] { "0000000811", "Hill Farm", "Berg" });
 
 			Assert.Equal("shown:The data has been imported", beside("CropField", old).Trim());
+			Assert.Equal("shown:The data has been imported", beside("CropField", other).Trim());
 			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
 			{
 				Assert.Equal("Olsen", Jet.Command(c, "SELECT OWNER FROM F_FARM WHERE FARM='Old Home Farm'").ExecuteScalar());
 				Assert.Equal(42.5, Convert.ToDouble(Jet.Command(c, "SELECT C_ACRES FROM F_FLDATA WHERE FIELD='Creek Bottom' AND [YEAR]='2006'").ExecuteScalar()));
+				Assert.Equal(12000d, Convert.ToDouble(Jet.Command(c, "SELECT CAPACITY FROM F_STORAG WHERE NAME='North Bin'").ExecuteScalar()));
+				Assert.Equal("Berg", Jet.Command(c, "SELECT OWNER FROM F_FARM WHERE FARM='Hill Farm'").ExecuteScalar());
+				Assert.Equal(1, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM F_FARM WHERE FARM='Old Home Farm'").ExecuteScalar()));
+				Assert.Equal(1, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM F_STORAG WHERE NAME='North Bin'").ExecuteScalar()));
 			}
 		}
 	}
