@@ -86,8 +86,8 @@ namespace selmero
         {
             if (MessageBox.Show("Are you sure you want to change the balance to " + this.bal.Text + "?", "Alert", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                // The delete runs before the insert because it removes every RECONCILE row with
-                // this date; run the other way round, it would also remove the row just inserted.
+                // The delete runs before the insert because it removes the account's RECONCILE row
+                // with this date; run the other way round, it would also remove the row just inserted.
                 this.deleterecdate(this.existingdate2.Text);
                 this.insertreconcilerecord(this.existingdate2.Text, this.bal.Value.ToString());
             }
@@ -191,19 +191,20 @@ namespace selmero
         }
 
         /// <summary>
-        /// Removes the RECONCILE rows whose date equals the parsed text.
+        /// Removes the chosen account's RECONCILE rows whose date equals the parsed text.
         /// </summary>
         private void deleterecdate(string _recdate)
         {
             dbutil util = new dbutil();
             OleDbConnection connection = new OleDbConnection(util.getconnectionstring(mainfrm.currentledger, true));
             connection.Open();
-            string commandText = "delete from RECONCILE where RECONCILEDATE=?";
+            string commandText = "delete from RECONCILE where RECONCILEDATE=? and ACCT_SEQ=?";
             OleDbCommand command = connection.CreateCommand();
             command.CommandText = commandText;
             // Invariant culture reads the text as month/day/year, which matches the combo's
             // MM/DD/YYYY display.
             command.Parameters.Add("?", OleDbType.Date).Value = DateTime.Parse(_recdate, CultureInfo.InvariantCulture);
+            command.Parameters.AddWithValue("?", this.acctcombo.Value.ToString());
             // The adapter only holds the command, and ExecuteNonQuery runs it directly.
             OleDbDataAdapter adapter = new OleDbDataAdapter();
             adapter.UpdateCommand = command;
@@ -854,12 +855,13 @@ namespace selmero
             connection.Open();
             command = connection.CreateCommand();
             adapter = new OleDbDataAdapter();
-            commandText = "update " + tablename + " set RECONCILEDATE=? where RECONCILEDATE=?";
+            commandText = "update " + tablename + " set RECONCILEDATE=? where RECONCILEDATE=? and ACCT_SEQ=?";
             command.CommandText = commandText;
             // OleDb fills "?" placeholders by position: the new date (SET) must be added first and
             // the old date (WHERE) second.
             command.Parameters.Add("?", OleDbType.Date).Value = DateTime.Parse(this.changetodate.Text, CultureInfo.InvariantCulture);
             command.Parameters.Add("?", OleDbType.Date).Value = DateTime.Parse(this.existingdate.Text, CultureInfo.InvariantCulture);
+            command.Parameters.AddWithValue("?", this.acctcombo.Value.ToString());
             adapter.UpdateCommand = command;
             adapter.UpdateCommand.ExecuteNonQuery();
             connection.Close();
@@ -879,10 +881,11 @@ namespace selmero
             adapter = new OleDbDataAdapter();
             // CLEARED is matched and set using the combo and calendar text as strings. The
             // RECONCILE update instead sends typed Date values parsed from the same text.
-            commandText = "update " + tablename + " set CLEARED=? where CLEARED=?";
+            commandText = "update " + tablename + " set CLEARED=? where CLEARED=? and ACCT_SEQ=?";
             command.CommandText = commandText;
             command.Parameters.AddWithValue("?", this.changetodate.Text);
             command.Parameters.AddWithValue("?", this.existingdate.Text);
+            command.Parameters.AddWithValue("?", this.acctcombo.Value.ToString());
             adapter.UpdateCommand = command;
             adapter.UpdateCommand.ExecuteNonQuery();
             connection.Close();

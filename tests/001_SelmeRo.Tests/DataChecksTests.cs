@@ -124,7 +124,8 @@ namespace SelmeRo.Tests
 		/// <summary>
 		/// The Reconcile Date Editor (reconciledate_maint, as its menu opens it): a statement date
 		/// changed for the checking account moves the statement and the transactions cleared on
-		/// it; then an added statement is kept with its balance.
+		/// it; then an added statement is kept with its balance, its balance edited and the
+		/// statement deleted. The savings account's statements and cleared dates stay as they were.
 		/// </summary>
 		[Fact]
 		public void AStatementDateChangedInTheEditorTakesItsClearedTransactions()
@@ -135,6 +136,11 @@ namespace SelmeRo.Tests
 			db.insertmasterrecord("C2", "1", "302", "04/10/2025", "", "Vet", "CHK", "60", "", "");
 			exec("UPDATE TRANMSTR SET CLEARED='03/31/2025' WHERE [SEQUENCE]='C1'");
 			exec("INSERT INTO RECONCILE ([SEQUENCE],ACCT_SEQ,AMOUNT,RECONCILEDATE) VALUES ('R1','CHK',900,?)", new DateTime(2025, 3, 31));
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('SAV','1020','SAVINGS',1,'AG')");
+			db.insertmasterrecord("S1", "1", "303", "03/12/2025", "", "Bank", "SAV", "40", "", "");
+			exec("UPDATE TRANMSTR SET CLEARED='03/31/2025' WHERE [SEQUENCE]='S1'");
+			exec("INSERT INTO RECONCILE ([SEQUENCE],ACCT_SEQ,AMOUNT,RECONCILEDATE) VALUES ('R2','SAV',500,?)", new DateTime(2025, 3, 31));
+			exec("INSERT INTO RECONCILE ([SEQUENCE],ACCT_SEQ,AMOUNT,RECONCILEDATE) VALUES ('R3','SAV',700,?)", new DateTime(2025, 4, 30));
 
 			Assert.Equal(new[] { "This action cannot be reversed. Are you sure you want to change this data?" }, editor(f =>
 			{
@@ -146,6 +152,8 @@ namespace SelmeRo.Tests
 			Assert.Equal(new DateTime(2025, 4, 1), scalar("SELECT RECONCILEDATE FROM RECONCILE WHERE [SEQUENCE]='R1'"));
 			Assert.Equal("04/01/2025", scalar("SELECT CLEARED FROM TRANMSTR WHERE [SEQUENCE]='C1'"));
 			Assert.Equal(DBNull.Value, scalar("SELECT CLEARED FROM TRANMSTR WHERE [SEQUENCE]='C2'"));
+			Assert.Equal(new DateTime(2025, 3, 31), scalar("SELECT RECONCILEDATE FROM RECONCILE WHERE [SEQUENCE]='R2'"));
+			Assert.Equal("03/31/2025", scalar("SELECT CLEARED FROM TRANMSTR WHERE [SEQUENCE]='S1'"));
 
 			List<string> asked = editor(f =>
 			{
@@ -157,6 +165,25 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("Are you sure you want to insert the amount of 840", Assert.Single(asked));
 			Assert.EndsWith(" for 04/30/2025?", asked[0]);
 			Assert.Equal(840d, Convert.ToDouble(scalar("SELECT AMOUNT FROM RECONCILE WHERE ACCT_SEQ='CHK' AND RECONCILEDATE=?", new DateTime(2025, 4, 30))));
+
+			Func<object> april = () => scalar("SELECT [SEQUENCE] FROM RECONCILE WHERE ACCT_SEQ='CHK' AND RECONCILEDATE=?", new DateTime(2025, 4, 30));
+			editor(f =>
+			{
+				Dialogs.Find<UIRadioButton>(f, "editprevrb").Checked = true;
+				Dialogs.Find<MultiColumnCombo>(f, "acctcombo").Value = "CHK";
+				Dialogs.Find<MultiColumnCombo>(f, "existingdate2").Value = april();
+				Dialogs.Find<NumericEditBox>(f, "bal").Value = 850m;
+			}, "addrecbtn");
+			Assert.Equal(850d, Convert.ToDouble(scalar("SELECT AMOUNT FROM RECONCILE WHERE ACCT_SEQ='CHK' AND RECONCILEDATE=?", new DateTime(2025, 4, 30))));
+			Assert.Equal(700d, Convert.ToDouble(scalar("SELECT AMOUNT FROM RECONCILE WHERE [SEQUENCE]='R3'")));
+			editor(f =>
+			{
+				Dialogs.Find<UIRadioButton>(f, "deleterecrb").Checked = true;
+				Dialogs.Find<MultiColumnCombo>(f, "acctcombo").Value = "CHK";
+				Dialogs.Find<MultiColumnCombo>(f, "existingdate3").Value = april();
+			}, "deletebtn");
+			Assert.Null(april());
+			Assert.Equal(700d, Convert.ToDouble(scalar("SELECT AMOUNT FROM RECONCILE WHERE [SEQUENCE]='R3'")));
 		}
 
 		/// <summary>
