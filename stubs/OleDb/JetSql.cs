@@ -248,6 +248,7 @@ namespace System.Data.OleDb
 			var parts = new List<string>();
 			var items = new List<Expr>();
 			bool clause = false, select = false, union = false, order = false;
+			int orderAt = -1;
 			string limit = null, insert = null;
 			List<string> insertColumns = null;
 			Dictionary<string, Expr> outerAliases = aliases;
@@ -351,7 +352,8 @@ namespace System.Data.OleDb
 							Expect("=");
 							Expr v = Parse(0);
 							Coerce(c.Type, v);
-							parts.Add(c.Sql + " = " + v.Sql);
+							// Jet takes the column qualified by its table (SET t.c=?); SQLite the column alone.
+							parts.Add((c.Column != null ? Q(c.Column) : c.Sql) + " = " + v.Sql);
 							if (!IsSym(","))
 								break;
 							pos++;
@@ -378,6 +380,11 @@ namespace System.Data.OleDb
 						}
 						break;
 					case "UNION":
+						// Jet takes an ORDER BY in each SELECT that a UNION joins; the united rows
+						// keep no part's order but the last's, so SQLite is given only that one.
+						if (order)
+							parts.RemoveRange(orderAt, parts.Count - orderAt);
+						order = false;
 						union = true;
 						parts.Add(w);
 						break;
@@ -391,6 +398,7 @@ namespace System.Data.OleDb
 						break;
 					case "ORDER":
 						order = true;
+						orderAt = parts.Count;
 						parts.Add(w);
 						break;
 					default:

@@ -218,5 +218,58 @@ namespace SelmeRo.Tests
 			Assert.Equal(new[] { "That Account Number Already Exists [5010] []" }, add("5010", "SEED"));
 			Assert.Equal(1, Convert.ToInt32(scalar("SELECT COUNT(*) FROM ACOUNT WHERE ACCT='5010'")));
 		}
+
+		/// <summary>
+		/// Edit Sub-Account (COAacct, as the chart's Edit opens it on an expense account): the
+		/// number and name typed are saved over the account's.
+		/// </summary>
+		[Fact]
+		public void ASubAccountEditedInTheChartKeepsItsNewNumberAndName()
+		{
+			Session.Ledger("Sub Account Edit Farm");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,[GROUP],GROUP_SEQ) VALUES ('OPEX','5000','OPERATING EXPENSES','OPERATING EXPENSES','')");
+			// as Add Sub-Account writes it
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,SCH_F,FINCODE,FINLINE,DEF_AMT,LINK_SEQ,LINK_SEQ2,UNITPRICE,UNITDESC) VALUES ('FEED','5010','FEED',3,'OPEX',1,0,0,0,'','',0,'')");
+			using (COAacct f = new COAacct())
+			{
+				f.Text = "Edit Sub-Account";
+				f.Controls["acctid"].Text = "FEED";
+				f.Controls["groupid"].Text = "OPEX";
+				f.Controls["typeid"].Text = "5";
+				f.Controls["origacctnum"].Text = "5010";
+				f.Show();
+				Dialogs.Find<Control>(f, "acctnum").Text = "5020";
+				Dialogs.Find<Control>(f, "acctname").Text = "FEED AND HAY";
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+			}
+			Assert.Equal("5020|FEED AND HAY|3", scalar("SELECT ACCT & '|' & SUB_ACCT & '|' & ACCT_TYPE FROM ACOUNT WHERE [SEQUENCE]='FEED'"));
+		}
+
+		/// <summary>
+		/// A payroll account's form (COAacct, as the contact manager's Edit opens an employee's)
+		/// opens without a message and offers the expense and payroll accounts, and none, as the
+		/// employee's medical account.
+		/// </summary>
+		[Fact]
+		public void APayrollAccountsFormOffersTheMedicalAccounts()
+		{
+			Session.Ledger("Medical Account Farm");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,[GROUP],GROUP_SEQ) VALUES ('OPEX','5000','OPERATING EXPENSES','OPERATING EXPENSES','')");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('FEED','5010','FEED',3,'OPEX')");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('WAGES','7000','Wages',30)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HAND','7010','Hired Hand',30,'WAGES')");
+			exec("INSERT INTO EMPLOYEE ([SEQUENCE],ACCT_SEQ,TELEPHONE,HOURLY,FICA_MED,PRETAXPCT) VALUES ('EMP1','HAND','',0,0,0)");
+			using (COAacct f = new COAacct())
+			{
+				f.Text = "Edit Employee Information";
+				f.Controls["acctid"].Text = "HAND";
+				f.Controls["groupid"].Text = "WAGES";
+				f.Controls["typeid"].Text = "6";
+				f.Controls["origacctnum"].Text = "7010";
+				Assert.Empty(Dialogs.Answer(f.Show, "OK"));
+				GridEX list = Dialogs.Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "medacctlist").DropDownList;
+				Assert.Equal(new[] { "none", "5010-FEED", "7010-Hired Hand" }, rows(list, "ACCTNAME"));
+			}
+		}
 	}
 }
