@@ -560,5 +560,36 @@ namespace SelmeRo.Tests
 			Assert.Contains("$2,500.00\n4010-Corn (Elevator)\ncorn sold\n" + date(2, 10), text);
 			Assert.Contains("$2,080.00\n5010-Seed (Feed Mill)\nseed corn\n" + date(3, 5) + "\n101\n$420.00", text);
 		}
+
+		/// <summary>
+		/// A/R Sales and A/R Purchases (Reports, A/R): the transactions of the inventory sales and
+		/// purchase accounts ticked, and not of those left, under their accounts.
+		/// </summary>
+		[Fact]
+		public void TheARSalesAndPurchasesListTheAccountsTicked()
+		{
+			dbutil db = farm("Rpt AR");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HAY','4020','Hay',15,'CROPS')");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('STRAW','4030','Straw',15,'CROPS')");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('CALVES','5020','Calves Bought',37,'INPUTS')");
+			db.insertmasterrecord("T4", "2", "", date(5, 2), "", "Dairy", "CHK", "600", "", "");
+			db.insertdetailrecord(null, "D4", "T4", "", "HAY", date(5, 2), "600", "hay bales", "40", "None", "", "", "", "false", "");
+			db.insertmasterrecord("T5", "2", "", date(5, 3), "", "Neighbor", "CHK", "80", "", "");
+			db.insertdetailrecord(null, "D5", "T5", "", "STRAW", date(5, 3), "80", "straw bales", "10", "None", "", "", "", "false", "");
+			db.insertmasterrecord("T6", "1", "103", date(6, 1), "V1", "Feed Mill", "CHK", "900", "", "");
+			db.insertdetailrecord(null, "D6", "T6", "", "CALVES", date(6, 1), "900", "six calves", "0", "None", "", "", "", "false", "");
+			exec("INSERT INTO INVENTRYTRN ([SEQUENCE],ACCT_SEQ,TD_SEQ,TM_SEQ,QUANTITY,AMOUNT) VALUES ('I6','CALVES','D6','T6',6,900)");
+			string sales = print<rptctl_AR_sales>(f =>
+			{
+				GridEX accounts = Dialogs.Find<GridEX>(f, "acctgrid");
+				CropFieldTests.tick(accounts, CropFieldTests.rowof(accounts, "ACCT", "4020"));
+			});
+			Assert.Contains("4020 - Hay", sales);
+			Assert.Contains("Dairy\n hay bales\n" + date(5, 2) + "\n\n$600.00", sales);
+			Assert.DoesNotContain("straw bales", sales);
+			string purchases = print<rptctl_AR_purchases>(f => CropFieldTests.tick(Dialogs.Find<GridEX>(f, "acctgrid"), 0));
+			Assert.Contains("5020 - Calves Bought", purchases);
+			Assert.Contains("Feed Mill\n six calves\n" + date(6, 1) + "\n103\n$900.00", purchases);
+		}
 	}
 }
