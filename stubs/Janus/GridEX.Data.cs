@@ -101,7 +101,9 @@ namespace Janus.Windows.GridEX
         public FormatMode FormatMode { get; set; }
         public bool UseHeaderSelector { get; set; }
         public bool ActAsSelector { get; set; }
-        public bool ShowRowSelector { get; set; }
+        /// <summary>Set, the column shows the row's tick box before it, as ActAsSelector's column does.</summary>
+        public bool ShowRowSelector { get => showRowSelector; set { showRowSelector = value; Changed(); } }
+        bool showRowSelector;
         public EditType EditType { get; set; }
         /// <summary>A column with a value list shows its items' texts and drops them down to choose from.</summary>
         public bool HasValueList { get => hasValueList; set { hasValueList = value; Changed(); } }

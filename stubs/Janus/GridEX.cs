@@ -28,6 +28,8 @@ namespace Janus.Windows.GridEX
         int row = -1;
         bool structureDirty, syncPending, syncing;
         GridEXLayout designTimeLayout;
+        /// <summary>The tick box that a column with ShowRowSelector shows before it: the row's check.</summary>
+        readonly GridEXColumn rowSelector = new GridEXColumn(null, "") { ActAsSelector = true };
 
         public GridEX()
         {
@@ -673,6 +675,7 @@ namespace Janus.Windows.GridEX
                 foreach (var c in RootTable.Columns.Order)
                 {
                     if (!c.Visible) continue;
+                    if (c.ShowRowSelector) dgv.Columns.Add(new DataGridViewCheckBoxColumn { Tag = rowSelector, HeaderText = "", Width = 24, SortMode = DataGridViewColumnSortMode.Programmatic });
                     DataGridViewColumn dc = c.IsCheckBox || c.ActAsSelector ? new DataGridViewCheckBoxColumn()
                         : c.HasValueList ? new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat }
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();

@@ -26,7 +26,7 @@ namespace SelmeRo.Tests
 			Session.Start();
 		}
 
-		/// <summary>A dBase III table: fields "NAME TYPE LENGTH [DECIMALS]", rows of field texts; a row starting "*" is marked deleted.</summary>
+		/// <summary>A dBase III table: fields "NAME TYPE LENGTH [DECIMALS]", rows of field texts (the fields past a row's texts blank); a row starting "*" is marked deleted.</summary>
 		static void dbf(string path, string[] fields, params string[][] rows)
 		{
 			var defs = fields.Select(f => f.Split(' ')).ToList();
@@ -58,7 +58,7 @@ namespace SelmeRo.Tests
 					for (int i = 0; i < defs.Count; i++)
 					{
 						int len = int.Parse(defs[i][2]);
-						string v = i == 0 && deleted ? row[0].Substring(1) : row[i];
+						string v = i == 0 && deleted ? row[0].Substring(1) : i < row.Length ? row[i] : "";
 						v = defs[i][1] == "N" ? v.PadLeft(len) : v.PadRight(len);
 						w.Write(Encoding.GetEncoding(1252).GetBytes(v.Substring(0, len)));
 					}
@@ -100,24 +100,35 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>
+		/// The import wizard on a 7.21 data folder: its ledger list and payroll settings converted,
+		/// its ledgers offered; the one ticked is imported into the profile with its accounts.
+		/// </summary>
 		[Fact]
-		public void TheOlderVersionsLedgerAndSystemTablesAreConvertedAndItsLedgersOffered()
+		public void TheOlderVersionsLedgersAreOfferedAndTheOneTickedIsImported()
 		{
 			string old = Path.Combine(Session.DataHome, "EZFARM721");
-			Directory.CreateDirectory(old);
-			dbf(Path.Combine(old, "ledger.dbf"), new[] { "DBA C 30", "DIRNAME C 8", "SEQUENCE C 10", "BEGDATE D 8" },
-				new[] { "Hilltop Dairy", "HILLTOP", "0000000101", "20190101" },
+			Directory.CreateDirectory(Path.Combine(old, "HILLTOP"));
+			dbf(Path.Combine(old, "ledger.dbf"), new[] { "DBA C 30", "DIRNAME C 8", "SEQUENCE C 10", "BEGDATE D 8", "ENDDATE D 8", "ADDRESS C 30", "CITYSTZIP C 30",
+				"COATYPE C 1", "YEARTYPE N 1", "SSN C 11", "EIN C 10", "CASHACC N 1", "PAAC C 1", "GST L 1", "GST_INC C 10", "GST_EXP C 10", "GST_RATE N 5 2", "PST L 1", "PST_INC C 10", "PST_EXP C 10", "PST_RATE N 5 2" },
+				new[] { "Hilltop Dairy", "HILLTOP", "0000000101", "20190101", "20191231", "5 Hill Rd" },
 				new[] { "*Sold Farm", "SOLD", "0000000102", "20150101" },
 				new[] { "Sample Ledger", "SAMPLE", "0000000103", "20190101" },
 				new[] { "Creekside Grain", "CREEK", "0000000104", "20190701" });
-			dbf(Path.Combine(old, "sysdata.dbf"), new[] { "FICA_EMPL N 7 4", "MEDI_EMPL N 7 4", "TRACK_LIAB L 1", "OVERTYPE C 1", "OVERTIME N 5 2" },
-				new[] { "0.0620", "0.0145", "T", "1", "1.50" });
+			dbf(Path.Combine(old, "sysdata.dbf"), new[] { "FICA_EMPL N 7 4", "MEDI_EMPL N 7 4", "TRACK_LIAB L 1", "OVERTYPE C 1", "OVERTIME N 5 2",
+				"FICA N 7 4", "MEDICARE N 7 4", "STATE_TAX N 7 4", "FED_TAX N 7 4", "MISC_TAX N 7 4", "RETIREMENT N 7 4" },
+				new[] { "0.0620", "0.0145", "T", "1", "1.50", "0.0620", "0.0145", "0", "0", "0", "0" });
+			dbf(Path.Combine(old, "HILLTOP", "acount.dbf"), new[] { "SEQUENCE C 10", "ACCT C 4", "SUB_ACCT C 30", "GROUP C 30", "GROUP_SEQ C 10", "ACCT_TYPE N 3" },
+				new[] { "0000000201", "4000", "", "Dairy Sales", "", "0" },
+				new[] { "0000000202", "4010", "Milk", "", "0000000201", "1" });
 
-			string[] lines = beside("Wizard", old).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-			Assert.Equal("shown:", lines[0].Trim());
-			Assert.Equal(new[] { "Hilltop Dairy|HILLTOP|0000000101", "Creekside Grain|CREEK|0000000104" }, lines.Skip(1).Select(l => l.Trim()));
-
+			string[] lines = beside("Wizard", old).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToArray();
+			Assert.Equal(new[] { "shown:", "Hilltop Dairy|HILLTOP|0000000101", "Creekside Grain|CREEK|0000000104", "import:True", "shown:The data has been imported" }, lines);
 			dbutil db = new dbutil();
+			using (DbConnection c = Jet.Open(db.getconnectionstring("HILLTOP", true)))
+				Assert.Equal("Milk", Jet.Command(c, "SELECT SUB_ACCT FROM ACOUNT WHERE ACCT='4010'").ExecuteScalar());
+			Assert.Contains(db.getledgerlist("DEFAULT"), l => l.Split('|')[1] == "Hilltop Dairy");
+
 			string sysdata = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db.getdatapath(null) + "\\Migrate\\\\sysdata.mdb;Jet OLEDB:Database Password=DB_PASSWORD";
 			using (DbConnection c = Jet.Open(sysdata))
 			using (DbDataReader r = Jet.Command(c, "select * from sysdata").ExecuteReader())
@@ -211,7 +222,8 @@ namespace SelmeRo.Tests
 		/// The wizard as a user goes through it on a 7.21 data folder: the menu makes the Migrate
 		/// folder and opens it; the first type (7.21 data), Next, the folder, Next. Prints the
 		/// messages shown ("shown:" and their texts), then the ledgers offered, one
-		/// "DBA|DIRNAME|SEQUENCE" a line.
+		/// "DBA|DIRNAME|SEQUENCE" a line; the first ticked, whether Import is enabled
+		/// ("import:"), then Import and its messages.
 		/// </summary>
 		/// <summary>
 		/// The three version 7 imports as the Import menu opens them, on the folder args[0], the
@@ -272,6 +284,12 @@ namespace SelmeRo.Tests
 				ledgers.Row = i;
 				Console.WriteLine(ledgers.GetValue("DBA") + "|" + ledgers.GetValue("DIRNAME") + "|" + ledgers.GetValue("SEQUENCE"));
 			}
+			// the first ledger's tick box clicked (here, not through CropFieldTests, whose start would make another data folder)
+			Application.DoEvents();
+			DataGridView view = ledgers.Controls.OfType<DataGridView>().First();
+			view[view.Columns.OfType<DataGridViewCheckBoxColumn>().First().Index, 0].Value = true;
+			Console.WriteLine("import:" + Dialogs.Find<Control>(f, "importbtn").Enabled);
+			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "OK")));
 		}
 	}
 }
