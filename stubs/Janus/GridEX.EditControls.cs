@@ -30,6 +30,8 @@ namespace Janus.Windows.GridEX.EditControls
     public class MaskedEditBox : MaskedTextBox
     {
         public new BorderStyle BorderStyle { get; set; }
+        /// <summary>The mask without "!", a directive of the mask (fill from the right), not a character of the text.</summary>
+        public new string Mask { get => base.Mask; set => base.Mask = value?.Replace("!", ""); }
         public bool Numeric { get; set; }
     }
 

@@ -271,5 +271,27 @@ namespace SelmeRo.Tests
 				Assert.Equal(new[] { "none", "5010-FEED", "7010-Hired Hand" }, rows(list, "ACCTNAME"));
 			}
 		}
+
+		/// <summary>
+		/// New Vendor in the contact manager (picklist_vendor, as its button opens it): the phone
+		/// typed into the phone mask is kept as the mask shows it.
+		/// </summary>
+		[Fact]
+		public void ANewVendorsPhoneIsKeptAsTheMaskShowsIt()
+		{
+			Session.Ledger("Vendor Phone Farm");
+			using (contactsfrm f = new contactsfrm())
+			{
+				f.Controls["contacttype"].Text = "vendor";
+				f.Show();
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "newvendorbtn"), w =>
+				{
+					Dialogs.Find<Control>(w, "name").Text = "Hay Barn";
+					Dialogs.Find<Control>(w, "telephone").Text = "4025550100";
+					Dialogs.Click(w, "savebtn");
+				}, "OK"));
+			}
+			Assert.Equal("(402) 555-0100", scalar("SELECT TELEPHONE FROM VENDOR WHERE NAME='Hay Barn'"));
+		}
 	}
 }
