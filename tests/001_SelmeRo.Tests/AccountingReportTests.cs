@@ -297,6 +297,51 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void TheMonthlyReportsShowTheCheckedReportsOfTheMonthAsTheirOwnDialogsDo()
+		{
+			farm("Rpt Monthly");
+			Action<Form> march = f =>
+			{
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "startdate").Value = DateTime.Parse(date(3, 1), CultureInfo.InvariantCulture);
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "enddate").Value = DateTime.Parse(date(3, 31), CultureInfo.InvariantCulture);
+			};
+			// March of the Inc/Exp statement and the cash flow MTD/YTD from their own menu items'
+			// dialogs, the asset accounts checked (those that the Monthly dialog lists)
+			Action<Form> assets = f =>
+			{
+				march(f);
+				foreach (GridEXRow row in Dialogs.Find<GridEX>(f, "acctgrid").GetRows())
+					row.IsChecked = row.Cells["GROUP_SEQ"].Value.ToString() == "BANK";
+			};
+			List<string> own = new List<string> { print<rptctl_inc_exp>(f => { index(f, "rpttypelist", 3); assets(f); }), print<rptctl_cash_flow>(assets) };
+			Assert.Contains("5010 Seed\n$420.00", own[0]);
+			Assert.DoesNotContain("4010 Corn", own[0]);
+			using (rptctl_monthly f = new rptctl_monthly())
+			{
+				f.Show();
+				Assert.Equal(new[] { "No Reports are selected" }, Dialogs.Answer(() => Dialogs.Click(f, "previewbtn"), "OK"));
+				Dialogs.Find<CheckBox>(f, "incexp_statement").Checked = true;
+				Dialogs.Find<CheckBox>(f, "cashflow_MTDYTD").Checked = true;
+				Assert.Equal(new[] { "No Accounts are selected" }, Dialogs.Answer(() => Dialogs.Click(f, "previewbtn"), "OK"));
+				march(f);
+				Dialogs.Click(f, "allbtn");
+				List<string> shown = new List<string>();
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "previewbtn"), w =>
+				{
+					// the viewers; the reports' own dialogs run unseen behind them
+					if (w is rpt_viewer || w is PrintViewerRibbonStyle)
+					{
+						shown.Add(ReportText.Of(w is rpt_viewer ? ((rpt_viewer)w).printViewer1.Document : ((PrintViewerRibbonStyle)w).PrintViewer.Document));
+						w.Close();
+					}
+				}));
+				Assert.Equal(own, shown);
+				Dialogs.Click(f, "closebtn");
+				Assert.True(f.IsDisposed);
+			}
+		}
+
+		[Fact]
 		public void TheCashFlowAgainstThePlanShowsBothForEachMonth()
 		{
 			farm("Rpt CF Plan");

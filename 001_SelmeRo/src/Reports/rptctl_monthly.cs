@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 
 namespace selmero.Reports
 {
@@ -105,18 +107,21 @@ namespace selmero.Reports
 			this.clearbtn.Size = new System.Drawing.Size(45, 18);
 			this.clearbtn.TabIndex = 158;
 			this.clearbtn.Text = "Clear";
+			this.clearbtn.Click += new System.EventHandler(this.clearbtn_Click);
 			// allgroupsbtn
 			this.allgroupsbtn.Location = new System.Drawing.Point(444, 8);
 			this.allgroupsbtn.Name = "allgroupsbtn";
 			this.allgroupsbtn.Size = new System.Drawing.Size(62, 18);
 			this.allgroupsbtn.TabIndex = 157;
 			this.allgroupsbtn.Text = "All Groups";
+			this.allgroupsbtn.Click += new System.EventHandler(this.allgroupsbtn_Click);
 			// allbtn
 			this.allbtn.Location = new System.Drawing.Point(399, 8);
 			this.allbtn.Name = "allbtn";
 			this.allbtn.Size = new System.Drawing.Size(44, 18);
 			this.allbtn.TabIndex = 156;
 			this.allbtn.Text = "All";
+			this.allbtn.Click += new System.EventHandler(this.allbtn_Click);
 			// ptrsetupbtn
 			this.ptrsetupbtn.Location = new System.Drawing.Point(11, 313);
 			this.ptrsetupbtn.Name = "ptrsetupbtn";
@@ -124,6 +129,7 @@ namespace selmero.Reports
 			this.ptrsetupbtn.TabIndex = 155;
 			this.ptrsetupbtn.Text = "Printer &Setup";
 			this.ptrsetupbtn.VisualStyle = Janus.Windows.UI.VisualStyle.VS2005;
+			this.ptrsetupbtn.Click += new System.EventHandler(this.ptrsetupbtn_Click);
 			// closebtn
 			this.closebtn.Location = new System.Drawing.Point(105, 340);
 			this.closebtn.Name = "closebtn";
@@ -131,6 +137,7 @@ namespace selmero.Reports
 			this.closebtn.TabIndex = 154;
 			this.closebtn.Text = "&Close";
 			this.closebtn.VisualStyle = Janus.Windows.UI.VisualStyle.VS2005;
+			this.closebtn.Click += new System.EventHandler(this.closebtn_Click);
 			// printbtn
 			this.printbtn.Location = new System.Drawing.Point(105, 313);
 			this.printbtn.Name = "printbtn";
@@ -138,6 +145,7 @@ namespace selmero.Reports
 			this.printbtn.TabIndex = 153;
 			this.printbtn.Text = "&Print";
 			this.printbtn.VisualStyle = Janus.Windows.UI.VisualStyle.VS2005;
+			this.printbtn.Click += new System.EventHandler(this.printbtn_Click);
 			// previewbtn
 			this.previewbtn.Location = new System.Drawing.Point(105, 286);
 			this.previewbtn.Name = "previewbtn";
@@ -145,6 +153,7 @@ namespace selmero.Reports
 			this.previewbtn.TabIndex = 152;
 			this.previewbtn.Text = "P&review";
 			this.previewbtn.VisualStyle = Janus.Windows.UI.VisualStyle.VS2005;
+			this.previewbtn.Click += new System.EventHandler(this.previewbtn_Click);
 			// label3
 			this.label3.AutoSize = true;
 			this.label3.Location = new System.Drawing.Point(31, 62);
@@ -286,6 +295,7 @@ namespace selmero.Reports
 			this.MinimizeBox = false;
 			this.Name = "rptctl_monthly";
 			this.Text = "Monthly Report...";
+			this.Load += new System.EventHandler(this.rptctl_monthly_Load);
 			((System.ComponentModel.ISupportInitialize)(this.acctgrid)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -294,5 +304,300 @@ namespace selmero.Reports
 		
 		#endregion
 		
+		private void rptctl_monthly_Load(object sender, System.EventArgs e)
+		{
+			fillacctgrid();
+
+			// The period defaults to the current ledger's begin and end dates.
+			startdate.Text=mainfrm.currentledgerbegdate;
+			enddate.Text=mainfrm.currentledgerenddate;
+		}
+
+		/// <summary>
+		/// Loads the assets table in account order into the grid, as the cash flow dialog does.
+		/// Only Group, Account and Description are shown, plus a checkbox column.
+		/// </summary>
+		private void fillacctgrid()
+		{
+			System.Data.DataSet accttypedataset;
+			string sqlsp;
+			string sqladdon;
+
+			acctgrid.ClearStructure();
+
+			dbutil dbcommon = new dbutil();
+			System.Data.OleDb.OleDbCommand tblcmd;
+			int j;
+
+			System.Data.OleDb.OleDbConnection conntbl = new System.Data.OleDb.OleDbConnection(dbcommon.getconnectionstring(mainfrm.currentledger, true));
+			conntbl.Open();
+
+			tblcmd=conntbl.CreateCommand();
+
+			System.Data.OleDb.OleDbDataAdapter tbladptr = new System.Data.OleDb.OleDbDataAdapter();
+			accttypedataset=new System.Data.DataSet();
+
+			sqlsp="assets";
+			sqladdon="select * from " + sqlsp + " order by acct";
+
+			tblcmd.CommandText=sqladdon;
+			tbladptr.SelectCommand=tblcmd;
+			tbladptr.Fill(accttypedataset,sqlsp);
+
+			acctgrid.DataSource = accttypedataset.DefaultViewManager;
+			acctgrid.DataMember = sqlsp;
+			acctgrid.RetrieveStructure();
+
+			// GROUP_SEQ and SEQUENCE stay hidden in the bound table: the buttons read them.
+			for (j=0;j<acctgrid.RootTable.Columns.Count;j++)
+			{
+				acctgrid.RootTable.Columns.GetColumnInPosition(j).Visible=false;
+			}
+
+			GridEXColumn myfield;
+			myfield=acctgrid.RootTable.Columns["GROUP"];
+			myfield.Visible=true;
+			myfield.Caption="Group";
+			myfield.AutoSizeMode=ColumnAutoSizeMode.DataAndHeader;
+			myfield.Selectable=false;
+			myfield=acctgrid.RootTable.Columns["ACCT"];
+			myfield.Visible=true;
+			myfield.Caption="Account";
+			myfield.AutoSizeMode=ColumnAutoSizeMode.DataAndHeader;
+			myfield.Selectable=false;
+
+			myfield=acctgrid.RootTable.Columns["SUB_ACCT"];
+			myfield.Visible=true;
+			myfield.Caption="Description";
+			myfield.AutoSizeMode=ColumnAutoSizeMode.DataAndHeader;
+			myfield.Selectable=false;
+
+			// SELECTED is the unbound row checkbox behind IsChecked.
+			acctgrid.RootTable.Columns.Add("SELECTED");
+
+			myfield=acctgrid.RootTable.Columns["SELECTED"];
+			myfield.ActAsSelector=true;
+			myfield.Position=0;
+			myfield.Width=20;
+			myfield.Selectable=true;
+			myfield.Caption="";
+			myfield.UseHeaderSelector=false;
+
+			acctgrid.GroupByBoxVisible=false;
+			acctgrid.ColumnAutoSizeMode=Janus.Windows.GridEX.ColumnAutoSizeMode.DataAndHeader;
+			acctgrid.ColumnAutoResize=true;
+			acctgrid.HideSelection=Janus.Windows.GridEX.HideSelection.HighlightInactive;
+			acctgrid.SelectedInactiveFormatStyle.BackColor=acctgrid.SelectedFormatStyle.BackColor;
+			acctgrid.SelectedInactiveFormatStyle.ForeColor=acctgrid.SelectedFormatStyle.ForeColor;
+			acctgrid.RootTable.Columns["GROUP"].AutoSize();
+			acctgrid.RootTable.Columns["ACCT"].AutoSize();
+			conntbl.Close();
+
+			acctgrid.GridLines=Janus.Windows.GridEX.GridLines.Both;
+			acctgrid.AlternatingColors=true;
+		}
+
+		private void previewbtn_Click(object sender, System.EventArgs e)
+		{
+			runreports(false);
+		}
+
+		private void printbtn_Click(object sender, System.EventArgs e)
+		{
+			runreports(true);
+		}
+
+		/// <summary>
+		/// Runs each checked report, in the order of the boxes, through the dialog that its own
+		/// menu item opens, for this period and the checked accounts. Each report shows in that
+		/// dialog's viewer; with print, it is printed and its viewer closed.
+		/// </summary>
+		private void runreports(bool print)
+		{
+			List<string> acctseqs=new List<string>();
+
+			if (!tranreg.Checked && !incexp_MTDYTD.Checked && !incexp_statement.Checked && !incexp_monthly.Checked &&
+				!cashflow_MTDYTD.Checked && !cashflow_statement.Checked && !cashflow_monthly.Checked && !payrollreg.Checked)
+			{
+				MessageBox.Show("No Reports are selected", "NOTICE");
+				return;
+			}
+
+			foreach (GridEXRow row in acctgrid.GetRows())
+			{
+				if (row.IsChecked)
+				{
+					acctseqs.Add(row.Cells["SEQUENCE"].Value.ToString());
+				}
+			}
+
+			if (acctseqs.Count==0)
+			{
+				MessageBox.Show("No Accounts are selected", "NOTICE");
+				return;
+			}
+
+			// The report types are the indices of each dialog's rpttypelist.
+			if (tranreg.Checked)
+				runreport(new rptctl_tran_reg(), -1, acctseqs, print);
+			if (incexp_MTDYTD.Checked)
+				runreport(new rptctl_inc_exp(), 0, acctseqs, print);
+			if (incexp_statement.Checked)
+				runreport(new rptctl_inc_exp(), 3, acctseqs, print);
+			if (incexp_monthly.Checked)
+				runreport(new rptctl_inc_exp(), 2, acctseqs, print);
+			if (cashflow_MTDYTD.Checked)
+				runreport(new rptctl_cash_flow(), 0, acctseqs, print);
+			if (cashflow_statement.Checked)
+				runreport(new rptctl_cash_flow(), 2, acctseqs, print);
+			if (cashflow_monthly.Checked)
+				runreport(new rptctl_cash_flow(), 1, acctseqs, print);
+			if (payrollreg.Checked)
+			{
+				// Payroll reports are blocked at the LITE application level, as on their menu item.
+				if (license.get_app_level() == "LITE")
+				{
+					MessageBox.Show("Payroll Functions are not available in the LITE version", "NOTICE");
+				}
+				else
+				{
+					// The payroll grid lists the employees' accounts, not these: all are checked.
+					runreport(new rptctl_payroll(), -1, null, print);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Shows the report's dialog unseen (its Load fills its grid and lists), gives it this
+		/// dialog's dates, report type and checked accounts (null checks every row), and clicks its
+		/// Generate Report button, which builds the report and shows it in a viewer.
+		/// </summary>
+		private void runreport(Form rptfrm, int rpttype, List<string> acctseqs, bool print)
+		{
+			rptfrm.Opacity=0;
+			rptfrm.Show(this);
+
+			if (rpttype>=0)
+			{
+				((Janus.Windows.EditControls.UIComboBox)rptfrm.Controls.Find("rpttypelist", true)[0]).SelectedIndex=rpttype;
+			}
+			((Janus.Windows.CalendarCombo.CalendarCombo)rptfrm.Controls.Find("startdate", true)[0]).Value=startdate.Value;
+			((Janus.Windows.CalendarCombo.CalendarCombo)rptfrm.Controls.Find("enddate", true)[0]).Value=enddate.Value;
+			((Janus.Windows.CalendarCombo.CalendarCombo)rptfrm.Controls.Find("rptdate", true)[0]).Value=rptdate.Value;
+
+			foreach (GridEXRow row in ((GridEX)rptfrm.Controls.Find("acctgrid", true)[0]).GetRows())
+			{
+				if (acctseqs==null || acctseqs.Contains(row.Cells["SEQUENCE"].Value.ToString()))
+				{
+					row.BeginEdit();
+					row.IsChecked=true;
+					row.EndEdit();
+				}
+			}
+
+			// The viewer is modal: the idle handler prints it once it shows.
+			if (print)
+			{
+				Application.Idle += printviewer;
+			}
+			((Button)rptfrm.Controls.Find("printbtn", true)[0]).PerformClick();
+			Application.Idle -= printviewer;
+
+			rptfrm.Close();
+		}
+
+		/// <summary>
+		/// Prints the report of the viewer that a report dialog shows, on the printer that Printer
+		/// Setup saved (as the chart of accounts report takes it), and closes the viewer.
+		/// </summary>
+		private void printviewer(object sender, System.EventArgs e)
+		{
+			foreach (Form frm in Application.OpenForms)
+			{
+				dbAutoTrack.DataReports.ReportDocument doc=null;
+
+				if (frm is rpt_viewer)
+				{
+					doc=((rpt_viewer)frm).printViewer1.Document;
+				}
+				if (frm is global::PrintViewerRibbonStyle)
+				{
+					doc=((global::PrintViewerRibbonStyle)frm).PrintViewer.Document;
+				}
+				if (doc!=null)
+				{
+					Application.Idle -= printviewer;
+
+					string prnName = new dbutil().getsysdatavalue("DEFPTR");
+					if (prnName.Length > 0)
+					{
+						doc.PrinterSettings.PrinterName = prnName;
+					}
+					doc.Print();
+					frm.Close();
+					return;
+				}
+			}
+		}
+
+		private void allbtn_Click(object sender, System.EventArgs e)
+		{
+			foreach (GridEXRow row in acctgrid.GetRows())
+			{
+				// Single accounts are checked and group rows unchecked, as in the other dialogs.
+				if (row.Cells["GROUP_SEQ"].Value.ToString().Trim().Length>0 &&
+					row.Cells["GROUP_SEQ"].Value.ToString().ToUpper()!=row.Cells["SEQUENCE"].Value.ToString().ToUpper() )
+				{
+					row.BeginEdit();
+					row.IsChecked=true;
+					row.EndEdit();
+				}
+				else
+				{
+					row.BeginEdit();
+					row.IsChecked=false;
+					row.EndEdit();
+				}
+			}
+		}
+
+		private void clearbtn_Click(object sender, System.EventArgs e)
+		{
+			acctgrid.UnCheckAllRecords();
+		}
+
+		private void allgroupsbtn_Click(object sender, System.EventArgs e)
+		{
+			foreach (GridEXRow row in acctgrid.GetRows())
+			{
+				// Checks the rows with an empty GROUP_SEQ, the groups.
+				if (row.Cells["GROUP_SEQ"].Value.ToString().Trim().Length==0)
+				{
+					row.BeginEdit();
+					row.IsChecked=true;
+					row.EndEdit();
+				}
+				else
+				{
+					row.BeginEdit();
+					row.IsChecked=false;
+					row.EndEdit();
+				}
+			}
+		}
+
+		/// <summary>
+		/// File, Printer Setup of the main window that opened this dialog: the printer it saves is
+		/// the one Print prints on.
+		/// </summary>
+		private void ptrsetupbtn_Click(object sender, System.EventArgs e)
+		{
+			((ToolStripMenuItem)this.Owner.MainMenuStrip.Items["fileToolStripMenuItem"]).DropDownItems["printerSetupToolStripMenuItem"].PerformClick();
+		}
+
+		private void closebtn_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
 	}
 }
