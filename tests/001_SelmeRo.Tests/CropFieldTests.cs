@@ -216,6 +216,14 @@ namespace SelmeRo.Tests
 				return Jet.Command(c, sql, values).ExecuteScalar();
 		}
 
+		/// <summary>The ledger's CONTRA account of the class (4 income, 5 expense), as the chart adds one.</summary>
+		static void contra(DbConnection ledger, string cls)
+		{
+			new dbutil().updateaccttypes();
+			object type = Jet.Command(ledger, "SELECT ID FROM ACCTTYPES WHERE PARENTID=? AND [TYPE]='CONTRA'", int.Parse(cls)).ExecuteScalar();
+			Jet.Command(ledger, "INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE) VALUES (?,?,?,?)", "CONTRA" + cls, cls == "4" ? "4900" : "9900", "CONTRA", type).ExecuteNonQuery();
+		}
+
 		/// <summary>
 		/// Applies a fertilizer in the activities window, and on the way opens the dialog of one of
 		/// fert_app's buttons (its Field Work or Fertilizer Inventory), which child fills.
@@ -407,7 +415,10 @@ namespace SelmeRo.Tests
 			fertilizer("Anhydrous 82-0-0", "Ton", 800, "Lbs", 150);
 			string ledger = new dbutil().getconnectionstring(mainfrm.currentledger, true);
 			using (DbConnection c = Jet.Open(ledger))
+			{
 				Jet.Command(c, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,BEG_BAL,BEG_QTY) VALUES ('NH3INV','1320','ANHYDROUS',8,5000,10000)").ExecuteNonQuery();
+				contra(c, "5");
+			}
 			string shown = null;
 			using (activities a = new activities())
 			{
@@ -578,6 +589,7 @@ namespace SelmeRo.Tests
 			{
 				p.Controls["listid"].Text = "";
 				p.Show();
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
 				find<Control>(p, "listvalue").Text = "LIME";
 				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(p, "savebtn"), "OK"));
 				Dialogs.Click(p, "cancelbtn");
@@ -593,11 +605,12 @@ namespace SelmeRo.Tests
 				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
 			}
 			Assert.Equal("1|4|3000|60", Convert.ToString(scalar("SELECT COUNT(*)&'|'&MAX(ITEMTYPE)&'|'&MAX(RATE_ACRE)&'|'&MAX(COST_ACRE) FROM F_CHEM WHERE UCASE(ITEMNAME)='LIME'")));
-			Assert.Equal(new[] { "Please enter the crop", "That crop and variety already exist", "That chemical already exists" }, messages);
+			Assert.Equal(new[] { "Please enter the crop", "That crop and variety already exist", "Please enter the fertilizer", "That chemical already exists" }, messages);
+			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM F_CHEM WHERE ITEMNAME='' OR ITEMNAME IS NULL")));
 		}
 
 		[Fact]
-		public void FieldWorkWantsAWorkTypeAndAnAdjustmentAnAccount()
+		public void FieldWorkWantsAWorkTypeAndAnAdjustmentAnAccountAndItsContra()
 		{
 			mainfrm.ipcstr1 = "";
 			List<string> messages = new List<string>();
@@ -616,7 +629,10 @@ namespace SelmeRo.Tests
 				Dialogs.Click(f, "cancelbtn");
 			}
 			Assert.Equal("", mainfrm.ipcstr1);
-			Session.Ledger("Cropland Farms");
+			// a ledger without its income contra account, refused as the Transactions menu refuses it
+			string ledger = new dbutil().getconnectionstring(Session.Ledger("Bins Farm"), true);
+			using (DbConnection c = Jet.Open(ledger))
+				Jet.Command(c, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE) VALUES ('BINS','1310','CORN BINS',4)").ExecuteNonQuery();
 			using (inventoryfrm f = new inventoryfrm())
 			{
 				// as prodsale opens it for a crop going into storage
@@ -626,10 +642,38 @@ namespace SelmeRo.Tests
 				f.Controls["inventry_addsub"].Text = "+";
 				f.Show();
 				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
+				find<MultiColumnCombo>(f, "inventry_acctlist").Text = "1310 CORN BINS";
+				messages.AddRange(Dialogs.Answer(() => Dialogs.Click(f, "savebtn"), "OK"));
 				Assert.True(f.Visible);
 				Dialogs.Click(f, "cancelbtn");
 			}
-			Assert.Equal(new[] { "Please select a work type", "Please select an inventory account" }, messages);
+			Assert.Equal(new[] { "Please select a work type", "Please select an inventory account",
+				"The following required accounts are missing:\n\nINCOME CONTRA\n\nPlease add these accounts to the INCOME/EXPENSE list as a CONTRA type" }, messages);
+			using (DbConnection c = Jet.Open(ledger))
+				Assert.Equal(0, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM TRANMSTR").ExecuteScalar()));
+		}
+
+		[Fact]
+		public void AGrazingIsListedWithItsTotalAum()
+		{
+			farmfield("GRAZE FARM", "PASTURE 80", "2011", 80);
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 9, w =>
+				{
+					find<NumericEditBox>(w, "AUM").Value = 1.5;
+					find<NumericEditBox>(w, "numhead").Value = 20;
+					find<Janus.Windows.CalendarCombo.CalendarCombo>(w, "startdate").Value = new DateTime(2011, 5, 1);
+					find<Janus.Windows.CalendarCombo.CalendarCombo>(w, "findate").Value = new DateTime(2011, 6, 30);
+				});
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				grid.Row = 0;
+				Assert.Equal("Grazing", grid.GetValue("ACTIVITY"));
+				// 1.5 AUM a head, 20 head for 60 days
+				Assert.Equal(60.0, Convert.ToDouble(grid.GetValue("TOT_QTY")), 6);
+				Dialogs.Click(a, "closebtn");
+			}
 		}
 
 		[Fact]

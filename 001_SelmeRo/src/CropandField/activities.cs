@@ -225,7 +225,7 @@ namespace selmero.CropandField
 		/// </summary>
 		public void fillactivitygrid()
 		{
-			string sqlstr = "SELECT TRANS_NO,TRANS_TYPE,TANK_TRAN,FORMAT([DATE],'MM/DD/YYYY') AS TRANDATE,ITEM_APPLD,CROP,VARIETY,WTYPE,ACRE_APPLD,TOT_QTY,TOT_COST,NOTES FROM F_TRANS WHERE ";
+			string sqlstr = "SELECT TRANS_NO,TRANS_TYPE,TANK_TRAN,FORMAT([DATE],'MM/DD/YYYY') AS TRANDATE,ITEM_APPLD,CROP,VARIETY,WTYPE,ACRE_APPLD,TOT_QTY,TOT_COST,TOTAL_AUM,NOTES FROM F_TRANS WHERE ";
 			DataSet ds;
 			if (td_seq.Text.Length > 0)
 			{
@@ -254,13 +254,16 @@ namespace selmero.CropandField
 					row["ITEM"] = row["WTYPE"].ToString().Length > 0 ? row["WTYPE"] : row["ITEM_APPLD"];
 				else
 					row["ITEM"] = row["ITEM_APPLD"];
+				// grazing keeps its quantity as the total AUM
+				if (k == 9)
+					row["TOT_QTY"] = row["TOTAL_AUM"];
 			}
 			dt.AcceptChanges();
 			activitygrid.ClearStructure();
 			activitygrid.DataSource = ds.DefaultViewManager;
 			activitygrid.DataMember = "F_TRANS";
 			activitygrid.RetrieveStructure();
-			foreach (string hidden in new string[] { "TRANS_NO", "TRANS_TYPE", "TANK_TRAN", "ITEM_APPLD", "CROP", "VARIETY", "WTYPE" })
+			foreach (string hidden in new string[] { "TRANS_NO", "TRANS_TYPE", "TANK_TRAN", "ITEM_APPLD", "CROP", "VARIETY", "WTYPE", "TOTAL_AUM" })
 			{
 				activitygrid.RootTable.Columns[hidden].Visible = false;
 			}

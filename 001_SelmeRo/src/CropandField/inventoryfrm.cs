@@ -114,7 +114,8 @@ namespace selmero.CropandField
 		}
 
 		/// <summary>
-		/// An account must be chosen; otherwise the form stays open. The transaction takes the
+		/// An account must be chosen, and the ledger needs the contra account of the line, as the
+		/// Transactions menu asks; otherwise the form stays open. The transaction takes the
 		/// account's name as its payee, as the transaction window's adjustments do.
 		/// </summary>
 		private void savebtn_Click(object sender, System.EventArgs e)
@@ -126,9 +127,14 @@ namespace selmero.CropandField
 			}
 			dbutil util = new dbutil();
 			string transtype = inventry_addsub.Text == "-" ? "1" : "2";
+			string contra = util.get_contra_seq(transtype == "1" ? "EXPENSE" : "INCOME");
+			if (contra.Length == 0)
+			{
+				MessageBox.Show("The following required accounts are missing:\n\n" + (transtype == "1" ? "EXPENSE" : "INCOME") + " CONTRA\n\nPlease add these accounts to the INCOME/EXPENSE list as a CONTRA type", "ALERT");
+				return;
+			}
 			string id = util.getnextsequence();
 			util.insertmasterrecord(id, transtype, "", inventry_date.Text, "", inventry_acctlist.Text + " Inventory Adjustment", inventry_acctid.Text, inventry_amt.Value.ToString(), "", inventry_memo.Text);
-			string contra = util.get_contra_seq(transtype == "1" ? "EXPENSE" : "INCOME");
 			util.insertdetailrecord(null, util.getnextsequence(), id, "", contra, inventry_date.Text, inventry_amt.Value.ToString(), inventry_memo.Text, inventry_qty.Value.ToString(), "None", "", inventry_shareqty.Value.ToString(), inventry_cost.Value.ToString(), "false", "");
 			this.Close();
 			this.Dispose();

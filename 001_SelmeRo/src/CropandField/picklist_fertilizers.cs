@@ -156,11 +156,16 @@ namespace selmero.CropandField
 		}
 
 		/// <summary>
-		/// A new fertilizer is refused, with the form left open, when a chemical of the lists has
-		/// its name already.
+		/// A fertilizer needs its name; a new one is refused when a chemical of the lists has its
+		/// name already. Either way the form stays open.
 		/// </summary>
 		private void savebtn_Click(object sender, System.EventArgs e)
 		{
+			if (listvalue.Text.Trim().Length == 0)
+			{
+				MessageBox.Show("Please enter the fertilizer", "Missing Information");
+				return;
+			}
 			if (listid.Text.Length == 0 && new dbutil().chemicalexists(listvalue.Text))
 			{
 				MessageBox.Show("That chemical already exists");
