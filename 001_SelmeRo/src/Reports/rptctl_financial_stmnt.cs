@@ -54,7 +54,11 @@ namespace selmero.Reports
 			rpt.Generate();
 			Cursor = Cursors.Default;
 
-			new rpt_viewer() { printViewer1 = { Document = rpt.Document }, MinimizeBox = false, MaximizeBox = false }.ShowDialog();
+			rpt_viewer rv = new rpt_viewer();
+			rv.printViewer1.Document = rpt.Document;
+			rv.MinimizeBox = false;
+			rv.MaximizeBox = false;
+			rv.ShowDialog();
 
 			dbUtil.droptmptables();
 		}
