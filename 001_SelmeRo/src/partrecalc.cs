@@ -7,9 +7,11 @@ using System.Windows.Forms;
 namespace selmero
 {
 	/// <summary>
-	/// Mass recalculation of the partner shares: every transaction line of the period gets its
-	/// PARTTRAN rows again from the partner percentages of its account, as a recurring transaction
-	/// writes them when it is posted. Shares changed by hand in the transaction window are replaced.
+	/// Mass recalculation of the partner shares: every line entered on a transaction of the period
+	/// gets its PARTTRAN rows again from the partner percentages of its account, as a recurring
+	/// transaction writes them when it is posted. The line that the transaction window writes on the
+	/// other side of a line (a principal payment's, a transfer's: TD_SEQ names the line) gets none.
+	/// Shares changed by hand in the transaction window are replaced.
 	/// </summary>
 	public partial class partrecalc : Form
 	{
@@ -40,8 +42,8 @@ namespace selmero
 			OleDbDataAdapter da = new OleDbDataAdapter();
 			DataSet ds = new DataSet();
 
-			// The lines of the period, then their old shares go.
-			cmd.CommandText = "select [SEQUENCE],ACCT_SEQ,AMOUNT,[MEMO],DEBITCREDI from TRANDETL where [DATE]>=? and [DATE]<=?";
+			// The lines entered in the period, then the old shares of all its lines go.
+			cmd.CommandText = "select [SEQUENCE],ACCT_SEQ,AMOUNT,[MEMO],DEBITCREDI from TRANDETL where [DATE]>=? and [DATE]<=? and (TD_SEQ is null or TD_SEQ='')";
 			cmd.Parameters.AddWithValue("?", startdate.Value.Date);
 			cmd.Parameters.AddWithValue("?", enddate.Value.Date);
 			da.SelectCommand = cmd;

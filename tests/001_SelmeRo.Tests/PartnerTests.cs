@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using selmero;
+using selmero.Reports;
 using Xunit;
 
 namespace SelmeRo.Tests
@@ -166,6 +167,36 @@ namespace SelmeRo.Tests
 			Assert.Equal(0.13, amount("D3", "Fay"));
 			Assert.Equal(0, Convert.ToInt32(scalar("SELECT COUNT(*) FROM PARTTRAN WHERE [SEQUENCE]='P0' OR TD_SEQ='D4'")));
 			Assert.Equal("corn", scalar("SELECT [MEMO] FROM PARTTRAN WHERE TD_SEQ='D1' AND AMOUNT=60"));
+		}
+
+		/// <summary>
+		/// A principal payment as the transaction window writes it: the check's line on the
+		/// principal account, and the loan's line on the expense contra account that names it
+		/// (TD_SEQ). Recalculated, it is listed once in the partnership report.
+		/// </summary>
+		[Fact]
+		public void ARecalculatedPrincipalPaymentIsListedOnceInThePartnershipReport()
+		{
+			Session.Ledger("Loan Farm");
+			new dbutil().updateaccttypes();
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) VALUES ('EXPS','5000','Farm Expense',0)");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('PRIN','5100','Principal Paid',1,'EXPS')");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('ECON','9900','Expense Contra',?,'EXPS')", scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=5 AND [TYPE]='CONTRA'"));
+			partnership("Loan Farm", "Hal", 60, "Ida", 40);
+			string d1 = DateTime.Parse(mainfrm.currentledgerbegdate, CultureInfo.InvariantCulture).AddMonths(2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+			dbutil db = new dbutil();
+			db.insertmasterrecord("T1", "1", "", d1, "", "Land Bank", "CHECKING", "500", "", "");
+			db.insertdetailrecord(null, "D1", "T1", "", "PRIN", d1, "500", "loan 7", "0", "None", "", "", "", "false", "");
+			db.insertmasterrecord("T2", "2", "", d1, "", "Land Bank (PRINCIPLE PAYMENT)", "LOAN", "500", "", "");
+			db.insertdetailrecord(null, "D2", "T2", "D1", "ECON", d1, "500", "loan 7", "0", "None", "", "0", "", "false", "");
+			using (partrecalc f = new partrecalc())
+			{
+				f.Show();
+				Assert.Equal("1 transactions were recalculated", Dialogs.Answer(() => Dialogs.Click(f, "recalcbtn"), "Yes", "OK")[1]);
+			}
+			string text = AccountingReportTests.print<rptctl_parttran>(f => Dialogs.Click(f, "allbtn"));
+			Assert.Contains("5100-Principal Paid", text);
+			Assert.DoesNotContain("9900", text);
 		}
 
 		[Fact]
