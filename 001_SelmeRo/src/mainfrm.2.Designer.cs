@@ -262,7 +262,9 @@ namespace selmero
 				backup	bkp = new backup();
 				bkp.StartPosition = FormStartPosition.CenterParent;
 				bkp.Controls["caller"].Text = "EXIT";
-				bkp.ShowDialog(this);
+				// the backup runs and its window disposes itself in its Load, where no modal
+				// loop can start on it
+				bkp.Show(this);
 				return;
 			}
 			if( util.getsysdatavalue("BUDONTASK").ToUpper() == "TRUE" )

@@ -99,6 +99,17 @@ namespace SelmeRo.Tests
 			runner("backupprefs");
 		}
 
+		/// <summary>
+		/// "Always back up" and a folder, typed and confirmed in the folder dialog, saved through
+		/// Edit, Preferences, Backup: leaving the main window backs the ledgers up into that folder
+		/// without asking. In a process of its own, as above.
+		/// </summary>
+		[Fact]
+		public void AlwaysBackUpBacksUpIntoTheFolderOfTheBackupPreferencesOnLeaving()
+		{
+			runner("backupatexit");
+		}
+
 		/// <summary>Runs a scenario through this assembly's Main, in the program's folder.</summary>
 		internal static void runner(string scenario)
 		{
@@ -335,6 +346,39 @@ namespace SelmeRo.Tests
 			Assert.True(main.IsDisposed);
 		}
 
+		/// <summary>The backup at exit, behind the licence check; see above.</summary>
+		internal static void backupatexit()
+		{
+			Session.Ledger("Exit Farm");
+			List<string> shown;
+			mainfrm main = behindthecheck(out shown);
+			string dir = Path.Combine(Session.DataHome, "exit backups");
+			Directory.CreateDirectory(dir);
+			Dialogs.Answer(menuitem(main.MainMenuStrip.Items, "backupToolStripMenuItem2").PerformClick, delegate (Form f)
+			{
+				if (f is askbackup)
+				{
+					f.BeginInvoke((Action)delegate
+					{
+						Dialogs.Find<CheckBox>(f, "buautocb").Checked = true;
+						Dialogs.Find<Control>(f, "budefdir").Text = dir;
+						Dialogs.Click(f, "budefdirbtn");
+						Dialogs.Click(f, "yesbtn");
+					});
+					return;
+				}
+				// the folder dialog, on the folder typed
+				foreach (Control c in f.Controls)
+					if (c is Button && c.Text == "OK")
+						((Button)c).PerformClick();
+			});
+			Assert.Equal(dir, new dbutil().getsysdatavalue("BUDEFDIR"));
+
+			Assert.Equal(new[] { "Backup Successful" }, Dialogs.Answer(main.Close, "OK"));
+			Assert.True(main.IsDisposed);
+			Assert.True(File.Exists(Path.Combine(dir, "SelmeRo8.ebk")));
+		}
+
 		/// <summary>A menu's item by its name, in any of its submenus.</summary>
 		static ToolStripItem menuitem(ToolStripItemCollection items, string name)
 		{
@@ -405,6 +449,11 @@ namespace SelmeRo.Tests
 					StartTests.backupprefs();
 					return 0;
 				}
+				if (args.Length == 1 && args[0] == "backupatexit")
+				{
+					StartTests.backupatexit();
+					return 0;
+				}
 				if (args.Length == 1 && args[0] == "reloadsample")
 				{
 					MainWindowTests.reloadsample();
@@ -427,7 +476,7 @@ namespace SelmeRo.Tests
 				}
 				if (args.Length == 1 && TransactionRegisterTests.scenario(args[0]))
 					return 0;
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules");
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|backupatexit|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules");
 			}
 			catch (Exception ex)
 			{
