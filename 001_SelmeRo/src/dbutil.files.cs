@@ -215,20 +215,37 @@ namespace selmero
 
 		//****************************************************************
 		// the mobile data exchange: the tables the handheld uses go out as one XML file and its
-		// field work comes back as another, in the default data folder's System\Update
+		// field work comes back as another, kept in the default data folder's System\Update and
+		// exchanged through the farm's folder on the cloud's SFTP server
 		//****************************************************************
 
 		static readonly string[] mobiletables = { "F_FARM", "F_FLDATA", "F_CROP", "F_CHEM", "F_LIST", "A_STORAG" };
 
-		string mobilefile(string suffix)
+		string mobilename(string suffix)
 		{
 			string key = getsysdatavalue("mobilekey");
 			int tilde = key.IndexOf('~');
 			if (tilde >= 0)
 				key = key.Substring(tilde + 1);
+			return "mobile_" + scrubstr(key) + suffix + ".xml";
+		}
+
+		string mobiledir()
+		{
 			string dir = getdatapath("DEFAULT") + "\\System\\Update";
 			Directory.CreateDirectory(dir);
-			return dir + "\\mobile_" + scrubstr(key) + suffix + ".xml";
+			return dir;
+		}
+
+		string mobilefile(string suffix)
+		{
+			return mobiledir() + "\\" + mobilename(suffix);
+		}
+
+		/// <summary>the farm's folder on the SFTP server: selmerocloud/ and the key of SYSDATA mobilekey (key~device), as importmobiledata reads it</summary>
+		string mobilecloudpath()
+		{
+			return "selmerocloud/" + getsysdatavalue("mobilekey").Split(new char[] { '~' }, 2)[0];
 		}
 
 		public void exporttocloud()
@@ -249,12 +266,14 @@ namespace selmero
 			}
 			data.WriteXml(mobilefile(""), XmlWriteMode.WriteSchema);
 			logmessage("Mobile data written to " + mobilefile(""));
+			new sftplib().Upload(mobilefile(""), mobilecloudpath(), null);
 		}
 
-		/// <summary>adds the field work (F_TRANS rows) sent back from the handheld; the file is removed once read. Returns how many rows came in.</summary>
+		/// <summary>adds the field work (F_TRANS rows) sent back from the handheld, fetched from the farm's cloud folder; the file is removed there and here once read. Returns how many rows came in.</summary>
 		public int importfromcloud()
 		{
 			string file = mobilefile("_in");
+			new sftplib().Download(mobiledir() + "\\", mobilecloudpath(), mobilename("_in"), null);
 			if (!File.Exists(file))
 				return 0;
 			DataSet data = new DataSet();
@@ -268,6 +287,7 @@ namespace selmero
 				insertrows(conn, "F_TRANS", rows);
 			}
 			File.Delete(file);
+			new sftplib().Delete(mobilecloudpath(), mobilename("_in"), null);
 			return rows.Rows.Count;
 		}
 

@@ -121,8 +121,9 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// Cloud, Activate: the licence key goes to the cloud's SFTP server as a file named by the
-		/// code the user is shown, and the PC is activated. Export then writes the crop tables for
-		/// the device, and Import takes the field work that came back and says how much.
+		/// code the user is shown, and the PC is activated. Export then uploads the crop tables for
+		/// the device into the farm's folder there, and Import takes the field work that the device
+		/// left there and says how much.
 		/// </summary>
 		[Fact]
 		public void AnActivatedPcExportsItsCropDataAndImportsTheFieldWorkBack()
@@ -132,32 +133,33 @@ namespace SelmeRo.Tests
 			string id = "";
 			LLIB.CLLib.LLGetMachineId(ref id);
 			using (mainfrm m = MiscTests.Window())
+			using (SftpServer server = new SftpServer())
 			{
 				Assert.Equal(new[] { "The mobile device must be activated before upload/download operations" },
 					Dialogs.Answer(() => MiscTests.handler(m, "exportDataToCloudToolStripMenuItem_Click"), "OK"));
-				using (SftpServer server = new SftpServer())
-				{
-					Assert.Equal(new[] { "PC Activation Complete. Select Activate Cloud on your mobile device and enter the following code: " + id },
-						Dialogs.Answer(() => MiscTests.handler(m, "activateToolStripMenuItem_Click"), "OK"));
-					Assert.True(File.Exists(Path.Combine(server.Root, "selmerocloud/htdocs/activation", id + ".txt")));
-				}
+				Assert.Equal(new[] { "PC Activation Complete. Select Activate Cloud on your mobile device and enter the following code: " + id },
+					Dialogs.Answer(() => MiscTests.handler(m, "activateToolStripMenuItem_Click"), "OK"));
+				Assert.True(File.Exists(Path.Combine(server.Root, "selmerocloud/htdocs/activation", id + ".txt")));
 				Assert.EndsWith("~" + id, db.getsysdatavalue("mobilekey"));
 
 				Assert.Equal(new[] { "Upload Complete, Select Download on the Mobile App to Retrieve the Data" },
 					Dialogs.Answer(() => MiscTests.handler(m, "exportDataToCloudToolStripMenuItem_Click"), "OK"));
-				string update = (db.getdatapath("DEFAULT") + "\\System\\Update\\mobile_" + id).Replace('\\', '/');
-				Assert.Contains("North Place", File.ReadAllText(update + ".xml"));
+				// the farm's folder, named by the key the PC was activated with
+				string cloud = Path.Combine(server.Root, "selmerocloud", db.getsysdatavalue("mobilekey").Split('~')[0], "mobile_" + id);
+				Assert.Contains("North Place", File.ReadAllText(cloud + ".xml"));
 
 				System.Data.DataSet back = new System.Data.DataSet("MOBILE");
 				System.Data.DataTable trans = back.Tables.Add("F_TRANS");
 				foreach (string col in new[] { "TRANS_NO", "YEAR", "FARM", "FIELD" })
 					trans.Columns.Add(col);
 				trans.Rows.Add("CLOUD1", "2024", "Cloud Place", "Cloud Field");
-				back.WriteXml(update + "_in.xml", System.Data.XmlWriteMode.WriteSchema);
+				back.WriteXml(cloud + "_in.xml", System.Data.XmlWriteMode.WriteSchema);
 				Assert.Equal(new[] { "         1 records imported\n\nData will now be synchronized" },
 					Dialogs.Answer(() => MiscTests.handler(m, "importDataFromCloudToolStripMenuItem_Click"), "OK"));
-				Assert.False(File.Exists(update + "_in.xml"));
+				Assert.False(File.Exists(cloud + "_in.xml"));
 				// the data goes out again; the folder is left as found (the update check downloads into it)
+				string update = (db.getdatapath("DEFAULT") + "\\System\\Update\\mobile_" + id).Replace('\\', '/');
+				Assert.False(File.Exists(update + "_in.xml"));
 				File.Delete(update + ".xml");
 			}
 			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
