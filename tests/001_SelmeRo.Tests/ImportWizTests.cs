@@ -211,7 +211,7 @@ namespace SelmeRo.Tests
 			string other = Path.Combine(Session.DataHome, "EZFARMCF2");
 			Directory.CreateDirectory(other);
 			dbf(Path.Combine(other, "f_farm.dbf"), new[] { "SEQUENCE C 10", "FARM C 20", "OWNER C 20" },
-				new[] { "0000000811", "Hill Farm", "Berg" });
+				new[] { "0000000811", "Berg Homestead", "Berg" });
 
 			Assert.Equal("shown:The data has been imported", beside("CropField", old).Trim());
 			Assert.Equal("shown:The data has been imported", beside("CropField", other).Trim());
@@ -220,7 +220,7 @@ namespace SelmeRo.Tests
 				Assert.Equal("Olsen", Jet.Command(c, "SELECT OWNER FROM F_FARM WHERE FARM='Old Home Farm'").ExecuteScalar());
 				Assert.Equal(42.5, Convert.ToDouble(Jet.Command(c, "SELECT C_ACRES FROM F_FLDATA WHERE FIELD='Creek Bottom' AND [YEAR]='2006'").ExecuteScalar()));
 				Assert.Equal(12000d, Convert.ToDouble(Jet.Command(c, "SELECT CAPACITY FROM F_STORAG WHERE NAME='North Bin'").ExecuteScalar()));
-				Assert.Equal("Berg", Jet.Command(c, "SELECT OWNER FROM F_FARM WHERE FARM='Hill Farm'").ExecuteScalar());
+				Assert.Equal("Berg", Jet.Command(c, "SELECT OWNER FROM F_FARM WHERE FARM='Berg Homestead'").ExecuteScalar());
 				Assert.Equal(1, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM F_FARM WHERE FARM='Old Home Farm'").ExecuteScalar()));
 				Assert.Equal(1, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM F_STORAG WHERE NAME='North Bin'").ExecuteScalar()));
 			}
