@@ -171,12 +171,12 @@ namespace selmero
 		// account types and the account classes of the transaction window
 		//****************************************************************
 
-		/// <summary>the class (ACCTTYPES.PARENTID) of an account number: 1 assets, 2 liabilities, 3 equity, 4 income, 5 expense</summary>
+		/// <summary>the class (ACCTTYPES.PARENTID) of an account number: 1 assets, 2 liabilities, 3 equity, 4 income, 5 expense (5000 to 9999, as the chart's group and sub-account forms take expense and payroll)</summary>
 		static int acctparent(string acct)
 		{
 			acct = (acct ?? "").Trim();
-			if (acct.Length > 0 && acct[0] >= '1' && acct[0] <= '5')
-				return acct[0] - '0';
+			if (acct.Length > 0 && acct[0] >= '1' && acct[0] <= '9')
+				return Math.Min(acct[0] - '0', 5);
 			return 0;
 		}
 

@@ -111,6 +111,41 @@ namespace SelmeRo.Tests
 			Assert.Equal(0.0, scalar("SELECT ACCT_TYPE FROM ACOUNT WHERE ACCT='5000'"));
 		}
 
+		/// <summary>
+		/// The chart (editCOA) refuses to delete the expense class's CONTRA account, numbered 9900 as
+		/// Add Sub-Account takes it.
+		/// </summary>
+		[Fact]
+		public void AnExpenseContraNumbered9900IsNotDeleted()
+		{
+			Session.Ledger("Contra 9900 Farm");
+			// the chart lists its classes for a known edition
+			license.applevel = "PREM";
+			using (editCOA coa = new editCOA())
+			{
+				coa.Show();
+				// its Add Group and Add Sub-Account
+				groupdialog("5", "", "5000", "FARM EXPENSE");
+				using (COAacct f = new COAacct())
+				{
+					f.Text = "Add Sub-Account";
+					f.Controls["groupid"].Text = "";
+					f.Controls["typeid"].Text = "5";
+					f.Show();
+					Dialogs.Find<Control>(f, "acctnum").Text = "9900";
+					Dialogs.Find<Control>(f, "acctname").Text = "EXPENSE CONTRA";
+					Dialogs.Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "acctgrouplist").Text = "FARM EXPENSE";
+					Dialogs.Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "accttype").Text = "CONTRA";
+					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
+				}
+				Dialogs.Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(coa, "accttypelist").Value = "5";
+				GridEX grid = Dialogs.Find<GridEX>(coa, "acctgrid");
+				grid.Row = Array.FindIndex(grid.GetRows(), r => r.Cells["ACCT"].Value.ToString() == "9900");
+				Assert.Equal(new[] { "This account cannot be deleted" }, Dialogs.Answer(() => Dialogs.Click(coa, "deletebtn"), "OK"));
+			}
+			Assert.Equal(1, Convert.ToInt32(scalar("SELECT COUNT(*) FROM ACOUNT WHERE ACCT='9900'")));
+		}
+
 		[Fact]
 		public void TheContactManagerListsVendorsAndEmployeesAndOpensTheirForms()
 		{
