@@ -59,7 +59,8 @@ namespace selmero
 		/// The number must lie in the block of the type, as COAacct checks its sub-accounts (income
 		/// 4000 to 4999, expense and payroll 5000 to 9999), and no other account of the table may
 		/// have it. A new group is inserted, an edited one updated; payroll groups are ACCT_TYPE 30,
-		/// which is how editCOA tells payroll from expense.
+		/// which is how editCOA tells payroll from expense, the others their class's OTHER type, as
+		/// the chart of accounts report joins ACCTTYPES to list them.
 		/// </summary>
 		private void savebtn_Click(object sender, EventArgs e)
 		{
@@ -99,12 +100,16 @@ namespace selmero
 			cmd.Parameters.Clear();
 			if (acctid.Text.Length == 0)
 			{
+				cmd.CommandText = "select ID from ACCTTYPES where PARENTID=? and [TYPE]='OTHER'";
+				cmd.Parameters.AddWithValue("?", typeid.Text);
+				object other = cmd.ExecuteScalar();
+				cmd.Parameters.Clear();
 				acctid.Text = db.getnextsequence();
 				cmd.CommandText = "insert into " + accttable() + " ([SEQUENCE],ACCT,[GROUP],ACCT_TYPE) values (?,?,?,?)";
 				cmd.Parameters.AddWithValue("?", acctid.Text);
 				cmd.Parameters.AddWithValue("?", number.ToString());
 				cmd.Parameters.AddWithValue("?", groupname.Text.Trim());
-				cmd.Parameters.AddWithValue("?", typeid.Text == "6" ? 30 : 0);
+				cmd.Parameters.AddWithValue("?", typeid.Text == "6" ? 30 : Convert.ToInt32(other));
 			}
 			else
 			{

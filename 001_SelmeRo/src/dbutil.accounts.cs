@@ -327,7 +327,7 @@ namespace selmero
 			return missing;
 		}
 
-		/// <summary>gives an expense account without a known expense type the first expense type</summary>
+		/// <summary>gives an expense sub-account without a known expense type the first expense type (group rows, without GROUP_SEQ, keep theirs)</summary>
 		public void checkexpenseaccts()
 		{
 			string connstr = ledgerconnection();
@@ -335,7 +335,7 @@ namespace selmero
 			{
 				string other = getvalue(connstr, "SELECT MIN(ID) FROM ACCTTYPES WHERE PARENTID=5");
 				if (other.Length > 0)
-					execute(connstr, "UPDATE ACOUNT SET ACCT_TYPE=? WHERE ACCT>='5000' AND (ACCT_TYPE IS NULL OR ACCT_TYPE NOT IN (SELECT ID FROM ACCTTYPES WHERE PARENTID=5))", int.Parse(other));
+					execute(connstr, "UPDATE ACOUNT SET ACCT_TYPE=? WHERE ACCT>='5000' AND LEN(GROUP_SEQ)>0 AND (ACCT_TYPE IS NULL OR ACCT_TYPE NOT IN (SELECT ID FROM ACCTTYPES WHERE PARENTID=5))", int.Parse(other));
 			}
 			catch (Exception ex)
 			{

@@ -9,8 +9,9 @@ using Xunit;
 namespace SelmeRo.Tests
 {
 	/// <summary>
-	/// Group accounts of the chart of accounts (COAgroup, as editCOA opens it) and the contact
-	/// manager (contactsfrm), on a ledger made by ledgerfrm.
+	/// Group accounts of the chart of accounts (COAgroup, as editCOA opens it) and the chart report
+	/// that lists them, a contra account the chart keeps, and the contact manager (contactsfrm), on
+	/// a ledger made by ledgerfrm.
 	/// </summary>
 	public class ChartTests
 	{
@@ -108,7 +109,25 @@ namespace SelmeRo.Tests
 			Assert.Empty(save("6", "7000", "Wages"));
 			Assert.Equal(30.0, scalar("SELECT ACCT_TYPE FROM ACOUNT WHERE ACCT='7000'"));
 			Assert.Empty(save("5", "5000", "Feed"));
-			Assert.Equal(0.0, scalar("SELECT ACCT_TYPE FROM ACOUNT WHERE ACCT='5000'"));
+			Assert.Equal(3.0, scalar("SELECT ACCT_TYPE FROM ACOUNT WHERE ACCT='5000'"));
+		}
+
+		/// <summary>
+		/// The chart of accounts report (All Accounts) lists the groups made in Add Group with their
+		/// class's type, after the chart's menu has checked the expense accounts' types.
+		/// </summary>
+		[Fact]
+		public void TheChartReportNamesEveryGroupWithItsType()
+		{
+			Session.Ledger("Group Report Farm");
+			groupdialog("1", "", "1000", "CASH ACCOUNTS");
+			groupdialog("2", "", "2000", "LOANS");
+			groupdialog("4", "", "4000", "FARM INCOME");
+			groupdialog("5", "", "5000", "FARM EXPENSE");
+			new dbutil().checkexpenseaccts();
+			string text = AccountingReportTests.print<selmero.Reports.rptctl_chart_of_accounts>(f => Dialogs.Find<Janus.Windows.EditControls.UIComboBox>(f, "rpttypelist").SelectedIndex = 5);
+			foreach (string group in new[] { "CASH ACCOUNTS\n1000 \nOTHER", "LOANS\n2000 \nOTHER", "FARM INCOME\n4000 \nOTHER", "FARM EXPENSE\n5000 \nOTHER" })
+				Assert.Contains(group, text);
 		}
 
 		/// <summary>
