@@ -184,7 +184,8 @@ namespace selmero
 		/// The class of an account for the transaction window: the TYPE of its ACCTTYPES row (the
 		/// type ids are counted within each class, which the account number tells) in capitals
 		/// without blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME or
-		/// CONTRAEXPENSE; OTHER when the type is unknown.
+		/// CONTRAEXPENSE; OTHER when the type is unknown, and for PAYROLL, which the window's switches
+		/// take under OTHER (a payroll account by its type 30).
 		/// </summary>
 		public string tranclass(string accttype, string acct)
 		{
@@ -204,7 +205,7 @@ namespace selmero
 			type = type.ToUpper().Replace(" ", "");
 			if (type == "CONTRA")
 				return parent == 5 ? "CONTRAEXPENSE" : "CONTRAINCOME";
-			return type.Length == 0 ? "OTHER" : type;
+			return type.Length == 0 || type == "PAYROLL" ? "OTHER" : type;
 		}
 
 		/// <summary>

@@ -48,6 +48,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("transactionprint");
 		}
 
+		[Fact]
+		public void APayrollCheckOpensItsPayrollEntryWhichKeepsItsPayrollRow()
+		{
+			StartTests.runner("transactionpayroll");
+		}
+
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
 		internal static bool scenario(string name)
 		{
@@ -249,6 +255,40 @@ namespace SelmeRo.Tests
 			leave(m);
 		}
 
+		internal static void transactionpayroll()
+		{
+			mainfrm m = start("Payroll Check Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "6", "7000", "WAGES");
+			// the payroll form tells that its medical account list fails (its query has ORDER BY before UNION)
+			UIButton addbtn = Dialogs.Find<UIButton>(coa, "addbtn");
+			Assert.Single(Dialogs.Answer(() => addbtn.DropDownContextMenu.Items[1].PerformClick(), later(w =>
+			{
+				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "WAGES";
+				Dialogs.Find<Control>(w, "acctnum").Text = "7010";
+				Dialogs.Find<Control>(w, "acctname").Text = "HIRED HAND";
+				Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = "PAYROLL";
+				Dialogs.Click(w, "savebtn");
+			}), "OK"));
+			transmainfrm t = open(m, chart(m, coa));
+			// a check's line on the payroll account asks regular or advance: regular opens the payroll entry
+			begin(t, 0, "Hired Hand", "102", 6, 800);
+			click(t, "trndtl_add");
+			get<MultiColumnCombo>(t, "addeditacct").Value = "7010";
+			get<NumericEditBox>(t, "addeditamt").Value = 800d;
+			Assert.Empty(Dialogs.Answer(() => click(t, "addeditsave"), later(w => Dialogs.Click(w, "regularbtn"))));
+			Assert.True(get<Control>(t, "detail1_payrollbox").Visible);
+			get<NumericEditBox>(t, "detail1_addedit_grosswages").Value = 800d;
+			// the federal tax withheld makes the net check
+			get<NumericEditBox>(t, "detail1_addedit_prfederalamt").Value = 80d;
+			click(t, "detail1_addedit_prsavebtn");
+			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save")));
+			Assert.Equal(new[] { "102|Hired Hand|720||-720" }, register(t));
+			Assert.Equal(1, count("PAYROLL"));
+			leave(m);
+		}
+
 		// ---- the program as a user reaches it ----
 
 		/// <summary>The main window behind the licence check on that ledger, a premium edition.</summary>
@@ -368,6 +408,9 @@ namespace SelmeRo.Tests
 		{
 			UIButton add = Dialogs.Find<UIButton>(coa, "addbtn");
 			Assert.Empty(Dialogs.Answer(() => add.DropDownContextMenu.Items[command].PerformClick(), later(fill)));
+			// the chart is enabled again once the dialog has gone (Program.KeepOwnersEnabled); a
+			// disabled window ignores Close
+			Application.DoEvents();
 		}
 
 		/// <summary>The transaction window that the Transactions menu opens.</summary>
