@@ -27,8 +27,8 @@ namespace SelmeRo.Tests
 			Assert.Equal("LINEOFCREDIT", db.tranclass("7", "2100"));
 			Assert.Equal("BORROWEDMONEY", db.tranclass("5", "4500"));
 			Assert.Equal("TRANSFERIN", db.tranclass("12", "4600"));
-			Assert.Equal("PRINCIPLEPAYMENT", db.tranclass("1", "5900"));
-			Assert.Equal("TRANSFEROUT", db.tranclass("19", "5950"));
+			Assert.Equal("PRINCIPLEPAYMENT", db.tranclass("19", "5900"));
+			Assert.Equal("TRANSFEROUT", db.tranclass("34", "5950"));
 			// the transaction menu's checks find the types the ledger has and add the ones it lacks, once each
 			db.updatelists();
 			db.updatelists();

@@ -54,6 +54,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("transactionpayroll");
 		}
 
+		[Fact]
+		public void APrincipalPaymentShowsInTheLoanActivityReportWithTheBalanceAfterIt()
+		{
+			StartTests.runner("transactionloan");
+		}
+
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
 		internal static bool scenario(string name)
 		{
@@ -286,6 +292,43 @@ namespace SelmeRo.Tests
 			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save")));
 			Assert.Equal(new[] { "102|Hired Hand|720||-720" }, register(t));
 			Assert.Equal(1, count("PAYROLL"));
+			leave(m);
+		}
+
+		internal static void transactionloan()
+		{
+			mainfrm m = start("Loan Payment Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "1", "1000", "CASH ACCOUNTS", "1010|FARM CHECKING|CHECKING");
+			add(coa, "2", "2000", "LOANS");
+			command(coa, 1, w =>
+			{
+				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "LOANS";
+				Dialogs.Find<Control>(w, "acctnum").Text = "2010";
+				Dialogs.Find<Control>(w, "acctname").Text = "BANK LOAN";
+				Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = "LOAN";
+				Dialogs.Find<MultiColumnCombo>(w, "acctterm").SelectedIndex = 0;
+				Dialogs.Find<NumericEditBox>(w, "liab_begbal").Value = 5000d;
+				Dialogs.Click(w, "savebtn");
+			});
+			add(coa, "4", "4000", "FARM INCOME", "4900|INCOME CONTRA|CONTRA");
+			add(coa, "5", "5000", "FARM EXPENSE", "5900|LOAN PRINCIPAL|PRINCIPLE PAYMENT", "9900|EXPENSE CONTRA|CONTRA");
+			coa.Close();
+			transmainfrm t = open(m, coa);
+
+			// a check's principal line goes on to the loan chosen
+			begin(t, 0, "First Bank", "103", 15, 1000);
+			line(t, "5900", 1000);
+			Assert.True(get<Control>(t, "opentry").Visible);
+			get<MultiColumnCombo>(t, "opentryacctlist").Value = "2010";
+			click(t, "opentrysave");
+			click(t, "trn_save");
+
+			// the loan activity report: the payment under Principle, and the loan's balance after it
+			AccountingReportTests.print<selmero.Reports.rptctl_loan_activity>(f => Dialogs.Find<GridEX>(f, "acctgrid").CheckAllRecords());
+			Assert.Equal("$1,000.00", AccountingReportTests.cell(date(15), "Principle"));
+			Assert.Equal("$4,000.00", AccountingReportTests.cell(date(15), "Balance"));
 			leave(m);
 		}
 

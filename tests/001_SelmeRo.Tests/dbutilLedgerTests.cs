@@ -73,11 +73,11 @@ namespace SelmeRo.Tests
 		public void TranclassNamesTheTypeOfTheAccountsClass()
 		{
 			dbutil db = ledger("Class Farm");
-			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (9,4,'BORROWED MONEY')");
+			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (8,4,'BORROWED MONEY')");
 			db.updateaccttypes();
-			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (9,5,'PRINCIPLE PAYMENT')");
-			Assert.Equal("BORROWEDMONEY", db.tranclass("9", "4300"));
-			Assert.Equal("PRINCIPLEPAYMENT", db.tranclass("9", "5300"));
+			exec("INSERT INTO ACCTTYPES (ID,PARENTID,[TYPE]) VALUES (8,5,'PRINCIPLE PAYMENT')");
+			Assert.Equal("BORROWEDMONEY", db.tranclass("8", "4300"));
+			Assert.Equal("PRINCIPLEPAYMENT", db.tranclass("8", "5300"));
 			Assert.Equal("LINEOFCREDIT", db.tranclass("7", "2100"));
 			Assert.Equal("CONTRAINCOME", db.tranclass(scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=4 AND [TYPE]='CONTRA'").ToString(), "4999"));
 			Assert.Equal("CONTRAEXPENSE", db.tranclass(scalar("SELECT ID FROM ACCTTYPES WHERE PARENTID=5 AND [TYPE]='CONTRA'").ToString(), "5999"));
