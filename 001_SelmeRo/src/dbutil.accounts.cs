@@ -635,12 +635,12 @@ namespace selmero
 			}
 		}
 
-		/// <summary>whether the payee is set up to distribute its amounts over accounts (recurring type with a split)</summary>
+		/// <summary>whether the payee is set up to distribute its amounts over accounts (a distribution, VENDMSTR TYPE 1, as distinsertrecords reads it)</summary>
 		public bool isdistributiontran(string vendseq)
 		{
 			try
 			{
-				return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM VENDMSTR WHERE VENDOR_SEQ=? AND FREQ=0", vendseq ?? "") != "0";
+				return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM VENDMSTR WHERE VENDOR_SEQ=? AND [TYPE]=1", vendseq ?? "") != "0";
 			}
 			catch (Exception ex)
 			{

@@ -60,6 +60,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("transactionloan");
 		}
 
+		[Fact]
+		public void OnlyADepositFromAPayeeWithADistributionAsksForItsChecks()
+		{
+			StartTests.runner("transactiondistribution");
+		}
+
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
 		internal static bool scenario(string name)
 		{
@@ -329,6 +335,43 @@ namespace SelmeRo.Tests
 			AccountingReportTests.print<selmero.Reports.rptctl_loan_activity>(f => Dialogs.Find<GridEX>(f, "acctgrid").CheckAllRecords());
 			Assert.Equal("$1,000.00", AccountingReportTests.cell(date(15), "Principle"));
 			Assert.Equal("$4,000.00", AccountingReportTests.cell(date(15), "Balance"));
+			leave(m);
+		}
+
+		internal static void transactiondistribution()
+		{
+			mainfrm m = start("Distribution Farm");
+			editCOA coa = chart(m, null);
+			// a split of the payee's deposits (the vendor form's, TYPE 0) and a distribution of another
+			// payee's to a landlord's checks (the recurring window's, TYPE 1), as they save them
+			string fert;
+			using (System.Data.Common.DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+			{
+				fert = Jet.Command(c, "SELECT [SEQUENCE] FROM ACOUNT WHERE ACCT='5010'").ExecuteScalar().ToString();
+				foreach (string[] v in new[] { new[] { "SPLIT", "Split Payee" }, new[] { "DIST", "Dist Payee" }, new[] { "LANDLORD", "Landlord" } })
+					Jet.Command(c, "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES (?,?)", v[0], v[1]).ExecuteNonQuery();
+				foreach (string[] v in new[] { new[] { "VM1", "SPLIT", "Corn split", "0" }, new[] { "VM2", "DIST", "Rent share", "1" } })
+					Jet.Command(c, "INSERT INTO VENDMSTR ([SEQUENCE],VENDOR_SEQ,TRANS_NAME,TRANS_TYPE,AMOUNT,FREQ,WEEK_VAL,WEEKDAYS,MONTH_VAL,MONTHS,YEAR_DATE,NTHDAY,THEDAY,MONTHLY_TYPE,START_DATE,[TYPE]) VALUES (?,?,?,2,0,0,1,'0000000',1,'000000000000','',1,1,-1,'',?)", v[0], v[1], v[2], v[3]).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO VENDDETL ([SEQUENCE],VM_SEQ,VENDOR_SEQ,ACCT_SEQ,[PERCENT]) VALUES ('VD1','VM2','LANDLORD',?,25)", fert).ExecuteNonQuery();
+			}
+			transmainfrm t = open(m, coa);
+			begin(t, 1, "Split Payee", "", 5, 1200);
+			line(t, "4010", 1200);
+			string asked = null;
+			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save"), later(w =>
+			{
+				asked = w.Name;
+				w.Close();
+			})));
+			Assert.Null(asked);
+			begin(t, 1, "Dist Payee", "", 6, 1000);
+			line(t, "4010", 1000);
+			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save"), later(w =>
+			{
+				Dialogs.Find<Control>(w, "starttrnnum").Text = "201";
+				Dialogs.Click(w, "yesbtn");
+			})));
+			Assert.Equal(new[] { "|Split Payee||1200|1200", "|Dist Payee||1000|2200", "201|Landlord|250||1950" }, register(t));
 			leave(m);
 		}
 
