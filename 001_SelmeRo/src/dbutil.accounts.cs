@@ -819,13 +819,13 @@ namespace selmero
 			return getvendorseq(name).Length > 0;
 		}
 
-		/// <summary>the vendor's name and address, one line each</summary>
+		/// <summary>the vendor's address, one line each (its callers print the name themselves)</summary>
 		public string getvendoraddress(string seq)
 		{
-			DataTable t = gettable(ledgerconnection(), "SELECT NAME,[ADDRESS],ADDRESS_2,CITYSTZIP FROM VENDOR WHERE [SEQUENCE]=?", seq ?? "");
+			DataTable t = gettable(ledgerconnection(), "SELECT [ADDRESS],ADDRESS_2,CITYSTZIP FROM VENDOR WHERE [SEQUENCE]=?", seq ?? "");
 			if (t.Rows.Count == 0)
 				return "";
-			return joinlines(t.Rows[0]["NAME"], t.Rows[0]["ADDRESS"], t.Rows[0]["ADDRESS_2"], t.Rows[0]["CITYSTZIP"]);
+			return joinlines(t.Rows[0]["ADDRESS"], t.Rows[0]["ADDRESS_2"], t.Rows[0]["CITYSTZIP"]);
 		}
 
 		/// <summary>the vendor's shipping address (its address when it has none), one line each</summary>
@@ -836,11 +836,7 @@ namespace selmero
 				return "";
 			string addr = joinlines(t.Rows[0]["SHIPADDRESS"], t.Rows[0]["SHIPADDRESS_2"], t.Rows[0]["SHIPCITYSTZIP"]);
 			if (addr.Length == 0)
-			{
 				addr = getvendoraddress(seq);
-				int nl = addr.IndexOf('\n');
-				addr = nl < 0 ? "" : addr.Substring(nl + 1);
-			}
 			return addr;
 		}
 

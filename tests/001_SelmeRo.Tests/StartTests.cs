@@ -427,7 +427,7 @@ namespace SelmeRo.Tests
 				}
 				if (args.Length == 1 && TransactionRegisterTests.scenario(args[0]))
 					return 0;
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules");
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|transactionpayroll|transactionloan|transactiondistribution|reloadsample|removeyear|profileswitch|modules");
 			}
 			catch (Exception ex)
 			{

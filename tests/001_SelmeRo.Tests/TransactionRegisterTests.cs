@@ -19,7 +19,8 @@ namespace SelmeRo.Tests
 	/// the licence check, on a ledger made by ledgerfrm whose chart of accounts is made in the chart's
 	/// own dialogs (editCOA, COAgroup, COAacct): checks, deposits and transfers with their
 	/// distribution lines, the register and its running balance, editing and deleting, the partner
-	/// shares of a line, a check printed to the viewer. Each test runs in a process of its own whose
+	/// shares of a line, a check printed to the viewer, a payroll check, a loan's principal payment,
+	/// a payee's deposit distributed to checks. Each test runs in a process of its own whose
 	/// program folder is the program's (StartRunner), as the main window looks for its templates there.
 	/// </summary>
 	public class TransactionRegisterTests
@@ -235,17 +236,18 @@ namespace SelmeRo.Tests
 		{
 			mainfrm m = start("Print Farm");
 			transmainfrm t = open(m, chart(m, null));
-			begin(t, 0, "Farmers Co-op", "101", 2, 500);
+			begin(t, 0, "Farmers Co-op", "101", 2, 500, "12 Elevator Rd");
 			line(t, "5010", 500);
 			click(t, "trn_save");
 			UIButton print = get<UIButton>(t, "printbtn");
 			// nothing marked, nothing printed
 			Assert.Equal(new[] { "No Transactions are Selected for Printing" }, Dialogs.Answer(() => print.DropDownContextMenu.Items[0].PerformClick(), "OK"));
 
-			// the check form chosen in Check Setup, the check marked, previewed
+			// the check form chosen in Check Setup, with the payee's address, the check marked, previewed
 			menu(m, "checkPrintingToolStripMenuItem_Click", null);
 			pref_check setup = find<pref_check>();
 			Dialogs.Find<UIComboBox>(setup, "formlist").SelectedValue = "14";
+			Dialogs.Find<UICheckBox>(setup, "prtvendor").Checked = true;
 			Dialogs.Click(setup, "savebtn");
 			GridEX raw = get<GridEX>(t, "rawdata");
 			raw.GetRow(0).Cells["printed"].Value = 1;
@@ -260,7 +262,8 @@ namespace SelmeRo.Tests
 				text = ReportText.Of((ReportDocument)((rpt_viewer)w).printViewer1.Document);
 				w.Close();
 			})));
-			Assert.Contains("Farmers Co-op", text);
+			// the address block names the payee once, then its address
+			Assert.StartsWith("Farmers Co-op\n12 Elevator Rd\n", text);
 			Assert.Contains(date(2) + "\n500.00\n", text);
 			Assert.Contains("Five hundred dollars and zero cents", text);
 			Assert.Equal(DateTime.Today, (DateTime)raw.GetRow(0).Cells["PRINTDATE"].Value);
@@ -545,7 +548,7 @@ namespace SelmeRo.Tests
 		/// isn't listed yet is added through the vendor button, as a user adds one, unless it is a
 		/// withdrawal's), number, date and amount.
 		/// </summary>
-		static void begin(transmainfrm t, int type, string payee, string number, int day, double amount)
+		static void begin(transmainfrm t, int type, string payee, string number, int day, double amount, string address = null)
 		{
 			UIComboBox types = get<UIComboBox>(t, "trn_trantype");
 			if (types.SelectedIndex != type)
@@ -555,7 +558,12 @@ namespace SelmeRo.Tests
 			payees.Text = payee;
 			if (payees.Value == null && type < 2)
 			{
-				Assert.Empty(Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w => Dialogs.Click(w, "savebtn"))));
+				Assert.Empty(Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w =>
+				{
+					if (address != null)
+						Dialogs.Find<Control>(w, "addr1").Text = address;
+					Dialogs.Click(w, "savebtn");
+				})));
 				Assert.Equal(payee, payees.Text);
 			}
 			get<Control>(t, "trn_num").Text = number;
