@@ -171,12 +171,12 @@ namespace selmero
 		// account types and the account classes of the transaction window
 		//****************************************************************
 
-		/// <summary>the class (ACCTTYPES.PARENTID) of an account number: 1 assets, 2 liabilities, 3 equity, 4 income, 5 expense</summary>
+		/// <summary>the class (ACCTTYPES.PARENTID) of an account number: 1 assets, 2 liabilities, 3 equity, 4 income, 5 expense (5000 to 9999, as the chart's group and sub-account forms take expense and payroll)</summary>
 		static int acctparent(string acct)
 		{
 			acct = (acct ?? "").Trim();
-			if (acct.Length > 0 && acct[0] >= '1' && acct[0] <= '5')
-				return acct[0] - '0';
+			if (acct.Length > 0 && acct[0] >= '1' && acct[0] <= '9')
+				return Math.Min(acct[0] - '0', 5);
 			return 0;
 		}
 
@@ -184,7 +184,8 @@ namespace selmero
 		/// The class of an account for the transaction window: the TYPE of its ACCTTYPES row (the
 		/// type ids are counted within each class, which the account number tells) in capitals
 		/// without blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME or
-		/// CONTRAEXPENSE; OTHER when the type is unknown.
+		/// CONTRAEXPENSE; OTHER when the type is unknown, and for PAYROLL, which the window's switches
+		/// take under OTHER (a payroll account by its type 30).
 		/// </summary>
 		public string tranclass(string accttype, string acct)
 		{
@@ -204,7 +205,7 @@ namespace selmero
 			type = type.ToUpper().Replace(" ", "");
 			if (type == "CONTRA")
 				return parent == 5 ? "CONTRAEXPENSE" : "CONTRAINCOME";
-			return type.Length == 0 ? "OTHER" : type;
+			return type.Length == 0 || type == "PAYROLL" ? "OTHER" : type;
 		}
 
 		/// <summary>
@@ -327,7 +328,7 @@ namespace selmero
 			return missing;
 		}
 
-		/// <summary>gives an expense account without a known expense type the first expense type</summary>
+		/// <summary>gives an expense sub-account without a known expense type the first expense type (group rows, without GROUP_SEQ, keep theirs)</summary>
 		public void checkexpenseaccts()
 		{
 			string connstr = ledgerconnection();
@@ -335,7 +336,7 @@ namespace selmero
 			{
 				string other = getvalue(connstr, "SELECT MIN(ID) FROM ACCTTYPES WHERE PARENTID=5");
 				if (other.Length > 0)
-					execute(connstr, "UPDATE ACOUNT SET ACCT_TYPE=? WHERE ACCT>='5000' AND (ACCT_TYPE IS NULL OR ACCT_TYPE NOT IN (SELECT ID FROM ACCTTYPES WHERE PARENTID=5))", int.Parse(other));
+					execute(connstr, "UPDATE ACOUNT SET ACCT_TYPE=? WHERE ACCT>='5000' AND LEN(GROUP_SEQ)>0 AND (ACCT_TYPE IS NULL OR ACCT_TYPE NOT IN (SELECT ID FROM ACCTTYPES WHERE PARENTID=5))", int.Parse(other));
 			}
 			catch (Exception ex)
 			{
@@ -634,12 +635,12 @@ namespace selmero
 			}
 		}
 
-		/// <summary>whether the payee is set up to distribute its amounts over accounts (recurring type with a split)</summary>
+		/// <summary>whether the payee is set up to distribute its amounts over accounts (a distribution, VENDMSTR TYPE 1, as distinsertrecords reads it)</summary>
 		public bool isdistributiontran(string vendseq)
 		{
 			try
 			{
-				return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM VENDMSTR WHERE VENDOR_SEQ=? AND FREQ=0", vendseq ?? "") != "0";
+				return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM VENDMSTR WHERE VENDOR_SEQ=? AND [TYPE]=1", vendseq ?? "") != "0";
 			}
 			catch (Exception ex)
 			{
@@ -818,13 +819,13 @@ namespace selmero
 			return getvendorseq(name).Length > 0;
 		}
 
-		/// <summary>the vendor's name and address, one line each</summary>
+		/// <summary>the vendor's address, one line each (its callers print the name themselves)</summary>
 		public string getvendoraddress(string seq)
 		{
-			DataTable t = gettable(ledgerconnection(), "SELECT NAME,[ADDRESS],ADDRESS_2,CITYSTZIP FROM VENDOR WHERE [SEQUENCE]=?", seq ?? "");
+			DataTable t = gettable(ledgerconnection(), "SELECT [ADDRESS],ADDRESS_2,CITYSTZIP FROM VENDOR WHERE [SEQUENCE]=?", seq ?? "");
 			if (t.Rows.Count == 0)
 				return "";
-			return joinlines(t.Rows[0]["NAME"], t.Rows[0]["ADDRESS"], t.Rows[0]["ADDRESS_2"], t.Rows[0]["CITYSTZIP"]);
+			return joinlines(t.Rows[0]["ADDRESS"], t.Rows[0]["ADDRESS_2"], t.Rows[0]["CITYSTZIP"]);
 		}
 
 		/// <summary>the vendor's shipping address (its address when it has none), one line each</summary>
@@ -835,11 +836,7 @@ namespace selmero
 				return "";
 			string addr = joinlines(t.Rows[0]["SHIPADDRESS"], t.Rows[0]["SHIPADDRESS_2"], t.Rows[0]["SHIPCITYSTZIP"]);
 			if (addr.Length == 0)
-			{
 				addr = getvendoraddress(seq);
-				int nl = addr.IndexOf('\n');
-				addr = nl < 0 ? "" : addr.Substring(nl + 1);
-			}
 			return addr;
 		}
 

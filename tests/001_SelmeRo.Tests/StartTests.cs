@@ -481,7 +481,7 @@ namespace SelmeRo.Tests
 				}
 				if (args.Length == 1 && TransactionRegisterTests.scenario(args[0]))
 					return 0;
-				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|backupatexit|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|reloadsample|removeyear|profileswitch|modules|herdchoice");
+				Console.WriteLine("usage: 001_SelmeRo.Tests.exe ledgerswitch|backupprefs|backupatexit|cropfieldmenus|transactions|transactionedit|transactionpartners|transactionprint|transactionpayroll|transactionloan|transactiondistribution|reloadsample|removeyear|profileswitch|modules|herdchoice");
 			}
 			catch (Exception ex)
 			{

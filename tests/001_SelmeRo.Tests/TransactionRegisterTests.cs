@@ -19,7 +19,8 @@ namespace SelmeRo.Tests
 	/// the licence check, on a ledger made by ledgerfrm whose chart of accounts is made in the chart's
 	/// own dialogs (editCOA, COAgroup, COAacct): checks, deposits and transfers with their
 	/// distribution lines, the register and its running balance, editing and deleting, the partner
-	/// shares of a line, a check printed to the viewer. Each test runs in a process of its own whose
+	/// shares of a line, a check printed to the viewer, a payroll check, a loan's principal payment,
+	/// a payee's deposit distributed to checks. Each test runs in a process of its own whose
 	/// program folder is the program's (StartRunner), as the main window looks for its templates there.
 	/// </summary>
 	public class TransactionRegisterTests
@@ -46,6 +47,24 @@ namespace SelmeRo.Tests
 		public void AMarkedCheckIsPrintedToTheViewerAndStampedPrinted()
 		{
 			StartTests.runner("transactionprint");
+		}
+
+		[Fact]
+		public void APayrollCheckOpensItsPayrollEntryWhichKeepsItsPayrollRow()
+		{
+			StartTests.runner("transactionpayroll");
+		}
+
+		[Fact]
+		public void APrincipalPaymentShowsInTheLoanActivityReportWithTheBalanceAfterIt()
+		{
+			StartTests.runner("transactionloan");
+		}
+
+		[Fact]
+		public void OnlyADepositFromAPayeeWithADistributionAsksForItsChecks()
+		{
+			StartTests.runner("transactiondistribution");
 		}
 
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
@@ -217,17 +236,18 @@ namespace SelmeRo.Tests
 		{
 			mainfrm m = start("Print Farm");
 			transmainfrm t = open(m, chart(m, null));
-			begin(t, 0, "Farmers Co-op", "101", 2, 500);
+			begin(t, 0, "Farmers Co-op", "101", 2, 500, "12 Elevator Rd");
 			line(t, "5010", 500);
 			click(t, "trn_save");
 			UIButton print = get<UIButton>(t, "printbtn");
 			// nothing marked, nothing printed
 			Assert.Equal(new[] { "No Transactions are Selected for Printing" }, Dialogs.Answer(() => print.DropDownContextMenu.Items[0].PerformClick(), "OK"));
 
-			// the check form chosen in Check Setup, the check marked, previewed
+			// the check form chosen in Check Setup, with the payee's address, the check marked, previewed
 			menu(m, "checkPrintingToolStripMenuItem_Click", null);
 			pref_check setup = find<pref_check>();
 			Dialogs.Find<UIComboBox>(setup, "formlist").SelectedValue = "14";
+			Dialogs.Find<UICheckBox>(setup, "prtvendor").Checked = true;
 			Dialogs.Click(setup, "savebtn");
 			GridEX raw = get<GridEX>(t, "rawdata");
 			raw.GetRow(0).Cells["printed"].Value = 1;
@@ -242,10 +262,119 @@ namespace SelmeRo.Tests
 				text = ReportText.Of((ReportDocument)((rpt_viewer)w).printViewer1.Document);
 				w.Close();
 			})));
-			Assert.Contains("Farmers Co-op", text);
+			// the address block names the payee once, then its address
+			Assert.StartsWith("Farmers Co-op\n12 Elevator Rd\n", text);
 			Assert.Contains(date(2) + "\n500.00\n", text);
 			Assert.Contains("Five hundred dollars and zero cents", text);
 			Assert.Equal(DateTime.Today, (DateTime)raw.GetRow(0).Cells["PRINTDATE"].Value);
+			leave(m);
+		}
+
+		internal static void transactionpayroll()
+		{
+			mainfrm m = start("Payroll Check Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "6", "7000", "WAGES");
+			// the payroll form tells that its medical account list fails (its query has ORDER BY before UNION)
+			UIButton addbtn = Dialogs.Find<UIButton>(coa, "addbtn");
+			Assert.Single(Dialogs.Answer(() => addbtn.DropDownContextMenu.Items[1].PerformClick(), later(w =>
+			{
+				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "WAGES";
+				Dialogs.Find<Control>(w, "acctnum").Text = "7010";
+				Dialogs.Find<Control>(w, "acctname").Text = "HIRED HAND";
+				Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = "PAYROLL";
+				Dialogs.Click(w, "savebtn");
+			}), "OK"));
+			transmainfrm t = open(m, chart(m, coa));
+			// a check's line on the payroll account asks regular or advance: regular opens the payroll entry
+			begin(t, 0, "Hired Hand", "102", 6, 800);
+			click(t, "trndtl_add");
+			get<MultiColumnCombo>(t, "addeditacct").Value = "7010";
+			get<NumericEditBox>(t, "addeditamt").Value = 800d;
+			Assert.Empty(Dialogs.Answer(() => click(t, "addeditsave"), later(w => Dialogs.Click(w, "regularbtn"))));
+			Assert.True(get<Control>(t, "detail1_payrollbox").Visible);
+			get<NumericEditBox>(t, "detail1_addedit_grosswages").Value = 800d;
+			// the federal tax withheld makes the net check
+			get<NumericEditBox>(t, "detail1_addedit_prfederalamt").Value = 80d;
+			click(t, "detail1_addedit_prsavebtn");
+			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save")));
+			Assert.Equal(new[] { "102|Hired Hand|720||-720" }, register(t));
+			Assert.Equal(1, count("PAYROLL"));
+			leave(m);
+		}
+
+		internal static void transactionloan()
+		{
+			mainfrm m = start("Loan Payment Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "1", "1000", "CASH ACCOUNTS", "1010|FARM CHECKING|CHECKING");
+			add(coa, "2", "2000", "LOANS");
+			command(coa, 1, w =>
+			{
+				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "LOANS";
+				Dialogs.Find<Control>(w, "acctnum").Text = "2010";
+				Dialogs.Find<Control>(w, "acctname").Text = "BANK LOAN";
+				Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = "LOAN";
+				Dialogs.Find<MultiColumnCombo>(w, "acctterm").SelectedIndex = 0;
+				Dialogs.Find<NumericEditBox>(w, "liab_begbal").Value = 5000d;
+				Dialogs.Click(w, "savebtn");
+			});
+			add(coa, "4", "4000", "FARM INCOME", "4900|INCOME CONTRA|CONTRA");
+			add(coa, "5", "5000", "FARM EXPENSE", "5900|LOAN PRINCIPAL|PRINCIPLE PAYMENT", "9900|EXPENSE CONTRA|CONTRA");
+			coa.Close();
+			transmainfrm t = open(m, coa);
+
+			// a check's principal line goes on to the loan chosen
+			begin(t, 0, "First Bank", "103", 15, 1000);
+			line(t, "5900", 1000);
+			Assert.True(get<Control>(t, "opentry").Visible);
+			get<MultiColumnCombo>(t, "opentryacctlist").Value = "2010";
+			click(t, "opentrysave");
+			click(t, "trn_save");
+
+			// the loan activity report: the payment under Principle, and the loan's balance after it
+			AccountingReportTests.print<selmero.Reports.rptctl_loan_activity>(f => Dialogs.Find<GridEX>(f, "acctgrid").CheckAllRecords());
+			Assert.Equal("$1,000.00", AccountingReportTests.cell(date(15), "Principle"));
+			Assert.Equal("$4,000.00", AccountingReportTests.cell(date(15), "Balance"));
+			leave(m);
+		}
+
+		internal static void transactiondistribution()
+		{
+			mainfrm m = start("Distribution Farm");
+			editCOA coa = chart(m, null);
+			// a split of the payee's deposits (the vendor form's, TYPE 0) and a distribution of another
+			// payee's to a landlord's checks (the recurring window's, TYPE 1), as they save them
+			string fert;
+			using (System.Data.Common.DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+			{
+				fert = Jet.Command(c, "SELECT [SEQUENCE] FROM ACOUNT WHERE ACCT='5010'").ExecuteScalar().ToString();
+				foreach (string[] v in new[] { new[] { "SPLIT", "Split Payee" }, new[] { "DIST", "Dist Payee" }, new[] { "LANDLORD", "Landlord" } })
+					Jet.Command(c, "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES (?,?)", v[0], v[1]).ExecuteNonQuery();
+				foreach (string[] v in new[] { new[] { "VM1", "SPLIT", "Corn split", "0" }, new[] { "VM2", "DIST", "Rent share", "1" } })
+					Jet.Command(c, "INSERT INTO VENDMSTR ([SEQUENCE],VENDOR_SEQ,TRANS_NAME,TRANS_TYPE,AMOUNT,FREQ,WEEK_VAL,WEEKDAYS,MONTH_VAL,MONTHS,YEAR_DATE,NTHDAY,THEDAY,MONTHLY_TYPE,START_DATE,[TYPE]) VALUES (?,?,?,2,0,0,1,'0000000',1,'000000000000','',1,1,-1,'',?)", v[0], v[1], v[2], v[3]).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO VENDDETL ([SEQUENCE],VM_SEQ,VENDOR_SEQ,ACCT_SEQ,[PERCENT]) VALUES ('VD1','VM2','LANDLORD',?,25)", fert).ExecuteNonQuery();
+			}
+			transmainfrm t = open(m, coa);
+			begin(t, 1, "Split Payee", "", 5, 1200);
+			line(t, "4010", 1200);
+			string asked = null;
+			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save"), later(w =>
+			{
+				asked = w.Name;
+				w.Close();
+			})));
+			Assert.Null(asked);
+			begin(t, 1, "Dist Payee", "", 6, 1000);
+			line(t, "4010", 1000);
+			Assert.Empty(Dialogs.Answer(() => click(t, "trn_save"), later(w =>
+			{
+				Dialogs.Find<Control>(w, "starttrnnum").Text = "201";
+				Dialogs.Click(w, "yesbtn");
+			})));
+			Assert.Equal(new[] { "|Split Payee||1200|1200", "|Dist Payee||1000|2200", "201|Landlord|250||1950" }, register(t));
 			leave(m);
 		}
 
@@ -368,6 +497,9 @@ namespace SelmeRo.Tests
 		{
 			UIButton add = Dialogs.Find<UIButton>(coa, "addbtn");
 			Assert.Empty(Dialogs.Answer(() => add.DropDownContextMenu.Items[command].PerformClick(), later(fill)));
+			// the chart is enabled again once the dialog has gone (Program.KeepOwnersEnabled); a
+			// disabled window ignores Close
+			Application.DoEvents();
 		}
 
 		/// <summary>The transaction window that the Transactions menu opens.</summary>
@@ -416,7 +548,7 @@ namespace SelmeRo.Tests
 		/// isn't listed yet is added through the vendor button, as a user adds one, unless it is a
 		/// withdrawal's), number, date and amount.
 		/// </summary>
-		static void begin(transmainfrm t, int type, string payee, string number, int day, double amount)
+		static void begin(transmainfrm t, int type, string payee, string number, int day, double amount, string address = null)
 		{
 			UIComboBox types = get<UIComboBox>(t, "trn_trantype");
 			if (types.SelectedIndex != type)
@@ -426,7 +558,12 @@ namespace SelmeRo.Tests
 			payees.Text = payee;
 			if (payees.Value == null && type < 2)
 			{
-				Assert.Empty(Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w => Dialogs.Click(w, "savebtn"))));
+				Assert.Empty(Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w =>
+				{
+					if (address != null)
+						Dialogs.Find<Control>(w, "addr1").Text = address;
+					Dialogs.Click(w, "savebtn");
+				})));
 				Assert.Equal(payee, payees.Text);
 			}
 			get<Control>(t, "trn_num").Text = number;
