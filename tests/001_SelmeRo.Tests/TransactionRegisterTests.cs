@@ -276,9 +276,8 @@ namespace SelmeRo.Tests
 			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
 			editCOA coa = find<editCOA>();
 			add(coa, "6", "7000", "WAGES");
-			// the payroll form tells that its medical account list fails (its query has ORDER BY before UNION)
 			UIButton addbtn = Dialogs.Find<UIButton>(coa, "addbtn");
-			Assert.Single(Dialogs.Answer(() => addbtn.DropDownContextMenu.Items[1].PerformClick(), later(w =>
+			Assert.Empty(Dialogs.Answer(() => addbtn.DropDownContextMenu.Items[1].PerformClick(), later(w =>
 			{
 				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "WAGES";
 				Dialogs.Find<Control>(w, "acctnum").Text = "7010";
