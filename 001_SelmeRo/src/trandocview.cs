@@ -35,7 +35,8 @@ namespace selmero
 
             if (System.IO.File.Exists(filepath))
             {
-                docpic.Image = Image.FromFile(filepath);
+                // through a file stream: GDI+'s own file access bypasses the mapping of the backslash path
+                docpic.Image = Image.FromStream(System.IO.File.OpenRead(filepath));
             }
             
         }

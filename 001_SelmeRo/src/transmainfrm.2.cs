@@ -676,7 +676,8 @@ namespace selmero
 
             if (File.Exists(f))
             {
-                docpreview.Image = Image.FromFile(f);
+                // through a file stream: GDI+'s own file access bypasses the mapping of the backslash path
+                docpreview.Image = Image.FromStream(File.OpenRead(f));
             }
         }
 

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -242,6 +245,69 @@ namespace SelmeRo.Tests
 				Assert.Equal(new DateTime(2026, 3, 11), delivery.Value);
 				Assert.Equal(new DateTime(2026, 3, 11).ToLongDateString(), delivery.Text);
 			}
+		}
+
+		/// <summary>
+		/// A picture picked for an animal (Birth) and one for its brand (the Brand list's dialog)
+		/// are kept in the data folder's Pictures and shown again when the animal is chosen.
+		/// </summary>
+		[Fact]
+		public void AnAnimalsAndItsBrandsPicturesAreKeptAndShownAgain()
+		{
+			// the start makes the data folder's Pictures folder
+			Directory.CreateDirectory((db.getdatapath() + "\\Pictures").Replace('\\', '/'));
+			ranch("PICS", "Prairie Hay Co", "Picture Herd");
+			string cow = heifer("P-1", "PICS", "Picture Herd");
+			string brand = item("Brand", "Lazy P", d => pick(d, "picadd", picture("lazyp.png", Color.Blue)));
+			string photo = picture("p1.png", Color.Red);
+			using (lsmgr_stock f = open(new lsmgr_stock()))
+			{
+				TreeView tree = Dialogs.Find<TreeView>(f, "inventorytree");
+				raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes.Find(cow + "~STOCK", true).Single(), MouseButtons.Left, 1, 0, 0));
+				Dialogs.Click(f, "modifybtn");
+				pick(f, "picaddbirth", photo);
+				Dialogs.Find<MultiColumnCombo>(f, "brandlist").Value = brand;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "inventsavebtn")));
+			}
+			using (lsmgr_stock f = open(new lsmgr_stock()))
+			{
+				TreeView tree = Dialogs.Find<TreeView>(f, "inventorytree");
+				raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes.Find(cow + "~STOCK", true).Single(), MouseButtons.Left, 1, 0, 0));
+				Bitmap birth = (Bitmap)Dialogs.Find<PictureBox>(f, "picbirth").Image, shown = (Bitmap)Dialogs.Find<PictureBox>(f, "brandpic").Image;
+				Assert.Equal(new Size(320, 240), birth.Size);
+				Assert.Equal(Color.Red.ToArgb(), birth.GetPixel(160, 120).ToArgb());
+				Assert.Equal(Color.Blue.ToArgb(), shown.GetPixel(160, 120).ToArgb());
+			}
+		}
+
+		/// <summary>A picture of one colour, a file of the user's.</summary>
+		static string picture(string name, Color colour)
+		{
+			string file = Path.Combine(Session.DataHome, name);
+			using (Bitmap b = new Bitmap(64, 48))
+			{
+				using (Graphics g = Graphics.FromImage(b))
+					g.Clear(colour);
+				b.Save(file, ImageFormat.Png);
+			}
+			return file;
+		}
+
+		/// <summary>
+		/// The picture button clicked and the file picked in the Open dialog: its folder typed as the
+		/// file name and opened, then its name.
+		/// </summary>
+		static void pick(Form f, string button, string file)
+		{
+			Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, button), d =>
+			{
+				ComboBox name = d.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+				Button open = d.Controls.OfType<Button>().Single(b => b.Text == "Open");
+				name.Text = Path.GetDirectoryName(file);
+				open.PerformClick();
+				name.Text = Path.GetFileName(file);
+				open.PerformClick();
+			}));
 		}
 	}
 }

@@ -30,7 +30,7 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
-		public void AScannedPageIsSavedAsTheTransactionsDocument()
+		public void AScannedPageIsSavedAsTheTransactionsDocumentAndShownByView()
 		{
 			string ledger = Session.Ledger("Scanned Receipts Farm");
 			dbutil db = new dbutil();
@@ -72,6 +72,13 @@ namespace SelmeRo.Tests
 					Assert.Equal(new Size(40, 30), saved.Size);
 					Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(10, 10).ToArgb());
 					Assert.Equal(Color.White.ToArgb(), saved.GetPixel(30, 10).ToArgb());
+				}
+				// and shown by View (trandocview, as docviewbtn_Click opens it for the document's row)
+				using (trandocview v = new trandocview())
+				{
+					v.Controls["docid"].Text = docid;
+					v.Show();
+					Assert.Equal(Color.Black.ToArgb(), ((Bitmap)Dialogs.Find<PictureBox>(v, "docpic").Image).GetPixel(10, 10).ToArgb());
 				}
 			}
 			finally

@@ -69,7 +69,8 @@ namespace selmero.LivestockManager
 					picseq.Text = dbf.getnextsequence();
 					// The file is written as PNG under the Pictures folder of the data path. Its
 					// name is the bare sequence with no extension.
-					picbrand.Image.Save(dbf.getdatapath(null) + @"\Pictures\" + picseq.Text, System.Drawing.Imaging.ImageFormat.Png);
+					using (System.IO.FileStream file = System.IO.File.Create(dbf.getdatapath(null) + @"\Pictures\" + picseq.Text))
+						picbrand.Image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
 				}
 			}
 			catch (Exception err1)

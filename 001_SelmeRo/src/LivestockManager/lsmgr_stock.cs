@@ -180,23 +180,23 @@ namespace selmero.LivestockManager
             switch (_e.Tag.ToString().ToUpper())
             {
                 case "BIRTH":
-                    picbirth.Image = Image.FromFile(d.getdatapath() + "\\" + "Pictures\\" + _e.Text);
+                    picbirth.Image = Image.FromStream(System.IO.File.OpenRead(d.getdatapath() + "\\" + "Pictures\\" + _e.Text));
                     break;
 
                 case "WEAN":
-                    picwean.Image = Image.FromFile(d.getdatapath() + "\\" + "Pictures\\" + _e.Text);
+                    picwean.Image = Image.FromStream(System.IO.File.OpenRead(d.getdatapath() + "\\" + "Pictures\\" + _e.Text));
                     break;
 
                 case "YEARLING":
-                    picyear.Image = Image.FromFile(d.getdatapath() + "\\" + "Pictures\\" + _e.Text);
+                    picyear.Image = Image.FromStream(System.IO.File.OpenRead(d.getdatapath() + "\\" + "Pictures\\" + _e.Text));
                     break;
 
                 case "DAMSIRE":
-                    picdam.Image = Image.FromFile(d.getdatapath() + "\\" + "Pictures\\" + _e.Text);
+                    picdam.Image = Image.FromStream(System.IO.File.OpenRead(d.getdatapath() + "\\" + "Pictures\\" + _e.Text));
                     break;
 
                 case "CURRENT":
-                    piccurrent.Image = Image.FromFile(d.getdatapath() + "\\" + "Pictures\\" + _e.Text);
+                    piccurrent.Image = Image.FromStream(System.IO.File.OpenRead(d.getdatapath() + "\\" + "Pictures\\" + _e.Text));
                     break;
             }
         }
@@ -235,35 +235,40 @@ namespace selmero.LivestockManager
                             // Saved as a 320x240 PNG in the data path's Pictures folder, named by
                             // the sequence with no extension. picseq_changed later loads the same
                             // name.
-                            picbirth.Image.Save(d.getdatapath() + "\\" + "Pictures\\" + picbirthseq.Text, ImageFormat.Png);
+                            using (System.IO.FileStream file = System.IO.File.Create(d.getdatapath() + "\\" + "Pictures\\" + picbirthseq.Text))
+                                picbirth.Image.Save(file, ImageFormat.Png);
                             break;
 
                         case "WEAN":
                             bitmp = Image.FromFile(openFileDialog1.FileName);
                             picwean.Image = d.resizeImage(bitmp, new Size(320, 240));
                             picweanseq.Text = d.getnextsequence();
-                            picwean.Image.Save(d.getdatapath() + "\\" + "Pictures\\" + picweanseq.Text, ImageFormat.Png);
+                            using (System.IO.FileStream file = System.IO.File.Create(d.getdatapath() + "\\" + "Pictures\\" + picweanseq.Text))
+                                picwean.Image.Save(file, ImageFormat.Png);
                             break;
 
                         case "YEARLING":
                             bitmp = Image.FromFile(openFileDialog1.FileName);
                             picyear.Image = d.resizeImage(bitmp, new Size(320, 240));
                             picyearseq.Text = d.getnextsequence();
-                            picyear.Image.Save(d.getdatapath() + "\\" + "Pictures\\" + picyearseq.Text, ImageFormat.Png);
+                            using (System.IO.FileStream file = System.IO.File.Create(d.getdatapath() + "\\" + "Pictures\\" + picyearseq.Text))
+                                picyear.Image.Save(file, ImageFormat.Png);
                             break;
 
                         case "DAMSIRE":
                             bitmp = Image.FromFile(openFileDialog1.FileName);
                             picdam.Image = d.resizeImage(bitmp, new Size(320, 240));
                             picdamseq.Text = d.getnextsequence();
-                            picdam.Image.Save(d.getdatapath() + "\\" + "Pictures\\" + picdamseq.Text, ImageFormat.Png);
+                            using (System.IO.FileStream file = System.IO.File.Create(d.getdatapath() + "\\" + "Pictures\\" + picdamseq.Text))
+                                picdam.Image.Save(file, ImageFormat.Png);
                             break;
 
                         case "CURRENT":
                             bitmp = Image.FromFile(openFileDialog1.FileName);
                             piccurrent.Image = d.resizeImage(bitmp, new Size(320, 240));
                             piccurrentseq.Text = d.getnextsequence();
-                            piccurrent.Image.Save(d.getdatapath() + "\\" + "Pictures\\" + piccurrentseq.Text, ImageFormat.Png);
+                            using (System.IO.FileStream file = System.IO.File.Create(d.getdatapath() + "\\" + "Pictures\\" + piccurrentseq.Text))
+                                piccurrent.Image.Save(file, ImageFormat.Png);
                             break;
                     }
                 }
@@ -1068,7 +1073,7 @@ namespace selmero.LivestockManager
             {
                 d.debugmessage(d.getdatapath() + "\\" + "Pictures\\" + brandlist.DropDownList.GetValue("ITEMDETAIL"));
                 brandpic.Image =
-                    Image.FromFile(d.getdatapath() + "\\" + "Pictures\\" + brandlist.DropDownList.GetValue("ITEMDETAIL"));
+                    Image.FromStream(System.IO.File.OpenRead(d.getdatapath() + "\\" + "Pictures\\" + brandlist.DropDownList.GetValue("ITEMDETAIL")));
             }
         }
 
