@@ -22,8 +22,9 @@ namespace selmero
 
 		/// <summary>
 		/// The program's dialogs end by Hide(). Mono then leaves the window that opened the dialog
-		/// disabled, where .NET enables it again; so once no modal dialog is showing, the open
-		/// windows are enabled again, as the next message arrives.
+		/// disabled, where .NET enables it again; so as the next message arrives the modal window
+		/// shown last (whose dialog has gone) is enabled again, or, with no modal window showing, all
+		/// the open windows.
 		/// </summary>
 		public static void KeepOwnersEnabled()
 		{
@@ -34,11 +35,12 @@ namespace selmero
 		{
 			public bool PreFilterMessage(ref Message m)
 			{
+				Form dialog = null;
 				foreach (Form open in Application.OpenForms)
 					if (open.Modal && open.Visible)
-						return false;
+						dialog = open;
 				foreach (Form open in Application.OpenForms)
-					if (!open.Enabled)
+					if (!open.Enabled && (dialog == null || open == dialog))
 						open.Enabled = true;
 				return false;
 			}

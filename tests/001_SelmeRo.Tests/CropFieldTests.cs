@@ -485,6 +485,59 @@ namespace SelmeRo.Tests
 				Assert.Contains(line, report);
 		}
 
+		/// <summary>
+		/// Farms &amp; Fields shown modally, as its menu item shows it: once a share agreement is added
+		/// through its button (the agreement's dialog ends by Hide()), the window takes clicks again
+		/// and saves the field share-rented on the agreement.
+		/// </summary>
+		[Fact]
+		public void AFieldIsSavedAfterAShareAgreementIsAdded()
+		{
+			Session.Ledger("Cropland Farms");
+			string offered = null;
+			using (picklist_farm f = new picklist_farm())
+			{
+				Assert.Empty(Dialogs.Answer(() => f.ShowDialog(), w =>
+				{
+					if (w is picklist_shareagreements)
+					{
+						find<Control>(w, "agreenum").Text = "SA-80";
+						find<Control>(w, "listvalue").Text = "Crop share 2/3";
+						Dialogs.Click(w, "savebtn");
+						return;
+					}
+					w.BeginInvoke((Action)delegate
+					{
+						Dialogs.Click(f, "farmadd");
+						find<Control>(f, "farmidnum").Text = "SHARE FARM";
+						Dialogs.Click(f, "farmsavebtn");
+						find<Control>(f, "cropyear").Text = "2022";
+						Dialogs.Click(f, "fieldadd");
+						find<Janus.Windows.EditControls.UIRadioButton>(f, "landsharerb").Checked = true;
+						Dialogs.Click(f, "shareagreementadd");
+						// the user's next clicks come once the window has handled its messages
+						for (int i = 0; i < 100 && !f.Enabled; i++)
+						{
+							Application.DoEvents();
+							System.Threading.Thread.Sleep(20);
+						}
+						find<Control>(f, "fieldidnum").Text = "NORTH 80";
+						find<NumericEditBox>(f, "cropacres").Value = 80;
+						MultiColumnCombo agreements = find<MultiColumnCombo>(f, "shareagreementlist");
+						agreements.Value = "SA-80";
+						offered = agreements.Text;
+						Dialogs.Click(f, "fieldsavebtn");
+						Dialogs.Click(f, "closebtn");
+						// a disabled window takes no click: hidden, so that the test goes on
+						if (!f.IsDisposed)
+							f.Hide();
+					});
+				}));
+			}
+			Assert.Equal("Crop share 2/3", offered);
+			Assert.Equal("SA-80", scalar("SELECT AGREE_NO FROM F_FLDATA WHERE FARM='SHARE FARM' AND FIELD='NORTH 80'"));
+		}
+
 		[Fact]
 		public void ANewCropYearTakesTheFieldsOfTheYearShown()
 		{
