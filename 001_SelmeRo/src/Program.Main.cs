@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace selmero
@@ -16,8 +17,20 @@ namespace selmero
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			KeepOwnersEnabled();
+			Application.ThreadException += ShowException;
 			Application.Run(new mainfrm());
 			SingleInstance.Stop();
+		}
+
+		/// <summary>
+		/// An exception that a handler leaves is shown in the exception dialog and the program goes
+		/// on, as .NET does by default (Mono, not interactive, would end the program); Abort ends it.
+		/// </summary>
+		static void ShowException(object sender, ThreadExceptionEventArgs e)
+		{
+			using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+				if (dialog.ShowDialog() == DialogResult.Abort)
+					Environment.Exit(0);
 		}
 
 		/// <summary>
