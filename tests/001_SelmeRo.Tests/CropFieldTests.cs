@@ -511,6 +511,8 @@ namespace SelmeRo.Tests
 						Dialogs.Click(f, "farmadd");
 						find<Control>(f, "farmidnum").Text = "SHARE FARM";
 						Dialogs.Click(f, "farmsavebtn");
+						GridEX farmlist = find<GridEX>(f, "farmlist");
+						farmlist.Row = rowof(farmlist, "FARM", "SHARE FARM");
 						find<Control>(f, "cropyear").Text = "2022";
 						Dialogs.Click(f, "fieldadd");
 						find<Janus.Windows.EditControls.UIRadioButton>(f, "landsharerb").Checked = true;
