@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace selmero
@@ -16,14 +17,27 @@ namespace selmero
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			KeepOwnersEnabled();
+			Application.ThreadException += ShowException;
 			Application.Run(new mainfrm());
 			SingleInstance.Stop();
 		}
 
 		/// <summary>
+		/// An exception that a handler leaves is shown in the exception dialog and the program goes
+		/// on, as .NET does by default (Mono, not interactive, would end the program); Abort ends it.
+		/// </summary>
+		static void ShowException(object sender, ThreadExceptionEventArgs e)
+		{
+			using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+				if (dialog.ShowDialog() == DialogResult.Abort)
+					Environment.Exit(0);
+		}
+
+		/// <summary>
 		/// The program's dialogs end by Hide(). Mono then leaves the window that opened the dialog
-		/// disabled, where .NET enables it again; so once no modal dialog is showing, the open
-		/// windows are enabled again, as the next message arrives.
+		/// disabled, where .NET enables it again; so as the next message arrives the modal window
+		/// shown last (whose dialog has gone) is enabled again, or, with no modal window showing, all
+		/// the open windows.
 		/// </summary>
 		public static void KeepOwnersEnabled()
 		{
@@ -34,11 +48,12 @@ namespace selmero
 		{
 			public bool PreFilterMessage(ref Message m)
 			{
+				Form dialog = null;
 				foreach (Form open in Application.OpenForms)
 					if (open.Modal && open.Visible)
-						return false;
+						dialog = open;
 				foreach (Form open in Application.OpenForms)
-					if (!open.Enabled)
+					if (!open.Enabled && (dialog == null || open == dialog))
 						open.Enabled = true;
 				return false;
 			}
