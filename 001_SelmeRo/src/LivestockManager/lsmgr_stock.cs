@@ -173,7 +173,7 @@ namespace selmero.LivestockManager
             dbutil d = new dbutil();
             Janus.Windows.GridEX.EditControls.EditBox _e = sender as Janus.Windows.GridEX.EditControls.EditBox;
             // clearfrm empties these boxes. Without this return the path would name the Pictures
-            // folder itself and FromFile would throw.
+            // folder itself and its load would throw.
             if (_e.Text == "")
                 return;
             d.debugmessage("picseq_changed:" + _e.Tag);
@@ -229,7 +229,7 @@ namespace selmero.LivestockManager
                             picbirth.Image = d.resizeImage(bitmp, new Size(320, 240));
                             // The new sequence goes into the text box before the file exists. With
                             // picseq_changed still attached, this assignment would call
-                            // Image.FromFile on a path that has not been saved yet, which is why
+                            // the picture load on a path that has not been saved yet, which is why
                             // the five handlers are detached above.
                             picbirthseq.Text = d.getnextsequence();
                             // Saved as a 320x240 PNG in the data path's Pictures folder, named by
