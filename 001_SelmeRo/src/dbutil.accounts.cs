@@ -184,7 +184,8 @@ namespace selmero
 		/// The class of an account for the transaction window: the TYPE of its ACCTTYPES row (the
 		/// type ids are counted within each class, which the account number tells) in capitals
 		/// without blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME or
-		/// CONTRAEXPENSE; OTHER when the type is unknown.
+		/// CONTRAEXPENSE; a billing account (BILL-ARANDUE, the invoices' account) is A/R, whose
+		/// lines the window takes as invoice payments; OTHER when the type is unknown.
 		/// </summary>
 		public string tranclass(string accttype, string acct)
 		{
@@ -204,6 +205,8 @@ namespace selmero
 			type = type.ToUpper().Replace(" ", "");
 			if (type == "CONTRA")
 				return parent == 5 ? "CONTRAEXPENSE" : "CONTRAINCOME";
+			if (type == "BILL-ARANDUE")
+				return "A/R";
 			return type.Length == 0 ? "OTHER" : type;
 		}
 

@@ -108,7 +108,7 @@ namespace selmero
 
                     tablename = "TRANMSTR";
 
-                    sql = "insert into " + tablename + " ([SEQUENCE],TRANS_TYPE,TRANS_NUM,[DATE],VENDOR_SEQ,VENDOR,ACCT_SEQ,AMOUNT,LOCATION,[MEMO],CLEARED,PRINT,INSERTED) VALUES (?,'2',?,?,?,?,?,?,?,null,null,?)";
+                    sql = "insert into " + tablename + " ([SEQUENCE],TRANS_TYPE,TRANS_NUM,[DATE],VENDOR_SEQ,VENDOR,ACCT_SEQ,AMOUNT,LOCATION,[MEMO],CLEARED,PRINT,INSERTED) VALUES (?,'2',?,?,?,?,?,?,?,null,null,null,?)";
 
 
                     var lconn = new OleDbConnection(ledgerid);

@@ -511,6 +511,8 @@ namespace Janus.Windows.GridEX
         {
             var col = ColumnAt(e.ColumnIndex);
             if (col == null || e.RowIndex >= ShownRows) return;
+            // the row a user types into is the current row, also the new-record row of a grid emptied under its cell
+            SetRow(e.RowIndex);
             var rd = At(e.RowIndex);
             if (col.ActAsSelector)
             {

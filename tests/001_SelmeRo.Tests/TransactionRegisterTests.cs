@@ -48,6 +48,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("transactionprint");
 		}
 
+		[Fact]
+		public void BehindTheBillingCheckAnInvoiceIsCreatedPrintedPaidInPartAndMarkedPaid()
+		{
+			StartTests.runner("transactioninvoice");
+		}
+
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
 		internal static bool scenario(string name)
 		{
@@ -249,6 +255,142 @@ namespace SelmeRo.Tests
 			leave(m);
 		}
 
+		internal static void transactioninvoice()
+		{
+			mainfrm m = start("Billing Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "1", "1000", "CURRENT ASSETS", "1010|FARM CHECKING|CHECKING", "1100|CUSTOMER BILLING|BILL-ARANDUE");
+			// the stock that the invoice income accounts sell from
+			command(coa, 1, w =>
+			{
+				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "CURRENT ASSETS";
+				Dialogs.Find<Control>(w, "acctnum").Text = "1200";
+				Dialogs.Find<Control>(w, "acctname").Text = "HAY INVENTORY";
+				Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = "CROP";
+				Dialogs.Find<MultiColumnCombo>(w, "acctterm").SelectedIndex = 0;
+				Dialogs.Find<UICheckBox>(w, "aracct").Checked = true;
+				Dialogs.Click(w, "savebtn");
+			});
+			add(coa, "2", "2000", "CURRENT LIABILITIES", "2490|SALES TAX|SALES TAX");
+			add(coa, "4", "4000", "FARM INCOME", "4900|INCOME CONTRA|CONTRA");
+			command(coa, 1, w =>
+			{
+				Dialogs.Find<MultiColumnCombo>(w, "acctgrouplist").Text = "FARM INCOME";
+				Dialogs.Find<Control>(w, "acctnum").Text = "4010";
+				Dialogs.Find<Control>(w, "acctname").Text = "HAY SALES";
+				Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = "INVOICE";
+				Dialogs.Find<MultiColumnCombo>(w, "inventoryacctlist").Text = "1200-HAY INVENTORY";
+				Dialogs.Click(w, "savebtn");
+			});
+			add(coa, "5", "5000", "FARM EXPENSE", "9900|EXPENSE CONTRA|CONTRA");
+			// closed once it is enabled again after its last dialog (Mono keeps a disabled window open)
+			Application.DoEvents();
+			coa.Close();
+			transmainfrm t = open(m, coa);
+
+			// the billing account is turned down: the licence has no Billing module
+			MultiColumnCombo accts = get<MultiColumnCombo>(t, "acctlist");
+			Assert.Equal(new[] { "Your license does not include the Billing Module" }, Dialogs.Answer(() => accts.Value = "1100", "OK"));
+			Assert.Equal("FARM CHECKING", accts.Text);
+			// behind the check: the billing account chosen as the licensed branch leaves the window
+			EventHandler chosen = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), t, typeof(transmainfrm).GetMethod("acctlist_ValueChanged", BindingFlags.NonPublic | BindingFlags.Instance));
+			Action billing = () =>
+			{
+				accts.ValueChanged -= chosen;
+				accts.Value = "1100";
+				accts.ValueChanged += chosen;
+				get<Control>(t, "createinvoicebtn").Visible = true;
+				t.fillregister("1100", null);
+			};
+			billing();
+
+			// the first invoice asks for the invoice preferences: terms, a sales tax of 6.5%
+			Assert.Equal(new[] { "The invoice preferences need to be setup first" }, Dialogs.Answer(() => click(t, "createinvoicebtn"), later(w =>
+			{
+				if (w is pref_invoice)
+				{
+					Dialogs.Find<NumericEditBox>(w, "startnum").Value = (short)1001;
+					Dialogs.Click(w, "addtaxtypebtn");
+					Dialogs.Click(w, "savebtn");
+				}
+				else if (w is picklist_salestaxtype)
+				{
+					Dialogs.Find<Control>(w, "name").Text = "STATE";
+					Dialogs.Find<NumericEditBox>(w, "taxrate").Value = 0.065m;
+					Dialogs.Click(w, "savebtn");
+				}
+			}), "OK"));
+			Assert.Equal("1001", get<Control>(t, "invoicenum").Text);
+			// the window is enabled again once the dialogs have gone (Program.KeepOwnersEnabled)
+			Application.DoEvents();
+
+			// a customer and two lines, the first taxed
+			MultiColumnCombo billto = get<MultiColumnCombo>(t, "invoicebilltolist");
+			billto.Text = "Miller Dairy";
+			Assert.Empty(Dialogs.Answer(() => click(t, "invoiceaddbilltovendor"), later(w => Dialogs.Click(w, "savebtn"))));
+			Assert.Equal("Miller Dairy", billto.Text);
+			GridEX lines = get<GridEX>(t, "invoicegrid");
+			Livestock.cell(lines, 0, "acct", "HAY SALES - [4010]");
+			Livestock.cell(lines, 0, "trandesc", "Hay, large rounds");
+			Livestock.cell(lines, 0, "unitprice", "50");
+			Livestock.cell(lines, 0, "itemqty", "20");
+			Livestock.cell(lines, 0, "taxable", "6.5% STATE");
+			Livestock.cell(lines, 1, "acct", "HAY SALES - [4010]");
+			Livestock.cell(lines, 1, "trandesc", "Delivery");
+			Livestock.cell(lines, 1, "unitprice", "100");
+			Livestock.cell(lines, 1, "itemqty", "2");
+			Assert.Equal(new[] { "65|1065", "0|200" }, rows(lines, "tax", "totalprice"));
+			Assert.Empty(Dialogs.Answer(() => click(t, "invoicesubmit")));
+			Assert.Equal(new[] { "1001|Miller Dairy Invoice #1001||1265|1265" }, register(t));
+
+			// printed to the viewer
+			string text = null;
+			Assert.Empty(Dialogs.Answer(() => click(t, "invoiceprintbtn"), later(w =>
+			{
+				text = ReportText.Of((ReportDocument)((rpt_viewer)w).printViewer1.Document);
+				w.Close();
+			})));
+			Assert.Contains("Miller Dairy", text);
+			Assert.Contains("Tax\n$65.00\n\nBalance Due:\n$1,265.00\n", text);
+			click(t, "invoiceclosebtn");
+
+			// a part payment deposited: its line to the billing account opens the invoice payment
+			accts.Value = "1010";
+			get<UIComboBox>(t, "trn_trantype").SelectedIndex = 1;
+			click(t, "trn_new");
+			get<MultiColumnCombo>(t, "trn_payee").Text = "Miller Dairy";
+			// the payee list is the window's own: the payee button finds the customer
+			Assert.Equal(new[] { "Miller Dairy already exists in the vendor database" }, Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w => Dialogs.Click(w, "savebtn")), "OK"));
+			Application.DoEvents();
+			get<Control>(t, "trn_date").Text = date(20);
+			get<NumericEditBox>(t, "trn_amount").Value = 500d;
+			click(t, "trndtl_add");
+			get<MultiColumnCombo>(t, "addeditacct").Value = "1100";
+			get<NumericEditBox>(t, "addeditamt").Value = 500d;
+			Assert.Empty(Dialogs.Answer(() => click(t, "addeditsave")));
+			Assert.True(get<Control>(t, "invpaymntbox").Visible);
+			MultiColumnCombo invoices = get<MultiColumnCombo>(t, "invpaymntnumlist");
+			invoices.Text = "1001 - Miller Dairy";
+			Assert.Equal(1265d, get<NumericEditBox>(t, "invpaymnttotal").Value);
+			Assert.Equal(765d, get<NumericEditBox>(t, "invpaymntbal").Value);
+			click(t, "invpaymntsave");
+			click(t, "trn_save");
+			Assert.Equal(new[] { "|Miller Dairy||500|500" }, register(t));
+
+			// the invoice opened from the billing register, owing 765, and marked paid
+			billing();
+			Assert.Equal(new[] { "|Miller Dairy (INV#1001 PAYMENT)|500||-500", "1001|Miller Dairy Invoice #1001||1265|765" }, register(t));
+			GridEX raw = get<GridEX>(t, "rawdata");
+			raw.Row = 1;
+			handler(t, "rawdata_doubleclick");
+			click(t, "editinvoicebtn");
+			Assert.StartsWith("Due ", get<Control>(t, "invoicepaystatus").Text);
+			click(t, "invoicepaidbtn");
+			Assert.Equal(3, count("INVOICE WHERE PAID_DATE IS NOT NULL"));
+			leave(m);
+		}
+
 		// ---- the program as a user reaches it ----
 
 		/// <summary>The main window behind the licence check on that ledger, a premium edition.</summary>
@@ -356,7 +498,7 @@ namespace SelmeRo.Tests
 					Dialogs.Find<Control>(w, "acctnum").Text = parts[0];
 					Dialogs.Find<Control>(w, "acctname").Text = parts[1];
 					Dialogs.Find<MultiColumnCombo>(w, "accttype").Text = parts[2];
-					if (cls == "1")
+					if (cls == "1" || cls == "2")
 						Dialogs.Find<MultiColumnCombo>(w, "acctterm").SelectedIndex = 0;
 					Dialogs.Click(w, "savebtn");
 				});
