@@ -30,13 +30,15 @@ namespace Janus.Windows.GridEX
 
         /// <summary>The columns of the root table, read from
         /// &lt;GridEXLayoutData&gt;&lt;RootTable&gt;&lt;Columns&gt;&lt;ColumnN&gt;; an element counts when it
-        /// has a Key (or DataMember), with Caption, Width, Visible and ActAsSelector as optional
-        /// children. The unbound grids take their columns from it.</summary>
+        /// has a Key (or DataMember), with Caption, Width, Visible, ActAsSelector and DataTypeCode as
+        /// optional children; the table's AllowAddNew shows the new-record row. The unbound grids take
+        /// their columns from it.</summary>
         internal void ApplyTo(GridEXTable table)
         {
             if (string.IsNullOrEmpty(LayoutString)) return;
             var doc = new XmlDocument();
             doc.LoadXml(LayoutString);
+            if (doc.SelectSingleNode("/GridEXLayoutData/RootTable/AllowAddNew")?.InnerText == "True") table.Grid?.ShowNewRow();
             var cols = doc.SelectSingleNode("/GridEXLayoutData/RootTable/Columns");
             if (cols == null) return;
             foreach (XmlNode n in cols.ChildNodes)
@@ -48,6 +50,7 @@ namespace Janus.Windows.GridEX
                 if (n["Width"] != null) c.Width = int.Parse(n["Width"].InnerText);
                 if (n["Visible"] != null) c.Visible = bool.Parse(n["Visible"].InnerText);
                 if (n["ActAsSelector"] != null) c.ActAsSelector = bool.Parse(n["ActAsSelector"].InnerText);
+                if (n["DataTypeCode"] != null) c.DataTypeCode = (TypeCode)Enum.Parse(typeof(TypeCode), n["DataTypeCode"].InnerText);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace Janus.Windows.GridEX
     public enum ImageVerticalAlignment { Center }
     public enum InheritableBoolean { Default, False, True }
     public enum NewRowEnterKeyBehavior { AddOnLastColumn, AddRowAndMoveToAddedRow, MoveToEditColumn, MoveToNextRow }
-    public enum NewRowPosition { BottomRow }
+    public enum NewRowPosition { TopRow, BottomRow }
     public enum NumericEditFormatMask { FormatString, Currency, CurrencySpin, Decimal, Integer, NumericSpin, Percent }
     public enum NumericEditMode { Value, AutoAppend, Edit, EditCellValue, Validate, Write }
     public enum NumericEditValueType { Double, Amount, Currency, Decimal, DoubleType, Int16, Int32, Integer, UInt16 }

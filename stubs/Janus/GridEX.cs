@@ -18,9 +18,10 @@ namespace Janus.Windows.GridEX
         readonly DataGridView dgv = new DataGridView();
         readonly DataGridView totals = new DataGridView();
         readonly List<RowData> rows = new List<RowData>();
-        /// <summary>The new-record row under the records, where a user types a record in.</summary>
+        /// <summary>The new-record row, where a user types a record in: above the records (position
+        /// -1, not counted among the rows) unless NewRowPosition puts it under them.</summary>
         RowData newRow = new RowData();
-        bool newRowShown;
+        bool newRowShown, newRowTop = true;
         readonly Dictionary<DataRow, RowData> byDataRow = new Dictionary<DataRow, RowData>();
         object dataSource;
         string dataMember;
@@ -49,7 +50,7 @@ namespace Janus.Windows.GridEX
             dgv.CellValuePushed += OnCellValuePushed;
             dgv.CellBeginEdit += OnCellBeginEdit;
             dgv.CellFormatting += OnCellFormatting;
-            dgv.RowPrePaint += (s, e) => { if (e.RowIndex < rows.Count) FormattingRow?.Invoke(this, new RowLoadEventArgs(MakeRow(e.RowIndex))); };
+            dgv.RowPrePaint += (s, e) => { if (e.RowIndex - Top >= 0 && e.RowIndex - Top < rows.Count) FormattingRow?.Invoke(this, new RowLoadEventArgs(MakeRow(e.RowIndex - Top))); };
             dgv.CurrentCellChanged += OnDgvCurrentCellChanged;
             dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgv.ColumnHeaderMouseClick += OnColumnHeaderClick;
@@ -104,7 +105,10 @@ namespace Janus.Windows.GridEX
         public EnterKeyBehavior EnterKeyBehavior { get; set; }
         public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
         /// <summary>Set, the grid shows the new-record row under its records.</summary>
-        public NewRowPosition NewRowPosition { get => NewRowPosition.BottomRow; set { newRowShown = true; RowsChanged(); } }
+        public NewRowPosition NewRowPosition { get => newRowTop ? NewRowPosition.TopRow : NewRowPosition.BottomRow; set { newRowTop = value == NewRowPosition.TopRow; ShowNewRow(); } }
+
+        /// <summary>The new-record row shown, as NewRowPosition or the layout's AllowAddNew asks.</summary>
+        internal void ShowNewRow() { newRowShown = true; RowsChanged(); }
         public bool AutomaticSort { get; set; } = true;
         public bool AllowColumnDrag { get; set; }
         public ScrollBars? ScrollBars { get; set; }
@@ -324,18 +328,22 @@ namespace Janus.Windows.GridEX
                 ? DBNull.Value : dc.DataType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, dc.DataType);
         }
 
-        /// <summary>The record at a position: the new-record row past the last one.</summary>
-        RowData At(int position) { return position < rows.Count ? rows[position] : newRow; }
+        /// <summary>The record at a position: the new-record row before the first or past the last one.</summary>
+        RowData At(int position) { return position >= 0 && position < rows.Count ? rows[position] : newRow; }
 
         /// <summary>The rows the user sees: the records and, when shown, the new-record row.</summary>
         int ShownRows => rows.Count + (newRowShown ? 1 : 0);
+
+        /// <summary>The view's rows above the records: the new-record row on top.</summary>
+        int Top => newRowShown && newRowTop ? 1 : 0;
 
         /// <summary>What a user typed into the new-record row becomes a record of the grid.</summary>
         void AddNewRecord()
         {
             RowData typed = newRow;
             newRow = new RowData();
-            if (view == null) { rows.Add(typed); RowsChanged(); return; }
+            // on top, the record goes under the others and is the current row; the new row is empty again
+            if (view == null) { rows.Add(typed); RowsChanged(); if (Top == 1) row = rows.Count - 1; return; }
             DataRow dr = view.Table.NewRow();
             foreach (var kv in typed.Values.ToList())
                 if (kv.Key.BoundMode == ColumnBoundMode.Bound && dr.Table.Columns.Contains(kv.Key.DataMember))
@@ -345,6 +353,7 @@ namespace Janus.Windows.GridEX
                 }
             byDataRow[dr] = typed;
             dr.Table.Rows.Add(dr);
+            if (Top == 1) row = rows.IndexOf(typed);
         }
 
         internal void WriteValue(RowData rd, GridEXColumn c, object value)
@@ -364,16 +373,16 @@ namespace Janus.Windows.GridEX
 
         #region Rows
 
-        /// <summary>The rows shown: the records and, when shown, the new-record row.</summary>
-        public int RowCount => ShownRows;
+        /// <summary>The rows: the records and, when shown under them, the new-record row.</summary>
+        public int RowCount => rows.Count + (newRowShown && !newRowTop ? 1 : 0);
 
-        /// <summary>The position of the current row, -1 when there is none.</summary>
-        public int Row { get => row; set { if (value >= -1 && value < ShownRows) SetRow(value); } }
+        /// <summary>The position of the current row, -1 when there is none (or the new-record row on top).</summary>
+        public int Row { get => row; set { if (value >= -1 && value < RowCount) SetRow(value); } }
 
         public int Col
         {
             get => dgv.CurrentCell?.ColumnIndex ?? -1;
-            set { if (row >= 0 && value >= 0 && value < dgv.ColumnCount && dgv.RowCount > row) dgv.CurrentCell = dgv[value, row]; }
+            set { if (row + Top >= 0 && value >= 0 && value < dgv.ColumnCount && dgv.RowCount > row + Top) dgv.CurrentCell = dgv[value, row + Top]; }
         }
 
         public GridEXColumn CurrentColumn => dgv.CurrentCell == null ? null : dgv.Columns[dgv.CurrentCell.ColumnIndex].Tag as GridEXColumn;
@@ -386,14 +395,15 @@ namespace Janus.Windows.GridEX
         {
             if (value == row) return;
             row = value;
-            if (!syncing && row >= 0 && row < dgv.RowCount && dgv.ColumnCount > 0)
+            int shown = row + Top;
+            if (!syncing && shown >= 0 && shown < dgv.RowCount && dgv.ColumnCount > 0)
             {
                 syncing = true;
-                try { dgv.CurrentCell = dgv[dgv.CurrentCell?.ColumnIndex ?? FirstVisibleColumn(), row]; }
+                try { dgv.CurrentCell = dgv[dgv.CurrentCell?.ColumnIndex ?? FirstVisibleColumn(), shown]; }
                 catch (InvalidOperationException) { }
                 // Mono's view, scrolling to a row while it shows no whole row, reads the row before
                 // its first; the cell is current by then, and its row is selected here
-                catch (ArgumentOutOfRangeException) { dgv.ClearSelection(); dgv.Rows[row].Selected = true; }
+                catch (ArgumentOutOfRangeException) { dgv.ClearSelection(); dgv.Rows[shown].Selected = true; }
                 finally { syncing = false; }
             }
             SelectionChanged?.Invoke(this, EventArgs.Empty);
@@ -409,17 +419,17 @@ namespace Janus.Windows.GridEX
         {
             if (syncing || dgv.CurrentCell == null) return;
             syncing = true;
-            try { SetRow(dgv.CurrentCell.RowIndex); }
+            try { SetRow(dgv.CurrentCell.RowIndex - Top); }
             finally { syncing = false; }
             CurrentCellChanged?.Invoke(this, EventArgs.Empty);
         }
 
         GridEXRow MakeRow(int position) { return new GridEXRow(this, At(position), position); }
 
-        public object GetValue(string key) { return row < 0 ? null : ReadValue(At(row), ColumnFor(key)); }
-        public object GetValue(GridEXColumn column) { return row < 0 ? null : ReadValue(At(row), column); }
-        public void SetValue(string key, object value) { if (row >= 0) WriteValue(At(row), ColumnFor(key), value); }
-        public void SetValue(GridEXColumn column, object value) { if (row >= 0) WriteValue(At(row), column, value); }
+        public object GetValue(string key) { return row + Top < 0 ? null : ReadValue(At(row), ColumnFor(key)); }
+        public object GetValue(GridEXColumn column) { return row + Top < 0 ? null : ReadValue(At(row), column); }
+        public void SetValue(string key, object value) { if (row + Top >= 0) WriteValue(At(row), ColumnFor(key), value); }
+        public void SetValue(GridEXColumn column, object value) { if (row + Top >= 0) WriteValue(At(row), column, value); }
 
         public GridEXRow GetRow() { return CurrentRow; }
         public GridEXRow GetRow(int position) { return MakeRow(position); }
@@ -489,7 +499,7 @@ namespace Janus.Windows.GridEX
         {
             var col = ColumnAt(c);
             if (col == null || r >= ShownRows) return null;
-            var v = ReadValue(At(r), col);
+            var v = ReadValue(At(r - Top), col);
             if (dgv.Columns[c] is DataGridViewCheckBoxColumn)
                 return col.ActAsSelector ? v : Equals(v, col.CheckBoxTrueValue) || (v is bool b && b);
             return col.Format(v);
@@ -502,7 +512,7 @@ namespace Janus.Windows.GridEX
             // The edited cell's own list: under Mono a row's cells don't see the column's, and a change to
             // the column's resyncs the open editor, which fails when that holds no item.
             if (dgv[e.ColumnIndex, e.RowIndex] is DataGridViewComboBoxCell list) FillList(list.Items, col);
-            var a = new EditingCellEventArgs(ReadValue(At(e.RowIndex), col));
+            var a = new EditingCellEventArgs(ReadValue(At(e.RowIndex - Top), col));
             EditingCell?.Invoke(this, a);
             e.Cancel = a.Cancel;
         }
@@ -512,8 +522,8 @@ namespace Janus.Windows.GridEX
             var col = ColumnAt(e.ColumnIndex);
             if (col == null || e.RowIndex >= ShownRows) return;
             // the row a user types into is the current row, also the new-record row of a grid emptied under its cell
-            SetRow(e.RowIndex);
-            var rd = At(e.RowIndex);
+            SetRow(e.RowIndex - Top);
+            var rd = At(e.RowIndex - Top);
             if (col.ActAsSelector)
             {
                 if (rd == newRow) return;
@@ -568,7 +578,7 @@ namespace Janus.Windows.GridEX
             var col = cell == null ? null : ColumnAt(cell.ColumnIndex);
             if (e.Control is TextBox box && col != null && !string.IsNullOrEmpty(col.FormatString) && !col.HasValueList)
             {
-                var v = ReadValue(At(cell.RowIndex), col);
+                var v = ReadValue(At(cell.RowIndex - Top), col);
                 box.Text = v == null || v is DBNull ? "" : Convert.ToString(v);
             }
         }
@@ -689,7 +699,7 @@ namespace Janus.Windows.GridEX
                 dgv.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False && RootTable.ColumnHeaders != InheritableBoolean.False;
                 dgv.AutoSizeColumnsMode = ColumnAutoResize ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 dgv.RowCount = dgv.ColumnCount == 0 ? 0 : ShownRows;
-                if (row >= 0 && row < dgv.RowCount) dgv.CurrentCell = dgv[FirstVisibleColumn(), row];
+                if (row + Top >= 0 && row + Top < dgv.RowCount) dgv.CurrentCell = dgv[FirstVisibleColumn(), row + Top];
                 totals.Visible = TotalRow == InheritableBoolean.True && dgv.ColumnCount > 0;
                 totals.Columns.Clear();
                 if (totals.Visible)

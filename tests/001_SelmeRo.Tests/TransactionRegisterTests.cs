@@ -54,6 +54,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("transactioninvoice");
 		}
 
+		[Fact]
+		public void ACreditCardStatementOfTwoChargesIsProcessedIntoItsTransactions()
+		{
+			StartTests.runner("transactioncard");
+		}
+
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
 		internal static bool scenario(string name)
 		{
@@ -388,6 +394,47 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("Due ", get<Control>(t, "invoicepaystatus").Text);
 			click(t, "invoicepaidbtn");
 			Assert.Equal(3, count("INVOICE WHERE PAID_DATE IS NOT NULL"));
+			leave(m);
+		}
+
+		internal static void transactioncard()
+		{
+			mainfrm m = start("Card Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "1", "1000", "CASH ACCOUNTS", "1010|FARM CHECKING|CHECKING");
+			add(coa, "2", "2000", "CURRENT LIABILITIES", "2100|FARM VISA|CREDIT CARD");
+			add(coa, "4", "4000", "FARM INCOME", "4900|INCOME CONTRA|CONTRA");
+			add(coa, "5", "5000", "FARM EXPENSE", "5010|FUEL|OTHER", "5020|REPAIRS|OTHER", "9900|EXPENSE CONTRA|CONTRA");
+			Application.DoEvents();
+			coa.Close();
+			transmainfrm t = open(m, coa);
+			choose(t, "Liability");
+			Assert.Equal("FARM VISA", get<MultiColumnCombo>(t, "acctlist").Text);
+			// the stores charged, added as payees
+			foreach (string vendor in new[] { "Co-op Fuel", "Valley Implement" })
+			{
+				click(t, "trn_new");
+				get<MultiColumnCombo>(t, "trn_payee").Text = vendor;
+				Assert.Empty(Dialogs.Answer(() => click(t, "trn_payeeeditbtn"), later(w => Dialogs.Click(w, "savebtn"))));
+				Application.DoEvents();
+			}
+
+			// the card's statement: each charge begun at the new-record row on top, then finished on its line
+			click(t, "ccstmntprocess");
+			GridEX charges = get<GridEX>(t, "CCchargegrid");
+			string[][] lines = { new[] { date(3), "Diesel", "Co-op Fuel", "FUEL - [5010]", "250" }, new[] { date(9), "Baler belt", "Valley Implement", "REPAIRS - [5020]", "85.5" } };
+			for (int i = 0; i < lines.Length; i++)
+			{
+				Livestock.cell(charges, 0, "trandate", lines[i][0]);
+				Livestock.cell(charges, i + 1, "trandesc", lines[i][1]);
+				Livestock.cell(charges, i + 1, "vendor", lines[i][2]);
+				Livestock.cell(charges, i + 1, "acct", lines[i][3]);
+				Livestock.cell(charges, i + 1, "amount", lines[i][4]);
+			}
+			Assert.Empty(Dialogs.Answer(() => click(t, "ccstmntsubmit")));
+			Assert.Equal(new[] { "|Co-op Fuel||250|250", "|Valley Implement||85.5|335.5" }, register(t));
+			Assert.Equal(2, count("TRANDETL WHERE ACCT_SEQ IN (SELECT [SEQUENCE] FROM ACOUNT WHERE ACCT IN ('5010','5020'))"));
 			leave(m);
 		}
 
