@@ -185,7 +185,8 @@ namespace selmero
 		/// type ids are counted within each class, which the account number tells) in capitals
 		/// without blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME or
 		/// CONTRAEXPENSE; a billing account (BILL-ARANDUE, the invoices' account) is A/R, whose
-		/// lines the window takes as invoice payments; OTHER when the type is unknown.
+		/// lines the window takes as invoice payments; a Market Livestock account is LIVESTOCK (its
+		/// lines are entered in the livestock panel); OTHER when the type is unknown.
 		/// </summary>
 		public string tranclass(string accttype, string acct)
 		{
@@ -207,6 +208,8 @@ namespace selmero
 				return parent == 5 ? "CONTRAEXPENSE" : "CONTRAINCOME";
 			if (type == "BILL-ARANDUE")
 				return "A/R";
+			if (type == "MARKETLIVESTOCK")
+				return "LIVESTOCK";
 			return type.Length == 0 ? "OTHER" : type;
 		}
 

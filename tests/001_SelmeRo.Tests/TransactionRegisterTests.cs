@@ -60,6 +60,12 @@ namespace SelmeRo.Tests
 			StartTests.runner("transactioncard");
 		}
 
+		[Fact]
+		public void ALivestockAdjustmentIsSaved()
+		{
+			StartTests.runner("transactionlivestock");
+		}
+
 		/// <summary>Runs the scenario of that name in StartRunner's process; false when there is none.</summary>
 		internal static bool scenario(string name)
 		{
@@ -435,6 +441,40 @@ namespace SelmeRo.Tests
 			Assert.Empty(Dialogs.Answer(() => click(t, "ccstmntsubmit")));
 			Assert.Equal(new[] { "|Co-op Fuel||250|250", "|Valley Implement||85.5|335.5" }, register(t));
 			Assert.Equal(2, count("TRANDETL WHERE ACCT_SEQ IN (SELECT [SEQUENCE] FROM ACOUNT WHERE ACCT IN ('5010','5020'))"));
+			leave(m);
+		}
+
+		internal static void transactionlivestock()
+		{
+			mainfrm m = start("Cattle Farm");
+			menu(m, "chartOfAccountsToolStripMenuItem_Click", null);
+			editCOA coa = find<editCOA>();
+			add(coa, "1", "1000", "CURRENT ASSETS", "1010|FARM CHECKING|CHECKING", "1300|FEEDER CALVES|Market Livestock");
+			add(coa, "4", "4000", "FARM INCOME", "4900|INCOME CONTRA|CONTRA");
+			add(coa, "5", "5000", "FARM EXPENSE", "9900|EXPENSE CONTRA|CONTRA");
+			Application.DoEvents();
+			coa.Close();
+			transmainfrm t = open(m, coa);
+			get<MultiColumnCombo>(t, "acctlist").Value = "1300";
+			begin(t, 1, "Herd count", "", 12, 400);
+			// the livestock panel repaints the active window: the main window, which the user clicks
+			System.Diagnostics.Process.Start("xdotool", "windowfocus --sync " + m.Handle.ToInt64()).WaitForExit();
+			for (int i = 0; i < 100 && Form.ActiveForm != m; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			// its line goes to the income contra, chosen in its account list
+			click(t, "trndtl_add");
+			Assert.True(get<Control>(t, "detail1_lvstkbox").Visible);
+			Assert.Equal("INCOME CONTRA", get<MultiColumnCombo>(t, "lvstk_acctlist").Text);
+			get<UIRadioButton>(t, "lvstk_adjrb").Checked = true;
+			get<NumericEditBox>(t, "lvstk_total").Value = 400d;
+			Assert.Empty(Dialogs.Answer(() => click(t, "lvstk_savebtn")));
+			Assert.Equal(new[] { "4900|400" }, rows(get<GridEX>(t, "trn_trandetail"), "ACCOUNT", "AMOUNT"));
+			click(t, "trn_save");
+			Assert.Equal(new[] { "|Herd count||400|400" }, register(t));
+			Assert.Equal(1, count("LVSTKTRN WHERE TRNTYPE=6 AND AMOUNT=400"));
 			leave(m);
 		}
 
