@@ -464,7 +464,7 @@ namespace SelmeRo.Tests
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(20);
 			}
-			// its line goes to the income contra, chosen in its account list
+			// its line: the panel presets the income contra, which its account list holds
 			click(t, "trndtl_add");
 			Assert.True(get<Control>(t, "detail1_lvstkbox").Visible);
 			Assert.Equal("INCOME CONTRA", get<MultiColumnCombo>(t, "lvstk_acctlist").Text);
