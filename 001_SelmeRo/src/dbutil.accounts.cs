@@ -184,8 +184,10 @@ namespace selmero
 		/// The class of an account for the transaction window: the TYPE of its ACCTTYPES row (the
 		/// type ids are counted within each class, which the account number tells) in capitals
 		/// without blanks ("LINE OF CREDIT" is LINEOFCREDIT); a CONTRA type is CONTRAINCOME or
-		/// CONTRAEXPENSE; OTHER when the type is unknown, and for PAYROLL, which the window's switches
-		/// take under OTHER (a payroll account by its type 30).
+		/// CONTRAEXPENSE; a billing account (BILL-ARANDUE, the invoices' account) is A/R, whose
+		/// lines the window takes as invoice payments; a Market Livestock account is LIVESTOCK (its
+		/// lines are entered in the livestock panel); OTHER when the type is unknown, and for
+		/// PAYROLL, which the window's switches take under OTHER (a payroll account by its type 30).
 		/// </summary>
 		public string tranclass(string accttype, string acct)
 		{
@@ -205,6 +207,10 @@ namespace selmero
 			type = type.ToUpper().Replace(" ", "");
 			if (type == "CONTRA")
 				return parent == 5 ? "CONTRAEXPENSE" : "CONTRAINCOME";
+			if (type == "BILL-ARANDUE")
+				return "A/R";
+			if (type == "MARKETLIVESTOCK")
+				return "LIVESTOCK";
 			return type.Length == 0 || type == "PAYROLL" ? "OTHER" : type;
 		}
 
