@@ -57,7 +57,7 @@ namespace selmero.Reports
 
 		private void rptctl_cash_flow_Load(object sender, System.EventArgs e)
 		{
-			fillacctgrid();
+			fillacctgrid(acctgrid);
 			fillrpttypelist();
 
 			// The period defaults to the current ledger's begin and end dates.
@@ -66,10 +66,10 @@ namespace selmero.Reports
 		}
 
 		/// <summary>
-		/// Loads the assets table in account order into the grid. Only Group, Account and
-		/// Description are shown, plus a checkbox column.
+		/// Loads the assets table in account order into the grid (this dialog's, and the monthly
+		/// dialog's). Only Group, Account and Description are shown, plus a checkbox column.
 		/// </summary>
-		private void fillacctgrid()
+		internal static void fillacctgrid(GridEX acctgrid)
 		{
 			System.Data.DataSet accttypedataset;
 			string sqlsp;

@@ -306,95 +306,11 @@ namespace selmero.Reports
 		
 		private void rptctl_monthly_Load(object sender, System.EventArgs e)
 		{
-			fillacctgrid();
+			rptctl_cash_flow.fillacctgrid(acctgrid);
 
 			// The period defaults to the current ledger's begin and end dates.
 			startdate.Text=mainfrm.currentledgerbegdate;
 			enddate.Text=mainfrm.currentledgerenddate;
-		}
-
-		/// <summary>
-		/// Loads the assets table in account order into the grid, as the cash flow dialog does.
-		/// Only Group, Account and Description are shown, plus a checkbox column.
-		/// </summary>
-		private void fillacctgrid()
-		{
-			System.Data.DataSet accttypedataset;
-			string sqlsp;
-			string sqladdon;
-
-			acctgrid.ClearStructure();
-
-			dbutil dbcommon = new dbutil();
-			System.Data.OleDb.OleDbCommand tblcmd;
-			int j;
-
-			System.Data.OleDb.OleDbConnection conntbl = new System.Data.OleDb.OleDbConnection(dbcommon.getconnectionstring(mainfrm.currentledger, true));
-			conntbl.Open();
-
-			tblcmd=conntbl.CreateCommand();
-
-			System.Data.OleDb.OleDbDataAdapter tbladptr = new System.Data.OleDb.OleDbDataAdapter();
-			accttypedataset=new System.Data.DataSet();
-
-			sqlsp="assets";
-			sqladdon="select * from " + sqlsp + " order by acct";
-
-			tblcmd.CommandText=sqladdon;
-			tbladptr.SelectCommand=tblcmd;
-			tbladptr.Fill(accttypedataset,sqlsp);
-
-			acctgrid.DataSource = accttypedataset.DefaultViewManager;
-			acctgrid.DataMember = sqlsp;
-			acctgrid.RetrieveStructure();
-
-			// GROUP_SEQ and SEQUENCE stay hidden in the bound table: the buttons read them.
-			for (j=0;j<acctgrid.RootTable.Columns.Count;j++)
-			{
-				acctgrid.RootTable.Columns.GetColumnInPosition(j).Visible=false;
-			}
-
-			GridEXColumn myfield;
-			myfield=acctgrid.RootTable.Columns["GROUP"];
-			myfield.Visible=true;
-			myfield.Caption="Group";
-			myfield.AutoSizeMode=ColumnAutoSizeMode.DataAndHeader;
-			myfield.Selectable=false;
-			myfield=acctgrid.RootTable.Columns["ACCT"];
-			myfield.Visible=true;
-			myfield.Caption="Account";
-			myfield.AutoSizeMode=ColumnAutoSizeMode.DataAndHeader;
-			myfield.Selectable=false;
-
-			myfield=acctgrid.RootTable.Columns["SUB_ACCT"];
-			myfield.Visible=true;
-			myfield.Caption="Description";
-			myfield.AutoSizeMode=ColumnAutoSizeMode.DataAndHeader;
-			myfield.Selectable=false;
-
-			// SELECTED is the unbound row checkbox behind IsChecked.
-			acctgrid.RootTable.Columns.Add("SELECTED");
-
-			myfield=acctgrid.RootTable.Columns["SELECTED"];
-			myfield.ActAsSelector=true;
-			myfield.Position=0;
-			myfield.Width=20;
-			myfield.Selectable=true;
-			myfield.Caption="";
-			myfield.UseHeaderSelector=false;
-
-			acctgrid.GroupByBoxVisible=false;
-			acctgrid.ColumnAutoSizeMode=Janus.Windows.GridEX.ColumnAutoSizeMode.DataAndHeader;
-			acctgrid.ColumnAutoResize=true;
-			acctgrid.HideSelection=Janus.Windows.GridEX.HideSelection.HighlightInactive;
-			acctgrid.SelectedInactiveFormatStyle.BackColor=acctgrid.SelectedFormatStyle.BackColor;
-			acctgrid.SelectedInactiveFormatStyle.ForeColor=acctgrid.SelectedFormatStyle.ForeColor;
-			acctgrid.RootTable.Columns["GROUP"].AutoSize();
-			acctgrid.RootTable.Columns["ACCT"].AutoSize();
-			conntbl.Close();
-
-			acctgrid.GridLines=Janus.Windows.GridEX.GridLines.Both;
-			acctgrid.AlternatingColors=true;
 		}
 
 		private void previewbtn_Click(object sender, System.EventArgs e)
@@ -545,19 +461,10 @@ namespace selmero.Reports
 			foreach (GridEXRow row in acctgrid.GetRows())
 			{
 				// Single accounts are checked and group rows unchecked, as in the other dialogs.
-				if (row.Cells["GROUP_SEQ"].Value.ToString().Trim().Length>0 &&
-					row.Cells["GROUP_SEQ"].Value.ToString().ToUpper()!=row.Cells["SEQUENCE"].Value.ToString().ToUpper() )
-				{
-					row.BeginEdit();
-					row.IsChecked=true;
-					row.EndEdit();
-				}
-				else
-				{
-					row.BeginEdit();
-					row.IsChecked=false;
-					row.EndEdit();
-				}
+				row.BeginEdit();
+				row.IsChecked=row.Cells["GROUP_SEQ"].Value.ToString().Trim().Length>0 &&
+					row.Cells["GROUP_SEQ"].Value.ToString().ToUpper()!=row.Cells["SEQUENCE"].Value.ToString().ToUpper();
+				row.EndEdit();
 			}
 		}
 
@@ -571,18 +478,9 @@ namespace selmero.Reports
 			foreach (GridEXRow row in acctgrid.GetRows())
 			{
 				// Checks the rows with an empty GROUP_SEQ, the groups.
-				if (row.Cells["GROUP_SEQ"].Value.ToString().Trim().Length==0)
-				{
-					row.BeginEdit();
-					row.IsChecked=true;
-					row.EndEdit();
-				}
-				else
-				{
-					row.BeginEdit();
-					row.IsChecked=false;
-					row.EndEdit();
-				}
+				row.BeginEdit();
+				row.IsChecked=row.Cells["GROUP_SEQ"].Value.ToString().Trim().Length==0;
+				row.EndEdit();
 			}
 		}
 
