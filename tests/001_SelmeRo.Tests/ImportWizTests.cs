@@ -231,13 +231,6 @@ namespace SelmeRo.Tests
 	public static class WizardRun
 	{
 		/// <summary>
-		/// The wizard as a user goes through it on a 7.21 data folder: the menu makes the Migrate
-		/// folder and opens it; the first type (7.21 data), Next, the folder, Next. Prints the
-		/// messages shown ("shown:" and their texts), then the ledgers offered, one
-		/// "DBA|DIRNAME|SEQUENCE" a line; the first ticked, whether Import is enabled
-		/// ("import:"), then Import and its messages.
-		/// </summary>
-		/// <summary>
 		/// The three version 7 imports as the Import menu opens them, on the folder args[0], the
 		/// current ledger args[1]: the folder typed and confirmed in the folder dialog, Import.
 		/// Prints "name rows: messages" for each.
@@ -266,29 +259,36 @@ namespace SelmeRo.Tests
 		public static void CropField(string[] args)
 		{
 			mainfrm.currentprofile = "default";
-			dbutil u = new dbutil();
-			Directory.CreateDirectory(u.getdatapath(null) + "\\Migrate");
-			cf_importwiz f = new cf_importwiz();
-			f.Show();
-			GridEX types = Dialogs.Find<GridEX>(f, "datatypegrid");
-			types.Row = -1;
-			types.Row = 0;
-			Dialogs.Click(f, "nextbtn");
-			Dialogs.Find<TextBox>(f, "datadir").Text = args[0];
+			cf_importwiz f = opened(new cf_importwiz(), args[0]);
 			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "OK")));
 		}
 
-		public static void Wizard(string[] args)
+		/// <summary>
+		/// A wizard as the menu opens it, once the start has made the Migrate folder: the first
+		/// type (7.21 data), Next, the folder typed.
+		/// </summary>
+		static T opened<T>(T f, string folder) where T : Form
 		{
-			dbutil u = new dbutil();
-			Directory.CreateDirectory(u.getdatapath(null) + "\\Migrate");
-			importwiz f = new importwiz();
+			Directory.CreateDirectory(new dbutil().getdatapath(null) + "\\Migrate");
 			f.Show();
 			GridEX types = Dialogs.Find<GridEX>(f, "datatypegrid");
 			types.Row = -1;
 			types.Row = 0;
 			Dialogs.Click(f, "nextbtn");
-			Dialogs.Find<TextBox>(f, "datadir").Text = args[0];
+			Dialogs.Find<TextBox>(f, "datadir").Text = folder;
+			return f;
+		}
+
+		/// <summary>
+		/// The wizard as a user goes through it on a 7.21 data folder: the menu makes the Migrate
+		/// folder and opens it; the first type (7.21 data), Next, the folder, Next. Prints the
+		/// messages shown ("shown:" and their texts), then the ledgers offered, one
+		/// "DBA|DIRNAME|SEQUENCE" a line; the first ticked, whether Import is enabled
+		/// ("import:"), then Import and its messages.
+		/// </summary>
+		public static void Wizard(string[] args)
+		{
+			importwiz f = opened(new importwiz(), args[0]);
 			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "nextbtn"), "OK")));
 			GridEX ledgers = Dialogs.Find<GridEX>(f, "ledgergrid");
 			for (int i = 0; i < ledgers.RowCount; i++)
