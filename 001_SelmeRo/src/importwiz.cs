@@ -984,7 +984,7 @@ namespace selmero
                             dbtm.dbf2mdb(datadir.Text + "\\" + dirname + "\\" + curryear + "\\payroll.dbf", dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + curryear + "__" + dirname + ".mdb");
                             dbtm.dbf2mdb(datadir.Text + "\\" + dirname + "\\" + curryear + "\\trandetl.dbf", dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + curryear + "__" + dirname + ".mdb");
                             dbtm.dbf2mdb(datadir.Text + "\\" + dirname + "\\" + curryear + "\\tranmstr.dbf", dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + curryear + "__" + dirname + ".mdb");
-                            dbtm.dbf2mdb(datadir.Text + "\\vendor.dbf", dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + dirname + ".mdb");
+                            dbtm.dbf2mdb(datadir.Text + "\\vendor.dbf", dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + curryear + "__" + dirname + ".mdb");
                             if (compfrm.compare_and_update_db(dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + curryear + "__" + dirname + ".mdb", Application.StartupPath + "\\sample.edb", true) == false)
                             {
                                 MessageBox.Show("A problem occurred history data", "Alert");

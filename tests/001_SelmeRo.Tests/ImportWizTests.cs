@@ -102,13 +102,14 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// The import wizard on a 7.21 data folder: its ledger list and payroll settings converted,
-		/// its ledgers offered; the one ticked is imported into the profile with its accounts.
+		/// its ledgers offered; the one ticked is imported into the profile with its accounts, and
+		/// its year folder (HILLTOP\2018) into 2018__HILLTOP with the data folder's vendors.
 		/// </summary>
 		[Fact]
 		public void TheOlderVersionsLedgersAreOfferedAndTheOneTickedIsImported()
 		{
 			string old = Path.Combine(Session.DataHome, "EZFARM721");
-			Directory.CreateDirectory(Path.Combine(old, "HILLTOP"));
+			Directory.CreateDirectory(Path.Combine(old, "HILLTOP", "2018"));
 			dbf(Path.Combine(old, "ledger.dbf"), new[] { "DBA C 30", "DIRNAME C 8", "SEQUENCE C 10", "BEGDATE D 8", "ENDDATE D 8", "ADDRESS C 30", "CITYSTZIP C 30",
 				"COATYPE C 1", "YEARTYPE N 1", "SSN C 11", "EIN C 10", "CASHACC N 1", "PAAC C 1", "GST L 1", "GST_INC C 10", "GST_EXP C 10", "GST_RATE N 5 2", "PST L 1", "PST_INC C 10", "PST_EXP C 10", "PST_RATE N 5 2" },
 				new[] { "Hilltop Dairy", "HILLTOP", "0000000101", "20190101", "20191231", "5 Hill Rd" },
@@ -121,12 +122,16 @@ namespace SelmeRo.Tests
 			dbf(Path.Combine(old, "HILLTOP", "acount.dbf"), new[] { "SEQUENCE C 10", "ACCT C 4", "SUB_ACCT C 30", "GROUP C 30", "GROUP_SEQ C 10", "ACCT_TYPE N 3" },
 				new[] { "0000000201", "4000", "", "Dairy Sales", "", "0" },
 				new[] { "0000000202", "4010", "Milk", "", "0000000201", "1" });
+			dbf(Path.Combine(old, "vendor.dbf"), new[] { "SEQUENCE C 10", "NAME C 30", "CITYSTZIP C 30" },
+				new[] { "0000000211", "Hilltop Co-op", "Ely, MN 55731" });
 
 			string[] lines = beside("Wizard", old).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToArray();
 			Assert.Equal(new[] { "shown:", "Hilltop Dairy|HILLTOP|0000000101", "Creekside Grain|CREEK|0000000104", "import:True", "shown:The data has been imported" }, lines);
 			dbutil db = new dbutil();
 			using (DbConnection c = Jet.Open(db.getconnectionstring("HILLTOP", true)))
 				Assert.Equal("Milk", Jet.Command(c, "SELECT SUB_ACCT FROM ACOUNT WHERE ACCT='4010'").ExecuteScalar());
+			using (DbConnection c = Jet.Open(db.getconnectionstring("2018__HILLTOP", true)))
+				Assert.Equal("Ely, MN 55731", Jet.Command(c, "SELECT CITYSTZIP FROM VENDOR WHERE NAME='Hilltop Co-op'").ExecuteScalar());
 			Assert.Contains(db.getledgerlist("DEFAULT"), l => l.Split('|')[1] == "Hilltop Dairy");
 
 			string sysdata = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db.getdatapath(null) + "\\Migrate\\\\sysdata.mdb;Jet OLEDB:Database Password=DB_PASSWORD";
