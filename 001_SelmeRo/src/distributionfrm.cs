@@ -5,10 +5,11 @@ using System.Windows.Forms;
 namespace selmero
 {
 	/// <summary>
-	/// Asked after a deposit from a payee whose deposits are distributed (its split template): Yes
-	/// hands the date and the first number of the distribution checks to the transaction window
-	/// (transmainfrm.g_dist_trndate, g_dist_starttrnnum), which enters one check per account of the
-	/// split; an empty number takes the account's next numbers.
+	/// Asked after a deposit from a payee that has a distribution (VENDMSTR TYPE 1): Yes hands the
+	/// date and the first number of the distribution checks to the transaction window
+	/// (transmainfrm.g_dist_trndate, g_dist_starttrnnum), which enters one check per line of the
+	/// distribution (VENDDETL), its PERCENT of the deposit; an empty number takes the account's
+	/// next numbers.
 	/// </summary>
 	public partial class distributionfrm : Form
 	{

@@ -416,7 +416,7 @@ namespace selmero.Reports
 			{
 				Application.Idle += printviewer;
 			}
-			((Button)rptfrm.Controls.Find("printbtn", true)[0]).PerformClick();
+			((Janus.Windows.EditControls.UIButton)rptfrm.Controls.Find("printbtn", true)[0]).PerformClick();
 			Application.Idle -= printviewer;
 
 			rptfrm.Close();
