@@ -379,9 +379,11 @@ namespace selmero
 			if (cv!="")
 			{
 				ranchcombo.Value=cv;
-				fillherdcombo();
 			}
 			ranchcombo.ValueChanged +=new EventHandler(ranchcombo_ValueChanged);
+			// The handler then runs once for the ranch the box shows: it makes that ranch and its
+			// ledger current and lists its herds.
+			ranchcombo_ValueChanged(null,null);
 		}
 
 		public void fillherdcombo()
@@ -448,6 +450,8 @@ namespace selmero
 			db.setmiscvalue("LSMGR_LSTHERD_SEQ",herdcombo.Value.ToString());
 			}
 			herdcombo.ValueChanged +=new EventHandler(herdcombo_ValueChanged);
+			// and then runs once, so the current herd is the one the box shows.
+			herdcombo_ValueChanged(null,null);
 		}
 
 		public void fillfarmcombo()

@@ -259,7 +259,7 @@ namespace selmero
             {
                 db.logmessage(er.Message);
                 currentranch = "";
-
+                currentranchledger = "";
                 currentherd = "";
             }
         }
@@ -269,7 +269,10 @@ namespace selmero
             dbutil db = new dbutil();
             try
             {
-                currentherd = herdcombo.Value.ToString();
+                // As for the ranch, SEQUENCE is read from the selected dropdown row: a saved herd
+                // of another ranch is kept in Value with no row shown, and the catch then clears
+                // the current herd.
+                currentherd = herdcombo.DropDownList.GetValue("SEQUENCE").ToString();
                 db.setmiscvalue("LSMGR_LSTHERD_SEQ", herdcombo.Value.ToString());
                 db.logmessage("herd changed-" + herdcombo.Value.ToString());
             }

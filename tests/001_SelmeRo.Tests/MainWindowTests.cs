@@ -162,38 +162,48 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// A herd chosen in the Livestock Manager's herd box is the one Activities opens on, and the
-		/// next start chooses it again (LSMGR_LSTHERD_SEQ).
+		/// next start chooses it again (LSMGR_LSTHERD_SEQ); at a start and after each ranch chosen,
+		/// the current ranch, its ledger and the current herd are the ones the boxes show.
 		/// </summary>
 		internal static void herdchoice()
 		{
 			Session.Ledger("Herd Choice Farm");
+			string ledgerseq = mainfrm.currentledgerseq;
 			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
 			{
-				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('HR1','North Range',?)", mainfrm.currentledgerseq).ExecuteNonQuery();
-				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('HR2','South Range',?)", mainfrm.currentledgerseq).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('HR1','North Range',?)", ledgerseq).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO LSMGR_RANCH ([SEQUENCE],RANCH,LEDGER) VALUES ('HR2','South Range',?)", ledgerseq).ExecuteNonQuery();
 				Jet.Command(c, "INSERT INTO LSMGR_HERD ([SEQUENCE],HERDNAME,RANCH_SEQ) VALUES ('HH1','Cows','HR2')").ExecuteNonQuery();
 				Jet.Command(c, "INSERT INTO LSMGR_HERD ([SEQUENCE],HERDNAME,RANCH_SEQ) VALUES ('HH2','Yearlings','HR2')").ExecuteNonQuery();
 			}
 			for (int start = 1; start <= 2; start++)
 			{
+				// the program's statics as a new start has them
+				mainfrm.currentranch = mainfrm.currentranchledger = mainfrm.currentherd = "";
 				List<string> shown;
 				mainfrm m = StartTests.behindthecheck(out shown);
 				focus(m);
 				menu(m, "livestockManagerToolStripMenuItem_Click", "OK", "No");
+				MultiColumnCombo ranches = field<MultiColumnCombo>(m, "ranchcombo");
 				MultiColumnCombo herds = field<MultiColumnCombo>(m, "herdcombo");
 				if (start == 1)
 				{
-					field<MultiColumnCombo>(m, "ranchcombo").Value = "HR2";
+					ranches.Value = "HR2";
 					herds.Value = "HH2";
-					object opened = null;
-					Dialogs.Answer(() => MiscTests.handler(m, "lsmgractivityMenuItem_Click"), w =>
-					{
-						opened = Dialogs.Find<MultiColumnCombo>(w, "herdlist").Value;
-						w.Close();
-					});
-					Assert.Equal("HH2", opened);
+					// North Range has no herd
+					ranches.Value = "HR1";
+					Assert.Equal("", mainfrm.currentherd);
+					ranches.Value = "HR2";
 				}
 				Assert.Equal("HH2", herds.Value);
+				Assert.Equal(new[] { "HR2", ledgerseq, "HH2" }, new[] { mainfrm.currentranch, mainfrm.currentranchledger, mainfrm.currentherd });
+				object opened = null;
+				Dialogs.Answer(() => MiscTests.handler(m, "lsmgractivityMenuItem_Click"), w =>
+				{
+					opened = Dialogs.Find<MultiColumnCombo>(w, "herdlist").Value;
+					w.Close();
+				});
+				Assert.Equal("HH2", opened);
 				leave(m);
 			}
 		}
