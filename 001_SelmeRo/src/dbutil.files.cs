@@ -215,8 +215,8 @@ namespace selmero
 
 		//****************************************************************
 		// the mobile data exchange: the tables the handheld uses go out as one XML file and its
-		// field work comes back as another, kept in the default data folder's System\Update and
-		// exchanged through the farm's folder on the cloud's SFTP server
+		// field work comes back as *.SQL files of INSERT lines, kept in the default data folder's
+		// System\Update and exchanged through the farm's folder on the cloud's SFTP server
 		//****************************************************************
 
 		static readonly string[] mobiletables = { "F_FARM", "F_FLDATA", "F_CROP", "F_CHEM", "F_LIST", "A_STORAG" };
@@ -269,26 +269,29 @@ namespace selmero
 			new sftplib().Upload(mobilefile(""), mobilecloudpath(), null);
 		}
 
-		/// <summary>adds the field work (F_TRANS rows) sent back from the handheld, fetched from the farm's cloud folder; the file is removed there and here once read. Returns how many rows came in.</summary>
+		/// <summary>runs the field work that the handheld leaves in the farm's cloud folder, as importmobiledata read it: each line of each *.SQL file an INSERT, ~~*~~ put for a new sequence; a file is removed there and here once read. Returns how many lines ran.</summary>
 		public int importfromcloud()
 		{
-			string file = mobilefile("_in");
-			new sftplib().Download(mobiledir() + "\\", mobilecloudpath(), mobilename("_in"), null);
-			if (!File.Exists(file))
-				return 0;
-			DataSet data = new DataSet();
-			data.ReadXml(file);
-			if (!data.Tables.Contains("F_TRANS"))
-				return 0;
-			DataTable rows = data.Tables["F_TRANS"];
-			using (OleDbConnection conn = new OleDbConnection(systemconnection()))
+			int count = 0;
+			new sftplib().Download(mobiledir() + "\\", mobilecloudpath(), "*.SQL", null);
+			foreach (string file in Directory.GetFiles(mobiledir(), "*.SQL"))
 			{
-				conn.Open();
-				insertrows(conn, "F_TRANS", rows);
+				foreach (string line in File.ReadAllLines(file))
+				{
+					try
+					{
+						execute(systemconnection(), line.Replace("~~*~~", getnextsequence()));
+						count++;
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(ex.Message);
+					}
+				}
+				File.Delete(file);
+				new sftplib().Delete(mobilecloudpath(), Path.GetFileName(file), null);
 			}
-			File.Delete(file);
-			new sftplib().Delete(mobilecloudpath(), mobilename("_in"), null);
-			return rows.Rows.Count;
+			return count;
 		}
 
 		//****************************************************************

@@ -122,8 +122,9 @@ namespace SelmeRo.Tests
 		/// <summary>
 		/// Cloud, Activate: the licence key goes to the cloud's SFTP server as a file named by the
 		/// code the user is shown, and the PC is activated. Export then uploads the crop tables for
-		/// the device into the farm's folder there, and Import takes the field work that the device
-		/// left there and says how much.
+		/// the device into the farm's folder there, and Import runs the field work that the device
+		/// left there (*.SQL files, an INSERT a line), says how many lines ran and removes the files;
+		/// again, with none left, it says 0.
 		/// </summary>
 		[Fact]
 		public void AnActivatedPcExportsItsCropDataAndImportsTheFieldWorkBack()
@@ -148,22 +149,32 @@ namespace SelmeRo.Tests
 				string cloud = Path.Combine(server.Root, "selmerocloud", db.getsysdatavalue("mobilekey").Split('~')[0], "mobile_" + id);
 				Assert.Contains("North Place", File.ReadAllText(cloud + ".xml"));
 
-				System.Data.DataSet back = new System.Data.DataSet("MOBILE");
-				System.Data.DataTable trans = back.Tables.Add("F_TRANS");
-				foreach (string col in new[] { "TRANS_NO", "YEAR", "FARM", "FIELD" })
-					trans.Columns.Add(col);
-				trans.Rows.Add("CLOUD1", "2024", "Cloud Place", "Cloud Field");
-				back.WriteXml(cloud + "_in.xml", System.Data.XmlWriteMode.WriteSchema);
-				Assert.Equal(new[] { "         1 records imported\n\nData will now be synchronized" },
+				// the handheld's field work: INSERT lines, ~~*~~ where the new sequence goes
+				string folder = Path.GetDirectoryName(cloud);
+				for (int file = 1; file <= 2; file++)
+					File.WriteAllLines(Path.Combine(folder, "000" + file + ".SQL"), new[] { 1, 2 }.Select(n =>
+						"INSERT INTO F_TRANS (TRANS_NO,TRANS_TYPE,[YEAR],FARM,FIELD) VALUES ('~~*~~',5,'2024','Cloud Place','Cloud Field " + file + n + "')"));
+				Assert.Equal(new[] { "         4 records imported\n\nData will now be synchronized" },
 					Dialogs.Answer(() => MiscTests.handler(m, "importDataFromCloudToolStripMenuItem_Click"), "OK"));
-				Assert.False(File.Exists(cloud + "_in.xml"));
+				Assert.Empty(Directory.GetFiles(folder, "*.SQL"));
+				Assert.Equal(new[] { "         0 records imported\n\nData will now be synchronized" },
+					Dialogs.Answer(() => MiscTests.handler(m, "importDataFromCloudToolStripMenuItem_Click"), "OK"));
 				// the data goes out again; the folder is left as found (the update check downloads into it)
 				string update = (db.getdatapath("DEFAULT") + "\\System\\Update\\mobile_" + id).Replace('\\', '/');
-				Assert.False(File.Exists(update + "_in.xml"));
+				Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(update), "*.SQL"));
 				File.Delete(update + ".xml");
 			}
 			using (DbConnection c = Jet.Open(db.getconnectionstring("selmero", false)))
-				Assert.Equal("Cloud Field", Jet.Command(c, "SELECT FIELD FROM F_TRANS WHERE TRANS_NO='CLOUD1'").ExecuteScalar());
+			using (DbDataReader r = Jet.Command(c, "SELECT TRANS_NO,FIELD FROM F_TRANS WHERE FARM='Cloud Place' ORDER BY FIELD").ExecuteReader())
+			{
+				foreach (string field in new[] { "Cloud Field 11", "Cloud Field 12", "Cloud Field 21", "Cloud Field 22" })
+				{
+					Assert.True(r.Read());
+					Assert.Equal(field, r["FIELD"]);
+					Assert.Matches("^[0-9]{13}$", r["TRANS_NO"].ToString());
+				}
+				Assert.False(r.Read());
+			}
 		}
 	}
 }

@@ -55,18 +55,8 @@ namespace selmero.CropandField
             dbcon.Open();
             try
             {
-                //Get the mobile key
-                string mobilekey = db.getreginfovalue("LICENSEKEY");
-                string temp = db.getsysdatavalue("mobilekey");
-                if(temp!="")
-                {
-                    string[] parts = temp.Split(new char[] { '~' }, 2);
-                    mobilekey = parts[0];
-                    string deviceid = parts[1];
-                }
-                //Open an SFTP connection. We use the mobilekey as the folder name of the farm to download files
-                sftplib sftp = new sftplib();
-                sftp.Download(db.getdatapath() + "\\", "selmerocloud/" + mobilekey, "*.SQL", this);
+                //Run the *.SQL files of the farm's folder on the cloud, named by the mobile key
+                fixedrecs = db.importfromcloud();
             }
             catch (Exception ex)
             {
