@@ -478,15 +478,28 @@ namespace selmero
 			return getnumber(ledgerconnection(), "SELECT SUM(" + column + ") FROM " + table + " WHERE ACCT_SEQ=?" + daterange("[DATE]", start, end, values), values.ToArray());
 		}
 
-		/// <summary>the quantity moved through an inventory account by the detail lines</summary>
+		/// <summary>
+		/// The quantity moved through an inventory account: its detail lines, and the lines on other
+		/// accounts of the transactions on it (its adjustments, whose line stands on the contra),
+		/// which type 2 adds and any other takes, as the account reports sign them.
+		/// </summary>
+		double qtysum(string column, string seq, string start, string end)
+		{
+			List<object> values = new List<object>();
+			values.Add(seq ?? "");
+			values.Add(seq ?? "");
+			return detailsum("TRANDETL", "VAL(IIF(" + column + " IS NULL,0," + column + "))", seq, start, end)
+				+ getnumber(ledgerconnection(), "SELECT SUM(IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*VAL(IIF(TRANDETL." + column + " IS NULL,0,TRANDETL." + column + "))) FROM TRANDETL,TRANMSTR WHERE TRANMSTR.[SEQUENCE]=TRANDETL.TM_SEQ AND TRANMSTR.ACCT_SEQ=? AND TRANDETL.ACCT_SEQ<>?" + daterange("TRANDETL.[DATE]", start, end, values), values.ToArray());
+		}
+
 		public double getacctqty(string seq, string start, string end)
 		{
-			return detailsum("TRANDETL", "VAL(IIF(QUANTITY IS NULL,0,QUANTITY))", seq, start, end);
+			return qtysum("QUANTITY", seq, start, end);
 		}
 
 		public double getacctshareqty(string seq, string start, string end)
 		{
-			return detailsum("TRANDETL", "VAL(IIF(SHARE_QTY IS NULL,0,SHARE_QTY))", seq, start, end);
+			return qtysum("SHARE_QTY", seq, start, end);
 		}
 
 		/// <summary>

@@ -439,6 +439,40 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>
+		/// A harvest stored in a corn bin and then sold, as prodsale opens the adjustment (on a
+		/// half share): the next adjustment starts from the quantities the last one left.
+		/// </summary>
+		[Fact]
+		public void AnInventoryAdjustmentCountsInTheNextOnesCurrentQuantity()
+		{
+			string ledger = new dbutil().getconnectionstring(Session.Ledger("Harvest Bin Farm"), true);
+			using (DbConnection c = Jet.Open(ledger))
+			{
+				Jet.Command(c, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE) VALUES ('CORNBIN','1310','CORN BIN',4)").ExecuteNonQuery();
+				contra(c, "4");
+				contra(c, "5");
+			}
+			Func<string, double, string> adjust = (addsub, qty) =>
+			{
+				using (inventoryfrm f = new inventoryfrm())
+				{
+					f.Controls["inventry_accttypes"].Text = "4";
+					f.Controls["inventry_shareqty"].Text = (qty / 2).ToString();
+					f.Controls["inventry_qty"].Text = qty.ToString();
+					f.Controls["inventry_acctid"].Text = "CORNBIN";
+					f.Controls["inventry_addsub"].Text = addsub;
+					f.Show();
+					string shown = find<NumericEditBox>(f, "inventry_current_qty").Value + "|" + find<NumericEditBox>(f, "inventry_current_shareqty").Value + "|" + find<NumericEditBox>(f, "inventry_bal_qty").Value;
+					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
+					return shown;
+				}
+			};
+			Assert.Equal("0|0|3000", adjust("+", 3000));
+			Assert.Equal("3000|1500|2000", adjust("-", 1000));
+			Assert.Equal("2000|1000|1500", adjust("-", 500));
+		}
+
 		[Fact]
 		public void TheFullCropSaleReportShowsEachSalesQuantitiesAndNotes()
 		{
