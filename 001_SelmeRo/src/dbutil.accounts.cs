@@ -479,27 +479,28 @@ namespace selmero
 		}
 
 		/// <summary>
-		/// The quantity moved through an inventory account: its detail lines, and the lines on other
-		/// accounts of the transactions on it (its adjustments, whose line stands on the contra),
-		/// which type 2 adds and any other takes, as the account reports sign them.
+		/// The quantity moved through an inventory or livestock account: its detail lines (TRANDETL
+		/// or LVSTKTRN), and the lines on other accounts of the transactions on it (its adjustments,
+		/// whose line stands on the contra), signed by sign, as the account reports sign them.
 		/// </summary>
-		double qtysum(string column, string seq, string start, string end)
+		double qtysum(string table, string column, string sign, string seq, string start, string end)
 		{
 			List<object> values = new List<object>();
 			values.Add(seq ?? "");
 			values.Add(seq ?? "");
-			return detailsum("TRANDETL", "VAL(IIF(" + column + " IS NULL,0," + column + "))", seq, start, end)
-				+ getnumber(ledgerconnection(), "SELECT SUM(IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*VAL(IIF(TRANDETL." + column + " IS NULL,0,TRANDETL." + column + "))) FROM TRANDETL,TRANMSTR WHERE TRANMSTR.[SEQUENCE]=TRANDETL.TM_SEQ AND TRANMSTR.ACCT_SEQ=? AND TRANDETL.ACCT_SEQ<>?" + daterange("TRANDETL.[DATE]", start, end, values), values.ToArray());
+			return detailsum(table, column, seq, start, end)
+				+ getnumber(ledgerconnection(), "SELECT SUM(" + sign + column + ") FROM " + table + ",TRANMSTR WHERE TRANMSTR.[SEQUENCE]=" + table + ".TM_SEQ AND TRANMSTR.ACCT_SEQ=? AND " + table + ".ACCT_SEQ<>?" + daterange(table + ".[DATE]", start, end, values), values.ToArray());
 		}
 
+		/// <summary>the quantity moved through an inventory account; an adjustment of type 2 adds, any other takes</summary>
 		public double getacctqty(string seq, string start, string end)
 		{
-			return qtysum("QUANTITY", seq, start, end);
+			return qtysum("TRANDETL", "VAL(IIF(TRANDETL.QUANTITY IS NULL,0,TRANDETL.QUANTITY))", "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*", seq, start, end);
 		}
 
 		public double getacctshareqty(string seq, string start, string end)
 		{
-			return qtysum("SHARE_QTY", seq, start, end);
+			return qtysum("TRANDETL", "VAL(IIF(TRANDETL.SHARE_QTY IS NULL,0,TRANDETL.SHARE_QTY))", "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*", seq, start, end);
 		}
 
 		/// <summary>
@@ -508,12 +509,12 @@ namespace selmero
 		/// </summary>
 		public double getlvstkqty(string seq, string start, string end)
 		{
-			return detailsum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-QUANTITY,QUANTITY)", seq, start, end);
+			return qtysum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-QUANTITY,QUANTITY)", "", seq, start, end);
 		}
 
 		public double getlvstkshareqty(string seq, string start, string end)
 		{
-			return detailsum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-SHARE_QTY,SHARE_QTY)", seq, start, end);
+			return qtysum("LVSTKTRN", "IIF(TRNTYPE IN (3,4,5,8),-SHARE_QTY,SHARE_QTY)", "", seq, start, end);
 		}
 
 		public double getlvstkbal(string seq)
@@ -527,11 +528,11 @@ namespace selmero
 			return getacctbal(seq, "ASSETS", "1", null, null, null) + detailsum("TRANDETL", "IIF(DEBITCREDI=TRUE,-AMOUNT,AMOUNT)", seq, null, null);
 		}
 
-		/// <summary>the average unit cost of an inventory account: cost over quantity of its detail lines, else its unit cost</summary>
+		/// <summary>the average unit cost of an inventory account: cost over quantity of its detail lines and adjustments, else its unit cost</summary>
 		public double inventrygetaverageunitcost(string seq)
 		{
 			double qty = getbegqty("ASSETS", seq) + getacctqty(seq, null, null);
-			double cost = getbegbal("ASSETS", seq) + detailsum("TRANDETL", "AMOUNT", seq, null, null);
+			double cost = getbegbal("ASSETS", seq) + qtysum("TRANDETL", "TRANDETL.AMOUNT", "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*", seq, null, null);
 			if (qty == 0)
 				return getacctunitcost(seq);
 			return Math.Round(cost / qty, 4);

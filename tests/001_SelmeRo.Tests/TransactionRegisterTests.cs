@@ -597,12 +597,16 @@ namespace SelmeRo.Tests
 			Assert.True(get<Control>(t, "detail1_lvstkbox").Visible);
 			Assert.Equal("INCOME CONTRA", get<MultiColumnCombo>(t, "lvstk_acctlist").Text);
 			get<UIRadioButton>(t, "lvstk_adjrb").Checked = true;
+			get<NumericEditBox>(t, "lvstk_qty").Value = 12d;
 			get<NumericEditBox>(t, "lvstk_total").Value = 400d;
 			Assert.Empty(Dialogs.Answer(() => click(t, "lvstk_savebtn")));
 			Assert.Equal(new[] { "4900|400" }, rows(get<GridEX>(t, "trn_trandetail"), "ACCOUNT", "AMOUNT"));
 			click(t, "trn_save");
 			Assert.Equal(new[] { "|Herd count||400|400" }, register(t));
 			Assert.Equal(1, count("LVSTKTRN WHERE TRNTYPE=6 AND AMOUNT=400"));
+			// the adjustment's line stands on the contra: the calves' head count takes it
+			dbutil db = new dbutil();
+			Assert.Equal(12d, db.getlvstkqty(db.get_acct_seq("ASSETS", "1300", ""), null, null));
 			leave(m);
 		}
 
