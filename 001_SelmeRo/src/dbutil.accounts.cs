@@ -492,15 +492,18 @@ namespace selmero
 				+ getnumber(ledgerconnection(), "SELECT SUM(" + sign + column + ") FROM " + table + ",TRANMSTR WHERE TRANMSTR.[SEQUENCE]=" + table + ".TM_SEQ AND TRANMSTR.ACCT_SEQ=? AND " + table + ".ACCT_SEQ<>?" + daterange(table + ".[DATE]", start, end, values), values.ToArray());
 		}
 
-		/// <summary>the quantity moved through an inventory account; an adjustment of type 2 adds, any other takes</summary>
+		/// <summary>an inventory adjustment's sign in qtysum: type 2 adds, any other takes</summary>
+		const string adjustmentsign = "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*";
+
+		/// <summary>the quantity moved through an inventory account, its adjustments signed by adjustmentsign</summary>
 		public double getacctqty(string seq, string start, string end)
 		{
-			return qtysum("TRANDETL", "VAL(IIF(TRANDETL.QUANTITY IS NULL,0,TRANDETL.QUANTITY))", "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*", seq, start, end);
+			return qtysum("TRANDETL", "VAL(IIF(TRANDETL.QUANTITY IS NULL,0,TRANDETL.QUANTITY))", adjustmentsign, seq, start, end);
 		}
 
 		public double getacctshareqty(string seq, string start, string end)
 		{
-			return qtysum("TRANDETL", "VAL(IIF(TRANDETL.SHARE_QTY IS NULL,0,TRANDETL.SHARE_QTY))", "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*", seq, start, end);
+			return qtysum("TRANDETL", "VAL(IIF(TRANDETL.SHARE_QTY IS NULL,0,TRANDETL.SHARE_QTY))", adjustmentsign, seq, start, end);
 		}
 
 		/// <summary>
@@ -532,7 +535,7 @@ namespace selmero
 		public double inventrygetaverageunitcost(string seq)
 		{
 			double qty = getbegqty("ASSETS", seq) + getacctqty(seq, null, null);
-			double cost = getbegbal("ASSETS", seq) + qtysum("TRANDETL", "TRANDETL.AMOUNT", "IIF(TRANMSTR.TRANS_TYPE=2,1,-1)*", seq, null, null);
+			double cost = getbegbal("ASSETS", seq) + qtysum("TRANDETL", "TRANDETL.AMOUNT", adjustmentsign, seq, null, null);
 			if (qty == 0)
 				return getacctunitcost(seq);
 			return Math.Round(cost / qty, 4);
