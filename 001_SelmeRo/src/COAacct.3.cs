@@ -322,6 +322,7 @@ namespace selmero
 			incunitdesclbl.Visible = false;
 			incunitdesc.Visible = false;
 			machinerybox.Visible = false;
+			fwdcontractbox.Visible = false;
 			coopacctlbl.Visible = false;
 			coopacctlist.Visible = false;
 			// Re-enabled here because type 5 subtype 38 locks them; otherwise they would stay
