@@ -751,9 +751,8 @@ namespace selmero {
                 base.Dispose();
                 return;
             } else {
-                // As in the edit branch, the account row is inserted before the contract fields
-                // are checked. A failed check leaves the new account saved without its contract.
-                insertacctrecord();
+                // Unlike the edit branch, the contract fields are checked before the account row
+                // is inserted. A failed check leaves nothing saved, so Save can be pressed again.
                 if ((typeid.Text == "1") && (accttype.Value.ToString() == "23"))
                 {
                     try
@@ -769,6 +768,10 @@ namespace selmero {
                         MessageBox.Show("Please complete all fields");
                         return;
                     }
+                }
+                insertacctrecord();
+                if ((typeid.Text == "1") && (accttype.Value.ToString() == "23"))
+                {
                     insertfwdcontractrecord();
                 }
                 if (typeid.Text=="6") {
