@@ -212,10 +212,12 @@ namespace selmero.CropandField.Reports
         /// </summary>
         private void list1_RowCheckStateChanged(object sender, RowCheckStateChangeEventArgs e)
         {
-            if (reportname.Text.ToUpper() == "5_YEAR_COMPARISON")
+            if (reportname.Text.ToUpper() == "5_YEAR_COMPARISON" && e.Row != null && e.Row.CheckState == RowCheckState.Checked)
             {
+                list1.RowCheckStateChanged -= new RowCheckStateChangeEventHandler(list1_RowCheckStateChanged);
                 list1.UnCheckAllRecords();
-                e.Row.CheckState = RowCheckState.Unchecked;
+                e.Row.CheckState = RowCheckState.Checked;
+                list1.RowCheckStateChanged += new RowCheckStateChangeEventHandler(list1_RowCheckStateChanged);
             }
             fillfieldlist();
 
@@ -919,7 +921,17 @@ namespace selmero.CropandField.Reports
             String fieldlist = "";
 
             farmlist = createliststring("FARM");
+            if (farmlist == "")
+            {
+                MessageBox.Show("No farms are selected", "Missing Information");
+                return;
+            }
             fieldlist = createliststring("FIELD");
+            if (fieldlist == "")
+            {
+                MessageBox.Show("No fields are selected", "Missing Information");
+                return;
+            }
 
             // Grouping by every selected column makes the same farm and field appear once across
             // several selected years, as long as the values are equal. Farms and fields are
@@ -1322,9 +1334,9 @@ namespace selmero.CropandField.Reports
                 // are not dropped by the crop filter.
                 mySQL = mySQL + "and (f_trans.CROP in (" + croplist + ") OR f_trans.CROP is null OR len(f_trans.CROP)=0) ";
             }
-            // The year filter is applied to both tables, so the f_fldata side of the join cannot
-            // draw on field rows from other years.
-            mySQL = mySQL + "and trans_type in (6, 7, 8) and [f_trans.year] in (" + cropyearlist + ") and [f_fldata.year] in (" + cropyearlist + ") ";
+            // The year filter is applied to both tables and the years are joined, so the f_fldata
+            // side of the join cannot draw on field rows from other years.
+            mySQL = mySQL + "and trans_type in (6, 7, 8) and [f_trans.year] in (" + cropyearlist + ") and [f_fldata.year] in (" + cropyearlist + ") and ucase(f_trans.year)=ucase(f_fldata.year) ";
 
             if (sortbylist.Text.ToUpper() == "CROP")
             {
@@ -2522,10 +2534,20 @@ namespace selmero.CropandField.Reports
             yearlist = yearlist + ",'" + looper.ToString() + "'";
             string year5 = looper.ToString();
 
-            // The farm and field lists are not checked for emptiness in this report. The notice
+            // The farm and field lists must not be empty. The notice
             // shown for it asks for a single farm.
             farmlist = createliststring("FARM");
+            if (farmlist == "")
+            {
+                MessageBox.Show("No farms are selected", "Missing Information");
+                return;
+            }
             fieldlist = createliststring("FIELD");
+            if (fieldlist == "")
+            {
+                MessageBox.Show("No fields are selected", "Missing Information");
+                return;
+            }
 
             // YEAR1 to YEAR5 are returned as constant columns on every row, so the report has the
             // five year values alongside each field. f_trans is limited to the five-year list,
