@@ -102,7 +102,7 @@ namespace SelmeRo.Tests
 
 		/// <summary>
 		/// The bin volume calculator: a square bin's sides give its cubic feet and bushels (0.8 a
-		/// cubic foot), less the dockage; a round bin's circumference gives its diameter.
+		/// cubic foot), less the dockage; a round bin's diameter gives its circumference.
 		/// </summary>
 		[Fact]
 		public void ABinsSizeGivesItsVolumeAndBushels()
@@ -124,7 +124,7 @@ namespace SelmeRo.Tests
 				box("lengthval").Value = 31.415926;
 				box("heightval").Value = 20.0;
 				f.ValidateChildren();
-				Assert.Equal(10.0, Convert.ToDouble(box("widthval").Value), 4);
+				Assert.Equal(31.415926 * 3.1415926, Convert.ToDouble(box("widthval").Value), 4);
 				Assert.Equal(31.415926 * 31.415926 * 20 * 0.785, Convert.ToDouble(box("totcubicfeetval").Value), 4);
 			}
 		}

@@ -218,13 +218,13 @@ namespace selmero.CropandField
 				bincapacity = ((double) lengthval.Value) * ((double) lengthval.Value) * ((double) heightval.Value) *0.785;
 				// The string must equal the control's Name as passed by sizeval_Validated.
 				// Renaming widthval silently sends every edit to the else branch.
-				if (sender=="widthval") // User changed the diameter > recalc the circumference
+				if (sender=="widthval") // User changed the circumference > recalc the diameter
 				{
-					lengthval.Value = ((double) widthval.Value) * 3.1415926;
+					lengthval.Value = ((double) widthval.Value) / 3.1415926;
 				}
 				else
 				{
-					widthval.Value = ((double) lengthval.Value) / 3.1415926;
+					widthval.Value = ((double) lengthval.Value) * 3.1415926;
 				}
 			}
 			if (conicalrb.Checked==true)
