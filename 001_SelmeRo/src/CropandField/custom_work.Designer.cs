@@ -49,6 +49,8 @@ namespace selmero.CropandField
     internal Janus.Windows.GridEX.GridEX recinfo;
     internal Janus.Windows.GridEX.EditControls.EditBox recid;
     internal Janus.Windows.GridEX.EditControls.EditBox field_seq;
+		OleDbConnection trancn;
+		OleDbTransaction tran;
 		   		
 		public custom_work()
 		{
@@ -712,10 +714,14 @@ public		void fillvendorlist()
 			 dbutil du=new dbutil();
 			 
 			string tempDSN = du.getconnectionstring("selmero",false);
-			OleDbConnection cnUpdateTblInfo = new OleDbConnection(tempDSN);
-			cnUpdateTblInfo.Open();
+			OleDbConnection cnUpdateTblInfo = trancn;
+			if (cnUpdateTblInfo==null) {
+				cnUpdateTblInfo = new OleDbConnection(tempDSN);
+				cnUpdateTblInfo.Open();
+			}
 			
 			udpCommand = cnUpdateTblInfo.CreateCommand();
+			udpCommand.Transaction = tran;
 			uCommand = new OleDbDataAdapter();
 			
 
@@ -748,7 +754,8 @@ public		void fillvendorlist()
 			uCommand.InsertCommand = udpCommand;
 			
 			uCommand.InsertCommand.ExecuteNonQuery();
-			cnUpdateTblInfo.Close();
+			if (trancn==null)
+				cnUpdateTblInfo.Close();
 		}
 		
 		
@@ -818,11 +825,19 @@ public		void fillvendorlist()
 		{
 			
 			picklist_worktype wfrm=new picklist_worktype();
+			string currentsel = "";
 			
 			wfrm.Text = "Work Type...";
 			wfrm.StartPosition = FormStartPosition.CenterParent;
+			if (worktypelist.SelectedItem != null) {
+				currentsel=worktypelist.Value.ToString();
+			}
 			
 			wfrm.ShowDialog(this);
+			fillworktypelist();
+			if (currentsel != "") {
+				worktypelist.Value=currentsel;
+			}
 		}
 		
 		
@@ -942,8 +957,28 @@ void loadoperatorinfo()
 		
 		void updatetranrec()
 		{
-			deletetranrec();
-			inserttranrec();
+			dbutil du=new dbutil();
+			trancn=new OleDbConnection(du.getconnectionstring("selmero",false));
+			trancn.Open();
+			try
+			{
+				tran=trancn.BeginTransaction();
+				deletetranrec();
+				inserttranrec();
+				tran.Commit();
+			}
+			catch
+			{
+				if (tran!=null)
+					tran.Rollback();
+				throw;
+			}
+			finally
+			{
+				trancn.Close();
+				trancn=null;
+				tran=null;
+			}
 		}
 		
 		
@@ -1023,12 +1058,16 @@ void loadoperatorinfo()
 			 
 			
 			string dsn=du.getconnectionstring("selmero",false);
-			OleDbConnection cnUpdateTblInfo=new OleDbConnection(dsn);
-			cnUpdateTblInfo.Open();
+			OleDbConnection cnUpdateTblInfo=trancn;
+			if (cnUpdateTblInfo==null) {
+				cnUpdateTblInfo=new OleDbConnection(dsn);
+				cnUpdateTblInfo.Open();
+			}
 			
 			string strSQL="delete from F_TRANS where TRANS_NO=?";
 			
 	OleDbCommand udpCommand=cnUpdateTblInfo.CreateCommand();
+			udpCommand.Transaction=tran;
 			udpCommand.CommandText=strSQL;
 			udpCommand.Parameters.AddWithValue("?", recid.Text);
 			
@@ -1036,7 +1075,8 @@ void loadoperatorinfo()
 			uCommand.UpdateCommand = udpCommand;
 			
 			uCommand.UpdateCommand.ExecuteNonQuery();
-			cnUpdateTblInfo.Close();
+			if (trancn==null)
+				cnUpdateTblInfo.Close();
 		}
 		
 		void worktypelist_ValueChanged(object sender, System.EventArgs e)
