@@ -136,9 +136,16 @@ namespace System.Data.OleDb
 			throw new NotSupportedException("A Jet database has no other databases to change to.");
 		}
 
+		public new OleDbTransaction BeginTransaction()
+		{
+			return (OleDbTransaction)BeginDbTransaction(IsolationLevel.ReadCommitted);
+		}
+
+		/// <summary>The SQLite file's own transaction: the connection's commands run in it until Commit or Rollback.</summary>
 		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
 		{
-			throw new NotSupportedException("The program runs no transactions.");
+			Exec("BEGIN");
+			return new OleDbTransaction(this, isolationLevel);
 		}
 
 		public new OleDbCommand CreateCommand()
@@ -427,6 +434,32 @@ namespace System.Data.OleDb
 		Boolean = 11,
 		UnsignedTinyInt = 17,
 		Binary = 128
+	}
+
+	public sealed class OleDbTransaction : DbTransaction
+	{
+		readonly OleDbConnection connection;
+		readonly IsolationLevel level;
+
+		internal OleDbTransaction(OleDbConnection connection, IsolationLevel level)
+		{
+			this.connection = connection;
+			this.level = level;
+		}
+
+		public new OleDbConnection Connection { get { return connection; } }
+		protected override DbConnection DbConnection { get { return connection; } }
+		public override IsolationLevel IsolationLevel { get { return level; } }
+
+		public override void Commit()
+		{
+			connection.Exec("COMMIT");
+		}
+
+		public override void Rollback()
+		{
+			connection.Exec("ROLLBACK");
+		}
 	}
 
 	public sealed class OleDbException : DbException

@@ -44,6 +44,8 @@ namespace selmero.CropandField
         private GridEX recinfo;
         private EditBox recid;
         private EditBox field_seq;
+        private OleDbConnection tranconn;
+        private OleDbTransaction trantx;
         public expenses()
         {
             InitializeComponent();
@@ -118,9 +120,10 @@ namespace selmero.CropandField
             }
 
             dbutil dbcmd = new dbutil();
-            OleDbConnection conn = new OleDbConnection(dbcmd.getconnectionstring("selmero", false));
-            conn.Open();
+            OleDbConnection conn = tranconn ?? new OleDbConnection(dbcmd.getconnectionstring("selmero", false));
+            if (tranconn == null) conn.Open();
             cmd = conn.CreateCommand();
+            cmd.Transaction = trantx;
             da = new OleDbDataAdapter();
 
             // Get next available id
@@ -159,7 +162,7 @@ namespace selmero.CropandField
                 da.InsertCommand = cmd;
                 da.InsertCommand.ExecuteNonQuery();
 
-            conn.Close();
+            if (tranconn == null) conn.Close();
         }
 
         /// <summary>
@@ -168,7 +171,7 @@ namespace selmero.CropandField
         /// </summary>
         private void savebtn_Click(object sender, EventArgs e)
         {
-            if (expensetypelist.Text == "")
+            if (expensetypelist.Text == "" || expensetypelist.Value == null)
             {
                 MessageBox.Show("Please select and expense type");
                 return;
@@ -188,8 +191,8 @@ namespace selmero.CropandField
         }
 
         /// <summary>
-        /// Replaces the row by deleting and re-inserting it. The two steps use separate connections
-        /// with no transaction, so if the insert throws, the old row is already gone.
+        /// Replaces the row by deleting and re-inserting it. The two steps share one connection
+        /// and transaction, so if the insert throws, the delete is rolled back.
         /// </summary>
         private void updatetranrec()
         {
@@ -199,10 +202,29 @@ namespace selmero.CropandField
                 return;
             }
 
-            // The delete must come first so the reused TRANS_NO does not leave two rows.
-            deletetranrec();
+            dbutil dbcmd = new dbutil();
+            tranconn = new OleDbConnection(dbcmd.getconnectionstring("selmero", false));
+            tranconn.Open();
+            trantx = tranconn.BeginTransaction();
+            try
+            {
+                // The delete must come first so the reused TRANS_NO does not leave two rows.
+                deletetranrec();
 
-            inserttranrec();
+                inserttranrec();
+                trantx.Commit();
+            }
+            catch
+            {
+                trantx.Rollback();
+                throw;
+            }
+            finally
+            {
+                tranconn.Close();
+                tranconn = null;
+                trantx = null;
+            }
         }
 
         /// <summary>
@@ -264,8 +286,8 @@ namespace selmero.CropandField
         private void deletetranrec()
         {           
             dbutil dbcmd = new dbutil();
-            OleDbConnection conn = new OleDbConnection(dbcmd.getconnectionstring("selmero", false));
-            conn.Open(); 
+            OleDbConnection conn = tranconn ?? new OleDbConnection(dbcmd.getconnectionstring("selmero", false));
+            if (tranconn == null) conn.Open(); 
             String sqlstr;
             OleDbDataAdapter da;
             OleDbCommand cmd;
@@ -274,6 +296,7 @@ namespace selmero.CropandField
                 
 
             cmd = conn.CreateCommand();
+            cmd.Transaction = trantx;
             cmd.CommandText = sqlstr;
             cmd.Parameters.AddWithValue("@TRANS_NO", recid.Text);
 
@@ -281,7 +304,7 @@ namespace selmero.CropandField
             da.UpdateCommand = cmd;
             da.UpdateCommand.ExecuteNonQuery();
 
-            conn.Close();
+            if (tranconn == null) conn.Close();
         }
 
         private void cancelbtn_Click(object sender, EventArgs e)
