@@ -391,7 +391,10 @@ namespace selmero.CropandField
 			{
 				this.fillrecinfo();
 			}
-			this.share.Text = dbutil.getsharevalue(dbutil.getfielddatavalue(this.farm.Text, this.field.Text, this.cropyear.Text, "AGREE_NO"), "CHEMICALS");
+			else
+			{
+				this.share.Text = dbutil.getsharevalue(dbutil.getfielddatavalue(this.farm.Text, this.field.Text, this.cropyear.Text, "AGREE_NO"), "CHEMICALS");
+			}
 			if ((double)this.share.Value == 0.0)
 			{
 				this.share.Value = 100;
@@ -569,13 +572,13 @@ namespace selmero.CropandField
 				oleDbCommand.Parameters.AddWithValue("VARIETY", dbutil.getfieldvariety(this.farm.Text, array[i], this.cropyear.Text, fieldcropval));
 				oleDbCommand.Parameters.AddWithValue("ITEM_APPLD", this.fertlist.Text);
 				oleDbCommand.Parameters.AddWithValue("APP_METHOD", this.appmethodlist.Text);
-				oleDbCommand.Parameters.AddWithValue("ACRE_APPLD", this.acresapplied.Value);
+				oleDbCommand.Parameters.AddWithValue("ACRE_APPLD", (double)this.acresapplied.Value * num);
 				oleDbCommand.Parameters.AddWithValue("RATE_ACRE", this.unitperacre.Value);
 				oleDbCommand.Parameters.AddWithValue("TOT_QTY", (double)this.qtyapplied.Value * num);
 				oleDbCommand.Parameters.AddWithValue("COST_UNIT", this.appcostperunit.Value);
 				oleDbCommand.Parameters.AddWithValue("DISCOUNT", (double)this.discount.Value * num);
 				oleDbCommand.Parameters.AddWithValue("TOT_COST", (double)this.tot_cost.Value * num);
-				oleDbCommand.Parameters.AddWithValue("COST_ACRE", num2 * num);
+				oleDbCommand.Parameters.AddWithValue("COST_ACRE", num2);
 				oleDbCommand.Parameters.AddWithValue("NOTES", this.notes.Text);
 				oleDbCommand.Parameters.AddWithValue("SHARE", this.share.Value);
 				oleDbCommand.Parameters.AddWithValue("MODE", this.modeofactionlist.Text);
@@ -654,7 +657,7 @@ namespace selmero.CropandField
 
 		private void fertadd_Click(object sender, EventArgs e)
 		{
-			string text = this.fertlist.Value.ToString();
+			string text = Convert.ToString(this.fertlist.Value);
 			picklist_fertilizers picklist_fertilizers = new picklist_fertilizers();
 			picklist_fertilizers.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			picklist_fertilizers.Controls["listid"].Text = text;
