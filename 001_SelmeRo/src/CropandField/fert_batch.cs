@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
@@ -321,7 +322,7 @@ namespace selmero.CropandField
                 for (i = 0; i < matches; i++)
                 {
                     //get %
-                    per = db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text) / totacres;
+                    per = totacres > 0 ? db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text) / totacres : 0;
                     double calccst1 = (double)mixitem.Cells["CST_APPU"].Value * (double)acresapplied.Value * (double)mixitem.Cells["RATE_ACRE"].Value;
                     double calcacres1 = (double)acresapplied.Value * (double)mixitem.Cells["RATE_ACRE"].Value;
 
@@ -329,8 +330,8 @@ namespace selmero.CropandField
                     strsql = "insert into " + insrttablename + "(TRANS_NO,TRANS_TYPE,SECONDTYPE,[DATE],[YEAR],FARM,[FIELD],ITEM_APPLD,TANK_TRAN,TANK_MIX,APP_METHOD,ACRE_APPLD,RATE_ACRE,TOT_QTY,COST_UNIT,DISCOUNT,TOT_COST,NOTES,[SHARE]," +
                         "H20_ACRE,VEH_SPEED,NOZ_TYPE,NOZ_PRESUR,PSI,RESOPERNAME,RESOPERLIC,FIELD_SEQ) " +
                         " VALUES (?," + trantype + "," + sectrantype +
-                        " ,?,?,?,?,?,?,?,?," + acresapplied.Value + "," + mixitem.Cells["RATE_ACRE"].Value + "," + (double)calcacres1 * per + "," + mixitem.Cells["CST_APPU"].Value + "," + (double)discount.Value * per + "," +
-                     (double)calccst1 * per + ",?,100," + waterperacre.Value + "," + vehiclespeed.Value + ",?," + nozzlepressure.Value + "," + psi.Value + ",?,?,?)";
+                        " ,?,?,?,?,?,?,?,?," + Convert.ToString(db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text), CultureInfo.InvariantCulture) + "," + Convert.ToString(mixitem.Cells["RATE_ACRE"].Value, CultureInfo.InvariantCulture) + "," + Convert.ToString((double)calcacres1 * per, CultureInfo.InvariantCulture) + "," + Convert.ToString(mixitem.Cells["CST_APPU"].Value, CultureInfo.InvariantCulture) + "," + Convert.ToString((double)discount.Value * per, CultureInfo.InvariantCulture) + "," +
+                     Convert.ToString((double)calccst1 * per, CultureInfo.InvariantCulture) + ",?,100," + Convert.ToString(waterperacre.Value, CultureInfo.InvariantCulture) + "," + Convert.ToString(vehiclespeed.Value, CultureInfo.InvariantCulture) + ",?," + Convert.ToString(nozzlepressure.Value, CultureInfo.InvariantCulture) + "," + Convert.ToString(psi.Value, CultureInfo.InvariantCulture) + ",?,?,?)";
 
                     db.debugmessage(per + "-" + strsql);
 
@@ -341,7 +342,7 @@ namespace selmero.CropandField
                     cmd.Parameters.AddWithValue("?", farm.Text);
                     cmd.Parameters.AddWithValue("?", (string)strary.GetValue(i));
                     cmd.Parameters.AddWithValue("?", Convert.ToString(mixitem.Cells["ITEMNAME"].Value));
-                    cmd.Parameters.AddWithValue("?", mixrecid.Text);
+                    cmd.Parameters.AddWithValue("?", (string)mixrecid.Text.Split("~".ToCharArray(), matches).GetValue(i));
                     cmd.Parameters.AddWithValue("?", batchlist.Text);
                     cmd.Parameters.AddWithValue("?", appmethodlist.Text);
                     cmd.Parameters.AddWithValue("?", notes.Text);
@@ -418,17 +419,18 @@ namespace selmero.CropandField
             for (i = 0; i < matches; i++)
             {
                 //get %
-                per = db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text) / totacres;
+                per = totacres > 0 ? db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text) / totacres : 0;
 
-                mixrecid.Text = db.getnextsequence();
+                string tranno = db.getnextsequence();
+                mixrecid.Text = (i > 0 ? mixrecid.Text + "~" : "") + tranno;
                 strsql = "insert into " + insrttablename + "(TRANS_NO,TRANS_TYPE,SECONDTYPE,[DATE],[YEAR],FARM,[FIELD],TANK_MIX,APP_METHOD,ACRE_APPLD,RATE_ACRE,TOT_QTY,COST_UNIT,DISCOUNT,TOT_COST,NOTES,[SHARE]," +
                     "H20_ACRE,VEH_SPEED,NOZ_TYPE,NOZ_PRESUR,PSI,RESOPERNAME,RESOPERLIC,FIELD_SEQ" + fworkfields.Text + ") " +
                  " VALUES (?," + trantype + "," + sectrantype +
-                 " ,?,?,?,?,?,?," + db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text) + "," + appunitperacre.Value + "," + (double)qtyapplied.Value * per + "," + costperacre.Value + "," + (double)discount.Value * per + "," +
-                 (double)tot_cost.Value * per + ",?,100," + waterperacre.Value + "," + vehiclespeed.Value + ",?," + nozzlepressure.Value + "," + psi.Value + ",?,?,?" + fworkvalues.Text + ")";
+                 " ,?,?,?,?,?,?," + Convert.ToString(db.getfieldcropacres(farm.Text, (string)strary.GetValue(i), cropyear.Text), CultureInfo.InvariantCulture) + "," + Convert.ToString(appunitperacre.Value, CultureInfo.InvariantCulture) + "," + Convert.ToString((double)qtyapplied.Value * per, CultureInfo.InvariantCulture) + "," + Convert.ToString(costperacre.Value, CultureInfo.InvariantCulture) + "," + Convert.ToString((double)discount.Value * per, CultureInfo.InvariantCulture) + "," +
+                 Convert.ToString((double)tot_cost.Value * per, CultureInfo.InvariantCulture) + ",?,100," + Convert.ToString(waterperacre.Value, CultureInfo.InvariantCulture) + "," + Convert.ToString(vehiclespeed.Value, CultureInfo.InvariantCulture) + ",?," + Convert.ToString(nozzlepressure.Value, CultureInfo.InvariantCulture) + "," + Convert.ToString(psi.Value, CultureInfo.InvariantCulture) + ",?,?,?" + fworkvalues.Text + ")";
 
                 cmd.Parameters.Clear();
-                cmd.Parameters.AddWithValue("?", mixrecid.Text);
+                cmd.Parameters.AddWithValue("?", tranno);
                 cmd.Parameters.AddWithValue("?", dateval.Text);
                 cmd.Parameters.AddWithValue("?", cropyear.Text);
                 cmd.Parameters.AddWithValue("?", farm.Text);
