@@ -33,6 +33,8 @@ namespace selmero.CropandField
 		private Janus.Windows.GridEX.GridEX recinfo;
 		private Janus.Windows.GridEX.EditControls.EditBox recid;
 		private Janus.Windows.GridEX.EditControls.EditBox field_seq;
+		private OleDbConnection trancn;
+		private OleDbTransaction tran;
 		public grazing()
 		{
 			InitializeComponent();
@@ -78,10 +80,15 @@ namespace selmero.CropandField
 
 			dbutil dbu = new dbutil();
 
-			OleDbConnection cn = new OleDbConnection(dbu.getconnectionstring("selmero", false) );
-			cn.Open();
+			OleDbConnection cn = trancn;
+			if ( cn == null )
+			{
+				cn = new OleDbConnection(dbu.getconnectionstring("selmero", false) );
+				cn.Open();
+			}
 
 			dcmd = cn.CreateCommand();
+			dcmd.Transaction = tran;
 
 			da = new OleDbDataAdapter();
 
@@ -114,7 +121,8 @@ namespace selmero.CropandField
 			da.InsertCommand = dcmd;
 			da.InsertCommand.ExecuteNonQuery();
 			
-			cn.Close();
+			if ( trancn == null )
+				cn.Close();
 
 
 		}
@@ -139,8 +147,28 @@ namespace selmero.CropandField
 
 			// The old row is deleted before the insert because both use the same TRANS_NO from
 			// recid.
-			deletetranrec();
-			inserttranrec();
+			dbutil dbu = new dbutil();
+			trancn = new OleDbConnection(dbu.getconnectionstring("selmero", false) );
+			trancn.Open();
+			try
+			{
+				tran = trancn.BeginTransaction();
+				deletetranrec();
+				inserttranrec();
+				tran.Commit();
+			}
+			catch
+			{
+				if ( tran != null )
+					tran.Rollback();
+				throw;
+			}
+			finally
+			{
+				trancn.Close();
+				trancn = null;
+				tran = null;
+			}
 		}
 		private void fillrecinfo()
 		{
@@ -211,12 +239,17 @@ namespace selmero.CropandField
 		{
 
 			dbutil dbu = new dbutil();
-			OleDbConnection cn = new OleDbConnection(dbu.getconnectionstring("selmero", false) );
-			cn.Open();
+			OleDbConnection cn = trancn;
+			if ( cn == null )
+			{
+				cn = new OleDbConnection(dbu.getconnectionstring("selmero", false) );
+				cn.Open();
+			}
 
 
 			string strSQL = "delete from F_TRANS where TRANS_NO=?" ;
 			OleDbCommand cmd = cn.CreateCommand();
+			cmd.Transaction = tran;
 			cmd.CommandText=strSQL;
 			cmd.Parameters.AddWithValue("@TRANS_NO", recid.Text);
 			OleDbDataAdapter da = new OleDbDataAdapter();
@@ -225,7 +258,8 @@ namespace selmero.CropandField
 			
 			da.UpdateCommand.ExecuteNonQuery();
 
-			cn.Close();
+			if ( trancn == null )
+				cn.Close();
 
 		}
 
