@@ -51,9 +51,10 @@ namespace selmero.CropandField
         private void overheadpct_Load(object sender, EventArgs e)
         {
             dbutil util = new dbutil();
-            this.pct.Text = util.getsysdatavalue("CF_OVERHEADPCT");
-            // A stored zero is shown as 100, so a saved 0 percent reopens as 100.
-            if ((double)this.pct.Value == 0.0)
+            string stored = util.getsysdatavalue("CF_OVERHEADPCT");
+            this.pct.Text = stored;
+            // When nothing has been stored yet, 100 is shown; a saved 0 percent reopens as 0.
+            if (string.IsNullOrEmpty(stored) || stored.Trim().Length == 0)
             {
                 this.pct.Value = 100.0;
             }
