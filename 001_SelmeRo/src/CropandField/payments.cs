@@ -116,7 +116,7 @@ namespace selmero.CropandField
                 "(TRANS_NO,TRANS_TYPE,SECONDTYPE,[DATE],[YEAR],FARM,FIELD,TOT_COST,NOTES,FIELD_SEQ)  VALUES (?,", 
                 str3, 
                 ",0 ,? ,? ,? ,? ,", 
-                this.amount.Value.ToString(),
+                Convert.ToString(this.amount.Value, System.Globalization.CultureInfo.InvariantCulture),
                 ",?,?)" 
              });
             command.CommandText = str;
