@@ -199,9 +199,9 @@ namespace selmero.CropandField
             dbCmd.CommandText = strSQL;
             dbCmd.Parameters.AddWithValue("?", chemicallist.Text);
             dbCmd.Parameters.AddWithValue("?", listvalue.Text);
-            // EPA is read from the hidden EPA column of the chemical list's current row, so a
-            // chemical must be selected.
-            dbCmd.Parameters.AddWithValue("?", chemicallist.DropDownList.GetValue("EPA").ToString());
+            // EPA is read from the hidden EPA column of the chemical list's current row, and is
+            // empty when no chemical is selected.
+            dbCmd.Parameters.AddWithValue("?", Convert.ToString(chemicallist.DropDownList.GetValue("EPA")));
             dbCmd.Parameters.AddWithValue("?", purchaseUM.Text);
             dbCmd.Parameters.AddWithValue("?", unitperacre.Value);
             dbCmd.Parameters.AddWithValue("?", purchasecostperunit.Value);
@@ -238,7 +238,7 @@ namespace selmero.CropandField
             dbCmd.Parameters.AddWithValue("?", listid.Text);
             dbCmd.Parameters.AddWithValue("?", chemicallist.Text);
             dbCmd.Parameters.AddWithValue("?", listvalue.Text);
-            dbCmd.Parameters.AddWithValue("?", chemicallist.DropDownList.GetValue("EPA").ToString());
+            dbCmd.Parameters.AddWithValue("?", Convert.ToString(chemicallist.DropDownList.GetValue("EPA")));
             dbCmd.Parameters.AddWithValue("?", purchaseUM.Text);
             dbCmd.Parameters.AddWithValue("?", unitperacre.Value);
             dbCmd.Parameters.AddWithValue("?", purchasecostperunit.Value);
