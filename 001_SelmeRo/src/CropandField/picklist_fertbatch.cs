@@ -534,12 +534,16 @@ namespace selmero.CropandField {
 		/// </summary>
 		private void deleteselecteditem() {
 			var _with9 = new dbutil();
+			object sequence = datagrid.GetValue("SEQUENCE");
+			if (sequence == null) {
+				return;
+			}
 			System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(_with9.getconnectionstring("selmero"));
 			conn.Open();
 			string commandtest = "delete from F_CHEM where [SEQUENCE]=?";
 			System.Data.OleDb.OleDbCommand comm = conn.CreateCommand();
 			comm.CommandText = commandtest;
-			comm.Parameters.AddWithValue("@SEQUENCE", datagrid.GetValue("SEQUENCE").ToString());
+			comm.Parameters.AddWithValue("@SEQUENCE", sequence.ToString());
 			System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter();
 			da.UpdateCommand = comm;
 			da.UpdateCommand.ExecuteNonQuery();
