@@ -445,13 +445,11 @@ namespace selmero.CropandField
 				mymeth = 2;
 			}
           
-			// Writing the new sequence into powerequipid also copies it into listid through
-			// powerequipid_TextChanged.
-			powerequipid.Text = myutil.getnextsequence();
+			string newsequence = myutil.getnextsequence();
 			myinsert = "insert into " + powertable + " ([SEQUENCE],POWER_EQIP,LEASE,FUEL_HR,TARE,LEASE_METH)"
 				+ " VALUES (?,?,?,?,?,?)";
 			insertpwrcommand.CommandText = myinsert;
-			insertpwrcommand.Parameters.AddWithValue("@SEQUENCE", powerequipid.Text);
+			insertpwrcommand.Parameters.AddWithValue("@SEQUENCE", newsequence);
 			insertpwrcommand.Parameters.AddWithValue("@POWER_EQIP", machinename.Text);
 			insertpwrcommand.Parameters.AddWithValue("@LEASE", leaserate.Value);
 			insertpwrcommand.Parameters.AddWithValue("@FUEL_HR", fuelrate.Value);
@@ -462,6 +460,9 @@ namespace selmero.CropandField
 			// Nothing is caught here or in updatepowerequip; a failure leaves savebtn_Click before
 			// Hide and Dispose, so the dialog stays open.
 			insertpwradapter.InsertCommand.ExecuteNonQuery();
+			// Writing the new sequence into powerequipid also copies it into listid through
+			// powerequipid_TextChanged.
+			powerequipid.Text = newsequence;
 			insertpwrconnection.Close();
 			
 		}//end of insertrecord
