@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.Sql;
 using System.Data.OleDb;
 using System.Data.SQLite;
+using System.Globalization;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 namespace selmero.CropandField
@@ -144,10 +145,10 @@ namespace selmero.CropandField
 
 			// Only AGREE_NO, DSCRPT and the WHERE key are placeholders. The share values go
 			// straight into the SQL text from each box's decimal Value.
-			sqlstr = "update " + tablename + " SET  AGREE_NO=? ,DSCRPT=? ,PRODUCTION=" + production.Value.ToString() +
-					 " ,OTHER_INC=" + otherinc.Value.ToString() + " ,SEED=" + seed.Value.ToString() + " ,FERTILIZER=" + fertilizer.Value.ToString() +
-					 " ,CHEMICALS=" + chemicals.Value.ToString() + " ,CROP_INS=" + cropins.Value.ToString() + " ,CUSTOM_HIR=" + customhire.Value.ToString() +
-					 " ,DRY_FUEL=" + dryingfuel.Value.ToString() + " ,CROP_LBR=" + directcroplabor.Value.ToString() + " ,MISC_CROP=" + misccropexp.Value.ToString() +
+			sqlstr = "update " + tablename + " SET  AGREE_NO=? ,DSCRPT=? ,PRODUCTION=" + Convert.ToString(production.Value, CultureInfo.InvariantCulture) +
+					 " ,OTHER_INC=" + Convert.ToString(otherinc.Value, CultureInfo.InvariantCulture) + " ,SEED=" + Convert.ToString(seed.Value, CultureInfo.InvariantCulture) + " ,FERTILIZER=" + Convert.ToString(fertilizer.Value, CultureInfo.InvariantCulture) +
+					 " ,CHEMICALS=" + Convert.ToString(chemicals.Value, CultureInfo.InvariantCulture) + " ,CROP_INS=" + Convert.ToString(cropins.Value, CultureInfo.InvariantCulture) + " ,CUSTOM_HIR=" + Convert.ToString(customhire.Value, CultureInfo.InvariantCulture) +
+					 " ,DRY_FUEL=" + Convert.ToString(dryingfuel.Value, CultureInfo.InvariantCulture) + " ,CROP_LBR=" + Convert.ToString(directcroplabor.Value, CultureInfo.InvariantCulture) + " ,MISC_CROP=" + Convert.ToString(misccropexp.Value, CultureInfo.InvariantCulture) +
 					 " where [SEQUENCE]=?";
 		sqlcmd.CommandText = sqlstr;
 			// OLE DB binds ? placeholders by position, not by name, so these calls must stay in
@@ -190,10 +191,10 @@ namespace selmero.CropandField
             this.listid.Text = dbutils1.getnextsequence();
 			// listid gets the new sequence before this point so the insert binds it as the key.
 			sqlstr = "insert into " + tablename + " ([SEQUENCE],[AGREE_NO],DSCRPT,PRODUCTION ,OTHER_INC ,SEED ,FERTILIZER ,CHEMICALS ,CROP_INS ,CUSTOM_HIR ,DRY_FUEL ,CROP_LBR ,MISC_CROP) "
-				   + " VALUES ( ? ,? ,? ," + this.production.Value.ToString() 
-				   + " ," + this.otherinc.Value.ToString() + " ," + this.seed.Value.ToString() + " ," + this.fertilizer.Value.ToString()
-				   + " ," + this.chemicals.Value.ToString() + " ," + this.cropins.Value.ToString() + " ," + this.customhire.Value.ToString()
-				   + " ," + this.dryingfuel.Value.ToString() + " ," + this.directcroplabor.Value.ToString() + " ," + this.misccropexp.Value.ToString() + ")";
+				   + " VALUES ( ? ,? ,? ," + Convert.ToString(this.production.Value, CultureInfo.InvariantCulture) 
+				   + " ," + Convert.ToString(this.otherinc.Value, CultureInfo.InvariantCulture) + " ," + Convert.ToString(this.seed.Value, CultureInfo.InvariantCulture) + " ," + Convert.ToString(this.fertilizer.Value, CultureInfo.InvariantCulture)
+				   + " ," + Convert.ToString(this.chemicals.Value, CultureInfo.InvariantCulture) + " ," + Convert.ToString(this.cropins.Value, CultureInfo.InvariantCulture) + " ," + Convert.ToString(this.customhire.Value, CultureInfo.InvariantCulture)
+				   + " ," + Convert.ToString(this.dryingfuel.Value, CultureInfo.InvariantCulture) + " ," + Convert.ToString(this.directcroplabor.Value, CultureInfo.InvariantCulture) + " ," + Convert.ToString(this.misccropexp.Value, CultureInfo.InvariantCulture) + ")";
 		sqlcmd.CommandText = sqlstr;
 			// These bind by position to the first three ? in the VALUES list, so reordering the
 			// columns or these calls would swap the values.
