@@ -142,17 +142,18 @@ namespace selmero.CropandField
 
             // Take the next sequence before building the insert, so the new row and worktypeid
             // share the same key.
-            this.worktypeid.Text = dbu.getnextsequence();
+            string newid = dbu.getnextsequence();
             // ITEMTYPE is fixed at '11' for every work type inserted here.
             sqlexec = "insert into " + ptablename + " ([SEQUENCE],ITEMTYPE,ITEMNAME) VALUES (?,'11',?)";
 
             mycommand.CommandText = sqlexec;
-            mycommand.Parameters.AddWithValue("@SEQUENCE", this.worktypeid.Text);
+            mycommand.Parameters.AddWithValue("@SEQUENCE", newid);
             mycommand.Parameters.AddWithValue("@ITEMNAME", worktype.Text);
             myadapter.InsertCommand = mycommand;
             // An insert error is not caught here. It leaves savebtn_Click before Hide and Dispose
             // run, so the dialog stays open.
             myadapter.InsertCommand.ExecuteNonQuery();
+            this.worktypeid.Text = newid;
             myconn.Close();
         }
         private void savebtn_Click(System.Object sender, System.EventArgs e)
