@@ -636,6 +636,11 @@ namespace selmero.CropandField
 			}
 			// For all other lists, the hidden SEQUENCE of the current row is the key handed to the
 			// dialog.
+			if (pickgrid.GetValue("SEQUENCE")==null) 
+			{
+				MessageBox.Show("You Must Select an Item to Edit");
+				return;
+			}
 			addedititem(listname.Text.ToUpper(),pickgrid.GetValue("SEQUENCE").ToString(),addarg);
 		}
 
@@ -661,6 +666,11 @@ namespace selmero.CropandField
 			String tablename="";
 			// This is read before the switch. The two mix cases then replace it with the mix name
 			// and change the key column to MIX_NAME.
+			if (pickgrid.GetValue("SEQUENCE")==null) 
+			{
+				MessageBox.Show("You Must Select an Item to Delete");
+				return;
+			}
 			String valuestr=pickgrid.GetValue("SEQUENCE").ToString();
 			String delsequence="SEQUENCE";
 			String sqlConnection="";
@@ -788,13 +798,18 @@ namespace selmero.CropandField
 			myCommand = myConnection.CreateCommand();
 			myAdapter=new OleDbDataAdapter();
 			
-			// The row to remove is picked by a TOP 1 subquery on the key column. Table and column
+			// A single row is picked by a TOP 1 subquery on the key column, while a mix removes
+			// every row that shares its name. Table and column
 			// names come only from the fixed strings above. The selected value is the one piece
 			// supplied at run time.
 			deleteSQLString="delete " + tablename  + 
 							" from " + "(select top 1 * from " +
 							tablename + " where [" + delsequence + "]=" +
 							"?)";
+			if (delsequence=="MIX_NAME") 
+			{
+				deleteSQLString="delete from " + tablename + " where [" + delsequence + "]=?";
+			}
 
 			myCommand.CommandText=deleteSQLString; 
 			// OleDb binds parameters by position to the "?" marker, so the name "@value" is never
