@@ -48,6 +48,7 @@ namespace selmero.CropandField
 		dbutil db = new dbutil();
 
 		landmeasure.DropDownList.BoundMode = Janus.Windows.GridEX.BoundMode.Unbound;
+		landmeasure.DropDownList.ClearStructure();
 		landmeasure.DropDownList.Columns.Add("ITEMNAME");
 		landmeasure.DropDownList.ColumnHeaders = Janus.Windows.GridEX.InheritableBoolean.False;
 		// The blank first row lets a unit stay unset. Saving it then stores an empty string.
