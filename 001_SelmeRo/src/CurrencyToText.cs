@@ -246,7 +246,7 @@ namespace selmero
             int intPosition = 1;
             int intDecimal;
             // Cents are found only when the string form uses "." as the decimal separator.
-            string strNum = amount.ToString();
+            string strNum = amount.ToString(System.Globalization.CultureInfo.InvariantCulture);
             intDecimal = SearchStr(strNum, ".");
             if (intDecimal > 0 && strNum.Length == intDecimal + 1)
             {
