@@ -101,7 +101,10 @@ namespace selmero
 						_datareader.Close();
 					}
 					_oleDbDataAdapter.SelectCommand.Connection.Close();
-					_oleDbDataAdapter.Dispose();
+					if (dispose)
+					{
+						_oleDbDataAdapter.Dispose();
+					}
 				}
 			}
 		}
