@@ -438,9 +438,10 @@ namespace selmero.LivestockManager
             }
 
 
-            // Rows are checked and inserted one by one, each on its own connection with no
-            // transaction. If a later row fails a check, the rows before it are already saved and
+            // Every row is checked in a first pass and inserted in a second, each on its own
+            // connection with no transaction. If any row fails a check, nothing is saved and
             // the form stays open, and a second submit walks every row again.
+            for (int pass = 0; pass < 2; pass++)
             foreach (GridEXRow itemrow in herdgrid.GetRows())
             {
 
@@ -537,6 +538,7 @@ namespace selmero.LivestockManager
                     sire = "-999";
                 }
 
+                if (pass == 0) continue;
                 mastertbl = "LSMGR_INVENTORY";
                 string sequence = "" + n.getnextsequence();
                 // OLE DB binds ? placeholders by position, not by name, so the parameters added
