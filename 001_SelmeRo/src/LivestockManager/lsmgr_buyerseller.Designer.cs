@@ -52,7 +52,7 @@ namespace selmero.LivestockManager
 
             dbutil dbu = new dbutil();
 
-            MessageBox.Show(people.Text.Replace("\n", "~"));
+
 
             if (buyerrb.Checked == false && sellerrb.Checked == false && vendorrb.Checked == false && vetrb.Checked == false && bothrb.Checked == false)
             {
@@ -218,6 +218,7 @@ namespace selmero.LivestockManager
                 cmd.CommandText = SQLStr;
                 DataAdapter.SelectCommand = cmd;
                 DataAdapter.Fill(DataSet0, sourceTable);
+                conn.Close();
                 vendorinfo.DataSource = (object)DataSet0.DefaultViewManager;
                 vendorinfo.DataMember = sourceTable;
                 vendorinfo.RetrieveStructure();
