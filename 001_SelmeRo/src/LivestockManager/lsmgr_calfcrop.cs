@@ -310,9 +310,14 @@ namespace selmero.LivestockManager
 				return;
 			}
 
-			// Each row is validated and inserted before the next row is read, and no transaction
-			// spans the loop, so when a later row fails validation the method returns with the
-			// earlier rows already saved and the form still open.
+			// Each row is validated and inserted before the next row is read. All inserts share
+			// one transaction that is committed only after the last row, so when a later row
+			// fails the earlier rows are rolled back and the form stays open.
+			OleDbConnection conn = new OleDbConnection(connectionstring);
+			conn.Open();
+			OleDbTransaction trans = conn.BeginTransaction();
+			try
+			{
 			foreach (GridEXRow gRow in this.calfgrid.GetRows())
 			{
 				try
@@ -436,9 +441,8 @@ namespace selmero.LivestockManager
 				insertstr = "insert into " + tablename + " ([SEQUENCE],RANCH_SEQ,HERD_SEQ,TAG,DAM_SEQ,SIRE_SEQ,STATUS_CODE,BREED_SEQ,SEX_SEQ,COLOR_SEQ,EOB_SEQ,BIRTH_DT,INSERTED) VALUES (?,?,?,?,?,?," + statusseq + ",?,?,?,?,?,?)";
 				// A new key is drawn for each row just before its insert.
 				string nextseq = Convert.ToString(functions.getnextsequence());
-				OleDbConnection conn = new OleDbConnection(connectionstring);
-				conn.Open();
 				OleDbCommand dCmd = conn.CreateCommand();
+				dCmd.Transaction = trans;
 				OleDbDataAdapter dbadapter = new OleDbDataAdapter();
 				dCmd.CommandText = insertstr;
 				// OleDb binds the ? placeholders by position and ignores these names, so the calls
@@ -462,6 +466,11 @@ namespace selmero.LivestockManager
 				dCmd.Parameters.AddWithValue("@INSERTED", System.DateTime.Now.ToString());
 				dbadapter.InsertCommand = dCmd;
 				dbadapter.InsertCommand.ExecuteNonQuery();
+			}
+			trans.Commit();
+			}
+			finally
+			{
 				conn.Close();
 			}
 			//insert record successful - close form
