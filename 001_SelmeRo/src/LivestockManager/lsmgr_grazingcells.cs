@@ -250,6 +250,9 @@ namespace selmero.LivestockManager
 
         private void editbtn_Click(object sender, EventArgs e)
         {
+            // Load the grid's current row, including its SEQUENCE, so the save updates it.
+            if (celllist.GetRow() != null)
+                celllist_Click(sender, e);
             cellbox.Enabled = true;
         }
 
@@ -277,9 +280,9 @@ namespace selmero.LivestockManager
             myutil.debugmessage(mySql);
             myCommand = dataConnection.CreateCommand();
             myCommand.CommandText = mySql;
-            // The key comes from cellid, which is set by the last row click. The confirmation text
-            // reads CELLNAME from the grid's current row.
-            myCommand.Parameters.AddWithValue("@SEQUENCE", cellid.Text);
+            // The key comes from the grid's current row, the same row whose CELLNAME the
+            // confirmation text reads.
+            myCommand.Parameters.AddWithValue("@SEQUENCE", Convert.ToString(celllist.GetValue("SEQUENCE")));
 
 
             myAdapter = new OleDbDataAdapter();
