@@ -129,6 +129,7 @@ namespace selmero.LivestockManager {
 			{
 				MessageBox.Show("Please create a ranch prior to creating a herd");
 				try {closebtn_Click(null,null);} catch (Exception){}
+				return;
 					
 			}
 
@@ -394,8 +395,8 @@ namespace selmero.LivestockManager {
 
 		private void deletebtn_Click(object sender, System.EventArgs e) {
 			if (MessageBox.Show("Do you want to delete "+herdlist.GetValue("HERDNAME").ToString()+"?","Are You Sure?",MessageBoxButtons.YesNo)==DialogResult.Yes) {
-				// Deletes by herdid, the SEQUENCE of the last selected row.
-				deleteherd(herdid.Text,"");
+				// Deletes by the SEQUENCE of the highlighted grid row.
+				deleteherd(herdlist.GetValue("SEQUENCE").ToString(),"");
 				fillherdlist();
 			}
 		}
