@@ -157,6 +157,7 @@ namespace selmero.LivestockManager
 				cmd.Parameters.AddWithValue("sequence", listid.Text);
 				myCommand.SelectCommand = cmd;
 				myCommand.Fill(myDataSet, datasetname);
+				myConnection2.Close();
 				DataTable myDataTable = myDataSet.Tables[datasetname];
 				// ownerinfo is a hidden single-card grid. It is used only to read the fetched
 				// row's columns by name.
