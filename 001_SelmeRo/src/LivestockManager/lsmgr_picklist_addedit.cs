@@ -128,6 +128,7 @@ namespace selmero.LivestockManager {
 				updaterec();
 			} else {
 				insertrec();
+				if (listid.Text.Length == 0) return;
 			}
 			this.Hide(); Dispose();
 
@@ -403,7 +404,7 @@ namespace selmero.LivestockManager {
 			this.amount.TabIndex = 256;
 			this.amount.Text = "$0.00";
 			this.amount.Value = 0;
-			this.amount.ValueType = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.amount.ValueType = Janus.Windows.GridEX.NumericEditValueType.Decimal;
 			// 
 			// label7
 			// 
