@@ -112,7 +112,14 @@ namespace selmero.LivestockManager
 			cmd.Parameters.AddWithValue("ITEMDETAIL", picseq.Text);
 			cmd.Parameters.AddWithValue("SEQUENCE", listid.Text);
 			myCommand.UpdateCommand = cmd;
-			myCommand.UpdateCommand.ExecuteNonQuery();
+			try
+			{
+				myCommand.UpdateCommand.ExecuteNonQuery();
+			}
+			catch (Exception err1)
+			{
+				MessageBox.Show(err1.Message);
+			}
 			myConnection.Close();
 		}
 
