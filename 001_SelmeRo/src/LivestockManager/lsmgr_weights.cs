@@ -267,16 +267,21 @@ namespace selmero.LivestockManager
 
 			msqlconn = new OleDbConnection(md.getconnectionstring("selmero", false));
 			msqlconn.Open();
+			OleDbTransaction trans = msqlconn.BeginTransaction();
+			try
+			{
 
 			// Existing DEFAULT rows are deleted first, so the inserts below replace the stored
 			// defaults instead of adding duplicates.
 			myquery = "delete * from lsmgr_damageadj where BREED_SEQ='DEFAULT'";
 			cmd = msqlconn.CreateCommand();
+			cmd.Transaction = trans;
 			cmd.CommandText = myquery;
 			cmd.ExecuteNonQuery();
 			
 			myquery = "delete * from lsmgr_defweights where BREED_SEQ='DEFAULT'";
 			cmd = msqlconn.CreateCommand();
+			cmd.Transaction = trans;
 			cmd.CommandText = myquery;
 			cmd.ExecuteNonQuery();
 	
@@ -290,6 +295,7 @@ namespace selmero.LivestockManager
 				strsql = "INSERT INTO lsmgr_damageadj (ST_DATE,END_DATE,BRTH_WT,WEAN_M,WEAN_F,BREED_SEQ) VALUES ";
 				strsql = strsql + " (?,?,?,?,?,'DEFAULT')";
 				cmd = msqlconn.CreateCommand();
+				cmd.Transaction = trans;
 				cmd.CommandText = strsql;
 				cmd.Parameters.AddWithValue("ST_DATE", mr1.Cells["ST_DATE"].Value);
 				cmd.Parameters.AddWithValue("END_DATE", mr1.Cells["END_DATE"].Value);
@@ -303,12 +309,23 @@ namespace selmero.LivestockManager
 			strsql = "INSERT INTO lsmgr_defweights (M_BIRTHWEIGHT,F_BIRTHWEIGHT,GEST,BREED_SEQ) VALUES (?,?,?,'DEFAULT')";
 			
 			cmd = msqlconn.CreateCommand();
+			cmd.Transaction = trans;
 			cmd.CommandText = strsql;
 			cmd.Parameters.AddWithValue("M_BIRTHWEIGHT", this.malebirthweight.Value);
 			cmd.Parameters.AddWithValue("F_BIRTHWEIGHT", this.femalebirthweight.Value);
 			cmd.Parameters.AddWithValue("GEST", this.gestperiod.Value);
 			mydatacmd.InsertCommand = cmd;
 			mydatacmd.InsertCommand.ExecuteNonQuery();
+			trans.Commit();
+			}
+			catch(Exception f)
+			{
+				trans.Rollback();
+				msqlconn.Close();
+				MessageBox.Show(f.Message);
+				return;
+			}
+			msqlconn.Close();
 
 			// Reuses the cancel handler to hide and dispose the form. That handler does not use
 			// its arguments.
