@@ -153,7 +153,7 @@ namespace selmero
 			}
 		}
 		/// <summary>
-		/// Writes both balances and their dates, then appends one grid row per transaction.
+		/// Writes both balances and their dates, then replaces the grid rows with one row per transaction.
 		/// </summary>
 		private void OFXShowDetails()
 		{
@@ -164,6 +164,7 @@ namespace selmero
 			lblPostedBalanceDate.Text = (System.DateTime.Parse(bankstatement1.LedgerBalanceDate).ToShortDateString());
 			lblAvailableBalance.Text = bankstatement1.AvailableBalance;
 			lblAvailableBalanceDate.Text = (System.DateTime.Parse(bankstatement1.AvailableBalanceDate).ToShortDateString());
+			ofxdata.ClearItems();
 			for (int i = 0; i < bankstatement1.Transactions.Count; i++) {
 				// An image reference is logged only when the bank sent one.
 				if (bankstatement1.Transactions[i].ImageRef.Length > 0) {
@@ -290,17 +291,17 @@ namespace selmero
 				// EndDate must be written in the pattern from the dateformat box.
 				bankstatement1.Config("DateFormat=" + dateformat.Text);
 				DateTime dt_current_datetime = default(DateTime);
-				dt_current_datetime = System.DateTime.Parse(dtpStartDate.Text);
-				// The picker text carries only the date, so it parses as local midnight;
+				dt_current_datetime = dtpStartDate.Value.Date;
+				// Only the picker's date is taken, so it is local midnight;
 				// ToUniversalTime shifts it by the machine's offset. For example, 09/17/2015 at
 				// UTC-6 becomes 09/17/2015 06:00:00.
 				dt_current_datetime = dt_current_datetime.ToUniversalTime();
 				// The converted start is echoed into the startdate box, and that text is what gets
 				// sent.
-				startdate.Text = dt_current_datetime.ToString("MM/dd/yyyy HH:mm:ss");
-				dt_current_datetime = System.DateTime.Parse(dtpEndDate.Text);
+				startdate.Text = dt_current_datetime.ToString(dateformat.Text);
+				dt_current_datetime = dtpEndDate.Value.Date;
 				dt_current_datetime = dt_current_datetime.ToUniversalTime();
-				enddate.Text = dt_current_datetime.ToString("MM/dd/yyyy HH:mm:ss");
+				enddate.Text = dt_current_datetime.ToString(dateformat.Text);
 				bankstatement1.StartDate = startdate.Text;
 				bankstatement1.EndDate = enddate.Text;
 				bankstatement1.GetStatement();
