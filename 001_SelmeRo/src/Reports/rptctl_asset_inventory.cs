@@ -45,10 +45,11 @@ namespace selmero.Reports
 		}
 		private void rptctl_asset_inventory_Load(System.Object sender, System.EventArgs e)
 		{
-			// The dates default to the current ledger's period.
+			// The start and end dates default to the current ledger's period, the report date to today.
 			fillacctgrid();
 			startdate.Text = mainfrm.currentledgerbegdate;
 			enddate.Text = mainfrm.currentledgerenddate;
+			rptdate.Text = DateTime.Now.ToShortDateString();
 		}
 		private void fillacctgrid()
 		{
@@ -183,7 +184,7 @@ namespace selmero.Reports
 
 
 			connstring = dbu.getconnectionstring(mainfrm.currentledger, true);
-			rpt = new rpt_inventory(DateTime.Now.ToShortDateString(), mainfrm.currentledgerbegdate, mainfrm.currentledgerenddate, mainfrm.currentledgerdba, "Asset Inventory", connstring, sqlcmd, false);
+			rpt = new rpt_inventory(rptdate.Text, startdate.Text, enddate.Text, mainfrm.currentledgerdba, "Asset Inventory", connstring, sqlcmd, false);
 
 			// These field names correspond to the column aliases in sqlcmd.
 			ds = new dbAutoTrack.DataReports.ExternalDataSource();
