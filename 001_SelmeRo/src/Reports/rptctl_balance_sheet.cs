@@ -40,6 +40,10 @@ namespace selmero.Reports
                 lmktval = du.getacctrangebal("LIABILTY", "2000", "2999", startdate.Text, enddate.Text);
                 emktval = du.getacctrangebal("EQUITY", "3000", "3999", startdate.Text, enddate.Text);
             }
+            if (formatsummary.Checked && typebegofyear.Checked && !typemachinery.Checked)
+            {
+                du.refreshbalancetable(startdate.Text, enddate.Text, null, null);
+            }
             if (formatdetail.Checked)
             {
                 if (typecurrent.Checked)
