@@ -400,7 +400,7 @@ namespace selmero.Reports
 					datefilter=true;
 					if (formatdetail.Checked)
 					{
-						sql_1="select ACOUNT.[SEQUENCE] AS ACCT_SEQ,ACOUNT.ACCT,ACOUNT.SUB_ACCT,ACOUNT.[GROUP_SEQ], iif(TRANMSTR.trans_type=2,TRANMSTR.amount,0)  AS TRNINC, iif(TRANMSTR.trans_type<>2,TRANMSTR.amount*-1,0)  AS TRNDEC into TMPRPT1 from TRANMSTR,TRANDETL,ACOUNT WHERE TRANMSTR.SEQUENCE=TRANDETL.TM_SEQ AND ACOUNT.[SEQUENCE]=TRANDETL.ACCT_SEQ AND ACOUNT.GROUP_SEQ in (" + myacctlist + ") AND (TRANMSTR.[DATE] BETWEEN ? AND ?) order by ACOUNT.SUB_ACCT ";
+						sql_1="select ACOUNT.[SEQUENCE] AS ACCT_SEQ,ACOUNT.ACCT,ACOUNT.SUB_ACCT,ACOUNT.[GROUP_SEQ], iif(TRANMSTR.trans_type=2,TRANDETL.amount,0)  AS TRNINC, iif(TRANMSTR.trans_type<>2,TRANDETL.amount*-1,0)  AS TRNDEC into TMPRPT1 from TRANMSTR,TRANDETL,ACOUNT WHERE TRANMSTR.SEQUENCE=TRANDETL.TM_SEQ AND ACOUNT.[SEQUENCE]=TRANDETL.ACCT_SEQ AND ACOUNT.GROUP_SEQ in (" + myacctlist + ") AND (TRANMSTR.[DATE] BETWEEN ? AND ?) order by ACOUNT.SUB_ACCT ";
 						// Appends a second set of rows into the TMPRPT1 that sql_1 created. Its
 						// column list and order must match sql_1, and it must carry the same two
 						// date markers.
