@@ -463,7 +463,7 @@ namespace selmero.Reports
 
                     if (typenonfarm.Checked)
                     {
-                        SQL = SQL + "AND ((val(acct)>=4000 and val(acct)<=4899 AND (ACOUNT.ACCT_TYPE=10)) OR (val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9) AND ACOUNT.ACCT_TYPE<>2)) " + Environment.NewLine;
+                        SQL = SQL + "AND ((val(acct)>=4000 and val(acct)<=4899 AND (ACOUNT.ACCT_TYPE=10)) OR (val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9 OR ACOUNT.ACCT_TYPE=2))) " + Environment.NewLine;
                     }
 
                     // The grouping has to list exactly the columns that make up acctname, or Jet
@@ -680,7 +680,7 @@ namespace selmero.Reports
 
                         if (typenonfarm.Checked)
                         {
-                            SQL = SQL + "AND ((val(acct)>=4000 and val(acct)<=4899 AND (ACOUNT.ACCT_TYPE=10)) OR (val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9))) ";
+                            SQL = SQL + "AND ((val(acct)>=4000 and val(acct)<=4899 AND (ACOUNT.ACCT_TYPE=10)) OR (val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9 OR ACOUNT.ACCT_TYPE=2))) ";
                         }
 
                         SQL = SQL + "group by acct,sub_acct order by acct";
@@ -738,7 +738,7 @@ namespace selmero.Reports
 
                         if (typenonfarm.Checked)
                         {
-                            SQL = SQL + "AND val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9) ";
+                            SQL = SQL + "AND val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9 OR ACOUNT.ACCT_TYPE=2) ";
                         }
 
                         SQL = SQL + "group by group_seq ";
@@ -795,9 +795,15 @@ namespace selmero.Reports
                     //5-Year Comparison
 
                     int nextyear;
-                    // firstyearlist has to hold a year. int.Parse throws on empty or non-numeric
-                    // text, which happens when no archive file was found.
-                    nextyear = initialyear = int.Parse(firstyearlist.Text);
+                    // firstyearlist has to hold a year. Empty or non-numeric text, which happens
+                    // when no archive file was found, stops the report here.
+                    if (!int.TryParse(firstyearlist.Text, out initialyear))
+                    {
+                        System.Windows.Forms.MessageBox.Show("No First Year is selected", "NOTICE");
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        return;
+                    }
+                    nextyear = initialyear;
 
                     // The labels run downward from the chosen year. A first year Y gives
                     // YEAR1..YEAR5 = Y, Y-1, Y-2, Y-3, Y-4.
@@ -827,7 +833,7 @@ namespace selmero.Reports
 
                     if (typenonfarm.Checked)
                     {
-                        SQL = SQL + "AND ((val(acct)>=4000 and val(acct)<=4899 AND (ACOUNT.ACCT_TYPE=10)) OR (val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27))) ";
+                        SQL = SQL + "AND ((val(acct)>=4000 and val(acct)<=4899 AND (ACOUNT.ACCT_TYPE=10)) OR (val(acct)>=5000 AND val(acct)<=8999 AND (ACOUNT.ACCT_TYPE=27 OR ACOUNT.ACCT_TYPE=9 OR ACOUNT.ACCT_TYPE=2))) ";
                     }
 
                     SQL = SQL + "group by acct,sub_acct order by acct";
