@@ -297,8 +297,8 @@ namespace selmero.Reports
                     {
                         try
                         {
-                            // dd is parsed only so an unreadable value becomes 0.0. The form
-                            // fields are filled from the text split that follows, not from dd.
+                            // dd is parsed so an unreadable or empty value becomes 0.0. The form
+                            // fields are filled from dd written with two decimals.
                             // Only TOTTAX's parsed value is kept, in totald.
                             dd = double.Parse(recs["GROSSVAL"].ToString());
                         }
@@ -308,9 +308,9 @@ namespace selmero.Reports
                         }
                         // Amounts are split at the first "." into dollars and cents, because the
                         // form has a separate field for each. For example, "1250.50" becomes
-                        // "1250" and "50". An empty value (a sum over no rows) has no "." to split
-                        // on, so reading strarr[1] throws and stops the method.
-                        strarr = recs["GROSSVAL"].ToString().Split(".".ToCharArray(), 2);
+                        // "1250" and "50". An empty value (a sum over no rows) is written as 0
+                        // and 00.
+                        strarr = dd.ToString("F2").Split(".".ToCharArray(), 2);
                         fields.SetField("f1_10(0)", strarr[0]);
                         fields.SetField("f1_11(0)", strarr[1]);
                         // Gross wages are written twice, once for the wages line and once for the
@@ -326,7 +326,7 @@ namespace selmero.Reports
                         {
                             dd = 0.0;
                         }
-                        strarr = recs["SST"].ToString().Split(".".ToCharArray(), 2);
+                        strarr = dd.ToString("F2").Split(".".ToCharArray(), 2);
                         fields.SetField("f1_12(0)", strarr[0]);
                         fields.SetField("f1_13(0)", strarr[1]);
 
@@ -338,7 +338,7 @@ namespace selmero.Reports
                         {
                             dd = 0.0;
                         }
-                        strarr = recs["MCT"].ToString().Split(".".ToCharArray(), 2);
+                        strarr = dd.ToString("F2").Split(".".ToCharArray(), 2);
                         fields.SetField("f1_16(0)", strarr[0]);
                         fields.SetField("f1_17(0)", strarr[1]);
 
@@ -350,7 +350,7 @@ namespace selmero.Reports
                         {
                             dd = 0.0;
                         }
-                        strarr = recs["FEDVAL"].ToString().Split(".".ToCharArray(), 2);
+                        strarr = dd.ToString("F2").Split(".".ToCharArray(), 2);
                         fields.SetField("f1_18(0)", strarr[0]);
                         fields.SetField("f1_19(0)", strarr[1]);
                         try
@@ -364,7 +364,7 @@ namespace selmero.Reports
                         // totald keeps the total tax so the balance due can be worked out after
                         // deposits are read.
                         totald = dd;
-                        strarr = recs["TOTTAX"].ToString().Split(".".ToCharArray(), 2);
+                        strarr = dd.ToString("F2").Split(".".ToCharArray(), 2);
                         fields.SetField("f1_20(0)", strarr[0]);
                         fields.SetField("f1_21(0)", strarr[1]);
                         // The adjustment line is always written as 0.00, so the tax after
@@ -2460,9 +2460,9 @@ namespace selmero.Reports
                             {
                                 // fieldname has had its separator removed, so index 2 is a digit
                                 // here. The split gives the first two characters and then
-                                // everything after the third.
+                                // everything after them.
                                 fields.SetField("f3_01(0)", fieldname.Substring(0, 2));
-                                fields.SetField("f3_02(0)", fieldname.Substring(3, fieldname.Length - 3));
+                                fields.SetField("f3_02(0)", fieldname.Substring(2, fieldname.Length - 2));
                             }
                             strarr = diffd.ToString("F2").Split(".".ToCharArray(), 2);
                             fields.SetField("f3_03(0)", strarr[0]);
