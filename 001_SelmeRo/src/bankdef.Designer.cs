@@ -334,7 +334,7 @@ namespace selmero
             // acctname
             // 
             this.acctname.Location = new System.Drawing.Point(99, 64);
-            this.acctname.MaxLength = 9;
+            this.acctname.MaxLength = 32767;
             this.acctname.Name = "acctname";
             this.acctname.Size = new System.Drawing.Size(65, 20);
             this.acctname.TabIndex = 96;
@@ -354,7 +354,7 @@ namespace selmero
             // password
             // 
             this.password.Location = new System.Drawing.Point(99, 116);
-            this.password.MaxLength = 9;
+            this.password.MaxLength = 32767;
             this.password.Name = "password";
             this.password.PasswordChar = '*';
             this.password.Size = new System.Drawing.Size(113, 20);
@@ -374,7 +374,7 @@ namespace selmero
             // username
             // 
             this.username.Location = new System.Drawing.Point(99, 90);
-            this.username.MaxLength = 9;
+            this.username.MaxLength = 32767;
             this.username.Name = "username";
             this.username.Size = new System.Drawing.Size(113, 20);
             this.username.TabIndex = 98;
