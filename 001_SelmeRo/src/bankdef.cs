@@ -32,11 +32,13 @@ namespace selmero
             city.Text = bankinfo.GetValue("CITY").ToString();
             state.Text = bankinfo.GetValue("STATE").ToString();
             zip.Text = bankinfo.GetValue("ZIP").ToString();
-            // This assignment can raise routingnum_TextChanged and run fillfromABAtable before the
-            // next two reads of bankinfo.
+            // This assignment can raise routingnum_TextChanged and run fillfromABAtable, which
+            // rebinds bankinfo, so SEQUENCE and URL are read before it.
+            string seq = bankinfo.GetValue("SEQUENCE").ToString();
+            string url = bankinfo.GetValue("URL").ToString();
             routingnum.Text = bankinfo.GetValue("ROUTING").ToString();
-            bankid.Text = bankinfo.GetValue("SEQUENCE").ToString();
-            URL.Text = bankinfo.GetValue("URL").ToString();
+            bankid.Text = seq;
+            URL.Text = url;
 
         }
 
@@ -248,13 +250,17 @@ namespace selmero
 
         private void savebtn_Click(object sender, EventArgs e)
         {
+            if (bankid.Text == "")
+                insertbank();
+            else
+                updatebank();
+            // These read the drop-down's current row. savebtn's DialogResult is OK, so a caller
+            // showing this form as a dialog can read them afterwards.
+            _bankname = Convert.ToString(banklist.DropDownList.GetValue("name"));
+            _FID = Convert.ToString(banklist.DropDownList.GetValue("fid"));
             fillbankinfo();
             cleardata();
             bankbox.Enabled = false;
-            // These read the drop-down's current row. savebtn's DialogResult is OK, so a caller
-            // showing this form as a dialog can read them afterwards.
-            _bankname = banklist.DropDownList.GetValue("name").ToString();
-            _FID = banklist.DropDownList.GetValue("fid").ToString();
         }
 
         private void cancelbtn_Click(object sender, EventArgs e)
@@ -374,7 +380,10 @@ namespace selmero
         {
             // This deletes the row under the current card, then reloads the grid so the deleted
             // bank disappears.
-            deletebank(bankinfo.GetValue("SEQUENCE").ToString());
+            if (bankinfo.DataMember == "banks" && bankinfo.RowCount > 0)
+                deletebank(bankinfo.GetValue("SEQUENCE").ToString());
+            else if (bankid.Text != "")
+                deletebank(bankid.Text);
             fillbankinfo();
         }
 
