@@ -281,7 +281,7 @@ namespace selmero
             // zero.
             if (BEG_SHARE == 0 && begassetsgrid.GetValue("BEG_SHARE").ToString().Length>0)
             {
-                BEG_SHARE = double.Parse(begassetsgrid.GetValue("BEG_QTY").ToString());
+                BEG_SHARE = BEG_QTY;
             }
             // When unit price and quantity are both positive, balance and market value both become
             // unit price times share. Example: editing Unit Price or Beg Qty with price 2.50 and
@@ -291,6 +291,7 @@ namespace selmero
             {
                 if (caption == "Unit Price" || caption == "Beg Qty")
                 {
+                    BEG_SHARE = BEG_QTY;
                     begassetsgrid.SetValue("BEG_SHARE", BEG_QTY);
                 }
                 begassetsgrid.SetValue("BEG_BAL", UNIT_COST * BEG_SHARE);
