@@ -9,6 +9,7 @@ using System.IO;
 using Janus.Windows.GridEX;
 using System.Data.OleDb;
 using System.Data;
+using System.Globalization;
 
 public class cf_importwiz : System.Windows.Forms.Form
 {
@@ -451,7 +452,7 @@ public class cf_importwiz : System.Windows.Forms.Form
 						}
 						else
 						{
-							valtxt = valtxt + "#" + mdb.cleanstr(gridRow.Cells[gridColumn.Key].Value.ToString()) + "#";
+							valtxt = valtxt + "#" + mdb.cleanstr(Convert.ToDateTime(gridRow.Cells[gridColumn.Key].Value).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture)) + "#";
 						}
 						break;
 					default:
