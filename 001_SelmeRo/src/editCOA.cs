@@ -195,6 +195,10 @@ namespace selmero
         private void editbtn_Click(object sender, EventArgs e)
         {
             int x;
+            if (this.acctgrid.RowCount <= 0)
+            {
+                return;
+            }
             // Only a row with no GROUP_SEQ and a non-empty GROUP opens the group editor. Every
             // other row is edited as a sub-account.
             if ((this.acctgrid.GetValue("GROUP_SEQ")).ToString().Length == 0 & (this.acctgrid.GetValue("GROUP")).ToString().Length > 0)
@@ -248,6 +252,10 @@ namespace selmero
         /// </summary>
         private void deletebtn_Click(object sender, EventArgs e)
         {
+            if (this.acctgrid.RowCount <= 0)
+            {
+                return;
+            }
             dbutil dt = new dbutil();
             string s = dt.tranclass((this.acctgrid.GetValue("ACCT_TYPE")).ToString(), (this.acctgrid.GetValue("ACCT")).ToString());
             // These checks run before the confirmation prompt. The transaction classes listed here
@@ -545,6 +553,10 @@ namespace selmero
 
         private void consolidatebtn_Click(object sender, EventArgs e)
         {
+            if (this.acctgrid.RowCount <= 0)
+            {
+                return;
+            }
             // Only sub-accounts, which have a GROUP_SEQ, can be consolidated.
             if ((this.acctgrid.GetValue("GROUP_SEQ")).ToString().Length <= 0)
             {
