@@ -149,7 +149,15 @@ namespace selmero
             uiProgressBar1.Maximum = diarygrid.RowCount;
 			foreach (GridEXRow gr in diarygrid.GetCheckedRows())
 			{
-                insertdiaryentry(gr.Cells["NAME"].Value.ToString(), gr.Cells["DATA"].Value.ToString());
+                try
+                {
+                    insertdiaryentry(gr.Cells["NAME"].Value.ToString(), gr.Cells["DATA"].Value.ToString());
+                }
+                catch (OleDbException ex)
+                {
+                    MessageBox.Show(ex.Message, "Error");
+                    continue;
+                }
 				count++;
                 uiProgressBar1.Value = count;
             }
@@ -192,6 +200,8 @@ namespace selmero
 			}
 			catch (Exception)
 			{
+				conn.Close();
+				throw;
 			}
 
 			conn.Close();
