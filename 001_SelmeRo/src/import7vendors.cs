@@ -23,6 +23,7 @@ namespace  selmero
 		private Janus.Windows.GridEX.GridEX vendorgrid;
 		private System.Windows.Forms.Button importbtn;
 		private Janus.Windows.EditControls.UIProgressBar uiProgressBar1;
+		private bool insertfailed = false;
 	
 		public import7vendors()
 		{
@@ -61,7 +62,10 @@ namespace  selmero
 					);
 
 				uiProgressBar1.Value++;
-				items++;
+				if (!insertfailed)
+				{
+					items++;
+				}
 				// Repaints the form so the progress bar updates while this loop runs on the UI
 				// thread.
 				this.Refresh();
@@ -235,8 +239,9 @@ namespace  selmero
 		
 			cmd.CommandText=strSQL;			
 			da.InsertCommand=cmd;
-			// A failed insert goes only to debugmessage, so the caller keeps looping and still
-			// counts that row.
+			// A failed insert goes to debugmessage and sets insertfailed, so the caller keeps
+			// looping but does not count that row.
+			insertfailed = false;
 			try
 			{
 				da.InsertCommand.ExecuteNonQuery();
@@ -244,6 +249,7 @@ namespace  selmero
 
 			catch (Exception error)
 			{
+				insertfailed = true;
 				dbu.debugmessage(error.Message);
 			}
 			conn.Close();
