@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace selmero
@@ -18,8 +19,17 @@ namespace selmero
         private void logviewer_Load(object sender, EventArgs e)
         {
             dbutil db = new dbutil();
-            // LoadFile throws if the log file is missing or cannot be read.
-            logfilebox.LoadFile(db.getdatapath("DEFAULT") + "\\System\\selmero8.log", RichTextBoxStreamType.PlainText);
+            // The log is read with shared access; a missing or unreadable file leaves the box empty.
+            try
+            {
+                using (FileStream fs = new FileStream(db.getdatapath("DEFAULT") + "\\System\\selmero8.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    logfilebox.LoadFile(fs, RichTextBoxStreamType.PlainText);
+                }
+            }
+            catch (IOException)
+            {
+            }
             // Puts the caret on the last character. Math.Max keeps it at 0 when the log is empty.
             logfilebox.SelectionStart = Math.Max(0, logfilebox.Text.Length - 1);
            
