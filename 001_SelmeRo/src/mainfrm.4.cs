@@ -347,13 +347,20 @@ namespace selmero
 			{
 				if (MessageBox.Show("You Must be running as asdministrator for this patch to work\n\nThis will be true if you ran the SelmeRo program as 'Administrator'\n\n - OR - the account you have logged into has Administrator priviaidles and is password protected \n\n A setting needs to be changed and your computer restarted\n\nDo you want to make this change and restart now?","Selmero8",MessageBoxButtons.YesNo)==DialogResult.Yes)
 				{
-					util.setsysdatavalue("VISTAPATCH","TRUE");
 					Process proc = new Process();
 
 					proc.StartInfo.FileName = "bcdedit";
 					proc.StartInfo.Arguments="/set {current} nx AlwaysOff";
 					proc.Start();
+					proc.WaitForExit();
+					if (proc.ExitCode != 0)
+					{
+						MessageBox.Show("The setting could not be changed. Run SelmeRo as 'Administrator' and try again.","Selmero8");
+						return;
+					}
+					util.setsysdatavalue("VISTAPATCH","TRUE");
 
+					proc = new Process();
 					proc.StartInfo.FileName = "shutdown";
 					proc.StartInfo.Arguments="/r /t 0";
 					proc.Start();
@@ -412,9 +419,9 @@ namespace selmero
 				"select \n" +
 				"vendor.name as vname,\n" +
 				"iif(invoice.inv_date=date(),sum(invoice.amount-paidamt),0) as i_CURRENT,\n" +
-				"iif(invoice.inv_date>dateadd('d',-30,date() ) and invoice.inv_date<date(),sum(invoice.amount-paidamt),0) as i_THIRTY,\n" +
-				" iif(invoice.inv_date>dateadd('d',-60,date() ) and invoice.inv_date<dateadd('d',-30,date() ),sum(invoice.amount-paidamt),0) as i_SIXTY,\n" +
-				" iif(invoice.inv_date>dateadd('d',-90,date() ) and invoice.inv_date<dateadd('d',-60,date() ),sum(invoice.amount-paidamt),0) as i_NINETY,\n" +
+				"iif(invoice.inv_date>=dateadd('d',-30,date() ) and invoice.inv_date<date(),sum(invoice.amount-paidamt),0) as i_THIRTY,\n" +
+				" iif(invoice.inv_date>=dateadd('d',-60,date() ) and invoice.inv_date<dateadd('d',-30,date() ),sum(invoice.amount-paidamt),0) as i_SIXTY,\n" +
+				" iif(invoice.inv_date>=dateadd('d',-90,date() ) and invoice.inv_date<dateadd('d',-60,date() ),sum(invoice.amount-paidamt),0) as i_NINETY,\n" +
 				" iif(invoice.inv_date<dateadd('d',-90,date() ),sum(invoice.amount-paidamt),0) as i_NINETYPLUS,\n" +
 				" sum(invoice.amount-paidamt) as i_TOTALAMT\n" +
 				"from invoice,vendor\n" +
