@@ -58,6 +58,7 @@ namespace selmero {
 
 		private void newbtn_Click(object sender, System.EventArgs e) {
 			partnerbox.Text = "New Partner";
+			partnerid.Text = "";
 			name.Text = "";
 			percent.Value = 0;
 			allthetime.Checked = true;
@@ -86,13 +87,14 @@ namespace selmero {
 				return;
 			}
 			GridEXRow r = partnergrid.CurrentRow;
-			// The key is passed to deletepartner through the hidden id box, then cleared again
-			// once the delete has run.
+			// The key is passed to deletepartner through the hidden id box, then set back to what
+			// it held before once the delete has run.
+			string editid = partnerid.Text;
 			partnerid.Text = r.Cells["SEQUENCE"].Value.ToString();
 
 			deletepartner(mainfrm.currentledger);
 
-			partnerid.Text = "";
+			partnerid.Text = editid;
 			fillpartnergrid();
 			buildpartperctable();
 		}
