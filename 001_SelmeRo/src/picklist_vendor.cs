@@ -817,6 +817,11 @@ namespace selmero
 
 		private void recurringdel_Click(object sender, EventArgs e)
 		{
+			if (splitgrid.RowCount <= 0)
+			{
+				return;
+			}
+
 			// Deletes the master row and then all its detail rows by VM_SEQ before the split grid
 			// is reloaded.
 			deletemasterrecord(splitgrid.GetValue("SEQUENCE").ToString());
@@ -908,6 +913,8 @@ namespace selmero
 			addeditdist.Visible = false;
 			addeditacctlist.DropDownList.SelectionChanged -= new EventHandler(addeditacctlist_DropDownList_SelectionChanged);
 			addeditacct.DropDownList.SelectionChanged -= new EventHandler(addeditacct_DropDownList_SelectionChanged);
+			detailid.Text = "";
+			acctid.Text = "";
 			if ((double)splitamtremaining.Value == 0)
 			{
 				splitsave.Focus();
@@ -1784,6 +1791,7 @@ namespace selmero
 				}
 			}
 
+			splitgrid.CellValueChanged -= new ColumnActionEventHandler(recurringgrid_CellValueChanged);
 			splitgrid.CellValueChanged += new ColumnActionEventHandler(recurringgrid_CellValueChanged);
 
 		}
@@ -1996,6 +2004,11 @@ namespace selmero
 		/// </summary>
 		private void recurringdtldel_Click(object sender, EventArgs e)
 		{
+			if (splitdtlgrid.RowCount <= 0)
+			{
+				return;
+			}
+
 			deletedetailrecord(splitdtlgrid.GetValue("SEQUENCE").ToString(), null);
 			fillrecurringdtlgrid();
 			updateamtremaining();
@@ -2022,6 +2035,11 @@ namespace selmero
 
 		private void recurringdtledit_Click(object sender, EventArgs e)
 		{
+			if (splitdtlgrid.RowCount <= 0)
+			{
+				return;
+			}
+
 			addeditdist.Parent = splitbox;
 			addeditdist.Top = 210;
 			addeditdist.Left = 4;
