@@ -41,6 +41,12 @@ namespace selmero
             switchlist.DropDownList.ColumnAutoResize = true;
             switchlist.SelectedIndex = 0;
             switchlist.Text = "None";
+
+            // An empty stored value keeps the first item, "None".
+            if (db.getmiscvalue("SECUREMODULE") != "")
+            {
+                switchlist.Value = db.getmiscvalue("SECUREMODULE");
+            }
         }
 
         private void switchlist_ValueChanged(object sender, EventArgs e)
