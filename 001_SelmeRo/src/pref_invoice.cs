@@ -123,8 +123,8 @@ public class pref_invoice : Form
 		if (openFileDialog.ShowDialog() != DialogResult.Cancel)
 		{
 			this.invoicelogo.Image = Image.FromFile(openFileDialog.FileName);
+			this.imglocation.Text = openFileDialog.FileName;
 		}
-		this.imglocation.Text = openFileDialog.FileName;
 	}
 
 	private void invoicelogo_Click(object sender, EventArgs e)
@@ -280,17 +280,17 @@ public class pref_invoice : Form
 		double num3 = 0.0;
 		// Entered percentages go back to fractions. For example, 7.5 is saved as 0.075. Zero or
 		// negative entries are saved as 0.
-		if (double.Parse(this.tax1val.Value.ToString()) > 0.0)
+		if (pref_invoice.taxratevalue(this.tax1val.Value) > 0.0)
 		{
-			num = double.Parse(this.tax1val.Value.ToString()) / 100.0;
+			num = pref_invoice.taxratevalue(this.tax1val.Value) / 100.0;
 		}
-		if (double.Parse(this.tax2val.Value.ToString()) > 0.0)
+		if (pref_invoice.taxratevalue(this.tax2val.Value) > 0.0)
 		{
-			num2 = double.Parse(this.tax2val.Value.ToString()) / 100.0;
+			num2 = pref_invoice.taxratevalue(this.tax2val.Value) / 100.0;
 		}
-		if (double.Parse(this.tax3val.Value.ToString()) > 0.0)
+		if (pref_invoice.taxratevalue(this.tax3val.Value) > 0.0)
 		{
-			num3 = double.Parse(this.tax3val.Value.ToString()) / 100.0;
+			num3 = pref_invoice.taxratevalue(this.tax3val.Value) / 100.0;
 		}
 		int value;
 		if (this.sortbynamerb.Checked)
@@ -322,6 +322,16 @@ public class pref_invoice : Form
 		// Both Save and Cancel end the dialog by hiding and disposing it.
 		this.Hide();
 		this.Dispose();
+	}
+
+	private static double taxratevalue(object value)
+	{
+		double result;
+		if (value != null && double.TryParse(value.ToString(), out result))
+		{
+			return result;
+		}
+		return 0.0;
 	}
 
 	private void footertext_TextChanged(object sender, EventArgs e)
@@ -359,8 +369,8 @@ public class pref_invoice : Form
 		if (openFileDialog.ShowDialog() != DialogResult.Cancel)
 		{
 			this.invoicelogo2.Image = Image.FromFile(openFileDialog.FileName);
+			this.imglocation2.Text = openFileDialog.FileName;
 		}
-		this.imglocation2.Text = openFileDialog.FileName;
 	}
 
 	private void clearimg2_Click(object sender, EventArgs e)
@@ -434,6 +444,10 @@ public class pref_invoice : Form
 		string commandText = "";
 
 		// This deletes the row that is current in the grid, not a row picked by name.
+		if (this.staxtypelist.GetValue("SEQUENCE") == null)
+		{
+			return;
+		}
 		string sequence = this.staxtypelist.GetValue("SEQUENCE").ToString();
 		dbutil dbutil = new dbutil();
 		string tablename = "SALESTAXTYPE";
