@@ -389,7 +389,7 @@ if (myutil.getmiscvalue("AUTOCLEAN").ToUpper()=="FALSE"){autoclean.Checked=false
 			AcctCommand.Parameters.AddWithValue("TRNCURLOC", setcursoron.Value ?? DBNull.Value);
 			AcctCommand.Parameters.AddWithValue("TRNACCTNUMS", showacctnums.Checked);
 			AcctCommand.Parameters.AddWithValue("TRNTOOLTIPS", showtooltips.Checked);
-			AcctCommand.Parameters.AddWithValue("TRNSORTBY", sortbylist.Value.ToString());
+			AcctCommand.Parameters.AddWithValue("TRNSORTBY", sortbylist.Value ?? DBNull.Value);
 			AcctCommand.Parameters.AddWithValue("TRNSRCHACCT", searchbyname.Checked);
 			myAcctDataAdapter.UpdateCommand = AcctCommand;
 			myAcctDataAdapter.UpdateCommand.ExecuteNonQuery();
