@@ -108,6 +108,7 @@ namespace selmero
 		private void deletebtn_Click(object sender, System.EventArgs e)
 		{
 			dbutil db = new dbutil();
+			if(profilegrid.GetValue("NAME") == null) { return; }
 			string tempstr = db.getprofilevalue(profilegrid.GetValue("NAME").ToString(),"PASSWD");
 			if(tempstr.Length>0 && tempstr !="*") {
 				passwd frm = new passwd();
