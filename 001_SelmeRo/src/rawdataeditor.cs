@@ -215,7 +215,10 @@ namespace selmero
 
 		private void ledgerlist_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			dbutil dbutil1 = new dbutil();
+			g_connectionstr = "";
 			filltablelist("ledger");
+			g_connectionstr = dbutil1.getconnectionstring(ledgerlist.Text,true);
 
 		}
 
