@@ -535,6 +535,7 @@ namespace selmero
                         }
                         catch (Exception e1)
                         {
+                            this.tranmemo.Text = "";
                         }
                         try
                         {
@@ -542,6 +543,7 @@ namespace selmero
                         }
                         catch (Exception e1)
                         {
+                            this.trannum.Text = "";
                         }
                         
                         // Each template gets a new master sequence in each month, so every posting
@@ -550,7 +552,7 @@ namespace selmero
                         // The date is month/day/year text, built from the loop month, the
                         // template's MONTH_VAL and the current year. Month 3 with MONTH_VAL 15
                         // gives "3/15/" followed by the year.
-                        this.trandate.Text = i.ToString() + "/" + row.Cells["MONTH_VAL"].Value.ToString() + "/" + System.DateTime.Now.ToString("yyyy");
+                        this.trandate.Text = i.ToString() + "/" + Math.Min(Convert.ToInt32(row.Cells["MONTH_VAL"].Value), System.DateTime.DaysInMonth(System.DateTime.Now.Year, i)).ToString() + "/" + System.DateTime.Now.ToString("yyyy");
 
                         // The master row is posted against transmainfrm.currentacctseq and records
                         // the template SEQUENCE as RECURRING_SEQ. setmonthstatus counts postings
