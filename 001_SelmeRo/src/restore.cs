@@ -53,6 +53,7 @@ namespace selmero
 				restorego.Enabled = true;
 				
                 strList = dbobj.getrestoreledgerlist(backupfile.Text);
+                ledgerlist.ClearItems();
 
                 for (int i = 0; i < strList.Count; i++)
                 {
