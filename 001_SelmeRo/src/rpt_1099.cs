@@ -366,7 +366,7 @@ namespace selmero
 			// 
 			// PageHeader
 			// 
-			this.PageHeader.CanShrink = true;
+			this.PageHeader.CanShrink = false;
 			this.PageHeader.Height = 24F;
 			this.PageHeader.IsDirty = false;
 			this.PageHeader.Name = "PageHeader";
