@@ -187,8 +187,8 @@ namespace selmero
 				}
 				catch(Exception){}
 				// Rows whose ACCTTABLE equals "ACOUNT" hide the beginning and ending balance
-				// controls. Nothing here sets them visible again, so they stay hidden for all
-				// later groups.
+				// controls. Other rows show them again, except endbalval, which stays hidden
+				// as designed.
 				if(this.GetCurrentDBValue("ACCTTABLE").ToString() == "ACOUNT")
 				{
 					this.dbATLabel9.Visible=false;
@@ -196,6 +196,13 @@ namespace selmero
 					this.dbATLabel13.Visible=false;
 					this.dbATTextBox5.Visible=false;
 					this.endbalval.Visible=false;
+				}
+				else
+				{
+					this.dbATLabel9.Visible=true;
+					this.acctbegbal.Visible=true;
+					this.dbATLabel13.Visible=true;
+					this.dbATTextBox5.Visible=true;
 				}
 			}
 			else
