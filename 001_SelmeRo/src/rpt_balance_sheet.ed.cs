@@ -1270,12 +1270,12 @@ namespace selmero
                 // These footer values depend only on the constructor totals, so rewriting them on
                 // every row leaves the same figures for the report footer.
                 dbATTextBox14.Value = _toteq;
-                // Owners' equity shown is assets minus liabilities plus the passed-in equity; for
-                // example, 500 - 200 + 50 gives 350.
-                dbATTextBox15.Value = _totass - _totliab + _toteq;
-                // Liabilities plus the equity figure above, so it always equals assets plus the
-                // passed-in equity; for example, 200 + 350 gives 550.
-                dbATTextBox16.Value = _totliab + (_totass - _totliab + _toteq);
+                // Owners' equity shown is assets minus liabilities; for
+                // example, 500 - 200 gives 300.
+                dbATTextBox15.Value = _totass - _totliab;
+                // Liabilities plus the equity figure above, so it always equals assets; for
+                // example, 200 + 300 gives 500.
+                dbATTextBox16.Value = _totliab + (_totass - _totliab);
             }
             else
             {
