@@ -267,10 +267,11 @@ namespace selmero
                     currentField.Value = _reader[currentField.Name];
                 }
 
-                // The quantity is parsed with double.Parse on its string form, so a null or
-                // non-numeric ACCTQTY throws here; a zero quantity is blanked rather than printed
-                // as 0.000.
-                if (double.Parse(trnqty.Value.ToString()) == 0)
+                // The quantity is read from the current row and parsed with double.Parse on its
+                // string form, so a non-numeric ACCTQTY throws here; a null quantity is skipped and
+                // a zero quantity is blanked rather than printed as 0.000.
+                object qty = _reader["ACCTQTY"];
+                if (qty != null && qty != System.DBNull.Value && double.Parse(qty.ToString()) == 0)
                 {
                     trnqty.Value = null;
                 }
