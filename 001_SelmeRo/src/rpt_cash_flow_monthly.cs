@@ -240,6 +240,7 @@ namespace selmero{
 			// Resetting these at each start lets a rerun of the same instance restart shading on a
 			// transparent row.
 			_altRow = false;
+			_netincomeval = 0;
 			// Records the moment the report began running.
 			_datetime = DateTime.Now;
 			// The reader is created and given its connection and query here, opened in
