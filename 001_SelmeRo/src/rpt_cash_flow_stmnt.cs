@@ -154,6 +154,7 @@ namespace	selmero
 		{
 			_pageNo		=	1;	
 			_altRow		=	false;
+			_netincomeval	=	0;
 
 			_datetime	=	System.DateTime.Now;
 
