@@ -80,6 +80,7 @@ namespace selmero
 			rptdtg.Value = _datetime;
 			rpttitle.Value = _rpttitle;
 			dba.Value = _dba;
+			grouptitle.Value = _grptitle;
 			pagenum.Value = "Page : " + _pageNo + " of " + MaxPages;
 			// The counter advances after the header text is built, so the first page reads "Page :
 			// 1 of MaxPages" because ReportStart sets it to 1.
