@@ -910,7 +910,7 @@ namespace selmero {
 			this.dbATTextBox16.Name = "dbATTextBox16";
 			this.dbATTextBox16.OutputFormat = "$#,##0.00";
 			this.dbATTextBox16.Parent = this.groupFooter1;
-			this.dbATTextBox16.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Average;
+			this.dbATTextBox16.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
 			this.dbATTextBox16.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox16.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			this.dbATTextBox16.TextFont = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold);
