@@ -178,7 +178,10 @@ namespace selmero.Reports
 				}
 				try
 				{
-					this.dbATTextBox7.Value = (double)this.dbATTextBox6.Value / 12;
+					DateTime ytdstart = DateTime.Parse(_rptstart, System.Globalization.CultureInfo.InvariantCulture);
+					DateTime ytdlast = DateTime.Parse(_rptend, System.Globalization.CultureInfo.InvariantCulture);
+					int months = (ytdlast.Year - ytdstart.Year) * 12 + ytdlast.Month - ytdstart.Month + 1;
+					this.dbATTextBox7.Value = (double)this.dbATTextBox6.Value / months;
 				}
 				catch
 				{
