@@ -883,8 +883,8 @@ namespace selmero.Reports
 
 			// init the year 2 report
 			yr = rptyear-1;
-			// The year 2 query joins only on trandetl.acct_seq and uses only the sequence list. It
-			// does not include grouped accounts as the other years do.
+			// The year 2 query matches years 3 to 5, taking grouped accounts in addition to the
+			// sequence list.
 			sqlstr = "" +
 				"select " +
 				"sum(iif(debitcredi=true,trandetl.amount*-1,trandetl.amount)) as AMT " +
@@ -893,8 +893,9 @@ namespace selmero.Reports
 				"where " +
 				"tranmstr.sequence=trandetl.tm_seq " +
 				"and trandetl.acct_seq=acount.sequence " +
-				"and acct& ' '&sub_acct='" + dbut.cleanstr(dbATTextBox5.Value.ToString()) +
-				"' AND (tranmstr.acct_seq in ("+_seqlist+")) ";
+				"and acct& ' '&sub_acct='" + dbut.cleanstr(dbATTextBox5.Value.ToString()) +"' " +
+				"AND (trandetl.acct_seq=acount.sequence OR tranmstr.acct_seq=acount.sequence) " +
+				"AND (tranmstr.acct_seq in ("+_seqlist+") OR tranmstr.acct_seq in (select [SEQUENCE] from ACOUNT where LEN(GROUP_SEQ)>0)) ";
 
 			yearconnstr = dbut.getconnectionstring(yr.ToString() + "__" + mainfrm.currentledger,true);
 			year2rpt.SetParameters(yearconnstr,sqlstr);
