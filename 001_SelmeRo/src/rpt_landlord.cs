@@ -145,6 +145,7 @@ namespace selmero
             // being initialized before those sections print.
             if (!_showmyshare)
             {
+                dbATTextBox25.Visible = false;
                 dbATLabel6.Visible = false;
                 dbATLabel5.Visible = false;
                 dbATLabel9.Visible = false;
