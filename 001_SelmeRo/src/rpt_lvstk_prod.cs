@@ -193,19 +193,25 @@ namespace selmero
 			{
 				field.Value = _reader[field.Name];
 			}
-			// A quantity of zero is blanked so the row shows an empty cell instead of 0.000. Parse
-			// throws if the value is null or not numeric text.
-			if( Double.Parse(trnqty.Value.ToString()) == 0 )
+			// A quantity of zero is blanked so the row shows an empty cell instead of 0.000. A
+			// value that is null or not numeric text is left as it is.
+			double qty = 0;
+			if( trnqty.Value != null && Double.TryParse(trnqty.Value.ToString(), out qty) && qty == 0 )
 				trnqty.Value = null;
 			
 			// Rows from the ACOUNT table hide the Unit Cost and Price/Lb labels and the weight
-			// box. Nothing here makes them visible again, so once hidden they stay hidden for
-			// every later row.
+			// box. Rows from any other table show them again.
 			if( GetCurrentDBValue("ACCTTABLE").ToString() == "ACOUNT" )
 			{
 				dbATLabel9.Visible = false;
 				dbATLabel13.Visible = false;
 				dbATTextBox5.Visible = false;
+			}
+			else
+			{
+				dbATLabel9.Visible = true;
+				dbATLabel13.Visible = true;
+				dbATTextBox5.Visible = true;
 			}
 		}
 		#endregion
