@@ -286,12 +286,15 @@ namespace selmero {
 				if (double.Parse(trnqty.Value.ToString()) == 0) {
 					trnqty.Value=null;
 				}
-				// Once hidden for an ACOUNT row, these controls stay hidden for every later row.
-				// Nothing here makes them visible again.
+				// These controls are hidden for an ACOUNT row and shown again for any other row.
 				if (GetCurrentDBValue("ACCTTABLE").ToString() == "ACOUNT") {
 					dbATLabel9.Visible=false;
 					dbATLabel13.Visible=false;
 					dbATTextBox5.Visible=false;
+				} else {
+					dbATLabel9.Visible=true;
+					dbATLabel13.Visible=true;
+					dbATTextBox5.Visible=true;
 				}
 			} else {
                         // At end of data no row triggers the account change, so the last account's
