@@ -97,6 +97,7 @@ namespace selmero {
             // instance again starts from page 1 with the first row uncolored.
             _pageNo = 1;
             _altRow = false;
+            _networth = 0;
             _datetime = System.DateTime.Now;
             _reader = new DataReader();
             _reader.SetQueryString(_connstring, _querystring);
