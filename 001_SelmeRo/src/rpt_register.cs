@@ -81,6 +81,7 @@ namespace selmero
 			rptdtg.Value = _datetime;
 			rpttitle.Value = _rpttitle;
 			dba.Value = _dba;
+			registeracctname.Value = _grptitle;
 			// The number is printed before the increment, so the first header reads "Page : 1";
 			// ReportStart must reset _pageNo to 1 or a second run keeps counting from the last
 			// page.
