@@ -144,6 +144,8 @@ namespace selmero.Reports
         {
             _pageNo = 1;
             _altRow = false;
+            balval = -0.999;
+            lastacctname = "";
             _datetime = DateTime.Now;
             _reader = new DataReader();
             _reader.SetQueryString(_connstring, _querystring);
