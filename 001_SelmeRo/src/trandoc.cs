@@ -24,7 +24,7 @@ namespace selmero
         private void trandoc_Load(object sender, EventArgs e)
         {
             scanbtn.Enabled = false;
-            savebtn.Enabled = true;
+            savebtn.Enabled = false;
             cancelbtn.Enabled = true;
             tw = new Twain(this.Handle);
         }
