@@ -562,7 +562,7 @@ public void fillopentryacctcombo (string tablename, string accttypes)
     DataSet data = new DataSet();
 
     strtable = tablename;
-    strsql = "select SEQUENCE,ACCT,SUB_ACCT,ACCT_TYPE from " + strtable + " WHERE LEN([GROUP])=0 OR [GROUP] IS NULL";
+    strsql = "select SEQUENCE,ACCT,SUB_ACCT,ACCT_TYPE from " + strtable + " WHERE (LEN([GROUP])=0 OR [GROUP] IS NULL)";
     // accttypes is placed inside IN ( ) exactly as given, so it must be a comma-separated list
     // such as "1,2,5". An empty string adds no type clause.
     if (accttypes != "")
