@@ -59,10 +59,10 @@ namespace selmero {
 				// grid's last index, so the final marked row can leave a trailing comma; trimming
 				// removes it.
 				seqlist = seqlist.TrimEnd(',');
-				// Returning here leaves the SelectionChanged handler detached, since it is only
-				// reattached further down.
+				// The SelectionChanged handler is reattached before each early return.
 				if (seqlist.Length == 0) {
 					MessageBox.Show("No Transactions are Selected for Printing","Information");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				dbutil db_util = new dbutil();
@@ -81,9 +81,8 @@ namespace selmero {
 						int length = (int) fs.Length;
 						byte[] bytes = new byte[length];
 						fs.Read(bytes, 0, length);
-						using (MemoryStream ms = new MemoryStream(bytes)) {
-							signature = new System.Drawing.Bitmap(ms);
-						}
+						MemoryStream ms = new MemoryStream(bytes);
+						signature = new System.Drawing.Bitmap(ms);
 					}
 					System.IO.File.Delete(savefile_path);
 				}
@@ -107,10 +106,12 @@ namespace selmero {
 				// with a message, and any unlisted value leaves rpt null and is caught below.
 				if (checkprefs.GetValue("FORM").ToString() == "1") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "2") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "3") {
@@ -118,10 +119,12 @@ namespace selmero {
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "4") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "5") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "6") {
@@ -129,14 +132,17 @@ namespace selmero {
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "7") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "8") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "9") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "10") {
@@ -144,6 +150,7 @@ namespace selmero {
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "11") {
 					MessageBox.Show("Form is not currently supported");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 				if (checkprefs.GetValue("FORM").ToString() == "12") {
@@ -163,6 +170,7 @@ namespace selmero {
 				}
 				if (rpt == null) {
 					MessageBox.Show("Invalid Check Form");
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
 			
@@ -198,9 +206,10 @@ namespace selmero {
 				switch(dlgret) {
 					case System.Windows.Forms.DialogResult.OK:
 						PrintDialog pdlg = new PrintDialog();
-						// Cancelling the printer dialog returns before the print date update, and
-						// also before SelectionChanged is reattached.
+						// Cancelling the printer dialog returns before the print date update,
+						// after SelectionChanged is reattached.
 						if (pdlg.ShowDialog(this) != System.Windows.Forms.DialogResult.OK) {
+							rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 							return;
 						} else {
 							rpt.Document.PrinterSettings.PrinterName = pdlg.PrinterSettings.PrinterName;
@@ -246,6 +255,7 @@ namespace selmero {
 					gridexprintdoc.GridEX.RootTable.Columns["balance"].Visible = balancevisible;
 					gridexprintdoc.GridEX.AutoSizeColumns();
 					gridexprintdoc.GridEX.Visible = true;
+					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 			        return;
 				} else {
 					gridexprintdoc.PrinterSettings = myPrintDialog.PrinterSettings;
@@ -475,6 +485,7 @@ namespace selmero {
 				this.addeditcancel_Click(null,null);
 				// The GotFocus handler is added on every cancel, and save also calls cancel, so it
 				// is detached beforehand to avoid stacking duplicates.
+				trndtl_add.GotFocus -=new System.EventHandler(trndtl_add_GotFocus);
 				trndtl_add.GotFocus +=new System.EventHandler(trndtl_add_GotFocus);
 			}
 		}
@@ -495,11 +506,13 @@ namespace selmero {
 			}
 			if (trn_payee.Text.Length <= 0) {
         		MessageBox.Show("You Must Enter a Payee (Vendor)");
+        		trn_splitlist.ValueChanged +=new System.EventHandler(trn_splitlist_ValueChanged);
         		return;
     		}
     		// A zero or negative amount is saved only after the user agrees.
     		if ((double)trn_amount.Value <= 0) {
         		if (MessageBox.Show("The check amount is $0.00, Do you want to save anyway?", "Question", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) {
+		        	trn_splitlist.ValueChanged +=new System.EventHandler(trn_splitlist_ValueChanged);
 		        	return;	
         		}
     		}
@@ -530,7 +543,7 @@ namespace selmero {
 	        // added after saving; the shared date and starting number are reset afterward either
 	        // way.
 	        if (trn_trantype.SelectedValue.ToString() == "2") {
-				if (db.isdistributiontran(trn_payee.Value.ToString())) {
+				if (trn_payee.SelectedIndex != -1 && db.isdistributiontran(trn_payee.Value.ToString())) {
 		            distributionfrm dfrm = new distributionfrm();
 		            dfrm.StartPosition = FormStartPosition.CenterParent;
 					if (dfrm.ShowDialog(this) == System.Windows.Forms.DialogResult.Yes) {
@@ -551,6 +564,7 @@ namespace selmero {
 			trn_save.Visible=false;
 			trn_save.Enabled=false;
 			trn_new.Focus();
+			trndtl_add.GotFocus -=new System.EventHandler(trndtl_add_GotFocus);
 			trndtl_add.GotFocus +=new System.EventHandler(trndtl_add_GotFocus);
 		}
 	}
