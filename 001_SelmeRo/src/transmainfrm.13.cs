@@ -733,7 +733,9 @@ namespace selmero {
 		}
 
 		private void docdeletebtn_Click(object sender, System.EventArgs e) {
-			deletedocrec();
+			if (docgrid.RowCount>0) {
+				deletedocrec();
+			}
 			filldocgrid();
 		}
 
