@@ -77,18 +77,16 @@ namespace selmero
                     }
                     else if (selmode == System.Windows.Forms.DialogResult.Yes)
                     {
-                        // The result of Split is discarded, so seqlist stays one comma-joined
-                        // string and the matching below works on text, not on separate values.
-                        seqlist.Split(",".ToCharArray(), 999);
+                        // The saved list is split into separate values, and seqlist is rebuilt
+                        // from the rows that match one of them.
+                        string[] seqarr = seqlist.Split(",".ToCharArray(), 999);
+                        seqlist = "";
                         rawdata.SelectionChanged -= new EventHandler(this.rawdata_SelectionChanged);
                         foreach (GridEXRow row in rawdata.GetRows())
                         {
                             // Runs only when the saved list from the last selection was accepted.
-                            // The match is a substring test on the whole saved string, so a
-                            // sequence that appears inside a longer sequence also counts as a
-                            // match. The saved string is then appended to, so rows that match are
-                            // listed a second time.
-                            if (row.Cells["reconciled"].Value.ToString().Length > 0 && seqlist.Contains(row.Cells["SEQUENCE"].Value.ToString()))
+                            // Each saved sequence is compared whole with the row's sequence.
+                            if (row.Cells["reconciled"].Value.ToString().Length > 0 && Array.Exists(seqarr, s => s.Trim(' ', '\'') == row.Cells["SEQUENCE"].Value.ToString()))
                             {
                                 dbu.debugmessage("-->" + row.Cells["SEQUENCE"].Value.ToString());
                                 row.BeginEdit();
@@ -639,19 +637,17 @@ namespace selmero
                                    detail1_add_Click(null, null);
                                    fillpayrollinfo(rectraninfo.GetValue("ACCT_SEQ").ToString());
                                    fillpradvanceinfo(rectraninfo.GetValue("ACCT_SEQ").ToString());
-                                   // On OK the handler returns here, so the remaining template
-                                   // rows are not written. The ValueChanged handler also stays
-                                   // detached from this point on.
-                                   return;
+                                   // On OK the loop goes on with the remaining template rows,
+                                   // and the ValueChanged handler is reattached at the end.
+                                   break;
                                case DialogResult.Retry:
                                    detailid.Text = dtli;
                                    addeditamt.Value = trn_amount.Value;
                                    this.insertpayrolladvancerecord();
                                    break;
                                case DialogResult.Cancel:
-                                   // Cancel removes the detail named in detailid, not dtli, which
-                                   // was just inserted.
-                                   deletedetailrecord(detailid.Text, null);
+                                   // Cancel removes dtli, the detail that was just inserted.
+                                   deletedetailrecord(dtli, null);
                                    break;
                                default:
                                    break;
