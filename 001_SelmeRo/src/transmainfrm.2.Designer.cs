@@ -46,6 +46,11 @@ namespace selmero
                     System.Windows.Forms.MessageBox.Show("You Must Select and Income Account for each Line Item");
                     return;
                 }
+                if ((double)row.Cells["tax"].Value > 0.0 && db.get_acct_seq("LIABILTY", "2490", "SALES TAX").Length <= 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("You Must Create a SALES TAX account with account number 2490 to use tax");
+                    return;
+                }
             }
 
             if (invoicemasterid.Text == "")
@@ -67,7 +72,7 @@ namespace selmero
                 string taxlink2 = "";
                 string acct = "";
 
-                if (row.Cells["trandesc"].Value.ToString() != null)
+                if (row.Cells["trandesc"].Value != null)
                 {
                     memo = row.Cells["trandesc"].Value.ToString();
                 }
@@ -76,7 +81,7 @@ namespace selmero
                     memo = "";
                 }
 
-                if (row.Cells["itemqty"].Value.ToString() != null)
+                if (row.Cells["itemqty"].Value != null)
                 {
                     qty = row.Cells["itemqty"].Value.ToString();
                 }
@@ -646,12 +651,14 @@ namespace selmero
             if (invoicebilltolist.Text.Length <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("You must select a customer/vendor", "Notice");
+                invoicegrid.Enabled = true;
                 return;
             }
 
             if (invoicegrid.RowCount <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("There are no records to submit", "Notice");
+                invoicegrid.Enabled = true;
                 return;
             }
 
