@@ -788,8 +788,9 @@ namespace selmero
                     byte[] ba = new byte[size];
                     sigstream.Read(ba, 0, size);
                     using (MemoryStream mstream = new MemoryStream(ba))
+                    using (Bitmap sigbmp = new Bitmap(mstream))
                     {
-                        signature.Image = new Bitmap(mstream);
+                        signature.Image = new Bitmap(sigbmp);
                     }
                 }
                 
