@@ -211,7 +211,7 @@ namespace selmero
                 {
                     cc.Visible = false;
                 }
-                if (((maintranswitch == "1") && ((accttype == "1") || (accttype == "2"))) || ((maintranswitch == "2") && (accttype == "7")))
+                if (((maintranswitch == "1") && ((accttype == "1") || (accttype == "2"))) || ((maintranswitch == "2") && ((accttype == "1") || (accttype == "7"))))
                 {
                     cc.Visible = true;
                 }
@@ -580,8 +580,8 @@ namespace selmero
             //compute accumulated depreciation
             double accumdep = 0;
             // Accumulated depreciation sums the declining-balance amounts for the first datediff
-            // years. When datediff is 0, the sum stays 0.
-            for (int rowit = 0; rowit < datediff; ++rowit)
+            // years, at most the schedule's rows. When datediff is 0, the sum stays 0.
+            for (int rowit = 0; rowit < datediff && rowit < deprec_depgrid1.RowCount; ++rowit)
             {
                 deprec_depgrid1.Row = rowit;
                 accumdep += (double)deprec_depgrid1.GetValue("DECBAL1");
