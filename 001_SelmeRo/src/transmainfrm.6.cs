@@ -169,7 +169,7 @@ namespace selmero
             accttrantabs.TabPages["detail2"].TabVisible = false;
 
             // GetValue reads the grid's current row, so the account lookup runs only when at least
-            // one line exists. With no lines, the edit and delete buttons are left as they were.
+            // one line exists. With no lines, the edit and delete buttons are disabled.
             if (trn_trandetail.RowCount > 0)
             {
                 updateamtremaining();
@@ -179,6 +179,11 @@ namespace selmero
                 displaygrid.Refresh();
                 trndtl_edit.Enabled = true;
                 trndtl_delete.Enabled = true;
+            }
+            else
+            {
+                trndtl_edit.Enabled = false;
+                trndtl_delete.Enabled = false;
             }
 
             displaygrid.TabKeyBehavior = TabKeyBehavior.ControlNavigation;
