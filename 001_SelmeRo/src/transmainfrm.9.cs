@@ -457,10 +457,10 @@ namespace selmero
 			
 			oada = new OleDbDataAdapter();
 			
-			// AMOUNT is taken from lvstk_chgmktval, the same control the insert path uses for the
-			// master record. The markers bind as ticket, memo, then the WHERE sequence.
+			// AMOUNT is taken from lvstk_total, the same control the insert path uses for the
+			// lvstktrn row. The markers bind as ticket, memo, then the WHERE sequence.
 			mysql = "update " + currenttable + " SET " + 
-				" AMOUNT=" + lvstk_chgmktval.Value + ",TICKET_NO=?,QUANTITY=" + 
+				" AMOUNT=" + lvstk_total.Value + ",TICKET_NO=?,QUANTITY=" + 
 				lvstk_qty.Value + ",SHARE_QTY=" + lvstk_yourshare.Value + ",SHARE_PERC=" + lvstk_sharepct.Value + 
 				",UNIT_COST=" + lvstk_priceperhead.Value + ",[MEMO]=?,DRESS_WT=" + 
 				lvstk_dressedweight.Value + ",TOTAL_WT=" + lvstk_totalweight.Value + ",DRESSLB=" + lvstk_priceperlb2.Value + ",PRICELB=" + lvstk_priceperlb1.Value + 
