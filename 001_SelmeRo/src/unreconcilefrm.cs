@@ -48,7 +48,6 @@ namespace selmero
 			{
 				checkedrow=e.Row.Position;
 			}
-			dategrid.UnCheckAllRecords();
 			foreach (Janus.Windows.GridEX.GridEXRow row in dategrid.GetRows())
 			{
 				if (row.Position>=checkedrow)
