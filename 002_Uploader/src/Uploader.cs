@@ -42,7 +42,7 @@ public class frmProgress : Form
 		close.TabIndex = 0;
 		close.Text = "close";
 		close.UseVisualStyleBackColor = true;
-		// Hidden until the upload completes with a success message.
+		// Hidden until the upload completes with a success message or fails.
 		close.Hide();
 		close.Click += close_Click;
 
@@ -182,6 +182,12 @@ public class Uploader
 	void WebClientUploadCompleted(object sender,UploadFileCompletedEventArgs e) 
 	{
 		Console.WriteLine("done");
+		if(e.Cancelled || e.Error != null)
+		{
+			myProgress.setText(uploadFailMessage ?? (e.Error != null ? e.Error.Message : "upload cancelled"));
+			myProgress.showClose();
+			return;
+		}
 		Console.WriteLine("Results:");
 
 		// With no success message the window closes without a button; otherwise the message and
