@@ -78,7 +78,7 @@ namespace App.Records
             }
 
             block[14] = (uint)(((int)lengthLow) << 3);
-            block[15] = (uint)(((int)lengthLow >> 29) | (lengthHigh << 3));
+            block[15] = (uint)(((uint)lengthLow >> 29) | (lengthHigh << 3));
 
             Compress(block);
 
