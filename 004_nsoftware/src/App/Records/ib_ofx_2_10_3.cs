@@ -427,9 +427,11 @@ internal sealed class MessageTagWriter : IOfxReader {
         }
         this.WriteString(this.pendingTag.S());
         this.WriteString(">");
-        // The buffer is emptied so it can hold the next tag name. State stays at 2 until
-        // EndElement resets it.
+        // The buffer is emptied so it can hold the next tag name. The writer then returns to
+        // pass-through.
         this.pendingTag.f();
+        this.state = 0;
+        this.currentTag.f();
       } else {
         this.pendingTag.V(ch);
       }
