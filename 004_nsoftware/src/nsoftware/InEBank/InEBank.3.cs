@@ -361,7 +361,7 @@ public sealed class ProxyList : System.ICloneable, System.Collections.Generic.IL
   public object Clone(){
 	  App.Records.ObjectList ins = new App.Records.ObjectList();
     for (int i = 0; i < Count; i++) {
-      ins.Add(this[i].Clone());
+      ins.Add(UnwrapHelper(this[i].Clone()));
     }
 	  return new ProxyList(ins, readOnly);
   }
