@@ -387,6 +387,7 @@ public void FireSSLServerAuthentication(byte[] certEncoded, string certSubject, 
 						IAsyncResult ar = invoker.BeginInvoke(bbt, new object[] {this, e}); 
 					   	while (!ar.IsCompleted) App.Records.ThreadWaiter.Wait(syncObj, 10);
 					   	invoker.EndInvoke(ar); 
+					   	accept[0] = e._Accept;
 						return;
 					}
 		}
@@ -402,7 +403,7 @@ public void FireSSLServerAuthentication(byte[] certEncoded, string certSubject, 
 		}
 
 			// The handler's decision is written back to accept[0] for the session to read after
-			// this method returns. The marshaled path returns before reaching this line.
+			// this method returns. The marshaled path writes it back before its early return.
 			accept[0] = e._Accept;
 		}
 }
