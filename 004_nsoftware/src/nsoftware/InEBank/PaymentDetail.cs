@@ -462,7 +462,7 @@ namespace nsoftware.InEBank {
     /// </summary>
     public object Clone() { 
       ObjectList newList = new ObjectList();
-      for (int i = 0; i < this.Count; i++) {newList.Add(this[i].Clone());}
+      for (int i = 0; i < this.Count; i++) {newList.Add(m_List[i] == null ? null : ((BillPayment)m_List[i]).Clone());}
       return new PaymentDetailList(newList, readOnly);
     }
   
