@@ -70,11 +70,11 @@ namespace Formulas
 		/// </summary>
 		public override object Clone()
 		{
-			// Each row is copied into param starting at 0, but the inner row arrays are never
-			// allocated here.
+			// Each row is copied into its own newly allocated inner row array, starting at 0.
 			object[][] param = new object[rows.Length][];
 			for (int i = 0; i < param.Length; i++) {
-			  ArrayUtil.Y(rows[i], 0, param, 0, rows[i].Length); 
+			  param[i] = new object[rows[i].Length];
+			  ArrayUtil.Y(rows[i], 0, param[i], 0, rows[i].Length); 
 			}
 			return new ArrayConstant(param, Context);
 		}
