@@ -612,7 +612,7 @@ namespace Formulas
 						if (format.Equals("#,##0") || format.Equals("#,##0_);(#,##0)"))
 						{
 							number = RoundTo(number, 0);
-							result = String.Format("{0:N}", number);
+							result = String.Format("{0:N0}", number);
 							
 							if (format.Equals("#,##0")) return positive ? result : "-" + result;
 							return positive ? result : "(" + result + ")";
@@ -647,7 +647,7 @@ namespace Formulas
 						if (ParseCurrencyFormat(format, mode, decimals))
 						{
 							number = RoundTo(number, decimals[0]);
-							result = String.Format("{0:N}", number);
+							result = String.Format("{0:N" + decimals[0] + "}", number);
 							if (mode[0] == 1) return positive ? ("$" + result) : "($" + result + ")";
 							return positive ? ("$" + result) : "-$" + result;
 						}						
@@ -656,7 +656,7 @@ namespace Formulas
 					 		format.Equals("#,##0_-\\ &quot;\\&quot;;[Red]#,##0\\-\\ &quot;\\&quot;"))
 						{
 							number = RoundTo(number, 0);
-							result = String.Format("{0:N}", number);
+							result = String.Format("{0:N0}", number);
 							if (format.Equals("#,##0_-\\ &quot;\\&quot;;#,##0\\-\\ &quot;\\&quot;")) return positive ? (result + " ¥") : (result + "- ¥");
 							return (result + "- ¥");
 						}
@@ -757,6 +757,7 @@ namespace Formulas
 		
 						if (format.Equals("[&lt;=9999999]###\\-####;\\(###\\)\\ ###\\-####"))
 						{
+							result = String.Format("{0:0}", number);
 							if (result.Length > 4)
 							{
 								tail = StringHelper.w(result, result.Length - 4, result.Length);
@@ -794,7 +795,7 @@ namespace Formulas
 								// sign was already written as a leading "-".
 								ApproximateFraction(value - whole, denominator, numerator, 9, false);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -805,7 +806,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 99, false);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -816,7 +817,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 999, false);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -827,7 +828,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 2, true);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -838,7 +839,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 4, true);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -849,7 +850,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 8, true);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -860,7 +861,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 16, true);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -871,7 +872,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 10, true);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -882,7 +883,7 @@ namespace Formulas
 							{
 								ApproximateFraction(value - whole, denominator, numerator, 100, true);
 								if (numerator[0] == 0) return result.Equals("") ? "0" : result;
-								return result + numerator[0] + "/" + denominator[0];
+								return result + (whole > 0 ? " " : "") + numerator[0] + "/" + denominator[0];
 							}
 							return result.Equals("") ? "0" : result;
 						}
@@ -1391,11 +1392,11 @@ namespace Formulas
 	    
 		public static double RoundTo(double value, int digits)
 		{
-			// Adds 0.5 and then truncates through int, which rounds half up for positive values.
+			// Adds 0.5 and then takes the floor, which rounds half up for positive values.
 			// For example, 2.345 to 2 digits becomes 234.5 + 0.5 = 235, then 2.35. Callers strip
 			// the sign before this, so values reach it as magnitudes.
 			double scaled = value * System.Math.Pow(10.0, digits) + 0.5;
-			int truncated = (int) scaled;
+			double truncated = System.Math.Floor(scaled);
 			return (truncated * 1.0) / System.Math.Pow(10.0, digits);
 		}
 	    
