@@ -51,9 +51,17 @@ namespace Formulas
 				x0[0] = x0[0] + 1900;
 			}
 
-			// Months and days are truncated and passed as they are, with no rollover. A month of
-			// 13 or a day of 0 makes the DateTime constructor throw instead of returning an error.
-			return new System.DateTime((int)x0[0], (int)x1[0], (int)x2[0]);
+			// Months and days are truncated and rolled over, so a month of 13 is January of the
+			// next year and a day of 0 is the last day of the previous month. A result outside
+			// the supported range gives #NUM!.
+			try
+			{
+				return new System.DateTime((int)x0[0], 1, 1).AddMonths((int)x1[0] - 1).AddDays((int)x2[0] - 1);
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return ExcelError.InvalidNumber;
+			}
 		}
 
 		public sealed override int GetMinArgs()
