@@ -240,6 +240,7 @@ else {
 ApplyIsoToken(token);
 }
 }
+ApplyIsoToken(token);
 }
 /// <summary>
 /// Tokens fill fields in a fixed order: weekday, day, month, year, hour, minute, second; empty
