@@ -139,7 +139,7 @@ internal sealed class FormulaTokenizer {
                     text[position + length] != '\''
                     || (position + length + 2 < text.Length && text[position + length + 1] == '\'')
                     )) {
-              length += (text[position + length] == '"' ? 2 : 1);
+              length += (text[position + length] == '\'' ? 2 : 1);
             }
             if (position + length < text.Length && text[position + length] == '\'') {
               length++;
