@@ -926,6 +926,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     // example, row 23 with preloadRows 10 gives px 20, and column 7 with preloadColumns 5 gives py
     // 5. Zero sizes never reach this point, because NeedsPreload returns false when both are zero
     // and SetPreloadCells rejects a single zero.
+    bool wasDirty = GetCurrentSheet().IsDirty();
     int px = GetCurrentSheet().GetCellRow() / preloadRows * preloadRows;
     int py = GetCurrentSheet().GetCellColumn() / preloadColumns * preloadColumns;
     // The block is clipped at the sheet edge. For example, 8 columns with py 5 gives 3 columns
@@ -950,9 +951,9 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
       GetCurrentSheet().SetCellFlag(row, column, true);
     }
 
-    // Values just read from the server are not user edits, so the sheet is marked as having
-    // nothing to save.
-    GetCurrentSheet().SetDirty(false);
+    // Values just read from the server are not user edits, so the sheet keeps the dirty state it
+    // had before the load.
+    GetCurrentSheet().SetDirty(wasDirty);
   }
 
   private void SaveDirtySheets() {
@@ -1067,7 +1068,7 @@ internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IO
     GetCurrentSheet().ResizeHeaders(0);
     // This is the start row of the preload block that holds the first deleted row. For example,
     // row 23 with preloadRows 10 gives 20.
-    int py = row / preloadRows * preloadRows;
+    int py = preloadRows == 0 ? row : row / preloadRows * preloadRows;
     connection.RemoveRows(GetCurrentSheet().GetId(), row, cnt, py);
     GetCurrentSheet().DeleteRows(row, cnt, py);
   }
