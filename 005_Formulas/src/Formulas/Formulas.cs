@@ -394,9 +394,9 @@ namespace Formulas {
     public Object[] ToValues (bool skipEmpty)
     {
         ObjectList values = new ObjectList ();
-        // A literal array that is null or empty falls back to the range. That range is null after
+        // A literal array that is null falls back to the range. That range is null after
         // the array constructor was used.
-        if (rows != null && rows.Length > 0) {
+        if (rows != null) {
             foreach (Object[] row in rows) {
                 values.L (row);
             }
@@ -673,7 +673,7 @@ namespace Formulas {
         for (int position = 1;position < text.Length - 1;position ++) {
             if (text[position] == '"') {
                 if (position + 2 < text.Length && text[position + 1] == '"') {
-                    position += 2;
+                    position += 1;
                 }
                 else {
                     return false;
