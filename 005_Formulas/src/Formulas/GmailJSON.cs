@@ -117,7 +117,7 @@ namespace Formulas {
 
 			if (nameText.E() > 0) {
 				output.f("\"");
-				output.f(GetName());
+				output.f(EscapeJsonText(GetName()));
 				output.f("\":");
 			}
 			if (GetChildCount() <= 0) {
@@ -126,7 +126,7 @@ namespace Formulas {
 					// else here, so values are always written as strings.
 					if (quoteMode == 0) {  
 						output.f("\"");
-						output.f(GetValue());
+						output.f(EscapeJsonText(GetValue()));
 						output.f("\"");
 					} else {
 						output.f(GetValue());
@@ -212,6 +212,28 @@ namespace Formulas {
 		public static int GetStringLength(string text) {
 			if (text == null) return 0;
 			return text.Length;
+		}
+
+		private static string EscapeJsonText(string text) {
+			if (text == null) return "";
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			foreach (char ch in text) {
+				switch (ch) {
+					case '"': sb.Append("\\\""); break;
+					case '\\': sb.Append("\\\\"); break;
+					case '\n': sb.Append("\\n"); break;
+					case '\r': sb.Append("\\r"); break;
+					case '\t': sb.Append("\\t"); break;
+					default:
+						if (ch < ' ') {
+							sb.Append("\\u").Append(((int)ch).ToString("x4"));
+						} else {
+							sb.Append(ch);
+						}
+						break;
+				}
+			}
+			return sb.ToString();
 		}
 
 		public static void UnquoteText(TextBuilder text) {
