@@ -16,9 +16,9 @@ namespace Formulas
             {
                 leftText = ValueConversion.ToText(operands[0]);
                 rightText = ValueConversion.ToText(operands[1]);
-                // Text inequality comes from CompareTo, so it follows culture rules, not ordinal
+                // Text inequality comes from a case-insensitive culture comparison, not ordinal
                 // equality.
-                return !(leftText.CompareTo(rightText) == 0);
+                return !(string.Compare(leftText, rightText, StringComparison.CurrentCultureIgnoreCase) == 0);
             }
             else
             {
