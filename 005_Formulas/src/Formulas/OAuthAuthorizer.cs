@@ -638,7 +638,7 @@ namespace Formulas {
 			} else RequestToken(true);	//refresh
 			if (IsEmpty(accessToken)) throw new SpreadsheetException(801, "The server did not return an access token.");
 			if (tokenType!=0) throw new SpreadsheetException(806, "Unsupported token type. Only the Bearer token type is allowed.");
-			return "Bearer " + ByteBuffers.EncodeString(3, GetAccessToken());
+			return "Bearer " + GetAccessToken();
 		}		 	  
 
 		/// <summary>
