@@ -230,7 +230,7 @@ namespace Formulas {
         public String GetCellFormulaText(int index, int row, int col) {
             Cell cell = GetOrAddCell(index, row, col, false);
 
-            if ((cell != null) && cell.HasFormula()) {
+            if ((cell != null) && (cell.GetExpression() != null)) {
                 return cell.GetRawText();
             }
 
@@ -1167,6 +1167,11 @@ namespace Formulas {
                 }
 
                 pendingText = text;
+
+                if (text == null) {
+                    SetExpression(null);
+                }
+
                 owner.RecalcNeeded = false;
                 owner.Calculated = false;
             }
@@ -1219,6 +1224,7 @@ namespace Formulas {
                         owner.functions.GetWorkbook().FireError(508, "Invalid formula: " + pendingText);
                 } catch (FormulaException error) {
                     if (!owner.ThrowOnError) {
+                        owner.formatAsText = previous;
                         throw new SpreadsheetException(508, error.GetMessage());
                     }
 
