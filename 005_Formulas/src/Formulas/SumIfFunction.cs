@@ -32,10 +32,10 @@ namespace Formulas
                 CellRange2 sumRange = sumRangeParameter.GetRange();
                 if (sumRange == null || CellFormatter.IsInvalidCellRange(sumRange))
                     return ExcelError.BadName;
-                // The sum range is reshaped to the criteria range's rows while keeping its own
-                // columns, so its cell indices line up with mathArray. For example, criteria A1:A5
-                // with sum B1:B2 reads B1:B5.
-                CellRange2 sumRangeAdjusted = new CellRange2(sumRange.GetSheet(), mathRange.GetFirstRow(), sumRange.GetFirstColumn(), mathRange.GetLastRow(), sumRange.GetLastColumn());
+                // The sum range is reshaped to the criteria range's row count, starting at its own
+                // first row and keeping its own columns, so its cell indices line up with mathArray.
+                // For example, criteria A1:A5 with sum B1:B2 reads B1:B5.
+                CellRange2 sumRangeAdjusted = new CellRange2(sumRange.GetSheet(), sumRange.GetFirstRow(), sumRange.GetFirstColumn(), sumRange.GetFirstRow() + (mathRange.GetLastRow() - mathRange.GetFirstRow()), sumRange.GetLastColumn());
                 sumArray = new RangeValues(sumRangeAdjusted, sumRangeParameter.GetGrid()).ToValues(false);
             }
             // The criterion is built once and applied to every cell.
