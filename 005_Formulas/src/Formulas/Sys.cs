@@ -1353,21 +1353,21 @@ namespace Formulas
 			ObjectList columns = new ObjectList();
 			
 			rows.Add(range.startRow);
-			rows.Add(range.endRow);
+			rows.Add(range.endRow + 1);
 			columns.Add(range.startColumn);
-			columns.Add(range.endColumn);
+			columns.Add(range.endColumn + 1);
 			int i;
 			for (i = 0; i < contained.f(); i++)
 			{
 				CellRange current = (CellRange) contained.N(i);
 				if (!rows.Contains(current.startRow))
 					rows.Add(current.startRow);
-				if (!rows.Contains(current.endRow))
-					rows.Add(current.endRow);
+				if (!rows.Contains(current.endRow + 1))
+					rows.Add(current.endRow + 1);
 				if (!columns.Contains(current.startColumn))
 					columns.Add(current.startColumn);
-				if (!columns.Contains(current.endColumn))
-					columns.Add(current.endColumn);
+				if (!columns.Contains(current.endColumn + 1))
+					columns.Add(current.endColumn + 1);
 			}
 			// Sorted distinct boundaries form a grid of pieces. Pieces lying inside a contained
 			// range are then removed.
