@@ -336,7 +336,7 @@ namespace Formulas
 				
 			// The total length is capped at 32767 characters, so "ab" repeated 20000 times (40000)
 			// is refused. A count of 0 gives an empty text.
-			if (numTimes * s.Length > 32767)
+			if ((long) numTimes * s.Length > 32767)
 				return ExcelError.InvalidValue;
 
 				// On ne crée pas une chaine bcp trop grande
@@ -593,6 +593,8 @@ namespace Formulas
 			if (ValueConversion.TryConvertToInt(a[3], iRet, b) == false)
 				return ExcelError.InvalidValue;
 			int numOccurrences = iRet[0];
+			if (numOccurrences <= 0)
+				return s;
 
 			int begin = 0;
 			// Finds the requested occurrence one match after another, without overlaps. If there
