@@ -105,8 +105,8 @@ namespace Formulas
         }
         /// <summary>
         /// Replaces the current contents with the element found at elementPath. The child attribute
-        /// lists are not cleared here, so reading into the same node a second time adds to those
-        /// lists.
+        /// lists are cleared as well, so reading into the same node a second time starts from
+        /// empty lists.
         /// </summary>
         internal void ReadFrom(ElementReader reader, string elementPath)
         {
@@ -114,6 +114,9 @@ namespace Formulas
             this.attributeValues.F(0);
             this.childNames.F(0);
             this.childValues.F(0);
+            this.childAttributeNames.F(0);
+            this.childAttributeValues.F(0);
+            this.childAttributeCounts.F(0);
             reader.MH(elementPath);
             this.path.b(elementPath);
             for (int i = 0; i < reader.d(); i++)
