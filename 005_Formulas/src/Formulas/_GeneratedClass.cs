@@ -689,11 +689,11 @@ namespace Formulas
 
 		/// <summary>
 		/// Walks forward from a matched index and returns the last index in the run of equal keys.
-		/// The scan stops before high, which is the inclusive upper bound of the search window.
+		/// The scan includes high, which is the inclusive upper bound of the search window.
 		/// </summary>
 		private int FindLastMatch(object[] keys, Criterion criterion, int start, int high)
 		{
-			for (int i = start + 1; i < high; i++)
+			for (int i = start + 1; i <= high; i++)
 			{
 				bool check = criterion.CompareTo(keys[i]) != 0;
 				if (check)
@@ -701,17 +701,16 @@ namespace Formulas
 					return i - 1;
 				}
 			}
-			// Every key checked up to high - 1 matched, so the run continues to at least high - 1.
-			// This uses high - 1 and not high, because the loop never compares keys[high].
+			// Every key checked up to high matched, so the run continues to high.
 			// Math.Max keeps the result at or above start when the window is narrower than start +
 			// 1.
-			return Math.Max(start, high - 1);
+			return Math.Max(start, high);
 		}
 
 		/// <summary>
 		/// Starts at an incomparable key and moves right until it finds a comparable key. A match
 		/// returns that key's index. Any other comparable key narrows the window and returns -1. If
-		/// the scan reaches high, or reaches a greater key just before high, everything from start
+		/// the scan passes high, or reaches a greater key just before high, everything from start
 		/// upward is dropped by narrowing as if the criterion were lower, and the method returns
 		/// -1.
 		/// </summary>
@@ -722,7 +721,7 @@ namespace Formulas
 			for (;;)
 			{
 				index++;
-				bool check = index == high;
+				bool check = index > high;
 				if (check)
 				{
 					break;
@@ -1982,6 +1981,8 @@ namespace Formulas
 			BuiltIns.Set("COUNTA", CountA);
 			BuiltIns.Set("COUNTBLANK", CountBlank);
 			BuiltIns.Set("COUNTIF", CountIf);
+			BuiltIns.Set("STDEV", StDev);
+			BuiltIns.Set("STDEVP", StDevP);
 			BuiltIns.Set("VAR", Var);
 			BuiltIns.Set("VARP", VarP);
 			BuiltIns.Set("SUBTOTAL", Subtotal);
