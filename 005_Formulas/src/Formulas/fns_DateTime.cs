@@ -41,9 +41,9 @@ namespace Formulas {
 			DateHelper dt = DateHelper.Shared;
 			dt.SetDate(date[0]);
 			dt.AddMonths(months[0]);
-			// Adds the days left from GetMonth() up to GetDaysInMonth(), to reach the last day of
+			// Adds the days left from the day of the month up to GetDaysInMonth(), to reach the last day of
 			// the month after the shift.
-			dt.AddDays(dt.GetDaysInMonth() - dt.GetMonth());
+			dt.AddDays(dt.GetDaysInMonth() - dt.GetCurrent().Day);
 			return dt.GetCurrent();
 		}
 		public override int GetMaxArgs() { return 2; }
@@ -124,16 +124,16 @@ namespace Formulas {
 
 			DateHelper.Shared.SetDate(r[0]);
 			weekDay = DateHelper.Shared.GetDayOfWeek();
-			// Types 1 and 11 keep GetDayOfWeek() as it is; types 2 and 3 shift it and wrap with "<
-			// 0", while types 12 to 17 wrap with "<= 0", so zero becomes 7 there. Any other type
+			// Type 1 keeps GetDayOfWeek() as it is; type 3 shifts it and wraps with "<
+			// 0", while types 2, 11 and 12 to 17 wrap with "<= 0", so zero becomes 7 there. Any other type
 			// is a number error.
 			switch (type[0]) {
 				case 1:
-				case 11:
 					break;
 				case 2:
+				case 11:
 					weekDay--;
-					if (weekDay < 0)
+					if (weekDay <= 0)
 						weekDay += 7;
 					break;
 				case 3:
