@@ -91,9 +91,9 @@ namespace Formulas {
 			if (x[0] == 0.0 && y[0] == 0.0)
 				return ExcelError.DivZero;
 
-			// The first argument is passed to Math.Atan2 as its y parameter and the second as its
-			// x parameter.
-			return ValueConversion.ToNumberOrError((double)Math.Atan2(x[0], y[0]));
+			// The first argument is passed to Math.Atan2 as its x parameter and the second as its
+			// y parameter.
+			return ValueConversion.ToNumberOrError((double)Math.Atan2(y[0], x[0]));
 		}
 		public override int GetMaxArgs() { return 2; }
 		public override int GetMinArgs() { return 2; }
@@ -677,9 +677,8 @@ namespace Formulas {
 				return ExcelError.InvalidValue;
 			else if (!(top[0] >= bottom[0]))
 				return ExcelError.InvalidNumber;
-			// Random.Next excludes its upper bound, so top itself is never returned, and when top
-			// equals bottom the result is bottom.
-			return this.random.Next(bottom[0], top[0]);
+			// Both bounds can be returned, and when top equals bottom the result is bottom.
+			return (int)(bottom[0] + (long)(this.random.NextDouble() * ((double)top[0] - bottom[0] + 1)));
 		}
 		public override int GetMaxArgs() { return 2; }
 		public override int GetMinArgs() { return 2; }
