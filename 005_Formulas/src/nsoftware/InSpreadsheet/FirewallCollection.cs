@@ -243,7 +243,7 @@ namespace nsoftware.InSpreadsheet {
         {
             Formulas.ObjectList l = new Formulas.ObjectList();
             for (int i1 = 0; i1 < Count; i1++) {
-                l.Add(this[i1].Clone());
+                l.Add(UnwrapHelper(this[i1].Clone()));
             }
             return new FirewallList(l, readOnly);
         }
