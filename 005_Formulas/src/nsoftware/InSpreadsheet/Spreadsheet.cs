@@ -269,7 +269,7 @@ namespace nsoftware.InSpreadsheet{
 			ObjectList coll = new ObjectList();
 
 			for (int i=0; i<this.Count; i++) {
-				coll.Add(this[i].Clone());
+				coll.Add(UnwrapHelper(this[i].Clone()));
 			}
 
 			return new SpreadsheetList(coll, readOnly);
