@@ -262,7 +262,7 @@ namespace selmero
 			// 
 			// PageHeader
 			// 
-			this.PageHeader.CanShrink = true;
+			this.PageHeader.CanShrink = false;
 			this.PageHeader.Height = 48F;
 			this.PageHeader.IsDirty = false;
 			this.PageHeader.Name = "PageHeader";
