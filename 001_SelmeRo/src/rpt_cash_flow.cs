@@ -158,6 +158,7 @@ namespace selmero
 		{
 			_pageNo = 1;
 			_altRow = false;
+			_netincomeval = 0;
 			_datetime = DateTime.Now;
 
 			_reader = new DataReader();
