@@ -264,9 +264,10 @@ namespace selmero
 		{
 			// Set the Page number
 			_pageNo = 1;
-			// All per-run state is reset here so that paging and shading start fresh. The net
-			// total is not part of this reset.
+			// All per-run state is reset here so that paging, shading and the net total start
+			// fresh.
 			_altRow = false;
+			_netincomeval = 0.0;
 			_datetime = DateTime.Now;
 			// The reader is created at report start and opened in DataInitialize. ReportEnd closes
 			// it, so it is never closed if the report stops before reaching that event.
