@@ -341,6 +341,7 @@ namespace selmero
 			rptdtg.Value = _rptdate;
             rpttitle.Value = _rpttitle;
             dba.Value = _dba;
+            grouptitle.Value = _grptitle;
             // Shows the counter before incrementing it, so the count this header prints depends on
             // ReportStart having set _pageNo to 1 and on this handler running once per page.
             pagenum.Value = "Page : " + _pageNo.ToString() + " of " + MaxPages.ToString();
