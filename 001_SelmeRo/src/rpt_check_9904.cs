@@ -321,7 +321,7 @@ namespace selmero
 			// 
 			// PageHeader
 			// 
-			this.PageHeader.CanShrink = true;
+			this.PageHeader.CanShrink = false;
 			this.PageHeader.Height = 0F;
 			this.PageHeader.Name = "PageHeader";
 			this.PageHeader.Initialize += new System.EventHandler(this.PageHeader_Initialize);
