@@ -244,7 +244,7 @@ public rpt_check_9999(Image sigimg, string connstring, string querystring)
 			// 
 			// PageHeader
 			// 
-			this.PageHeader.CanShrink = true;
+			this.PageHeader.CanShrink = false;
 			this.PageHeader.Height = 0F;
 			this.PageHeader.Name = "PageHeader";
 			this.PageHeader.Initialize += new System.EventHandler(this.PageHeader_Initialize);
