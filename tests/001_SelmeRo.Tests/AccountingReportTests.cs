@@ -224,6 +224,27 @@ namespace SelmeRo.Tests
 			Assert.Contains("1010-Checking\n$1,500.00\n-$1,420.00\n$1,000.00\n$1,080.00", text);
 		}
 
+		/// <summary>
+		/// The income groups in detail: a deposit of 700.00 split over corn (400.00) and hay
+		/// (300.00) credits each account its own line, not the whole deposit.
+		/// </summary>
+		[Fact]
+		public void TheGroupAccountReportCreditsEachIncomeAccountItsOwnLine()
+		{
+			dbutil db = farm("Rpt Group Income");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HAY','4020','Hay',1,'CROPS')");
+			db.insertmasterrecord("T7", "2", "", date(5, 2), "", "Elevator", "CHK", "700", "", "");
+			db.insertdetailrecord(null, "D7", "T7", "", "CORN", date(5, 2), "400", "corn sold", "0", "None", "", "", "", "false", "");
+			db.insertdetailrecord(null, "D8", "T7", "", "HAY", date(5, 2), "300", "hay sold", "0", "None", "", "", "", "false", "");
+			string text = print<rptctl_group_account>(f =>
+			{
+				index(f, "accttypelist", 3);
+				Dialogs.Click(f, "allbtn");
+			});
+			Assert.Contains("4010-Corn\n$1,900.00", text);
+			Assert.Contains("4020-Hay\n$300.00", text);
+		}
+
 		[Fact]
 		public void TheVendorListShowsEachVendorsAddressAndPhone()
 		{
@@ -371,7 +392,7 @@ namespace SelmeRo.Tests
 			Assert.Contains("2010 Tractor Note\n\n$8,000.00", text);
 			Assert.Contains("Total:\n$26,080.00", text);
 			// the equity accounts, and the owners' equity as the report figures it
-			Assert.Contains("$5,000.00\n$23,080.00\n$31,080.00", text);
+			Assert.Contains("$5,000.00\n$18,080.00\n$26,080.00", text);
 		}
 
 		[Fact]

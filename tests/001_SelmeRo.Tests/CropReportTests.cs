@@ -217,6 +217,19 @@ namespace SelmeRo.Tests
 			Assert.Contains("Urea\n$10.0000\n$800.00", batch);
 		}
 
+		/// <summary>a batch of two fertilizers applied to a field: its totals add both costs</summary>
+		[Fact]
+		public void TheBatchReportTotalsTheCostOfEachFieldsBatch()
+		{
+			CropFieldTests.farmfield("BATCH FARM", "EAST 80", "2018", 80);
+			activity("BATCH FARM", "EAST 80", "2018", 5, 17, "Urea", null, 80);
+			activity("BATCH FARM", "EAST 80", "2018", 5, 18, "Potash", null, 80);
+			exec("UPDATE F_TRANS SET TANK_TRAN='B2',TANK_MIX='Fall Mix' WHERE FARM='BATCH FARM' AND TRANS_TYPE=5");
+			string batch = CropFieldTests.cropreport("fertilizer_batch", "2018", "BATCH FARM", "EAST 80");
+			// no discount, and 800.00 for each
+			Assert.Contains("Field Totals:\n$0.00\n$1,600.00", batch);
+		}
+
 		[Fact]
 		public void TheSoilReportsListTheFieldsTests()
 		{
