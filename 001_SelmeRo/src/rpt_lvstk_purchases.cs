@@ -297,12 +297,18 @@ namespace selmero
 
                                 // When the row's ACCTTABLE value equals this exact literal, the
                                 // weight column and the Wt/Head and Price/Lb headings are hidden,
-                                // and they stay hidden for all later rows.
+                                // and any other row shows them again.
                                 if (GetCurrentDBValue("ACCTTABLE").ToString() == "ACOUNT")
                                 {
                                    dbATLabel9.Visible = false;
                                    dbATLabel13.Visible = false; 
                                    dbATTextBox5.Visible = false; 
+                                }
+                                else
+                                {
+                                   dbATLabel9.Visible = true;
+                                   dbATLabel13.Visible = true;
+                                   dbATTextBox5.Visible = true;
                                 }
 
 			}
