@@ -267,6 +267,20 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void TheIncomeExpenseReportAveragesTheMonthsOfItsDates()
+		{
+			farm("Rpt IE Half Year");
+			print<rptctl_inc_exp>(f =>
+			{
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "enddate").Value = DateTime.Parse(date(6, 30), CultureInfo.InvariantCulture);
+				Dialogs.Click(f, "allbtn");
+			});
+			// the corn's 1,500.00 over January to June
+			Assert.Equal("$1,500.00", cell("4010 Corn", "YTD"));
+			Assert.Equal("$250.00", cell("4010 Corn", "Average"));
+		}
+
+		[Fact]
 		public void TheMonthlyIncomeExpenseReportPutsEachAmountInItsMonth()
 		{
 			farm("Rpt IE Monthly");

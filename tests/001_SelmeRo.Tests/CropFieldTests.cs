@@ -530,6 +530,38 @@ namespace SelmeRo.Tests
 				Assert.Contains(line, report);
 		}
 
+		[Fact]
+		public void TheLandlordReportLeavesOutTheOperatorsShareWhenItIsNotShown()
+		{
+			picklist(new picklist_shareagreements(), "listid", p =>
+			{
+				find<Control>(p, "agreenum").Text = "B-2";
+				find<Control>(p, "listvalue").Text = "Jones 60/40";
+				find<NumericEditBox>(p, "production").Value = 60;
+			});
+			farmfield("JONES FARM", "WEST 100", "2009", 100, "B-2");
+			crop("Milo", "84G62");
+			elevator("Hill Elevator");
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 12, w => sale(w, "Hill Elevator", "Milo 84G62", 5000, 4));
+				Dialogs.Click(a, "closebtn");
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2009";
+				find<Janus.Windows.EditControls.UIRadioButton>(f, "landlordrb").Checked = true;
+				find<Janus.Windows.EditControls.UICheckBox>(f, "showmysharecb").Checked = false;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// the landlord's 40% of the milo's 20,000.00, and not the operator's 12,000.00
+			Assert.Contains("$8,000.00", report);
+			Assert.DoesNotContain("12,000.00", report);
+		}
+
 		/// <summary>
 		/// Farms &amp; Fields shown modally, as its menu item shows it: once a share agreement is added
 		/// through its button (the agreement's dialog ends by Hide()), the window takes clicks again
