@@ -332,11 +332,11 @@ namespace selmero {
 					rawdata.SelectionChanged +=new System.EventHandler(rawdata_SelectionChanged);
 					return;
 				}
+				string[] lsarr = ls.Split(',');
 				foreach (Janus.Windows.GridEX.GridEXRow row in rawdata.GetRows()) {
 					if (row.Cells["reconciled"].Value.ToString().Length > 0) {
-						// This is a substring test on the stored text, so a sequence that is part
-						// of a longer one in the list also matches.
-						if(ls.Contains(row.Cells["SEQUENCE"].Value.ToString())) {
+						// Each stored sequence is compared whole with the row's sequence.
+						if(Array.Exists(lsarr, s => s.Trim(' ', '\'') == row.Cells["SEQUENCE"].Value.ToString())) {
 							db.debugmessage("-->"+row.Cells["SEQUENCE"].Value.ToString());
 							row.BeginEdit();
 							row.Cells["reconciled"].Value = 1;
