@@ -465,6 +465,10 @@ namespace SelmeRo.Tests
 			// the window is enabled again once the dialogs have gone (Program.KeepOwnersEnabled)
 			Application.DoEvents();
 
+			// submitted before a customer is chosen, it is told and the lines stay open
+			Assert.Equal(new[] { "You must select a customer/vendor" }, Dialogs.Answer(() => click(t, "invoicesubmit"), "OK"));
+			Assert.True(get<GridEX>(t, "invoicegrid").Enabled);
+
 			// a customer and two lines, the first taxed
 			MultiColumnCombo billto = get<MultiColumnCombo>(t, "invoicebilltolist");
 			billto.Text = "Miller Dairy";
