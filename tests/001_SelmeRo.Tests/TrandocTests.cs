@@ -53,8 +53,11 @@ namespace SelmeRo.Tests
 				using (trandoc f = open("TM-SEED-1"))
 				{
 					Assert.False(Dialogs.Find<Control>(f, "scanbtn").Enabled);
+					// nothing to save until a page is scanned
+					Assert.False(Dialogs.Find<Control>(f, "savebtn").Enabled);
 					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "selectdevbtn")));
 					Dialogs.Click(f, "scanbtn");
+					Assert.True(Dialogs.Find<Control>(f, "savebtn").Enabled);
 					Dialogs.Find<Control>(f, "descr").Text = "Seed receipt";
 					Control id = f.Controls["docid"];
 					Dialogs.Click(f, "savebtn");
