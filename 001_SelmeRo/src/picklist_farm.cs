@@ -1436,6 +1436,10 @@ namespace selmero
 		/// </summary>
 		private void farmdelete_Click(object sender, System.EventArgs e)
 		{
+			if(farmlist.RowCount<=0)
+			{
+				return;
+			}
 			if(MessageBox.Show("Do you want to delete "
 				+ farmlist.GetValue("FARM").ToString() + " and all associated fields for "+
 				cropyear.Text +"?","Are You Sure?",MessageBoxButtons.YesNo)
@@ -1524,6 +1528,10 @@ namespace selmero
 		/// </summary>
 		private void fielddelete_Click(object sender, System.EventArgs e)
 		{
+			if(fieldlist.RowCount<=0)
+			{
+				return;
+			}
 			if(fieldlist.GetValue("SEQUENCE").ToString().Length>0)
 			{
 			}
