@@ -266,6 +266,32 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>
+		/// Opening balances, Assets: a unit price typed for an inventory whose share differs from
+		/// its beginning quantity puts the quantity in the share, and the balance and market value
+		/// follow that share.
+		/// </summary>
+		[Fact]
+		public void AnOpeningInventorysPriceTakesItsQuantityAsTheShare()
+		{
+			Session.Ledger("Opening Share Farm");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,[GROUP],GROUP_SEQ) VALUES ('AG','1000','CURRENT ASSETS','CURRENT ASSETS','')");
+			exec("INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,BEG_BAL,BEG_QTY,BEG_SHARE) VALUES ('OATS','1320','OATS',4,'AG',0,100,50)");
+			using (mainfrm m = MiscTests.Window())
+			{
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "assetsToolStripMenuItem_Click")));
+				beg_assets f = (beg_assets)m.MdiChildren[0];
+				GridEX grid = Dialogs.Find<GridEX>(f, "begassetsgrid");
+				int oats = Array.FindIndex(grid.GetRows(), r => r.Cells["SEQUENCE"].Value.ToString() == "OATS");
+				Livestock.cell(grid, oats, "UNIT_COST", "2.5");
+				Assert.Equal(100d, Convert.ToDouble(grid.GetRows()[oats].Cells["BEG_SHARE"].Value));
+				Assert.Equal(250d, Convert.ToDouble(grid.GetRows()[oats].Cells["BEG_BAL"].Value));
+				Assert.Equal(250d, Convert.ToDouble(grid.GetRows()[oats].Cells["BEG_MKTVAL"].Value));
+				Dialogs.Click(f, "savebtn");
+			}
+			Assert.Equal(250d, Convert.ToDouble(scalar("SELECT BEG_BAL FROM ASSETS WHERE [SEQUENCE]='OATS'")));
+		}
+
+		/// <summary>
 		/// Add Sub-Account (COAacct, as the chart's Add menu opens it on the expense class): the
 		/// number, name, group and type typed are kept in the ledger's chart; a number in use is
 		/// refused.

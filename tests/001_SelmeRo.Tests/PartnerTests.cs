@@ -104,6 +104,27 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>
+		/// partnerfrm: New after Edit (without Cancel) adds a partner and leaves the edited one as
+		/// it was.
+		/// </summary>
+		[Fact]
+		public void ANewPartnerAfterAnEditIsAddedBesideTheEditedOne()
+		{
+			partnership("Partner Edit Farm", "Eve", 50);
+			using (partnerfrm f = new partnerfrm())
+			{
+				f.Show();
+				Dialogs.Click(f, "editbtn");
+				Dialogs.Click(f, "newbtn");
+				Dialogs.Find<Control>(f, "name").Text = "Fay";
+				Dialogs.Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "percent").Value = 50;
+				Dialogs.Click(f, "savebtn");
+			}
+			Assert.Equal(1, Convert.ToInt32(scalar("SELECT COUNT(*) FROM PARTNER WHERE NAME='Eve'")));
+			Assert.Equal(1, Convert.ToInt32(scalar("SELECT COUNT(*) FROM PARTNER WHERE NAME='Fay'")));
+		}
+
 		[Fact]
 		public void SharesThatDoNotAddUpTo100AreRefusedAndALaterAccountGetsItsRows()
 		{
