@@ -36,12 +36,11 @@ namespace selmero
         private void importbtn_Click(object sender, EventArgs e)
 		{
 			int count=0;
-			// Only ticked rows are copied. The total shown counts every checked row, including any
-			// whose insert failed.
+			// Only ticked rows are copied. The total shown counts the rows whose insert succeeded.
 			foreach (GridEXRow gr in memogrid.GetCheckedRows())
 			{
-				insertmemo(gr.Cells["SEQUENCE"].Value.ToString(),gr.Cells["ITEMNAME"].Value.ToString());
-				count++;
+				if (insertmemo(gr.Cells["SEQUENCE"].Value.ToString(),gr.Cells["ITEMNAME"].Value.ToString()))
+					count++;
 			}
 			MessageBox.Show(count.ToString() + " Memos Imported", "Success");
 			// The window closes itself after one import run.
@@ -172,7 +171,7 @@ namespace selmero
 			importbtn.Enabled = false;
 		}
 		#region Database Functions
-		private void insertmemo(string memoid, string memo)
+		private bool insertmemo(string memoid, string memo)
 		{
 			string sqlquery="";
 			OleDbDataAdapter da;
@@ -201,10 +200,12 @@ namespace selmero
 			}
 			catch (Exception)
 			{
+				conn.Close();
+				return false;
 			}
 			
 			conn.Close();
-
+			return true;
 		}
 		#endregion
 		#region Windows Functions
