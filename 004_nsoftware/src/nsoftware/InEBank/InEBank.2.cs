@@ -629,7 +629,7 @@ public sealed class TransferDetailList: ICloneable, IList<TransferDetail>, IList
   public object Clone() {
     ObjectList arr = new ObjectList();
     for (int i = 0; i < Count; i++) {
-      arr.Add(this[i].Clone());
+      arr.Add(UnwrapHelper(this[i].Clone()));
     }
     return new TransferDetailList(arr, readOnly);
   }
@@ -1201,7 +1201,7 @@ public sealed class PayeeDetailList: ICloneable, IList<PayeeDetail>, IList
   public object Clone() {
     ObjectList arr = new ObjectList();
     for (int i = 0; i < Count; i++) {
-      arr.Add(this[i].Clone());
+      arr.Add(UnwrapHelper(this[i].Clone()));
     }
     return new PayeeDetailList(arr, readOnly);
   }
