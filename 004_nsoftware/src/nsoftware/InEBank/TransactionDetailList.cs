@@ -184,7 +184,7 @@ public sealed class TransactionDetailList : ICloneable, IList, IList<Transaction
 		App.Records.ObjectList retval = new App.Records.ObjectList();
 		// Deep-copies each record and keeps the read-only flag. A null entry makes this throw.
 		for (int i = 0; i < Count; i++) {
-			retval.Add(this[i].Clone());
+			retval.Add(UnwrapHelper(this[i].Clone()));
 		}
 		return new TransactionDetailList(retval, readOnly);
 
