@@ -185,7 +185,7 @@ public sealed class ClosingDetailList : ICloneable, IList, IList<ClosingDetail> 
 		// A deep copy that keeps the read-only flag. An item that is null here throws
 		// NullReferenceException.
 		for (int i = 0; i < Count; i++) {
-			retval.Add(this[i].Clone());
+			retval.Add(UnwrapHelper(this[i].Clone()));
 		}
 		return new ClosingDetailList(retval, readOnly);
 
