@@ -500,7 +500,7 @@ namespace nsoftware.InEBank {
       // Count is read again on each pass. Each element is deep-cloned through its wrapper, and
       // null slots are not handled here.
       for (int i=0; i<Count; i++) {
-        _clonedList.Add(this[i].Clone());
+        _clonedList.Add(UnwrapHelper(this[i].Clone()));
       }
       // return new accessor
       return new AccountDetailList(_clonedList, readOnly);
@@ -954,7 +954,7 @@ namespace nsoftware.InEBank {
       App.Records.ObjectList _clonedList = new App.Records.ObjectList();
       // Deep copy of every element, keeping the read-only flag.
       for (int i=0; i<Count; i++) {
-        _clonedList.Add(this[i].Clone());
+        _clonedList.Add(UnwrapHelper(this[i].Clone()));
       }
       // return new accessor
       return new FirewallList(_clonedList, readOnly);
