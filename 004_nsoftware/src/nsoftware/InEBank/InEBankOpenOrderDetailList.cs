@@ -221,7 +221,7 @@ namespace nsoftware.InEBank {
     public object Clone() {
       ObjectList newList = new ObjectList();
       for (int i=0; i<this.Count; i++) {
-        newList.Add(this[i].Clone());
+        newList.Add(UnwrapHelper(this[i].Clone()));
       }
       return new OpenOrderDetailList(newList, readOnly);
     }
