@@ -189,7 +189,7 @@ public sealed class CertificateList : ICloneable, IList, IList<Certificate> {
 		// This is a deep copy: every record is cloned into a new list. The copy keeps the source's
 		// read-only flag.
 		for (int i = 0; i < Count; i++) {
-			retval.Add(this[i].Clone());
+			retval.Add(UnwrapHelper(this[i].Clone()));
 		}
 		return new CertificateList(retval, readOnly);
 
