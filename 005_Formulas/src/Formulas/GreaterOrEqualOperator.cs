@@ -13,7 +13,7 @@ namespace Formulas
             {
                 leftText = ValueConversion.ToText(operands[0]);
                 rightText = ValueConversion.ToText(operands[1]);
-                return leftText.CompareTo(rightText) >= 0;
+                return string.Compare(leftText, rightText, StringComparison.CurrentCultureIgnoreCase) >= 0;
             }
             else
             {
