@@ -18,8 +18,8 @@ namespace Formulas
             {
                 leftText = ValueConversion.ToText(operands[0]);
                 rightText = ValueConversion.ToText(operands[1]);
-                // CompareTo uses the current culture, so text order can differ between machines.
-                return leftText.CompareTo(rightText) > 0;
+                // The comparison ignores case and uses the current culture, so text order can differ between machines.
+                return string.Compare(leftText, rightText, StringComparison.CurrentCultureIgnoreCase) > 0;
             }
             else
             {
