@@ -16,8 +16,8 @@ namespace Formulas
             {
                 leftText = ValueConversion.ToText(operands[0]);
                 rightText = ValueConversion.ToText(operands[1]);
-                // Culture-sensitive CompareTo; equal strings also satisfy this test.
-                return leftText.CompareTo(rightText) <= 0;
+                // Case-insensitive culture comparison; equal strings also satisfy this test.
+                return string.Compare(leftText, rightText, StringComparison.CurrentCultureIgnoreCase) <= 0;
             }
             else
             {
