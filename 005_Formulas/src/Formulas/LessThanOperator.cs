@@ -16,8 +16,8 @@ namespace Formulas
             {
                 leftText = ValueConversion.ToText(operands[0]);
                 rightText = ValueConversion.ToText(operands[1]);
-                // Culture-sensitive CompareTo decides text order.
-                return leftText.CompareTo(rightText) < 0;
+                // A case-insensitive culture comparison decides text order.
+                return string.Compare(leftText, rightText, StringComparison.CurrentCultureIgnoreCase) < 0;
             }
             else
             {
