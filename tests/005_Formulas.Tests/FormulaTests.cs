@@ -112,6 +112,28 @@ namespace Formulas.Tests
             Assert.Equal(expected, new Workbook().Evaluate(formula));
         }
 
+        [Theory]
+        [InlineData("DAY(EOMONTH(DATE(2024,3,15),0))", "31")]
+        [InlineData("MONTH(DATE(2024,13,1))", "1")]
+        [InlineData("WEEKDAY(45368,2)", "7")]
+        [InlineData("STDEVP(2,4,4,4,5,5,7,9)", "2")]
+        [InlineData("\"abc\"=\"ABC\"", "TRUE")]
+        [InlineData("\"abc\"<>\"ABC\"", "FALSE")]
+        public void Date_statistic_and_text_functions_give_spreadsheet_results(string formula, string expected)
+        {
+            Assert.Equal(expected, new Workbook().Evaluate(formula));
+        }
+
+        [Fact]
+        public void SUMIF_adds_the_sum_range_from_its_own_first_row()
+        {
+            Workbook book = new Workbook().Number("A1", "1").Number("A2", "5").Number("A3", "9")
+                .Number("B2", "10").Number("B3", "20").Number("B4", "40");
+
+            book.Engine.SetName("D1");
+            Assert.Equal("60", book.Evaluate("SUMIF(A1:A3,\">2\",B2:B4)"));
+        }
+
         [Fact]
         public void A_date_typed_into_a_number_cell_is_stored_as_its_serial()
         {
