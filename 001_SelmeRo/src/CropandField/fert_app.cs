@@ -64,6 +64,8 @@ namespace selmero.CropandField
 		private Janus.Windows.EditControls.UIButton uiButton2;
 
 		private Janus.Windows.GridEX.EditControls.NumericEditBox share;
+		private OleDbConnection trancn;
+		private OleDbTransaction tran;
 
 		private System.Windows.Forms.Label label8;
 
@@ -510,24 +512,53 @@ namespace selmero.CropandField
 
 		private void updatetranrec()
 		{
-			this.deletetranrec();
-			this.inserttranrec();
+			dbutil dbutil = new dbutil();
+			this.trancn = new OleDbConnection(dbutil.getconnectionstring("selmero", false));
+			this.trancn.Open();
+			try
+			{
+				this.tran = this.trancn.BeginTransaction();
+				this.deletetranrec();
+				this.inserttranrec();
+				this.tran.Commit();
+			}
+			catch
+			{
+				if (this.tran != null)
+				{
+					this.tran.Rollback();
+				}
+				throw;
+			}
+			finally
+			{
+				this.trancn.Close();
+				this.trancn = null;
+				this.tran = null;
+			}
 		}
 
 		private void deletetranrec()
 		{
 			dbutil dbutil = new dbutil();
-			OleDbConnection oleDbConnection = new OleDbConnection(dbutil.getconnectionstring("selmero", false));
-			oleDbConnection.Open();
+			OleDbConnection oleDbConnection = this.trancn ?? new OleDbConnection(dbutil.getconnectionstring("selmero", false));
+			if (this.trancn == null)
+			{
+				oleDbConnection.Open();
+			}
 			string value = "delete from F_TRANS where TRANS_NO=?";
 			OleDbCommand oleDbCommand = oleDbConnection.CreateCommand();
+			oleDbCommand.Transaction = this.tran;
 			oleDbCommand.CommandText = value;
 			oleDbCommand.Parameters.AddWithValue("TRANS_NO", this.recid.Text);
 			new OleDbDataAdapter
 			{
 				UpdateCommand = oleDbCommand
 			}.UpdateCommand.ExecuteNonQuery();
-			oleDbConnection.Close();
+			if (this.trancn == null)
+			{
+				oleDbConnection.Close();
+			}
 		}
 
 		private void inserttranrec()
@@ -536,9 +567,13 @@ namespace selmero.CropandField
 			string value = "5";
 			string text = "f_trans";
 			dbutil dbutil = new dbutil();
-			OleDbConnection oleDbConnection = new OleDbConnection(dbutil.getconnectionstring("selmero", false));
-			oleDbConnection.Open();
+			OleDbConnection oleDbConnection = this.trancn ?? new OleDbConnection(dbutil.getconnectionstring("selmero", false));
+			if (this.trancn == null)
+			{
+				oleDbConnection.Open();
+			}
 			OleDbCommand oleDbCommand = oleDbConnection.CreateCommand();
+			oleDbCommand.Transaction = this.tran;
 			OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
 			double num = 100.0;
 			double num2 = 0.0;
@@ -616,7 +651,10 @@ namespace selmero.CropandField
 					oleDbDataAdapter.InsertCommand.ExecuteNonQuery();
 				}
 			}
-			oleDbConnection.Close();
+			if (this.trancn == null)
+			{
+				oleDbConnection.Close();
+			}
 		}
 
 		private void fertlist_ValueChanged(object sender, EventArgs e)
