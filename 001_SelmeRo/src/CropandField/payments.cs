@@ -40,6 +40,8 @@ namespace selmero.CropandField
         private UIRadioButton insurancerb;
         private Janus.Windows.EditControls.UIGroupBox uiGroupBox1;
         private UIButton savebtn;
+        private OleDbConnection tranconn;
+        private OleDbTransaction trantx;
         
         public payments()
         {
@@ -95,9 +97,10 @@ namespace selmero.CropandField
             
             str2 = "f_trans";
             dbutil util = new dbutil();
-            OleDbConnection connection = new OleDbConnection(util.getconnectionstring("selmero", false));
-            connection.Open();
+            OleDbConnection connection = tranconn ?? new OleDbConnection(util.getconnectionstring("selmero", false));
+            if (tranconn == null) connection.Open();
             command = connection.CreateCommand();
+            command.Transaction = trantx;
             adapter = new OleDbDataAdapter();
             // Only a new record draws a number from getnextsequence. An edit keeps its number
             // through the delete and reinsert.
@@ -129,7 +132,7 @@ namespace selmero.CropandField
             command.Parameters.AddWithValue("@FIELD_SEQ", this.field_seq.Text);
             adapter.InsertCommand = command;
             adapter.InsertCommand.ExecuteNonQuery();
-            connection.Close();
+            if (tranconn == null) connection.Close();
         }
 
         private void savebtn_Click(object sender, EventArgs e)
@@ -150,9 +153,28 @@ namespace selmero.CropandField
         {
             // An edit deletes and then reinserts under the same TRANS_NO. The order matters,
             // because the delete removes every row with that number and would also remove a row
-            // inserted first.
-            this.deletetranrec();
-            this.inserttranrec();
+            // inserted first. Both run in one transaction, so a failed insert keeps the old row.
+            dbutil util = new dbutil();
+            tranconn = new OleDbConnection(util.getconnectionstring("selmero", false));
+            tranconn.Open();
+            trantx = tranconn.BeginTransaction();
+            try
+            {
+                this.deletetranrec();
+                this.inserttranrec();
+                trantx.Commit();
+            }
+            catch
+            {
+                trantx.Rollback();
+                throw;
+            }
+            finally
+            {
+                tranconn.Close();
+                tranconn = null;
+                trantx = null;
+            }
         }
 
         private void fillrecinfo()
@@ -226,16 +248,17 @@ namespace selmero.CropandField
         private void deletetranrec()
         {
             dbutil util = new dbutil();
-            OleDbConnection connection = new OleDbConnection(util.getconnectionstring("selmero", false));
-            connection.Open();
+            OleDbConnection connection = tranconn ?? new OleDbConnection(util.getconnectionstring("selmero", false));
+            if (tranconn == null) connection.Open();
             string selectCommandText = "delete from F_TRANS where TRANS_NO=?";
             OleDbCommand command = connection.CreateCommand();
+            command.Transaction = trantx;
             command.CommandText = selectCommandText;
             command.Parameters.AddWithValue("@TRANS_NO", this.recid.Text);
             // The adapter only holds the command, and the delete runs directly through
             // ExecuteNonQuery.
             new OleDbDataAdapter { UpdateCommand = command }.UpdateCommand.ExecuteNonQuery();
-            connection.Close();
+            if (tranconn == null) connection.Close();
         }
 
         protected override void Dispose(bool disposing)
