@@ -55,6 +55,8 @@ namespace selmero.CropandField
         private Janus.Windows.GridEX.EditControls.EditBox fworkvalues;
         private Janus.Windows.GridEX.EditControls.EditBox fworkfields;
         private Janus.Windows.GridEX.EditControls.EditBox mixrecid;
+        private System.Data.OleDb.OleDbConnection trancn;
+        private System.Data.OleDb.OleDbTransaction tran;
         private Janus.Windows.GridEX.EditControls.EditBox secondtype;
         private Janus.Windows.GridEX.EditControls.EditBox trans_type;
         private Janus.Windows.GridEX.EditControls.EditBox trans_no;
@@ -303,10 +305,11 @@ namespace selmero.CropandField
 				string sectrantype="0";
 				insrttablename="f_trans";
 				dbutil db=new dbutil();
-				System.Data.OleDb.OleDbConnection insrtcon = new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
+				System.Data.OleDb.OleDbConnection insrtcon = trancn ?? new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
 
-				insrtcon.Open();
+				if (trancn == null) insrtcon.Open();
 				cmd = insrtcon.CreateCommand(); 
+				cmd.Transaction = tran;
 				da = new System.Data.OleDb.OleDbDataAdapter();
 
                 int matches = Int32.Parse(numfields.Text);
@@ -354,26 +357,47 @@ namespace selmero.CropandField
                     da.InsertCommand = cmd;
                     da.InsertCommand.ExecuteNonQuery();
                 }
-				insrtcon.Close();
+				if (trancn == null) insrtcon.Close();
 			}
 		}
 		private void updaterec()
 		{
-			deletetranrec();
-			inserttranrec();
-			insertchemrec();
+			dbutil db=new dbutil();
+			trancn = new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
+			trancn.Open();
+			try
+			{
+				tran = trancn.BeginTransaction();
+				deletetranrec();
+				inserttranrec();
+				insertchemrec();
+				tran.Commit();
+			}
+			catch
+			{
+				if (tran != null)
+					tran.Rollback();
+				throw;
+			}
+			finally
+			{
+				trancn.Close();
+				trancn = null;
+				tran = null;
+			}
 		}
 
 		private void deletetranrec()
 		{
 			string strsql="";
 			dbutil db=new dbutil();
-			System.Data.OleDb.OleDbConnection cn = new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
+			System.Data.OleDb.OleDbConnection cn = trancn ?? new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
 
-			cn.Open();
+			if (trancn == null) cn.Open();
 			
 			strsql="delete from F_TRANS where TANK_TRAN=?";
 			System.Data.OleDb.OleDbCommand cmd = cn.CreateCommand(); 
+			cmd.Transaction = tran;
 			cmd.CommandText =strsql;
 			cmd.Parameters.AddWithValue("?", trans_no.Text);
 			System.Data.OleDb.OleDbDataAdapter updDA = new System.Data.OleDb.OleDbDataAdapter();
@@ -382,12 +406,13 @@ namespace selmero.CropandField
 			
 			strsql="delete from F_TRANS where TRANS_NO=?";
 			cmd = cn.CreateCommand(); 
+			cmd.Transaction = tran;
 			cmd.CommandText =strsql;
 			cmd.Parameters.AddWithValue("?", trans_no.Text);
 			updDA = new System.Data.OleDb.OleDbDataAdapter();
 			updDA.UpdateCommand=cmd;
 			updDA.UpdateCommand.ExecuteNonQuery();
-			cn.Close();
+			if (trancn == null) cn.Close();
 		}
 
 		private void inserttranrec()
@@ -401,10 +426,11 @@ namespace selmero.CropandField
 			string sectrantype="0";
 			insrttablename="f_trans";
 			dbutil db=new dbutil();
-			System.Data.OleDb.OleDbConnection insrtcon = new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
+			System.Data.OleDb.OleDbConnection insrtcon = trancn ?? new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
 
-			insrtcon.Open();
+			if (trancn == null) insrtcon.Open();
 			cmd = insrtcon.CreateCommand(); 
+			cmd.Transaction = tran;
 			da = new System.Data.OleDb.OleDbDataAdapter();
             int matches = Int32.Parse(numfields.Text);
             Array strary = field.Text.Split("~".ToCharArray(), matches);
@@ -447,7 +473,7 @@ namespace selmero.CropandField
                 da.InsertCommand = cmd;
                 da.InsertCommand.ExecuteNonQuery();
             }
-            insrtcon.Close();
+            if (trancn == null) insrtcon.Close();
 		}
 
 		private void fillmixlistgrid()
