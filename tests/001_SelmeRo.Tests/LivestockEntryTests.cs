@@ -196,6 +196,24 @@ namespace SelmeRo.Tests
 			Assert.Equal(new object[] { ranchseq, herdseq, 1d, value("SELECT [SEQUENCE] FROM LSMGR_PICKLIST WHERE ITEMTYPE=102 AND ITEMNAME='Heifer'"), item("Breed", "Red Angus"), brindle, "-999", new DateTime(2024, 3, 15) }, r.ItemArray);
 		}
 
+		/// <summary>A line without a breed stops the submit; given one, the submit saves each line once.</summary>
+		[Fact]
+		public void BulkEntrySavesEachLineOnceWhenALineIsCorrected()
+		{
+			ranch("REBULK", "Sandhill Cattle Co", "Resubmit Herd");
+			using (lsmgr_bulkentry f = bulkentry("REBULK", "Resubmit Herd"))
+			{
+				GridEX grid = Dialogs.Find<GridEX>(f, "herdgrid");
+				line(grid, "RS-1", "status", "Active", "sex", "Heifer", "breed", "Red Angus");
+				line(grid, "RS-2", "status", "Active", "sex", "Heifer");
+				Assert.Equal(new[] { "You must select a breed for each line" }, Dialogs.Answer(() => Dialogs.Click(f, "submitbtn"), "OK"));
+				edit(grid, 1, "breed", "Red Angus");
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "submitbtn")));
+			}
+			Assert.Equal("1", value("SELECT COUNT(*) FROM LSMGR_INVENTORY WHERE TAG='RS-1'"));
+			Assert.Equal("1", value("SELECT COUNT(*) FROM LSMGR_INVENTORY WHERE TAG='RS-2'"));
+		}
+
 		[Fact]
 		public void ATreatmentsCostEditedInItsCellIsSaved()
 		{

@@ -52,6 +52,14 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>A treatment's cost is kept with its cents.</summary>
+		[Fact]
+		public void ATreatmentsCostKeepsItsCents()
+		{
+			additem("Treatment", "Scours Bolus", f => type(f, "amount", "12.50"));
+			Assert.Equal(12.5, double.Parse(value("SELECT COST FROM LSMGR_PICKLIST WHERE ITEMNAME='Scours Bolus'")));
+		}
+
 		[Fact]
 		public void AShareAgreementIsKeptAndEdited()
 		{
