@@ -163,6 +163,18 @@ namespace SelmeRo.Tests
 			Assert.Contains("Field Totals:\n$0.00\n$1,280.00\n$32.00", all);
 		}
 
+		/// <summary>
+		/// The five-year comparison of a field kept two years keeps the farm checked, so the field
+		/// loads and is reported.
+		/// </summary>
+		[Fact]
+		public void TheFiveYearComparisonReportsTheFarmChecked()
+		{
+			handheld("FIVE YEAR FARM");
+			CropFieldTests.farmfield("FIVE YEAR FARM", "WEST 40", "2018", 40);
+			Assert.Contains("WEST 40", yearreport("5_year_comparison", "2019", "FIVE YEAR FARM", "WEST 40"));
+		}
+
 		[Fact]
 		public void ThePaymentReportsListEachKindOfPaymentUnderItsName()
 		{
