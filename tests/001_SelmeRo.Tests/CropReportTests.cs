@@ -163,6 +163,37 @@ namespace SelmeRo.Tests
 			Assert.Contains("Field Totals:\n$0.00\n$1,280.00\n$32.00", all);
 		}
 
+		/// <summary>The chemical report of two crop years lists an application of one of them once.</summary>
+		[Fact]
+		public void TheChemicalReportOfTwoYearsListsAnApplicationOnce()
+		{
+			CropFieldTests.farmfield("TWO YEAR FARM", "EAST 20", "2018", 20);
+			CropFieldTests.farmfield("TWO YEAR FARM", "EAST 20", "2019", 20);
+			activity("TWO YEAR FARM", "EAST 20", "2019", 6, 7, "Dicamba XT", null, 20);
+			using (picklist_herbicides p = new picklist_herbicides())
+			{
+				p.Controls["listid"].Text = "";
+				p.Show();
+				Dialogs.Find<Control>(p, "listvalue").Text = "Dicamba XT";
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(p, "savebtn")));
+			}
+			string text = null;
+			using (selmero.CropandField.Reports.rptctl r = new selmero.CropandField.Reports.rptctl())
+			{
+				r.Controls["reportname"].Text = "chemical";
+				r.Show();
+				GridEX years = Dialogs.Find<GridEX>(r, "yearlist");
+				CropFieldTests.tick(years, CropFieldTests.rowof(years, "YEAR", "2018"));
+				CropFieldTests.tick(years, CropFieldTests.rowof(years, "YEAR", "2019"));
+				GridEX farms = Dialogs.Find<GridEX>(r, "list1");
+				CropFieldTests.tick(farms, CropFieldTests.rowof(farms, "FARM", "TWO YEAR FARM"));
+				GridEX fields = Dialogs.Find<GridEX>(r, "list2");
+				CropFieldTests.tick(fields, CropFieldTests.rowof(fields, "FIELD", "EAST 20"));
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(r, "printbtn"), w => { text = ReportText.Of((dbAutoTrack.DataReports.ReportDocument)((rpt_viewer)w).printViewer1.Document); w.Close(); }));
+			}
+			Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(text, "05/07/2019").Count);
+		}
+
 		/// <summary>
 		/// The five-year comparison of a field kept two years keeps the farm checked, so the field
 		/// loads and is reported.
