@@ -217,11 +217,14 @@ namespace selmero
 					field.Value = _reader[field.Name];
 		
 				}
-				// YTD divided by 12 gives the monthly average; a non-double or null value throws,
-				// is swallowed, and leaves the box unchanged.
+				// YTD divided by the months from the start date to the end date gives the monthly
+				// average; a non-double or null value throws, is swallowed, and leaves the box unchanged.
 				try
 				{
-					dbATTextBox7.Value = (double)dbATTextBox6.Value/12;
+					DateTime ytdstart = DateTime.Parse(_rptstart, System.Globalization.CultureInfo.InvariantCulture);
+					DateTime ytdlast = DateTime.Parse(_rptend, System.Globalization.CultureInfo.InvariantCulture);
+					int months = (ytdlast.Year - ytdstart.Year) * 12 + ytdlast.Month - ytdstart.Month + 1;
+					dbATTextBox7.Value = (double)dbATTextBox6.Value/months;
 				}
 				catch (Exception)
 				{
