@@ -258,7 +258,10 @@ namespace selmero.LivestockManager
 
         private void deletebtn_Click(object sender, EventArgs e)
         {
-       
+            if (celllist.RowCount <= 0)
+            {
+                return;
+            }
             if (MessageBox.Show("Do you want to delete " + celllist.GetValue("CELLNAME").ToString() + "?", "Are You Sure?",
                                        MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
