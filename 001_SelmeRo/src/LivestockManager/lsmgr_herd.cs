@@ -394,6 +394,9 @@ namespace selmero.LivestockManager {
 		}
 
 		private void deletebtn_Click(object sender, System.EventArgs e) {
+			if (herdlist.RowCount<=0) {
+				return;
+			}
 			if (MessageBox.Show("Do you want to delete "+herdlist.GetValue("HERDNAME").ToString()+"?","Are You Sure?",MessageBoxButtons.YesNo)==DialogResult.Yes) {
 				// Deletes by the SEQUENCE of the highlighted grid row.
 				deleteherd(herdlist.GetValue("SEQUENCE").ToString(),"");
