@@ -51,7 +51,8 @@ namespace selmero
                 {
                     s.CopyTo(ms);
                     ms.Position = 0;
-                    preview.Image = new Bitmap(ms);
+                    using (Bitmap sigbmp = new Bitmap(ms))
+                        preview.Image = new Bitmap(sigbmp);
                 }
             }
         }
