@@ -218,10 +218,10 @@ namespace selmero.CropandField
         private void insertrec()
         {
             dbutil dbu = new dbutil();
-            // The new key goes into listid before the insert. After Save the form holds the key of
+            // The new key goes into listid after the insert. After Save the form holds the key of
             // the row just written, so a later Save after Edit updates that row instead of
             // inserting again.
-            listid.Text = dbu.getnextsequence();
+            string newsequence = dbu.getnextsequence();
 
             string strTable = "F_CHEM";
             // ITEMTYPE is fixed at 6 for tank-mix rows, and fillchemicallist only offers types 1
@@ -235,7 +235,7 @@ namespace selmero.CropandField
             OleDbCommand dbCmd = dbConn.CreateCommand();
             OleDbDataAdapter dbDA = new OleDbDataAdapter();
             dbCmd.CommandText = strSQL;
-            dbCmd.Parameters.AddWithValue("?", listid.Text);
+            dbCmd.Parameters.AddWithValue("?", newsequence);
             dbCmd.Parameters.AddWithValue("?", chemicallist.Text);
             dbCmd.Parameters.AddWithValue("?", listvalue.Text);
             dbCmd.Parameters.AddWithValue("?", Convert.ToString(chemicallist.DropDownList.GetValue("EPA")));
@@ -247,6 +247,7 @@ namespace selmero.CropandField
             dbCmd.Parameters.AddWithValue("?", appcostperunit.Value);
             dbDA.InsertCommand = dbCmd;
             dbDA.InsertCommand.ExecuteNonQuery();
+            listid.Text = newsequence;
 
             dbConn.Close();
         }
