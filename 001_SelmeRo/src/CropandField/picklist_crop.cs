@@ -134,13 +134,14 @@ namespace selmero
 		{
 			dbutil dbu = new dbutil();
 			string sqlstr;
+			string newid = cropid.Text;
 			if (cropid.Text.Length > 0)
 			{
 				sqlstr = "UPDATE F_CROP SET CROP=?,VARIETY=?,[TYPE]=?,APP_UNIT=?,CST_APPU=?,RATE_ACRE=?,COST_ACRE=?,SEED_LB=?,ROW_SPACE=?,PLNT_SPACE=?,TEST_WT=? WHERE [SEQUENCE]=?";
 			}
 			else
 			{
-				cropid.Text = dbu.getnextsequence();
+				newid = dbu.getnextsequence();
 				sqlstr = "INSERT INTO F_CROP (CROP,VARIETY,[TYPE],APP_UNIT,CST_APPU,RATE_ACRE,COST_ACRE,SEED_LB,ROW_SPACE,PLNT_SPACE,TEST_WT,[SEQUENCE]) VALUES (?,?,?,?,?,?,?,?,?,?,?,?)";
 			}
 			OleDbConnection conn = new OleDbConnection(dbu.getconnectionstring("selmero", false));
@@ -158,8 +159,9 @@ namespace selmero
 			cmd.Parameters.AddWithValue("@ROW_SPACE", rowspace.Value);
 			cmd.Parameters.AddWithValue("@PLNT_SPACE", plantspace.Value);
 			cmd.Parameters.AddWithValue("@TEST_WT", testweight.Value);
-			cmd.Parameters.AddWithValue("@SEQUENCE", cropid.Text);
+			cmd.Parameters.AddWithValue("@SEQUENCE", newid);
 			cmd.ExecuteNonQuery();
+			cropid.Text = newid;
 			conn.Close();
 		}
 
