@@ -174,7 +174,7 @@ namespace selmero.CropandField {
 			var _with3 = new dbutil();
 			// The new key is kept in listid, so a second Save without Add updates this row instead
 			// of inserting another.
-			listid.Text = _with3.getnextsequence();
+			string newsequence = _with3.getnextsequence();
 
 			System.Data.OleDb.OleDbCommand comm;
 			string table = "F_CHEM";
@@ -186,7 +186,7 @@ namespace selmero.CropandField {
 			comm.CommandText = commandtext;
 			// Parameter order must follow the column list; ITEMTYPE is a literal and takes no
 			// parameter.
-			comm.Parameters.AddWithValue("@SEQUENCE", listid.Text);
+			comm.Parameters.AddWithValue("@SEQUENCE", newsequence);
 			comm.Parameters.AddWithValue("@ITEMNAME", fertilizerlist.Text);
 			comm.Parameters.AddWithValue("@MIX_NAME", listvalue.Text);
 			comm.Parameters.AddWithValue("@EPA", fertilizerlist.DropDownList.GetValue("EPA").ToString());
@@ -198,6 +198,7 @@ namespace selmero.CropandField {
 			comm.Parameters.AddWithValue("@CST_APPU", appcostperunit.Value);
 			da.InsertCommand = comm;
 			da.InsertCommand.ExecuteNonQuery();
+			listid.Text = newsequence;
 			conn.Close();
 
 		}
