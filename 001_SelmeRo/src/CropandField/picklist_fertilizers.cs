@@ -128,13 +128,14 @@ namespace selmero.CropandField
 		{
 			dbutil elib = new dbutil();
 			string spsql;
+			string newid = listid.Text;
 			if (listid.Text.Length > 0)
 			{
 				spsql = "UPDATE F_CHEM SET ITEMNAME=?,EPA=?,UNIT=?,COST_UNIT=?,APP_UNIT=?,CST_APPU=?,RATE_ACRE=?,RATE_UNIT=?,COST_ACRE=? WHERE SEQUENCE=?";
 			}
 			else
 			{
-				listid.Text = elib.getnextsequence();
+				newid = elib.getnextsequence();
 				spsql = "INSERT INTO F_CHEM (ITEMNAME,EPA,UNIT,COST_UNIT,APP_UNIT,CST_APPU,RATE_ACRE,RATE_UNIT,COST_ACRE,[SEQUENCE],ITEMTYPE) VALUES (?,?,?,?,?,?,?,?,?,?,4)";
 			}
 			OleDbConnection conn = new OleDbConnection(elib.getconnectionstring("selmero", false));
@@ -150,8 +151,9 @@ namespace selmero.CropandField
 			cmd.Parameters.AddWithValue("@RATE_ACRE", unitperacre.Value);
 			cmd.Parameters.AddWithValue("@RATE_UNIT", unitperacre.Value);
 			cmd.Parameters.AddWithValue("@COST_ACRE", costperacre.Value);
-			cmd.Parameters.AddWithValue("@SEQUENCE", listid.Text);
+			cmd.Parameters.AddWithValue("@SEQUENCE", newid);
 			cmd.ExecuteNonQuery();
+			listid.Text = newid;
 			conn.Close();
 		}
 
