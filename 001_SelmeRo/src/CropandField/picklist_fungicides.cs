@@ -185,7 +185,7 @@ namespace selmero.CropandField {
         /// </summary>
         private void insertrec() {
             dbutil elib = new dbutil();
-            listid.Text = elib.getnextsequence();
+            string newsequence = elib.getnextsequence();
             System.Data.OleDb.OleDbCommand selectCMD;
             string table = "";
             string spsql = "";
@@ -203,7 +203,7 @@ namespace selmero.CropandField {
             selectCMD = conn.CreateCommand();
             System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter();
             selectCMD.CommandText = spsql;
-            selectCMD.Parameters.AddWithValue("@SEQUENCE", listid.Text);
+            selectCMD.Parameters.AddWithValue("@SEQUENCE", newsequence);
             selectCMD.Parameters.AddWithValue("@ITEMNAME", listvalue.Text);
             selectCMD.Parameters.AddWithValue("@EPA", epanum.Text);
             selectCMD.Parameters.AddWithValue("@UNIT", purchaseUM.Text);
@@ -219,6 +219,7 @@ namespace selmero.CropandField {
             selectCMD.Parameters.AddWithValue("@REENTRYHRS", reentryhrs.Value);
             adapter.InsertCommand = selectCMD;
             adapter.InsertCommand.ExecuteNonQuery();
+            listid.Text = newsequence;
             conn.Close();
 
         }
