@@ -199,7 +199,7 @@ namespace selmero.CropandField
             dbutil ds = new dbutil();
 
             // The new key is written into listid before the INSERT, which binds it as SEQUENCE.
-            listid.Text = ds.getnextsequence();
+            string newsequence = ds.getnextsequence();
 
             OleDbCommand cmd; string strSQL;
             string TableName;
@@ -255,7 +255,7 @@ namespace selmero.CropandField
             OleDbDataAdapter adtr = new OleDbDataAdapter();
 
             cmd.CommandText = strSQL;
-            cmd.Parameters.AddWithValue("?", listid.Text);
+            cmd.Parameters.AddWithValue("?", newsequence);
             cmd.Parameters.AddWithValue("?", listvalue.Text);
             cmd.Parameters.AddWithValue("?", epanum.Text);
             cmd.Parameters.AddWithValue("?", purchaseUM.Text);
@@ -273,6 +273,7 @@ namespace selmero.CropandField
             adtr.InsertCommand = cmd;
 
             adtr.InsertCommand.ExecuteNonQuery();
+            listid.Text = newsequence;
             myConn.Close();
         }
 
