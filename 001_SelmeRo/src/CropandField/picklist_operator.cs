@@ -210,9 +210,9 @@ namespace selmero.CropandField
 
 			recupdateda = new OleDbDataAdapter();
 
-			// The new key is taken before the insert and written into operatorid, so operatorid
+			// The new key is taken before the insert and written into operatorid after it, so operatorid
 			// holds the new SEQUENCE afterward.
-			operatorid.Text = propdb.getnextsequence();
+			string newsequence = propdb.getnextsequence();
 
  
 			recsql = "insert into " + recname + " ([SEQUENCE],OPER_TYPE,OPERATOR,WAGE_HOUR,CERT_NO,OPER_UNIT) VALUES " +
@@ -224,7 +224,7 @@ namespace selmero.CropandField
 				",?)";
   
 			recupdatecmd.CommandText= recsql;
-			recupdatecmd.Parameters.AddWithValue("?", operatorid.Text);
+			recupdatecmd.Parameters.AddWithValue("?", newsequence);
 			// OPER_TYPE comes from the hidden oper_type box, which the caller fills, and
 			// updateoperator never changes it.
 			recupdatecmd.Parameters.AddWithValue("?", oper_type.Text);
@@ -234,6 +234,7 @@ namespace selmero.CropandField
 			recupdatecmd.Parameters.AddWithValue("?", wageunitlist.Value.ToString());
 			recupdateda.InsertCommand= recupdatecmd;
 			recupdateda.InsertCommand.ExecuteNonQuery(); 
+			operatorid.Text = newsequence;
 
 			acon.Close();
   
