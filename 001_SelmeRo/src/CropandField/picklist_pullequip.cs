@@ -145,7 +145,7 @@ namespace selmero.CropandField
 			myoledbconnection.Open();
 			myoledbcommand = myoledbconnection.CreateCommand();
 			mydataadapter = new OleDbDataAdapter();
-			this.equipid.Text = mydbutil.getnextsequence();
+			string newsequence = mydbutil.getnextsequence();
 			int temp = 0;
 			if(this.acresrb.Checked)
 			{
@@ -158,7 +158,7 @@ namespace selmero.CropandField
 
 			commandtext = "insert into " + mytable + " ([SEQUENCE],PULL_EQUIP,LEASE,WIDTH,MPH,LEASE_METH) VALUES (?,?,?,?,?,?)";
 			myoledbcommand.CommandText = commandtext;
-			myoledbcommand.Parameters.AddWithValue("@SEQUENCE", this.equipid.Text);
+			myoledbcommand.Parameters.AddWithValue("@SEQUENCE", newsequence);
 			myoledbcommand.Parameters.AddWithValue("@PULL_EQUIP", this.equipname.Text);
 			myoledbcommand.Parameters.AddWithValue("@LEASE", this.lease.Value);
 			myoledbcommand.Parameters.AddWithValue("@WIDTH", this.width.Value);
@@ -166,6 +166,7 @@ namespace selmero.CropandField
 			myoledbcommand.Parameters.AddWithValue("@LEASE_METH", temp);
 			mydataadapter.InsertCommand = myoledbcommand;
 			mydataadapter.InsertCommand.ExecuteNonQuery();
+			this.equipid.Text = newsequence;
 			myoledbconnection.Close();
 		}
 
