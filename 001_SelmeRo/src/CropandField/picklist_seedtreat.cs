@@ -198,7 +198,7 @@ namespace selmero.CropandField
             dbutil dd = new dbutil();
             // The new sequence is written into listid before the insert, so the row and the form
             // share the same key.
-            listid.Text = dd.getnextsequence();
+            string newsequence = dd.getnextsequence();
             OleDbCommand cmd;
             string tablename = "F_CHEM";
             string newtable =
@@ -229,7 +229,7 @@ namespace selmero.CropandField
             cmd.CommandText = newtable;
             // There are ten parameters for ten ? marks; ITEMTYPE is the literal 5 in the SQL and
             // takes none. The order must match the column list.
-            cmd.Parameters.AddWithValue("@SEQUENCE", listid.Text);
+            cmd.Parameters.AddWithValue("@SEQUENCE", newsequence);
             cmd.Parameters.AddWithValue("@ITEMNAME", listvalue.Text);
             cmd.Parameters.AddWithValue("@EPA", epanum.Text);
             cmd.Parameters.AddWithValue("@UNIT", purchaseUM.Text);
@@ -241,6 +241,7 @@ namespace selmero.CropandField
             cmd.Parameters.AddWithValue("@RATE_UNIT", rateseedunit.Value);
             myDA.InsertCommand = cmd;
             myDA.InsertCommand.ExecuteNonQuery();
+            listid.Text = newsequence;
             cn.Close();
         }
 
