@@ -184,8 +184,8 @@ namespace selmero.CropandField
 		private void insertrec()
 		{
 			dbutil db = new dbutil();
-			// The new key goes into listid, and it is then bound as the SEQUENCE parameter.
-			listid.Text = db.getnextsequence();
+			// The new key is bound as the SEQUENCE parameter and goes into listid after the insert.
+			string newsequence = db.getnextsequence();
 			
 			OleDbCommand objCmd;
 			string tblname = "F_CHEM";
@@ -212,7 +212,7 @@ namespace selmero.CropandField
 
 			OleDbDataAdapter objDataAdapter = new OleDbDataAdapter();
 			objCmd.CommandText = strOleInsert;
-			objCmd.Parameters.AddWithValue("@SEQUENCE", listid.Text);
+			objCmd.Parameters.AddWithValue("@SEQUENCE", newsequence);
 			objCmd.Parameters.AddWithValue("@ITEMNAME", listvalue.Text);
 			objCmd.Parameters.AddWithValue("@EPA", epanum.Text);
 			objCmd.Parameters.AddWithValue("@UNIT", purchaseUM.Text);
@@ -224,6 +224,7 @@ namespace selmero.CropandField
 			objCmd.Parameters.AddWithValue("@CST_APPU", appcostperunit.Value);
 			objDataAdapter.InsertCommand = objCmd;
 			objDataAdapter.InsertCommand.ExecuteNonQuery();
+			listid.Text = newsequence;
 
 			objOleConn.Close();
 		}
