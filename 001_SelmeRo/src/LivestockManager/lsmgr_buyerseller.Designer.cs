@@ -149,10 +149,10 @@ namespace selmero.LivestockManager
 
             DataAdapter = new System.Data.OleDb.OleDbDataAdapter();
 
-            listid.Text = dbutility.getnextsequence();
+            string newsequence = dbutility.getnextsequence();
 
             sqlstr = "insert into " + t2 + " ([SEQUENCE],NAME,ADDRESS,ADDRESS_2,CITYSTZIP,TELEPHONE,TAX_ID,TEN99,BUYSELL) VALUES (?,?,?,?,?,?,?," + misc1099.Checked.ToString() + "," + vendortype.Text + " )";
-            cmd.Parameters.AddWithValue("?", listid.Text);
+            cmd.Parameters.AddWithValue("?", newsequence);
             cmd.Parameters.AddWithValue("?", name.Text);
             cmd.Parameters.AddWithValue("?", addr1.Text);
             cmd.Parameters.AddWithValue("?", addr2.Text);
@@ -164,6 +164,7 @@ namespace selmero.LivestockManager
             cmd.CommandText = sqlstr;
             DataAdapter.InsertCommand = cmd;
             DataAdapter.InsertCommand.ExecuteNonQuery();
+            listid.Text = newsequence;
             conn.Close();
         }
 
