@@ -121,13 +121,13 @@ namespace selmero.LivestockManager
 			myConnection3.Open();
 			cmd = myConnection3.CreateCommand();
 			myCommand = new OleDbDataAdapter();
-			// The new key is taken before the insert and written back into listid, so the form
+			// The new key is taken before the insert and written back into listid after it, so the form
 			// holds the key of the row it created.
-			listid.Text = dbf.getnextsequence();
+			string newsequence = dbf.getnextsequence();
 			// SEQUENCE is the first column here, so its parameter must be added first.
 			sqlString = "insert into " + tablename + " ([SEQUENCE],NAME,ADDRESS,ADDRESS_2,CITYSTZIP,TELEPHONE) " + "VALUES (?,?,?,?,?,?)";
 			cmd.CommandText = sqlString;
-			cmd.Parameters.AddWithValue("SEQUENCE", listid.Text);
+			cmd.Parameters.AddWithValue("SEQUENCE", newsequence);
 			cmd.Parameters.AddWithValue("NAME", name.Text);
 			cmd.Parameters.AddWithValue("ADDRESS", addr1.Text);
 			cmd.Parameters.AddWithValue("ADDRESS_2", addr2.Text);
@@ -135,6 +135,7 @@ namespace selmero.LivestockManager
 			cmd.Parameters.AddWithValue("TELEPHONE", telephone.Text);
 			myCommand.InsertCommand = cmd;
 			myCommand.InsertCommand.ExecuteNonQuery();
+			listid.Text = newsequence;
 			myConnection3.Close();
 		}
 
