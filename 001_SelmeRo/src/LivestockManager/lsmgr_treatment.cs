@@ -341,7 +341,7 @@ namespace selmero.LivestockManager
 				 {
 					 // A new sequence is drawn for every record, so after the loop recid holds the
 					 // sequence of the last record inserted.
-					 this.recid.Text = dbu.getnextsequence();
+					 string newsequence = dbu.getnextsequence();
 					 // The VALUES list must match the column list one for one: the first 12
 					 // placeholders fill SEQUENCE through COST_UNIT, 19 nulls fill SHARE through
 					 // TOTAL_AUM, then EXPACCT_SEQ and NOTES take the last two placeholders.
@@ -383,7 +383,7 @@ namespace selmero.LivestockManager
 					// OleDb binds placeholders by position, not by name, so parameters must be
 					// added in the same order as the ? marks in the SQL.
 					oledbcmd.Parameters.Clear();
-					oledbcmd.Parameters.AddWithValue("@SEQUENCE", this.recid.Text);
+					oledbcmd.Parameters.AddWithValue("@SEQUENCE", newsequence);
 					oledbcmd.Parameters.AddWithValue("@TRANS_TYPE", strno);
 					// .Date strips the time of day, so only the calendar date is stored.
 					oledbcmd.Parameters.Add("@DATE", OleDbType.Date).Value = this.dateval.Value.Date;
@@ -400,6 +400,7 @@ namespace selmero.LivestockManager
 					oledbcmd.Parameters.AddWithValue("@NOTES", this.notes.Text);
 					oledbadapter.InsertCommand = oledbcmd;
 					oledbadapter.InsertCommand.ExecuteNonQuery();
+					this.recid.Text = newsequence;
 				 }
 			 }
 
