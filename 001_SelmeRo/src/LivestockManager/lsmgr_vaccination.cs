@@ -396,7 +396,7 @@ namespace selmero.LivestockManager
                 {
                     // recid is overwritten on every pass, so after saving it holds the last new
                     // SEQUENCE.
-                    this.recid.Text = db.getnextsequence();
+                    string newsequence = db.getnextsequence();
 
                     // There are 15 markers in column order, and the nulls fill the remaining
                     // columns.
@@ -405,7 +405,7 @@ namespace selmero.LivestockManager
                         ",?,null,null,?,null,null,?)";
 
                     cmd.Parameters.Clear();
-                    addparam(cmd, this.recid.Text);
+                    addparam(cmd, newsequence);
                     addparam(cmd, transactiontype);
                     cmd.Parameters.Add("?", OleDbType.Date).Value = Convert.ToDateTime(this.dateval.Value).Date;
                     addparam(cmd, db.scrubstr(str));
@@ -427,6 +427,7 @@ namespace selmero.LivestockManager
                     cmd.CommandText = insstmt;
                     da.InsertCommand = cmd;
                     da.InsertCommand.ExecuteNonQuery();
+                    this.recid.Text = newsequence;
                 }
             }
             conn.Close();
