@@ -150,7 +150,7 @@ namespace selmero
 
       // The key is assigned before binding, so the inserted row and costctrid carry the same
       // sequence.
-      this.costctrid.Text = dbu.getnextsequence();
+      string newsequence = dbu.getnextsequence();
 
 
       sqlinsert = "insert into " + costctrtable + " ([SEQUENCE]," +
@@ -161,10 +161,11 @@ namespace selmero
 
       cmd.CommandText = sqlinsert;
       // Order follows the column list: SEQUENCE, then NAME.
-      cmd.Parameters.AddWithValue("@sequence", this.costctrid.Text);
+      cmd.Parameters.AddWithValue("@sequence", newsequence);
       cmd.Parameters.AddWithValue("@name", this.name.Text);
       da.InsertCommand = cmd;
       da.InsertCommand.ExecuteNonQuery();
+      this.costctrid.Text = newsequence;
       conn.Close();
 
     }
