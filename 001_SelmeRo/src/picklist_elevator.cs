@@ -140,14 +140,15 @@ namespace selmero
             tuCmd = tuDBC.CreateCommand();
             tuda = new OleDbDataAdapter();
             //set the elevatorid before thowing it into the database
-            elevatorid.Text = tuutil.getnextsequence();
+            string newsequence = tuutil.getnextsequence();
             // The item type is set only here at insert, and an update rewrites just ITEMNAME.
             sqlCmd = "insert into " + itemlabel + " ([SEQUENCE],ITEMTYPE,ITEMNAME) VALUES (?,'13',?)";
             tuCmd.CommandText = sqlCmd;
-            tuCmd.Parameters.AddWithValue("@sequence", elevatorid.Text);
+            tuCmd.Parameters.AddWithValue("@sequence", newsequence);
             tuCmd.Parameters.AddWithValue("@itemname", elevator.Text);
             tuda.InsertCommand = tuCmd;
             tuda.InsertCommand.ExecuteNonQuery();
+            elevatorid.Text = newsequence;
             tuDBC.Close();
         }
 
