@@ -75,16 +75,17 @@ public class picklist_salestaxtype : Form
     updateConnection.Open();
     OleDbCommand updateCommand = updateConnection.CreateCommand();
     OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
-    ((Control) this.staxtypeid).Text = dbutil.getnextsequence();
+    string newsequence = dbutil.getnextsequence();
     // staxtypeid was just given the next sequence, and the first parameter reads it, so it must be
     // assigned before this point.
     string str3 = "insert into " + str2 + " ([SEQUENCE],NAME,RATE) VALUES (?,?,?)";
     updateCommand.CommandText = str3;
-    updateCommand.Parameters.AddWithValue("?", ((Control) this.staxtypeid).Text);
+    updateCommand.Parameters.AddWithValue("?", newsequence);
     updateCommand.Parameters.AddWithValue("?", ((Control) this.name).Text);
     updateCommand.Parameters.AddWithValue("?", this.taxrate.Value);
     oleDbDataAdapter.InsertCommand = updateCommand;
     oleDbDataAdapter.InsertCommand.ExecuteNonQuery();
+    ((Control) this.staxtypeid).Text = newsequence;
     updateConnection.Close();
   }
 
