@@ -534,7 +534,7 @@ namespace selmero
 			myonecmd = oneconnection.CreateCommand();
 			myonedacommand = new OleDbDataAdapter();
 
-			vendorid.Text = dbu.getnextsequence();
+			string newsequence = dbu.getnextsequence();
 
 			string staxtype;
 
@@ -553,7 +553,7 @@ namespace selmero
 
 
 			myonecmd.CommandText = sqlcmd;
-			myonecmd.Parameters.AddWithValue("@SEQUENCE", vendorid.Text);
+			myonecmd.Parameters.AddWithValue("@SEQUENCE", newsequence);
 			myonecmd.Parameters.AddWithValue("@NAME", name.Text);
 			myonecmd.Parameters.AddWithValue("@ADDRESS", addr1.Text);
 			myonecmd.Parameters.AddWithValue("@ADDRESS_2", addr2.Text);
@@ -568,6 +568,7 @@ namespace selmero
 			myonecmd.Parameters.AddWithValue("@DEFSTAXSEQ", staxtype);
 			myonedacommand.InsertCommand = myonecmd;
 			myonedacommand.InsertCommand.ExecuteNonQuery();
+			vendorid.Text = newsequence;
 
 			oneconnection.Close();
 		}
