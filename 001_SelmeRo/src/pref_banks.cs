@@ -124,9 +124,10 @@ namespace selmero
 			OleDbConnection conn = new OleDbConnection(db.getconnectionstring("selmero", false));
 			conn.Open();
 			OleDbCommand cmd = conn.CreateCommand();
+			string newid = bankid.Text;
 			if (bankid.Text.Length == 0)
 			{
-				bankid.Text = db.getnextsequence();
+				newid = db.getnextsequence();
 				cmd.CommandText = "insert into BANKS (NAME,ROUTING,ADDR1,ADDR2,CITY,STATE,ZIP,TELEPHONE,URL,[SEQUENCE]) values (?,?,?,?,?,?,?,?,?,?)";
 			}
 			else
@@ -143,8 +144,9 @@ namespace selmero
 			cmd.Parameters.AddWithValue("?", zip.Text);
 			cmd.Parameters.AddWithValue("?", phone.Text);
 			cmd.Parameters.AddWithValue("?", URL.Text);
-			cmd.Parameters.AddWithValue("?", bankid.Text);
+			cmd.Parameters.AddWithValue("?", newid);
 			cmd.ExecuteNonQuery();
+			bankid.Text = newid;
 			conn.Close();
 			cleardata();
 			bankbox.Enabled = false;
