@@ -1071,7 +1071,7 @@ namespace selmero
 				mycon.Open();				
 				Mycommand = mycon.CreateCommand();
 				Mydbadapter = new OleDbDataAdapter ();
-				fieldid.Text=dbu.getnextsequence();
+				string newsequence=dbu.getnextsequence();
 				string dblcrop="";
 				if(cropsinglerb.Checked)
 				{
@@ -1121,7 +1121,7 @@ namespace selmero
 					"SHRRNT,RENT_ACRE,AGREE_NO,ASCS,MAPFILE) "+
 					" VALUES ( ?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
 				Mycommand.CommandText   = strsql;
-				Mycommand.Parameters.AddWithValue("?",fieldid.Text);
+				Mycommand.Parameters.AddWithValue("?",newsequence);
 				Mycommand.Parameters.AddWithValue("?",cropyear.Text);
 				Mycommand.Parameters.AddWithValue("?",farmlist.GetValue("FARM").ToString());
 				Mycommand.Parameters.AddWithValue("?",legal.Text);
@@ -1148,6 +1148,7 @@ namespace selmero
 				try
 				{
 				Mydbadapter.InsertCommand.ExecuteNonQuery();
+				fieldid.Text=newsequence;
 				}
 				catch(Exception excep)
 				{
