@@ -24,7 +24,7 @@ namespace nsoftware.InEBank.Tests
             ((OfxSession)session).SetServerUrl(url);       // FIUrl
             session.SetUserId(user);                       // OFXUser
             session.SetUserPassword(password);             // OFXPassword
-            session.SetDateStamp("Farm Credit Bank");      // FIOrganization
+            session.SetFiOrganization("Farm Credit Bank"); // FIOrganization
             ((OfxSession)session).SetEndDate("4321");      // FIId
             ((OfxSession)session).SetAppId("QWIN");        // OFXAppId
             ((OfxSession)session).SetAppVersion("2300");   // OFXAppVersion

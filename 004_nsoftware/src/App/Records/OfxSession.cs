@@ -341,7 +341,7 @@ namespace App.Records
 			return serverUrl.H(value);
 		}
 
-		public int SetDateStamp(System.String value)
+		public int SetFiOrganization(System.String value)
 		{
 			return fiOrganization.H(value);
 		}
@@ -519,7 +519,7 @@ namespace App.Records
 			this.SetServerUrl("");
 			this.SetUserId("");
 			this.SetUserPassword("");
-			this.SetDateStamp("");
+			this.SetFiOrganization("");
 			this.SetEndDate("");
 			this.SetAppId("");
 			this.SetVersion("102");

@@ -91,7 +91,7 @@ namespace nsoftware.InEBank {
 				syncObj = new Object();
 				obj = new AccountInfoRequest(this, syncObj);
 				obj.SetEndDate("");
-				obj.SetDateStamp("");
+				obj.SetFiOrganization("");
 				((OfxSession)obj).SetServerUrl("");
 				obj.SetServerUrl("");
 				obj.SetAccessKey("");
@@ -484,7 +484,7 @@ namespace nsoftware.InEBank {
 			}
 			set {
 				try {
-					obj.SetDateStamp(value);
+					obj.SetFiOrganization(value);
 				}catch(OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}

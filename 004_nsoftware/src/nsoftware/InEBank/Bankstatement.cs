@@ -69,7 +69,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 			obj.SetEndDate(@"");
 			obj.SetAppId(@"");
 			((OfxSession)obj).SetEndDate(@"");
-			obj.SetDateStamp(@"");
+			obj.SetFiOrganization(@"");
 			((OfxSession)obj).SetServerUrl(@"");
 			obj.SetImageReference(@"");
 			obj.SetOverwriteFlag(false);
@@ -704,7 +704,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { obj.SetDateStamp(value); }
+   try { obj.SetFiOrganization(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>

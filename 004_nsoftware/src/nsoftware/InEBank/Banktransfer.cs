@@ -52,7 +52,7 @@ bool rtk_pass = false;
 		syncObj = new Object( );
 		addr = new TransferRequestHandler(this, syncObj);
 		addr.SetEndDate("");
-		((OfxSession)addr).SetDateStamp("");
+		addr.SetFiOrganization("");
 		addr.SetServerUrl("");
 		addr.SetAccessKey("");
 		((OfxSession)addr).SetAppId("");
@@ -557,7 +557,7 @@ return ((OfxSession)addr).GetFiOrganization();
 
 
 		set { try {
-((OfxSession)addr).SetDateStamp(value);
+addr.SetFiOrganization(value);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 

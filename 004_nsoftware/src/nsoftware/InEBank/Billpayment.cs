@@ -47,7 +47,7 @@ namespace nsoftware.InEBank {
 				// matching the DefaultValue attributes on the public properties so the designer
 				// does not serialize untouched values.
 				obj.SetEndDate("");
-				obj.SetDateStamp("");
+				obj.SetFiOrganization("");
 				obj.SetServerUrl("");
 				obj.SetAccessKey("");
 				obj.SetAppId("");
@@ -647,7 +647,7 @@ namespace nsoftware.InEBank {
 			}
 			set {
 				try {
-					obj.SetDateStamp(value);
+					obj.SetFiOrganization(value);
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 		}

@@ -35,7 +35,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
          obj = new ProfileRequest(this, syncObj);
    obj.SetClientRouting(0);
       obj.SetEndDate("");
-   ((OfxSession)obj).SetDateStamp("");
+   obj.SetFiOrganization("");
    obj.SetServerUrl("");
    obj.SetAccessKey("");
    obj.SetAppId("");
@@ -744,7 +744,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
   }
   set {
    try {
-    ((OfxSession)this.obj).SetDateStamp(value);
+    this.obj.SetFiOrganization(value);
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }

@@ -62,7 +62,7 @@ public Invstatement(IContainer container, string rtk) {
             obj.SetDateStamp("");
             obj.SetEndDate("");
             ((App.Records.OfxSession)obj).SetEndDate("");
-            ((App.Records.OfxSession)obj).SetDateStamp("");
+            obj.SetFiOrganization("");
             ((App.Records.OfxSession)obj).SetServerUrl("");
             obj.SetImageReference("");
             obj.SetIncludeOpenOrders(true);
@@ -859,7 +859,7 @@ public string FIOrganization {
 	}
 	
 	set {
-		try { ((App.Records.OfxSession)obj).SetDateStamp(value); }
+		try { obj.SetFiOrganization(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }

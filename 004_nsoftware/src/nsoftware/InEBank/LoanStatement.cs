@@ -199,7 +199,7 @@ private static readonly object licenseManagerLock = new object();
 			obj.SetAccountType(0);
 			obj.SetEndDate("");
 			((OfxSession)obj).SetEndDate("");
-			obj.SetDateStamp("");
+			obj.SetFiOrganization("");
 			((OfxSession)obj).SetServerUrl("");
 			obj.SetImageReference("");
 			obj.SetOverwriteFlag(false);
@@ -696,7 +696,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					obj.SetDateStamp(value);
+					obj.SetFiOrganization(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);

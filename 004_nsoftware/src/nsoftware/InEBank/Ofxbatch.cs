@@ -130,7 +130,7 @@ namespace nsoftware.InEBank {
 				obj = new Interfaces.OfxSession(this, syncObj);
 				// set default values
 				obj.SetEndDate("");
-				obj.SetDateStamp("");
+				obj.SetFiOrganization("");
 				obj.SetServerUrl("");
 				obj.SetAppId("");
 				obj.SetAppVersion("");
@@ -707,7 +707,7 @@ namespace nsoftware.InEBank {
 			}
 			set {
 				try {
-					obj.SetDateStamp(value);
+					obj.SetFiOrganization(value);
 				}
 				catch (Interfaces.OfxException ex) {
 					throw new InEBankOfxbatchException(ex);
