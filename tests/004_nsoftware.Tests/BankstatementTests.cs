@@ -25,7 +25,7 @@ namespace nsoftware.InEBank.Tests
             session.SetUserId(user);                       // OFXUser
             session.SetUserPassword(password);             // OFXPassword
             session.SetFiOrganization("Farm Credit Bank"); // FIOrganization
-            ((OfxSession)session).SetEndDate("4321");      // FIId
+            session.SetFid("4321");                        // FIId
             ((OfxSession)session).SetAppId("QWIN");        // OFXAppId
             ((OfxSession)session).SetAppVersion("2300");   // OFXAppVersion
             session.SetEndDate("021000021");               // BankId

@@ -346,7 +346,7 @@ namespace App.Records
 			return fiOrganization.H(value);
 		}
 
-		public int SetEndDate(System.String value)
+		public int SetFid(System.String value)
 		{
 			return fid.H(value);
 		}
@@ -520,7 +520,7 @@ namespace App.Records
 			this.SetUserId("");
 			this.SetUserPassword("");
 			this.SetFiOrganization("");
-			this.SetEndDate("");
+			this.SetFid("");
 			this.SetAppId("");
 			this.SetVersion("102");
 			this.SetAppVersion("");

@@ -90,7 +90,7 @@ namespace nsoftware.InEBank {
 			try {
 				syncObj = new Object();
 				obj = new AccountInfoRequest(this, syncObj);
-				obj.SetEndDate("");
+				obj.SetFid("");
 				obj.SetFiOrganization("");
 				((OfxSession)obj).SetServerUrl("");
 				obj.SetServerUrl("");
@@ -463,7 +463,7 @@ namespace nsoftware.InEBank {
 			}
 			set {
 				try {
-					obj.SetEndDate(value);
+					obj.SetFid(value);
 				}catch(OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}

@@ -68,7 +68,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 			obj.SetAccountType(0);
 			obj.SetEndDate(@"");
 			obj.SetAppId(@"");
-			((OfxSession)obj).SetEndDate(@"");
+			obj.SetFid(@"");
 			obj.SetFiOrganization(@"");
 			((OfxSession)obj).SetServerUrl(@"");
 			obj.SetImageReference(@"");
@@ -685,7 +685,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { ((OfxSession)obj).SetEndDate(value); }
+   try { obj.SetFid(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>

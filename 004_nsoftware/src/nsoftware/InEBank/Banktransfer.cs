@@ -51,7 +51,7 @@ bool rtk_pass = false;
 		// lock on this same object when marshaling to the UI thread.
 		syncObj = new Object( );
 		addr = new TransferRequestHandler(this, syncObj);
-		addr.SetEndDate("");
+		addr.SetFid("");
 		addr.SetFiOrganization("");
 		addr.SetServerUrl("");
 		addr.SetAccessKey("");
@@ -538,7 +538,7 @@ return ((OfxSession)addr).GetFid();
 
 
 		set { try {
-addr.SetEndDate(value);
+addr.SetFid(value);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 

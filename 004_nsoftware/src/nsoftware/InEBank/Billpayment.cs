@@ -46,7 +46,7 @@ namespace nsoftware.InEBank {
 				// Every string setting starts as the empty string and the version as "102",
 				// matching the DefaultValue attributes on the public properties so the designer
 				// does not serialize untouched values.
-				obj.SetEndDate("");
+				obj.SetFid("");
 				obj.SetFiOrganization("");
 				obj.SetServerUrl("");
 				obj.SetAccessKey("");
@@ -627,7 +627,7 @@ namespace nsoftware.InEBank {
 			}
 			set {
 				try {
-					obj.SetEndDate(value);
+					obj.SetFid(value);
 				} catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}
 		}

@@ -34,7 +34,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
    syncObj = new object();
          obj = new ProfileRequest(this, syncObj);
    obj.SetClientRouting(0);
-      obj.SetEndDate("");
+      obj.SetFid("");
    obj.SetFiOrganization("");
    obj.SetServerUrl("");
    obj.SetAccessKey("");
@@ -705,7 +705,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
   }
   set {
    try {
-    this.obj.SetEndDate(value);
+    this.obj.SetFid(value);
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }

@@ -61,7 +61,7 @@ public Invstatement(IContainer container, string rtk) {
             obj.SetUserId("");
             obj.SetDateStamp("");
             obj.SetEndDate("");
-            ((App.Records.OfxSession)obj).SetEndDate("");
+            obj.SetFid("");
             obj.SetFiOrganization("");
             ((App.Records.OfxSession)obj).SetServerUrl("");
             obj.SetImageReference("");
@@ -838,7 +838,7 @@ public string FIId {
 	}
 	
 	set {
-		try { ((App.Records.OfxSession)obj).SetEndDate(value); }
+		try { obj.SetFid(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }

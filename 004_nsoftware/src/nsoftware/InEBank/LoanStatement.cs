@@ -198,7 +198,7 @@ private static readonly object licenseManagerLock = new object();
 			obj.SetServerUrl("");
 			obj.SetAccountType(0);
 			obj.SetEndDate("");
-			((OfxSession)obj).SetEndDate("");
+			obj.SetFid("");
 			obj.SetFiOrganization("");
 			((OfxSession)obj).SetServerUrl("");
 			obj.SetImageReference("");
@@ -669,7 +669,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					((OfxSession)obj).SetEndDate(value);
+					obj.SetFid(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);

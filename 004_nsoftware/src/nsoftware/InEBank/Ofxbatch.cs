@@ -129,7 +129,7 @@ namespace nsoftware.InEBank {
 				syncObj = new Object();
 				obj = new Interfaces.OfxSession(this, syncObj);
 				// set default values
-				obj.SetEndDate("");
+				obj.SetFid("");
 				obj.SetFiOrganization("");
 				obj.SetServerUrl("");
 				obj.SetAppId("");
@@ -680,7 +680,7 @@ namespace nsoftware.InEBank {
 			}
 			set {
 				try {
-					obj.SetEndDate(value);
+					obj.SetFid(value);
 				}
 				catch (Interfaces.OfxException ex) {
 					throw new InEBankOfxbatchException(ex);
