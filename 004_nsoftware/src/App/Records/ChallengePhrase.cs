@@ -8,7 +8,7 @@ namespace App.Records {
         private TextBuffer rawValue = new TextBuffer ( ) ;
         private TextBuffer phraseId = new TextBuffer ( ) ;
         private TextBuffer phraseLabel = new TextBuffer ( ) ;
-        private TextBuffer phraseType = new TextBuffer ( ) ;
+        private TextBuffer answer = new TextBuffer ( ) ;
         /// <summary>
         /// Constructor.
         /// </summary>
@@ -21,7 +21,7 @@ namespace App.Records {
             rawValue.f ( ) ;
             phraseId.f ( ) ;
             phraseLabel.f ( ) ;
-            phraseType.f ( ) ;
+            answer.f ( ) ;
             return ;
         } 
         public void ReadPhrase ( IOfxReader node )
@@ -36,7 +36,7 @@ namespace App.Records {
             rawValue.f ( ) ;
             phraseId.f ( ) ;
             phraseLabel.f ( ) ;
-            phraseType.f ( ) ;
+            answer.f ( ) ;
             return 0 ;
         } 
         public string GetPhraseValue ( ) {
@@ -48,29 +48,29 @@ namespace App.Records {
         public string GetPhraseLabel ( ) {
             return phraseLabel.S ( ) ;
         }
-        public string GetPhraseType ( ) {
-            return phraseType.S ( ) ;
+        public string GetAnswer ( ) {
+            return answer.S ( ) ;
         }
         /// <summary>
         /// Constructor.
         /// </summary>
-        public ChallengePhrase ( string type ) {
-            SetPhraseType ( type ) ;
+        public ChallengePhrase ( string answer ) {
+            SetAnswer ( answer ) ;
             return ;
         } 
         /// <summary>
         /// Constructor.
         /// </summary>
-        public ChallengePhrase ( string id , string type ) {
+        public ChallengePhrase ( string id , string answer ) {
             SetPhraseId ( id ) ;
-            SetPhraseType ( type ) ;
+            SetAnswer ( answer ) ;
             return ;
         } 
         public int SetPhraseId ( string id ) {
             return phraseId.H ( id ) ;
         }
-        public int SetPhraseType ( string type ) {
-            return phraseType.H ( type ) ;
+        public int SetAnswer ( string value ) {
+            return answer.H ( value ) ;
         }
     }
 }

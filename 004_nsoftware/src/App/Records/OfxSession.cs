@@ -1254,7 +1254,7 @@ namespace App.Records
 				}
 				target.U("\r\n");
 				target.U("<MFAPHRASEA>");
-				target.U(answer.GetPhraseType());
+				target.U(answer.GetAnswer());
 				flag = !Version2.Gt("2");
 				if (!flag)
 				{

@@ -51,13 +51,13 @@ namespace nsoftware.InEBank {
     [System.ComponentModel.DefaultValue("")]
     public string Answer {
       get {
-        // Answer reads and writes the record through its phrase-type accessors, so any code that
+        // Answer reads and writes the record through its answer accessors, so any code that
         // reads the record directly must use those same accessors to see the answer.
-        try { return obj.GetPhraseType(); }
+        try { return obj.GetAnswer(); }
         catch (OfxException ex){ throw new InEBankException(ex); }
       }
       set {
-        try { obj.SetPhraseType(value); }
+        try { obj.SetAnswer(value); }
         catch (OfxException ex){ throw new InEBankException(ex); }
       }
     }
