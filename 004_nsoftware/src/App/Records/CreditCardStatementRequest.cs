@@ -53,7 +53,7 @@ namespace App.Records
 		{
 			return ParseDateInto(endDate, value);
 		}
-		public int SetEndDate(string value)
+		public int SetStartDate(string value)
 		{
 			return ParseDateInto(startDate, value);
 		}
@@ -144,7 +144,7 @@ namespace App.Records
 		{
 			SetServerUrl("");
 			SetDateStamp("");
-			SetEndDate("");
+			SetStartDate("");
 			SetStatementIndex(0);
 			ResetBuffers();
 			return 0;
