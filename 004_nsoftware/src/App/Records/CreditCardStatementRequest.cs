@@ -49,7 +49,7 @@ namespace App.Records
 		{
 			accountId.H(value);
 		}
-		public int SetDateStamp(string value)
+		public int SetEndDate(string value)
 		{
 			return ParseDateInto(endDate, value);
 		}
@@ -143,7 +143,7 @@ namespace App.Records
 		private int ResetState()
 		{
 			SetServerUrl("");
-			SetDateStamp("");
+			SetEndDate("");
 			SetStartDate("");
 			SetStatementIndex(0);
 			ResetBuffers();
