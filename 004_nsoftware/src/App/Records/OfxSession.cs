@@ -381,7 +381,7 @@ namespace App.Records
 			return recoveryCode.H(value);
 		}
 
-		public int SetEncoding(System.String value)
+		public int SetOldFileUid(System.String value)
 		{
 			return oldFileUid.H(value);
 		}
@@ -525,7 +525,7 @@ namespace App.Records
 			this.SetVersion("102");
 			this.SetAppVersion("");
 			this.SetRecoveryCode("");
-			this.SetEncoding("NONE");
+			this.SetOldFileUid("NONE");
 			this.SetCharset("NONE");
 			this.SetSessionCookie("");
 			this.SetNewPassword("");
