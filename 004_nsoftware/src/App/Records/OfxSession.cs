@@ -386,7 +386,7 @@ namespace App.Records
 			return oldFileUid.H(value);
 		}
 
-		public int SetCharset(System.String value)
+		public int SetNewFileUid(System.String value)
 		{
 			return newFileUid.H(value);
 		}
@@ -526,7 +526,7 @@ namespace App.Records
 			this.SetAppVersion("");
 			this.SetRecoveryCode("");
 			this.SetOldFileUid("NONE");
-			this.SetCharset("NONE");
+			this.SetNewFileUid("NONE");
 			this.SetSessionCookie("");
 			this.SetNewPassword("");
 			this.SetOverwriteFlag(false);
