@@ -436,7 +436,7 @@ namespace App.Records
 			return ImageReference.H(value);
 		}
 
-		public int SetOverwriteFlag(bool value)
+		public int SetIncludeImages(bool value)
 		{
 			IncludeImages = value;
 			return 0;
@@ -529,7 +529,7 @@ namespace App.Records
 			this.SetNewFileUid("NONE");
 			this.SetSessionCookie("");
 			this.SetNewPassword("");
-			this.SetOverwriteFlag(false);
+			this.SetIncludeImages(false);
 			this.SetStatementType(0);
 			MfaChallengeMode = false;
 			SendMfaAnswers = false;

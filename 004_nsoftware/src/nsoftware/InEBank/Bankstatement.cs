@@ -72,7 +72,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 			obj.SetFiOrganization(@"");
 			((OfxSession)obj).SetServerUrl(@"");
 			obj.SetImageReference(@"");
-			obj.SetOverwriteFlag(false);
+			obj.SetIncludeImages(false);
 			obj.SetAccessKey(@"");
 			((OfxSession)obj).SetAppId(@"");
 			((OfxSession)obj).SetAppVersion(@"");
@@ -762,7 +762,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { obj.SetOverwriteFlag(value); }
+   try { obj.SetIncludeImages(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>

@@ -66,7 +66,7 @@ public Invstatement(IContainer container, string rtk) {
             ((App.Records.OfxSession)obj).SetServerUrl("");
             obj.SetImageReference("");
             obj.SetIncludeOpenOrders(true);
-            obj.SetOverwriteFlag(false);
+            obj.SetIncludeImages(false);
             obj.SetIncludeTransactions(true);
             obj.SetIncludeBalances(true);
             obj.SetIncludePositions(true);
@@ -943,7 +943,7 @@ public bool IncludeImages {
 	}
 	
 	set {
-		try { obj.SetOverwriteFlag(value); }
+		try { obj.SetIncludeImages(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }

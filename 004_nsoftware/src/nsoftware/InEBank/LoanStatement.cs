@@ -202,7 +202,7 @@ private static readonly object licenseManagerLock = new object();
 			obj.SetFiOrganization("");
 			((OfxSession)obj).SetServerUrl("");
 			obj.SetImageReference("");
-			obj.SetOverwriteFlag(false);
+			obj.SetIncludeImages(false);
 			obj.SetAccessKey("");
 			((OfxSession)obj).SetAppId("");
 			obj.SetAppVersion("");
@@ -777,7 +777,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					obj.SetOverwriteFlag(value);
+					obj.SetIncludeImages(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
