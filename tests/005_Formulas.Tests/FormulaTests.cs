@@ -76,7 +76,7 @@ namespace Formulas.Tests
             Workbook book = new Workbook().Number("A1", "1").Number("A2", "2").Number("A3", "30");
             book.Engine.SetCount(2);
             book.Sheet(1).Number("B1", "5");
-            book.Engine.SetFormat("Data");
+            book.Engine.SetSheetName("Data");
             book.Sheet(0).Config("AddNamedRange=Total=Sheet1!$A$1:$A$3");
 
             book.Engine.SetName("D1");

@@ -39,7 +39,7 @@ namespace Formulas.Tests
             style.HorizontalAlignment = HorizontalAlignments.haCenter;
             book.Engine.SetCount(2);
             book.Sheet(1).Number("A1", "7");
-            book.Engine.SetFormat("Costs");
+            book.Engine.SetSheetName("Costs");
             book.Sheet(0).SetFormula("A3", "=Costs!A1+1");
             book.Save(file);
 
@@ -65,7 +65,7 @@ namespace Formulas.Tests
             Assert.Contains("rgb=FFFFFF00", loaded.BackgroundColor);
             Assert.Equal(HorizontalAlignments.haCenter, loaded.HorizontalAlignment);
             Assert.Equal(2, again.Engine.GetCount());
-            Assert.Equal("Costs", again.Sheet(1).Engine.GetStyleName());
+            Assert.Equal("Costs", again.Sheet(1).Engine.GetSheetName());
         }
 
         [Fact]

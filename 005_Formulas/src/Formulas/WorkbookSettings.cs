@@ -107,10 +107,10 @@ namespace Formulas
    public void SetPosition(int k) {
       sheet.m(k);
    }
-   public string GetStyleName() {
+   public string GetSheetName() {
       return sheet.o().GetName();
    }
-   public void SetFormat(string k) {
+   public void SetSheetName(string k) {
       sheet.Dn(k);
    }
    public bool IsFlagged() {

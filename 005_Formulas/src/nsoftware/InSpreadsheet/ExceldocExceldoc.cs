@@ -546,7 +546,7 @@ namespace nsoftware.InSpreadsheet {
 		public string SheetName {
 			get {
 				try {
-					return this.obj.GetStyleName();
+					return this.obj.GetSheetName();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -555,7 +555,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetFormat(value);
+					this.obj.SetSheetName(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
