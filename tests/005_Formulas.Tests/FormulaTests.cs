@@ -79,7 +79,7 @@ namespace Formulas.Tests
             book.Engine.SetSheetName("Data");
             book.Sheet(0).Config("AddNamedRange=Total=Sheet1!$A$1:$A$3");
 
-            book.Engine.SetName("D1");
+            book.Engine.SetCell("D1");
             Assert.Equal("10", book.Evaluate("Data!B1*2"));
             Assert.Equal("33", book.Evaluate("SUM(Total)"));
             Assert.Equal("1", book.Evaluate("COUNTIF(A1:A3,\">5\")"));
@@ -130,7 +130,7 @@ namespace Formulas.Tests
             Workbook book = new Workbook().Number("A1", "1").Number("A2", "5").Number("A3", "9")
                 .Number("B2", "10").Number("B3", "20").Number("B4", "40");
 
-            book.Engine.SetName("D1");
+            book.Engine.SetCell("D1");
             Assert.Equal("60", book.Evaluate("SUMIF(A1:A3,\">2\",B2:B4)"));
         }
 

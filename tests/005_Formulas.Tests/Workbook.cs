@@ -37,7 +37,7 @@ namespace Formulas.Tests
 
         public Workbook Set(string cell, string value, ExceldocCellTypes type = ExceldocCellTypes.ctString)
         {
-            Engine.SetName(cell);
+            Engine.SetCell(cell);
             Engine.SetIndex((int) type);
             Engine.SetKey(value);
             return this;
@@ -50,26 +50,26 @@ namespace Formulas.Tests
 
         public Workbook SetFormula(string cell, string formula)
         {
-            Engine.SetName(cell);
+            Engine.SetCell(cell);
             Engine.SetTitle(formula);
             return this;
         }
 
         public string Value(string cell)
         {
-            Engine.SetName(cell);
+            Engine.SetCell(cell);
             return Engine.GetKey();
         }
 
         public string Text(string cell)
         {
-            Engine.SetName(cell);
+            Engine.SetCell(cell);
             return Engine.GetAddress();
         }
 
         public string Formula(string cell)
         {
-            Engine.SetName(cell);
+            Engine.SetCell(cell);
             return Engine.GetTitle();
         }
 

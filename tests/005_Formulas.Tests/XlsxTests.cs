@@ -27,9 +27,9 @@ namespace Formulas.Tests
             string file = Path.Combine(folder, "farm.xlsx");
             Workbook book = new Workbook().Set("A1", "Crop").Number("B1", "1234.5").Number("D1", "2024-03-15")
                 .Set("C1", "true", ExceldocCellTypes.ctBoolean).SetFormula("A2", "=B1*2");
-            book.Engine.SetName("B1");
+            book.Engine.SetCell("B1");
             book.Engine.SetRangeText("#,##0.00");
-            book.Engine.SetName("A1");
+            book.Engine.SetCell("A1");
             CellStyle style = new CellStyle(book.Engine.GetRange());
             style.FontName = "Arial";
             style.FontSize = 14;
@@ -56,7 +56,7 @@ namespace Formulas.Tests
             Assert.Equal("=B1*2", again.Formula("A2"));
             Assert.Equal("2469", again.Value("A2"));
             Assert.Equal("8", again.Value("A3"));
-            again.Engine.SetName("A1");
+            again.Engine.SetCell("A1");
             CellStyle loaded = new CellStyle(again.Engine.GetRange());
             Assert.Equal("Arial", loaded.FontName);
             Assert.Equal(14, loaded.FontSize);

@@ -53,10 +53,10 @@ namespace Formulas
       if (parsedSheet==null) return "";
       return parsedSheet.nf();
    }
-   public string GetName() {
+   public string GetCell() {
       return sheet.S();
    }
-   public void SetName(string k) {
+   public void SetCell(string k) {
       sheet.h(k);
    }
    public string GetTitle() {

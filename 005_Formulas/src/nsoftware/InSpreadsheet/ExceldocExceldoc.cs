@@ -327,7 +327,7 @@ namespace nsoftware.InSpreadsheet {
 		public string Cell {
 			get {
 				try {
-					return this.obj.GetName();
+					return this.obj.GetCell();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -336,7 +336,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetName(value);
+					this.obj.SetCell(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
