@@ -51,7 +51,7 @@ namespace Formulas.Tests
         public Workbook SetFormula(string cell, string formula)
         {
             Engine.SetCell(cell);
-            Engine.SetTitle(formula);
+            Engine.SetCellFormula(formula);
             return this;
         }
 
@@ -70,7 +70,7 @@ namespace Formulas.Tests
         public string Formula(string cell)
         {
             Engine.SetCell(cell);
-            return Engine.GetTitle();
+            return Engine.GetCellFormula();
         }
 
         public string Evaluate(string formula)

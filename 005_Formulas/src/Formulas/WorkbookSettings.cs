@@ -59,10 +59,10 @@ namespace Formulas
    public void SetCell(string k) {
       sheet.h(k);
    }
-   public string GetTitle() {
+   public string GetCellFormula() {
       return sheet.tM();
    }
-   public void SetTitle(string k) {
+   public void SetCellFormula(string k) {
       sheet.DD(k);
    }
    public TrackedStyle GetRange() {

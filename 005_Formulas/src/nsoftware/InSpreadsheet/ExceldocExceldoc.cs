@@ -377,7 +377,7 @@ namespace nsoftware.InSpreadsheet {
 		public string CellFormula {
 			get {
 				try {
-					return this.obj.GetTitle();
+					return this.obj.GetCellFormula();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -386,7 +386,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetTitle(value);
+					this.obj.SetCellFormula(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
