@@ -30,7 +30,7 @@ namespace Formulas.Tests
             book.Engine.SetCell("B1");
             book.Engine.SetRangeText("#,##0.00");
             book.Engine.SetCell("A1");
-            CellStyle style = new CellStyle(book.Engine.GetRange());
+            CellStyle style = new CellStyle(book.Engine.GetCellStyle());
             style.FontName = "Arial";
             style.FontSize = 14;
             style.FontStyle = FontStyles.fsBoldItalic;
@@ -57,7 +57,7 @@ namespace Formulas.Tests
             Assert.Equal("2469", again.Value("A2"));
             Assert.Equal("8", again.Value("A3"));
             again.Engine.SetCell("A1");
-            CellStyle loaded = new CellStyle(again.Engine.GetRange());
+            CellStyle loaded = new CellStyle(again.Engine.GetCellStyle());
             Assert.Equal("Arial", loaded.FontName);
             Assert.Equal(14, loaded.FontSize);
             Assert.Equal(FontStyles.fsBoldItalic, loaded.FontStyle);

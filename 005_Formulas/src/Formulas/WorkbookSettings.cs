@@ -65,10 +65,10 @@ namespace Formulas
    public void SetCellFormula(string k) {
       sheet.DD(k);
    }
-   public TrackedStyle GetRange() {
+   public TrackedStyle GetCellStyle() {
       return sheet.tl();
    }
-   public void SetRange(TrackedStyle k) {
+   public void SetCellStyle(TrackedStyle k) {
       sheet.CL(k);
    }
    public string GetRangeText() {

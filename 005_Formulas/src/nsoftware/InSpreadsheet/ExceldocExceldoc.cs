@@ -293,7 +293,7 @@ namespace nsoftware.InSpreadsheet {
 				try {
                     // Each read wraps the engine style in a new CellStyle. Two reads therefore
                     // return different wrapper objects even when nothing has changed.
-                    TrackedStyle retval = this.obj.GetRange();
+                    TrackedStyle retval = this.obj.GetCellStyle();
                     return (retval != null) ? new CellStyle(retval) : null;
 				}
 				catch (Formulas.SpreadsheetException ex) {
@@ -304,7 +304,7 @@ namespace nsoftware.InSpreadsheet {
 			set {
 				try {
 					// Null is passed through to the engine unchanged.
-					this.obj.SetRange((value != null) ? (TrackedStyle) value.Unwrap() : null);
+					this.obj.SetCellStyle((value != null) ? (TrackedStyle) value.Unwrap() : null);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
