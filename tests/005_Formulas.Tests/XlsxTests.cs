@@ -28,7 +28,7 @@ namespace Formulas.Tests
             Workbook book = new Workbook().Set("A1", "Crop").Number("B1", "1234.5").Number("D1", "2024-03-15")
                 .Set("C1", "true", ExceldocCellTypes.ctBoolean).SetFormula("A2", "=B1*2");
             book.Engine.SetCell("B1");
-            book.Engine.SetRangeText("#,##0.00");
+            book.Engine.SetCellFormat("#,##0.00");
             book.Engine.SetCell("A1");
             CellStyle style = new CellStyle(book.Engine.GetCellStyle());
             style.FontName = "Arial";

@@ -71,12 +71,12 @@ namespace Formulas
    public void SetCellStyle(TrackedStyle k) {
       sheet.CL(k);
    }
-   public string GetRangeText() {
+   public string GetCellFormat() {
       // Reads through the range object returned by the context, so it depends on that getter never
       // returning null.
       return sheet.tl().Locale();
    }
-   public void SetRangeText(string k) {
+   public void SetCellFormat(string k) {
       TrackedStyle s=sheet.tl();
       s.SetLocale(k);
    }

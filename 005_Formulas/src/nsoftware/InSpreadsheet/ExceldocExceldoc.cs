@@ -352,7 +352,7 @@ namespace nsoftware.InSpreadsheet {
 		public string CellFormat {
 			get {
 				try {
-					return this.obj.GetRangeText();
+					return this.obj.GetCellFormat();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -361,7 +361,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetRangeText(value);
+					this.obj.SetCellFormat(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
