@@ -64,7 +64,7 @@ namespace Formulas.Tests
         public string Text(string cell)
         {
             Engine.SetCell(cell);
-            return Engine.GetAddress();
+            return Engine.GetCellText();
         }
 
         public string Formula(string cell)

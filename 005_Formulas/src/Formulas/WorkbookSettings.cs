@@ -80,7 +80,7 @@ namespace Formulas
       TrackedStyle s=sheet.tl();
       s.SetLocale(k);
    }
-   public string GetAddress() {
+   public string GetCellText() {
       return sheet.ti();
    }
    public int GetIndex() {

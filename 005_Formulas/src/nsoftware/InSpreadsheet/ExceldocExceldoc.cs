@@ -403,7 +403,7 @@ namespace nsoftware.InSpreadsheet {
 		public string CellText {
 			get {
 				try {
-					return this.obj.GetAddress();
+					return this.obj.GetCellText();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
