@@ -20,7 +20,7 @@ namespace Formulas.Tests
         public Workbook()
         {
             Engine = new WorkbookSettings(this, new object());
-            Engine.SetIndex(0);
+            Engine.SetCellType(0);
             Engine.SetSecondaryText("");
         }
 
@@ -38,7 +38,7 @@ namespace Formulas.Tests
         public Workbook Set(string cell, string value, ExceldocCellTypes type = ExceldocCellTypes.ctString)
         {
             Engine.SetCell(cell);
-            Engine.SetIndex((int) type);
+            Engine.SetCellType((int) type);
             Engine.SetKey(value);
             return this;
         }

@@ -83,10 +83,10 @@ namespace Formulas
    public string GetCellText() {
       return sheet.ti();
    }
-   public int GetIndex() {
+   public int GetCellType() {
       return sheet.tv();
    }
-   public void SetIndex(int k) {
+   public void SetCellType(int k) {
       sheet.CW(k);
    }
    public string GetKey() {

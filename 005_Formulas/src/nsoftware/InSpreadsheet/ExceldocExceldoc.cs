@@ -58,7 +58,7 @@ namespace nsoftware.InSpreadsheet {
                 this.obj = new WorkbookSettings(this, syncObj);
                 // The cell type starts at index 0 and the template path starts as an empty string,
                 // which match the designer defaults declared on CellType and TemplateFile.
-                this.obj.SetIndex(0);
+                this.obj.SetCellType(0);
                 this.obj.SetSecondaryText(@"");
             } catch (Formulas.SpreadsheetException) {
             }
@@ -421,7 +421,7 @@ namespace nsoftware.InSpreadsheet {
 				try {
 					// The engine stores the type as an int. Values outside ExceldocCellTypes still
 					// cast without error.
-					return (ExceldocCellTypes) this.obj.GetIndex();
+					return (ExceldocCellTypes) this.obj.GetCellType();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -430,7 +430,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetIndex((int) value);
+					this.obj.SetCellType((int) value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
