@@ -39,7 +39,7 @@ namespace Formulas.Tests
         {
             Engine.SetCell(cell);
             Engine.SetCellType((int) type);
-            Engine.SetKey(value);
+            Engine.SetCellValue(value);
             return this;
         }
 
@@ -58,7 +58,7 @@ namespace Formulas.Tests
         public string Value(string cell)
         {
             Engine.SetCell(cell);
-            return Engine.GetKey();
+            return Engine.GetCellValue();
         }
 
         public string Text(string cell)

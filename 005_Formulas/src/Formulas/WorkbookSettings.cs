@@ -89,10 +89,10 @@ namespace Formulas
    public void SetCellType(int k) {
       sheet.CW(k);
    }
-   public string GetKey() {
+   public string GetCellValue() {
       return sheet.tx();
    }
-   public void SetKey(string k) {
+   public void SetCellValue(string k) {
       sheet.Cx(k);
    }
    public int GetCount() {

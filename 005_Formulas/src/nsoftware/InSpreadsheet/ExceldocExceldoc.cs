@@ -446,7 +446,7 @@ namespace nsoftware.InSpreadsheet {
 		public string CellValue {
 			get {
 				try {
-					return this.obj.GetKey();
+					return this.obj.GetCellValue();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -455,7 +455,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetKey(value);
+					this.obj.SetCellValue(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
