@@ -94,7 +94,7 @@ namespace Formulas.Tests
         public void Recalculate() { Engine.ResetAll(); }
         public void Merge(string cells) { Engine.RemoveEntry(cells); }
         public void Freeze(int rows, int columns) { Engine.SetSize(rows, columns); }
-        public void Save(string file, bool overwrite = true) { Engine.SetVisible(overwrite); Engine.SetUnitName(file); }
+        public void Save(string file, bool overwrite = true) { Engine.SetOverwrite(overwrite); Engine.SetUnitName(file); }
         public void Load(string file) { Engine.AddText(file); }
     }
 }

@@ -119,10 +119,10 @@ namespace Formulas
    public void SetFlag(bool k) {
       sheet.o().SetVisible(k);
    }
-   public bool IsVisible() {
+   public bool GetOverwrite() {
       return sheet.tQ();
    }
-   public void SetVisible(bool k) {
+   public void SetOverwrite(bool k) {
       sheet.DQ(k);
    }
    public void ResetAll() {

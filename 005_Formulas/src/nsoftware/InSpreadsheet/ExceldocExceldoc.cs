@@ -471,7 +471,7 @@ namespace nsoftware.InSpreadsheet {
 		public bool Overwrite {
 			get {
 				try {
-					return this.obj.IsVisible();
+					return this.obj.GetOverwrite();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -480,7 +480,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetVisible(value);
+					this.obj.SetOverwrite(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
