@@ -74,7 +74,7 @@ namespace Formulas.Tests
         public void Ranges_reach_across_sheets_and_through_named_ranges()
         {
             Workbook book = new Workbook().Number("A1", "1").Number("A2", "2").Number("A3", "30");
-            book.Engine.SetCount(2);
+            book.Engine.SetSheetCount(2);
             book.Sheet(1).Number("B1", "5");
             book.Engine.SetSheetName("Data");
             book.Sheet(0).Config("AddNamedRange=Total=Sheet1!$A$1:$A$3");

@@ -37,7 +37,7 @@ namespace Formulas.Tests
             style.FontColor = "rgb=FFFF0000";
             style.BackgroundColor = "rgb=FFFFFF00";
             style.HorizontalAlignment = HorizontalAlignments.haCenter;
-            book.Engine.SetCount(2);
+            book.Engine.SetSheetCount(2);
             book.Sheet(1).Number("A1", "7");
             book.Engine.SetSheetName("Costs");
             book.Sheet(0).SetFormula("A3", "=Costs!A1+1");
@@ -64,7 +64,7 @@ namespace Formulas.Tests
             Assert.Contains("rgb=FFFF0000", loaded.FontColor);
             Assert.Contains("rgb=FFFFFF00", loaded.BackgroundColor);
             Assert.Equal(HorizontalAlignments.haCenter, loaded.HorizontalAlignment);
-            Assert.Equal(2, again.Engine.GetCount());
+            Assert.Equal(2, again.Engine.GetSheetCount());
             Assert.Equal("Costs", again.Sheet(1).Engine.GetSheetName());
         }
 

@@ -95,10 +95,10 @@ namespace Formulas
    public void SetCellValue(string k) {
       sheet.Cx(k);
    }
-   public int GetCount() {
+   public int GetSheetCount() {
       return sheet.b();
    }
-   public void SetCount(int k) {
+   public void SetSheetCount(int k) {
       sheet.W(k);
    }
    public int GetPosition() {

@@ -496,7 +496,7 @@ namespace nsoftware.InSpreadsheet {
 		public int SheetCount {
 			get {
 				try {
-					return this.obj.GetCount();
+					return this.obj.GetSheetCount();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -505,7 +505,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetCount(value);
+					this.obj.SetSheetCount(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
