@@ -113,10 +113,10 @@ namespace Formulas
    public void SetSheetName(string k) {
       sheet.Dn(k);
    }
-   public bool IsFlagged() {
+   public bool IsSheetVisible() {
       return sheet.o().IsVisible();
    }
-   public void SetFlag(bool k) {
+   public void SetSheetVisible(bool k) {
       sheet.o().SetVisible(k);
    }
    public bool GetOverwrite() {

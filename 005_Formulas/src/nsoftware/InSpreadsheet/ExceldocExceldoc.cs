@@ -571,7 +571,7 @@ namespace nsoftware.InSpreadsheet {
 		public bool SheetVisible {
 			get {
 				try {
-					return this.obj.IsFlagged();
+					return this.obj.IsSheetVisible();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -580,7 +580,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetFlag(value);
+					this.obj.SetSheetVisible(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
