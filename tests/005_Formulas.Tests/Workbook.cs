@@ -85,7 +85,7 @@ namespace Formulas.Tests
 
         public Workbook Sheet(int index)
         {
-            Engine.SetPosition(index);
+            Engine.SetSheetIndex(index);
             return this;
         }
 

@@ -101,10 +101,10 @@ namespace Formulas
    public void SetSheetCount(int k) {
       sheet.W(k);
    }
-   public int GetPosition() {
+   public int GetSheetIndex() {
       return sheet.C();
    }
-   public void SetPosition(int k) {
+   public void SetSheetIndex(int k) {
       sheet.m(k);
    }
    public string GetSheetName() {
@@ -164,9 +164,9 @@ namespace Formulas
       sheet.CQ(k);
    }
    public void ShiftIndex(int k) {
-      // Uses the current position as the first argument, so SetPosition changes which entry is
+      // Uses the current position as the first argument, so SetSheetIndex changes which entry is
       // shifted.
-      sheet.K(GetPosition(), k);
+      sheet.K(GetSheetIndex(), k);
    }
    public void SetPair(int k, int s) {
       sheet.o(k, s);
@@ -176,7 +176,7 @@ namespace Formulas
    }
    public void ResetIndex() {
       // Like ShiftIndex, this acts on the entry at the current position.
-      sheet.Ct(GetPosition());
+      sheet.Ct(GetSheetIndex());
    }
    public void SetUnitName(string k) {
       // This call comes before the name is applied, matching the order used after a secondary

@@ -521,7 +521,7 @@ namespace nsoftware.InSpreadsheet {
 		public int SheetIndex {
 			get {
 				try {
-					return this.obj.GetPosition();
+					return this.obj.GetSheetIndex();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -530,7 +530,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetPosition(value);
+					this.obj.SetSheetIndex(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
