@@ -21,7 +21,7 @@ namespace Formulas.Tests
         {
             Engine = new WorkbookSettings(this, new object());
             Engine.SetCellType(0);
-            Engine.SetSecondaryText("");
+            Engine.SetTemplateFile("");
         }
 
         public void FireError(int errorCode, string description)

@@ -29,7 +29,7 @@ namespace Formulas
       sheet.Da(this);
    }
     
-    public void SetSecondaryText(string k) {
+    public void SetTemplateFile(string k) {
       // Null or empty text is ignored, so it never creates or clears the secondary context.
       bool s=(null!=k && !k.Equals(""));
       if (!s) return;
@@ -48,7 +48,7 @@ namespace Formulas
       parsedSheet.nn().Calculate(false);
    }
     
-   public string GetSecondaryText() {
+   public string GetTemplateFile() {
       // Returns an empty string when no secondary text has ever been loaded.
       if (parsedSheet==null) return "";
       return parsedSheet.nf();
@@ -147,7 +147,7 @@ namespace Formulas
       return sheet.o().GetUniformRowHeightPx(k, s);
    }
    public void ApplyTo(string k) {
-      // Passes the secondary context, which is null until SetSecondaryText has received non-empty
+      // Passes the secondary context, which is null until SetTemplateFile has received non-empty
       // text or after Reset.
       sheet.a(k, parsedSheet);
    }

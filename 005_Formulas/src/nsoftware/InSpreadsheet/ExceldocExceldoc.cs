@@ -59,7 +59,7 @@ namespace nsoftware.InSpreadsheet {
                 // The cell type starts at index 0 and the template path starts as an empty string,
                 // which match the designer defaults declared on CellType and TemplateFile.
                 this.obj.SetCellType(0);
-                this.obj.SetSecondaryText(@"");
+                this.obj.SetTemplateFile(@"");
             } catch (Formulas.SpreadsheetException) {
             }
 
@@ -595,7 +595,7 @@ namespace nsoftware.InSpreadsheet {
 		public string TemplateFile {
 			get {
 				try {
-					return this.obj.GetSecondaryText();
+					return this.obj.GetTemplateFile();
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
@@ -604,7 +604,7 @@ namespace nsoftware.InSpreadsheet {
 
 			set {
 				try {
-					this.obj.SetSecondaryText(value);
+					this.obj.SetTemplateFile(value);
 				}
 				catch (Formulas.SpreadsheetException ex) {
 					throw new InSpreadsheetExceldocException(ex);
