@@ -123,7 +123,7 @@ namespace App.Records
 	/// static fields are the connection states (t idle, G connecting, N connected) that
 	/// NativeDefaults sets.
 	/// </summary>
-	internal class ITimeoutSettings : IConfigurable
+	internal class TimeoutSettingsBase : IConfigurable
 	{
 		protected static int t;
 
@@ -133,11 +133,11 @@ namespace App.Records
 
 		private int timeout = 60;
 
-		public ITimeoutSettings() : base()
+		public TimeoutSettingsBase() : base()
 		{
 		}
 
-		public ITimeoutSettings(object context) : base(context)
+		public TimeoutSettingsBase(object context) : base(context)
 		{
 		}
 

@@ -12,7 +12,7 @@ namespace App.Records
 	/// certificate. A server certificate that the system does not trust is accepted when it is
 	/// SslAcceptServerCert or when the owner's SSLServerAuthentication handler accepts it.
 	/// </summary>
-	internal class ex : ITimeoutSettings
+	internal class ex : TimeoutSettingsBase
 	{
 		private ISslEvents sslEvents;
 

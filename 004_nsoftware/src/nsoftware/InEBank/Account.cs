@@ -704,7 +704,7 @@ namespace nsoftware.InEBank {
 		public int Timeout {
 			get {
 				try {
-					return ((ITimeoutSettings)obj).GetTimeout();
+					return ((TimeoutSettingsBase)obj).GetTimeout();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}

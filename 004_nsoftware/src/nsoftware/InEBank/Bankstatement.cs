@@ -977,7 +977,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public int Timeout {
 		get{
-    try { return ((ITimeoutSettings)obj).GetTimeout(); }
+    try { return ((TimeoutSettingsBase)obj).GetTimeout(); }
     catch (OfxException e) { throw new InEBankBankstatementException(e); }
    }
 		set{

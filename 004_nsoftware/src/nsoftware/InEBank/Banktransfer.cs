@@ -757,7 +757,7 @@ return ((OfxSession)addr).GetVersion();
 
 	public int Timeout {
 		get { try {
-return ((ITimeoutSettings)addr).GetTimeout();
+return ((TimeoutSettingsBase)addr).GetTimeout();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 

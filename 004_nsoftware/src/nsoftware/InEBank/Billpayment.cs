@@ -856,9 +856,9 @@ namespace nsoftware.InEBank {
 		public int Timeout {
 			get {
 				try {
-					// Reading goes through the ITimeoutSettings interface, while writing calls the
+					// Reading goes through the TimeoutSettingsBase class, while writing calls the
 					// engine directly.
-					return ((ITimeoutSettings)this.obj).GetTimeout();
+					return ((TimeoutSettingsBase)this.obj).GetTimeout();
 				}
 				catch(OfxException ex) { throw new InEBankBillpaymentException(ex); }
 			}

@@ -1046,7 +1046,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public int Timeout { 
   get {
    try {
-    return ((ITimeoutSettings)this.obj).GetTimeout();
+    return ((TimeoutSettingsBase)this.obj).GetTimeout();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }

@@ -623,7 +623,7 @@ using System;
 /// <summary>
 /// Static constructor sets the three fields once, before the class is first used.
 /// </summary>
-internal sealed class NativeDefaults : ITimeoutSettings {
+internal sealed class NativeDefaults : TimeoutSettingsBase {
   static NativeDefaults() {
     t = 0;
     G = 1;

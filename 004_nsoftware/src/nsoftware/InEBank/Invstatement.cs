@@ -1283,7 +1283,7 @@ public string StatementDate {
 [DefaultValue(60)]
 public int Timeout {
 	get {
-		try { return ((App.Records.ITimeoutSettings)obj).GetTimeout(); }
+		try { return ((App.Records.TimeoutSettingsBase)obj).GetTimeout(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	

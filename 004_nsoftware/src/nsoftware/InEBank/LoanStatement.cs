@@ -1081,7 +1081,7 @@ private static readonly object licenseManagerLock = new object();
 		public int Timeout {
 			get {
 				try {
-					return ((ITimeoutSettings)obj).GetTimeout();
+					return ((TimeoutSettingsBase)obj).GetTimeout();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);

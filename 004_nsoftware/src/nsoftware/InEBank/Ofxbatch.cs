@@ -861,9 +861,9 @@ namespace nsoftware.InEBank {
 		public int Timeout {
 			get {
 				try {
-					// Read through the ITimeoutSettings interface; the value is written back with
+					// Read through the TimeoutSettingsBase class; the value is written back with
 					// SetTimeout.
-					return ((Interfaces.ITimeoutSettings)obj).GetTimeout();
+					return ((Interfaces.TimeoutSettingsBase)obj).GetTimeout();
 				}
 				catch (Interfaces.OfxException ex) {
 					throw new InEBankOfxbatchException(ex);
