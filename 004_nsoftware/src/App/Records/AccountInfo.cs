@@ -32,7 +32,7 @@ namespace App.Records
 
 		private TextBuffer productType = new TextBuffer();
 
-		public void ReadFrom(IOfxReader node)
+		public void ReadFrom(OfxReader node)
 		{
 			this.name.H(node.wo());
 			OfxElementBase.ReadField(node, "DESC", this.description, false);

@@ -39,7 +39,7 @@ namespace App.Records {
         public AccountStatement ( ) {
         } 
 
-        public void ReadStatement ( IOfxReader node , OfxSession owner ) {
+        public void ReadStatement ( OfxReader node , OfxSession owner ) {
             session = owner ;
             rawData.H ( node.wo ( ) ) ;
             OfxElementBase.ReadRequiredField ( node , "FITID" , fitId ) ;

@@ -29,7 +29,7 @@ namespace App.Records
 			BalanceDefinition.balanceTypeLabels[index++] = "Number";
 		}
 
-		public void ReadFrom(IOfxReader node, OfxSession session)
+		public void ReadFrom(OfxReader node, OfxSession session)
 		{
 			TextBuffer balanceTypeName = new TextBuffer();
 			this.session = session;

@@ -199,7 +199,7 @@ namespace App.Records
 			this.rawData.H(value);
 			if (this.rawData.r() > 0)
 			{
-				this.reader = new IOfxReader(null, new object());
+				this.reader = new OfxReader(null, new object());
 				this.reader.Reset();
 				this.reader.wQ(true);
 				this.reader.wS(true);
@@ -210,7 +210,7 @@ namespace App.Records
 			}
 			return 0;
 		}
-		public void ReadPayee(IOfxReader reader)
+		public void ReadPayee(OfxReader reader)
 		{
 			bool skip = !reader.wf("PMTINFO");
 			if (!skip)
@@ -252,7 +252,7 @@ namespace App.Records
 				reader.we("..");
 			}
 		}
-		public void ReadPayeeResponse(IOfxReader reader)
+		public void ReadPayeeResponse(OfxReader reader)
 		{
 			this.rawData.H(reader.wo());
 			bool skip = !reader.wf("PAYEERS") && !reader.wf("PAYEEMODRS");
@@ -299,6 +299,6 @@ namespace App.Records
 		private TextBuffer daysToPay = new TextBuffer();
 		private TextBuffer payeeListRef = new TextBuffer();
 		private TextBuffer status = new TextBuffer();
-		private IOfxReader reader;
+		private OfxReader reader;
 	}
 }

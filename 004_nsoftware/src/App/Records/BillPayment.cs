@@ -56,7 +56,7 @@ namespace App.Records
 			this.statusText.f();
 			return 0;
 		}
-		public void ReadPayment(IOfxReader reader, OfxSession session)
+		public void ReadPayment(OfxReader reader, OfxSession session)
 		{
 			this.session = session;
 			this.trnUid.H(reader.wo());

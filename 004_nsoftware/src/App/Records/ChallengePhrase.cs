@@ -24,7 +24,7 @@ namespace App.Records {
             answer.f ( ) ;
             return ;
         } 
-        public void ReadPhrase ( IOfxReader node )
+        public void ReadPhrase ( OfxReader node )
         {
             rawValue.H ( node.wo ( ) ) ;
             OfxElementBase.ReadRequiredField ( node , "MFAPHRASEID" , phraseId ) ;

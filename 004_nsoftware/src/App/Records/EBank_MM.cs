@@ -46,7 +46,7 @@ internal sealed class StatementTransaction : OfxElementBase {
     TypeCodes[c] = "ADVANCE"; TypeNames[c++] = "Cash Advance (adds to Principal Balance)";
     TypeCodes[c] = "BALLOON"; TypeNames[c++] = "Payment of Balloon Amount";
   }
-  public void ReadTransaction(IOfxReader reader, OfxSession session) {
+  public void ReadTransaction(OfxReader reader, OfxSession session) {
     this.session = session;
     rawElement.H(reader.wo());
     OfxElementBase.ReadRequiredField(reader, "TRNAMT", amount);
@@ -174,7 +174,7 @@ internal sealed partial class AccountTransfer : OfxElementBase, System.ICloneabl
     this.datePostedBuffer.f(); this.projectedDate.f(); this.projectedDateBuffer.f(); this.processedDate.f();
     this.processedDateBuffer.f(); this.status.f();
   }
-  public void ReadTransfer(IOfxReader reader, OfxSession session) {
+  public void ReadTransfer(OfxReader reader, OfxSession session) {
     this.session = session;
     this.requestId.H(reader.wo());
     bool flag = !reader.wf("INTRARS") && !reader.wf("INTRAMODRS") && !reader.wf("INTERRS") && !reader.wf("INTERMODRS");

@@ -29,7 +29,7 @@ namespace App.Records
 			TypeTags[index] = "SWITCHMF";
 			TypeNames[index++] = "Switch to Mutual Fund";
 		}
-		public void ReadTransaction(IOfxReader reader, OfxSession session)
+		public void ReadTransaction(OfxReader reader, OfxSession session)
 		{
 			TextBuffer tag = new TextBuffer();
 			this.session = session;

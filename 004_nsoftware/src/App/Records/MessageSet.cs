@@ -20,7 +20,7 @@ namespace App.Records {
         private TextBuffer closingImageAvailable = new TextBuffer ( ) ;
         private TextBuffer tranImageAvailable = new TextBuffer ( ) ;
 
-        public void ReadMessageSet ( IOfxReader node ) {
+        public void ReadMessageSet ( OfxReader node ) {
             TextBuffer path = new TextBuffer ( ) ;
             rawValue.H ( node.wo ( ) ) ;
             rootTag.H ( node.wL ( ) ) ;

@@ -826,7 +826,7 @@ namespace App.Records {
         /// </summary>
         /// <param name="reader">The response node to read from.</param>
         /// <param name="owner">The session that owns the transaction.</param>
-        public void ReadFromNode(IOfxReader reader, OfxSession owner) {
+        public void ReadFromNode(OfxReader reader, OfxSession owner) {
              TextBuffer typeName = new TextBuffer();
             session = owner;
             transactionId.H(reader.wo());
@@ -894,7 +894,7 @@ namespace App.Records {
                 ReadField(reader, "SUBACCTSEC", this.subAccountSec, false);
             }
         }
-        private void ReadSecurityId(IOfxReader reader) {
+        private void ReadSecurityId(OfxReader reader) {
             if (reader.wf("SECID")) {
                 ReadRequiredField(reader, "SECID/UNIQUEIDTYPE", this.uniqueId);
                 this.uniqueId.U(":");

@@ -7,17 +7,17 @@ namespace App.Records
 			return value.Length;
 		}
 
-		protected internal static void ReadRequiredField(IOfxReader node, string name, TextBuffer target)
+		protected internal static void ReadRequiredField(OfxReader node, string name, TextBuffer target)
 		{
 			OfxElementBase.ReadField(node, name, target, true);
 		}
 
-		protected internal static void ReadField(IOfxReader node, string name, TextBuffer target, bool required)
+		protected internal static void ReadField(OfxReader node, string name, TextBuffer target, bool required)
 		{
 			OfxElementBase.ReadFieldValue(node, name, target, required, true);
 		}
 
-		protected internal static void ReadFieldValue(IOfxReader node, string name, TextBuffer target, bool required, bool clear)
+		protected internal static void ReadFieldValue(OfxReader node, string name, TextBuffer target, bool required, bool clear)
 		{
 			if (clear)
 			{

@@ -2096,7 +2096,7 @@ namespace App.Records
 			return 0;
 		}
 
-		public void ReadElementInto(TextBuffer target, IOfxReader reader, System.String path, bool required)
+		public void ReadElementInto(TextBuffer target, OfxReader reader, System.String path, bool required)
 		{
 			bool missing = !reader.wf(path);
 			if (!missing)
@@ -2115,7 +2115,7 @@ namespace App.Records
 			}
 		}
 
-		public int FindElementIndex(IOfxReader reader, System.String path, System.String name)
+		public int FindElementIndex(OfxReader reader, System.String path, System.String name)
 		{
 			int result;
 			int count;

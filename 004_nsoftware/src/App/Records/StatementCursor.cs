@@ -1,6 +1,6 @@
 namespace App.Records
 {
-	internal sealed class StatementCursor: IOfxReader
+	internal sealed class StatementCursor: OfxReader
 	{
 		public StatementCursor(object owner, object context)
 		:base(owner, context)

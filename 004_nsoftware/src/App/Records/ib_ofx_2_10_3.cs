@@ -56,7 +56,7 @@ internal sealed class InvestmentPositionReader : OfxElementBase {
   /// Records the session that the formatting getters need later. If the element name matches no
   /// known tag, categoryIndex keeps its earlier value.
   /// </summary>
-  public void ReadPosition(IOfxReader reader, OfxSession session) {
+  public void ReadPosition(OfxReader reader, OfxSession session) {
     TextBuffer elementName = new TextBuffer();
     this.session = session;
     contextName.H(reader.wo());
@@ -176,7 +176,7 @@ internal sealed class SecurityInfoReader : OfxElementBase {
     categoryTags[index] = "STOCKINFO";
     categoryNames[index++] = "Stock information";
   }
-  public void ReadSecurityInfo(IOfxReader reader) {
+  public void ReadSecurityInfo(OfxReader reader) {
     TextBuffer elementName = new TextBuffer();
     contextName.H(reader.wo());
     elementName.H(reader.wL());
@@ -264,7 +264,7 @@ internal sealed class SecurityInfoReader : OfxElementBase {
 /// the start of an unregistered tag and waits for the next '&lt;'. State 2 buffers the next tag
 /// name up to '&gt;'.
 /// </summary>
-internal sealed class MessageTagWriter : IOfxReader {
+internal sealed class MessageTagWriter : OfxReader {
   
   /// <summary>
   /// Aggregate tags that hold child elements. These are never closed automatically. Duplicate
@@ -521,7 +521,7 @@ internal sealed class SignonProfileReader : OfxElementBase {
     charTypes[index++] = "ALPHAORNUMERIC";
     charTypes[index++] = "ALPHAANDNUMERIC";
   }
-  public void ReadSignonProfile(IOfxReader reader) {
+  public void ReadSignonProfile(OfxReader reader) {
     TextBuffer charType = new TextBuffer();
     contextName.H(reader.wo());
     // Required fields are read in this fixed order. The optional fields are read afterwards, and

@@ -10,7 +10,7 @@ namespace App.Records
 	/// SGML leaf ends where the next tag begins), so that a subclass can rewrite the message as
 	/// it passes.
 	/// </summary>
-	internal class IOfxReader : IConfigurable
+	internal class OfxReader : IConfigurable
 	{
 		private TextBuffer source = new TextBuffer();
 
@@ -30,7 +30,7 @@ namespace App.Records
 
 		private string fileEncoding = OfxConstants.no;
 
-		public IOfxReader(object owner, object context) : base(context)
+		public OfxReader(object owner, object context) : base(context)
 		{
 			this.owner = owner;
 			current = document;
