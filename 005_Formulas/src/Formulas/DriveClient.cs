@@ -7,7 +7,7 @@ namespace Formulas
 	/// parameters of its requests, its authorization, and the events that the JSON client
 	/// passes up.
 	/// </summary>
-	internal class XmlQueryControl : ITimeoutSettings
+	internal class XmlQueryControl : TimeoutSettings
 	{
 		protected internal JsonFeedConnector Connector;
 		private ObjectList attributes = new ObjectList();

@@ -321,7 +321,7 @@ internal sealed class CellReference2 {
   private int column = -1;
   private string name = "";
 }
-internal sealed class SpreadsheetDocument : ITimeoutSettings, IComponentHost, IOauthHost {
+internal sealed class SpreadsheetDocument : TimeoutSettings, IComponentHost, IOauthHost {
   public SpreadsheetDocument(object client, object ciclient) : base(ciclient) {
     connection = new ServiceConnection(client, ciclient, this);
     transport = new TransportSession(client, ciclient, this);

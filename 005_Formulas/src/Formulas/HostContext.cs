@@ -651,8 +651,8 @@ namespace Formulas
 
 		private void ThrowPending()
 		{
-			if (listener is ITimeoutSettings)
-				((ITimeoutSettings) listener).ThrowPendingError();
+			if (listener is TimeoutSettings)
+				((TimeoutSettings) listener).ThrowPendingError();
 		}
 
 		// Loading

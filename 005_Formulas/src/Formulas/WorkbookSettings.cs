@@ -7,7 +7,7 @@ namespace Formulas
 	/// setters forward to the primary context, named options go through ResolveSetting, and error
 	/// and custom function events are relayed to a listener.
 	/// </summary>
-	internal sealed class WorkbookSettings:  ITimeoutSettings, StateChange, ISpreadsheetComponent
+	internal sealed class WorkbookSettings:  TimeoutSettings, StateChange, ISpreadsheetComponent
 	{
     
     

@@ -2055,9 +2055,9 @@ namespace nsoftware.InSpreadsheet{
 		public int Timeout {
 			get {
 				try {
-					// Read through ITimeoutSettings but set through Tick. Both must refer to the
+					// Read through TimeoutSettings but set through Tick. Both must refer to the
 					// same value in seconds.
-					return ((ITimeoutSettings)obj).GetTimeout();
+					return ((TimeoutSettings)obj).GetTimeout();
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);

@@ -6,16 +6,16 @@ namespace Formulas
 	/// The base of the engines behind the components: the timeout, the interrupt, and the error
 	/// that an event handler raised while the engine was working.
 	/// </summary>
-	internal class ITimeoutSettings : IEngineCore
+	internal class TimeoutSettings : IEngineCore
 	{
 		private int timeout = 60;
 		private SpreadsheetException pendingError = null;
 
-		public ITimeoutSettings()
+		public TimeoutSettings()
 		{
 		}
 
-		public ITimeoutSettings(object syncRoot) : base(syncRoot)
+		public TimeoutSettings(object syncRoot) : base(syncRoot)
 		{
 		}
 
