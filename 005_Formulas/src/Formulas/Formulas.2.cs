@@ -515,7 +515,7 @@ internal sealed class SpreadsheetDocument : TimeoutSettings, IComponentHost, IOa
   }
 
   public NativeProxy GetRequestHeaders() {
-    return ((IRequestOptions) connection).GetRequestHeaders();
+    return ((RequestOptions) connection).GetRequestHeaders();
   }
 
   public void SetConnectionSettings(CertificateHandle value) {

@@ -4,7 +4,7 @@ namespace Formulas {
 	using System.IO;
 	using System.Globalization;
 
-	internal sealed class OAuthAuthorizer: IRequestOptions {
+	internal sealed class OAuthAuthorizer: RequestOptions {
 		private IOauthComponent instance=null;
 
 		private String accessToken;

@@ -514,7 +514,7 @@ namespace Formulas
             bool skip = listener == null;
             if (!skip)
             {
-                listener.n(kind, length, ((IRequestOptions)this).L[kind].R(length), data);
+                listener.n(kind, length, ((RequestOptions)this).L[kind].R(length), data);
             }
             skip = !batchResponseMode || !(kind == 1);
             if (!skip)

@@ -72,7 +72,7 @@ namespace nsoftware.InSpreadsheet{
 				obj.SetAuthFlow(0);
 				obj.SetClientSecret("");
 				obj.QL(0);
-				((IRequestOptions)obj).t("");
+				((RequestOptions)obj).t("");
 				obj.SetRefreshToken("");
 				obj.SetRedirectUri("");
 				obj.SetServerAuthUrl("");
@@ -1108,9 +1108,9 @@ namespace nsoftware.InSpreadsheet{
 		public Proxy Proxy {
 			get {
 				try {
-					// Read through the IRequestOptions interface, but written via aJ on the
+					// Read through the RequestOptions class, but written via aJ on the
 					// authorizer.
-					NativeProxy entity = ((IRequestOptions)obj).m();
+					NativeProxy entity = ((RequestOptions)obj).m();
 					return (entity == null) ? null : new Proxy(entity);
 				}
 				catch (SpreadsheetException ex) {
@@ -1855,7 +1855,7 @@ namespace nsoftware.InSpreadsheet{
 		public string Range {
 			get {
 				try {
-					return ((IRequestOptions)obj).d();
+					return ((RequestOptions)obj).d();
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -1863,7 +1863,7 @@ namespace nsoftware.InSpreadsheet{
 			}
 			set {
 				try {
-					((IRequestOptions)obj).t(value);
+					((RequestOptions)obj).t(value);
 				}
 				catch (SpreadsheetException ex) {
 					throw new InSpreadsheetOauthException(ex);
@@ -2187,7 +2187,7 @@ namespace nsoftware.InSpreadsheet{
 				rtk_pass = true;
 			}
 			try {
-				((IRequestOptions)obj).F(cookieName, cookieValue);
+				((RequestOptions)obj).F(cookieName, cookieValue);
 			}
 			catch (SpreadsheetException ex) {
 				throw new InSpreadsheetOauthException(ex);

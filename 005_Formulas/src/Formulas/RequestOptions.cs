@@ -10,7 +10,7 @@ namespace Formulas
 	/// and body, the response's status, headers and data, the settings of the connection, and the
 	/// events of a transfer. Method codes: 1 GET, 2 POST, 3 HEAD, 5 PUT, 6 DELETE.
 	/// </summary>
-	internal class IRequestOptions : TimeoutSettings
+	internal class RequestOptions : TimeoutSettings
 	{
 		/// <summary>The progress of the two directions of a transfer, 0 sending and 1 receiving.</summary>
 		protected internal TransferProgress[] L = new TransferProgress[] { new TransferProgress(), new TransferProgress() };
@@ -74,7 +74,7 @@ namespace Formulas
 			get { return io; }
 		}
 
-		public IRequestOptions(object owner, object syncRoot) : base(syncRoot)
+		public RequestOptions(object owner, object syncRoot) : base(syncRoot)
 		{
 		}
 
