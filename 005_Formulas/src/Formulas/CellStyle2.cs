@@ -56,14 +56,14 @@ namespace Formulas {
             font.SetWeight(c);
         }
 
-        public string GetBorderColor()
+        public string GetBackgroundColor()
         {
-            return font.GetBorderColor();
+            return font.GetBackgroundColor();
         }
 
-        public void SetBorderColor(string c)
+        public void SetBackgroundColor(string c)
         {
-            font.SetBorderColor(c);
+            font.SetBackgroundColor(c);
         }
 
         public string GetNumberFormat()

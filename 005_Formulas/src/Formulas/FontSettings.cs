@@ -20,7 +20,7 @@ namespace Formulas {
         private string fillColor = "auto=;indexed=;rgb=;tint=;theme=";
 
         private int alignment = 0;
-        private string borderColor = "auto=;indexed=;rgb=;tint=;theme=";
+        private string backgroundColor = "auto=;indexed=;rgb=;tint=;theme=";
 
         private string foregroundColor = "auto=;indexed=;rgb=;tint=;theme=";
 
@@ -33,7 +33,7 @@ namespace Formulas {
         private int vertAlign = 0;
         /// <summary>
         /// Bits: 1 id, 2 weight, 4 numberFormat, 8 charset, 0x10 name, 0x20 size, 0x40 alignment,
-        /// 0x80 border color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
+        /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
         /// vertAlign, 0x4000 underline.
         /// </summary>
         public int DirtyFlags = 0;
@@ -48,7 +48,7 @@ namespace Formulas {
             a.fontSize = fontSize;
             a.fillColor = fillColor;
             a.alignment = alignment;
-            a.borderColor = borderColor;
+            a.backgroundColor = backgroundColor;
             a.foregroundColor = foregroundColor;
             a.underline = underline;
             a.scheme = scheme;
@@ -67,7 +67,7 @@ namespace Formulas {
             return id == a.id && weight == a.weight && numberFormat.Equals(a.numberFormat) &&
                 charset == a.charset && alignment == a.alignment && fontSize == a.fontSize &&
                 fillColor.Equals(a.fillColor) && fontName.Equals(a.fontName) &&
-                foregroundColor.Equals(a.foregroundColor) && borderColor.Equals(a.borderColor) &&
+                foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
                 bold == a.bold && scheme == a.scheme && vertAlign == a.vertAlign &&
                 underline.Equals(a.underline);
         }
@@ -92,14 +92,14 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 2;
         }
 
-        public string GetBorderColor()
+        public string GetBackgroundColor()
         {
-            return borderColor;
+            return backgroundColor;
         }
 
-        public void SetBorderColor(string a)
+        public void SetBackgroundColor(string a)
         {
-            borderColor = a;
+            backgroundColor = a;
             DirtyFlags = DirtyFlags | 0x0080;
         }
 

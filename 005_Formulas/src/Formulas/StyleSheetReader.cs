@@ -814,7 +814,7 @@ namespace Formulas
 																																																			style.SetFillColor(font.Color);
 																																																			style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
 																																																			FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
-																																																			style.SetBorderColor(fill.BackgroundColor);
+																																																			style.SetBackgroundColor(fill.BackgroundColor);
 																																																			style.SetForegroundColor(fill.ForegroundColor);
 																																																			if (!fill.PatternType.Equals(""))
 																																																			{
@@ -1048,7 +1048,7 @@ namespace Formulas
 		{
 			FillInfo fill = new FillInfo();
 			fill.ForegroundColor = style.GetForegroundColor();
-			fill.BackgroundColor = style.GetBorderColor();
+			fill.BackgroundColor = style.GetBackgroundColor();
 			fill.PatternType = style.GetUnderline();
 			if (fill.PatternType.Equals("none"))
 			{
@@ -1203,7 +1203,7 @@ namespace Formulas
 			if (!format.FillId.Equals("0"))
 			{
 				FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
-				style.SetBorderColor(fill.BackgroundColor);
+				style.SetBackgroundColor(fill.BackgroundColor);
 				style.SetForegroundColor(fill.ForegroundColor);
 				if (!fill.PatternType.Equals(""))
 				{

@@ -24,8 +24,8 @@ namespace Formulas {
             public void SetFontId(int a) { style.SetFontId(a); if( sheet != null) sheet.SetCellContent( range, style); }
             public int Weight() { return style.GetWeight(); }
             public void SetWeight(int a) { style.SetWeight(a); if(sheet != null) sheet.SetCellContent( range, style); }
-            public string BorderColor() { return style.GetBorderColor();}
-            public void SetBorderColor(string a) { style.SetBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public string BackgroundColor() { return style.GetBackgroundColor();}
+            public void SetBackgroundColor(string a) { style.SetBackgroundColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string NumberFormat() { return style.GetNumberFormat();}
             public void SetNumberFormat(string a) { style.SetNumberFormat(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int FormatId() { return style.GetFormatId();}

@@ -48,7 +48,7 @@ namespace nsoftware.InSpreadsheet {
             // exception passes through unchanged.
             get {
                 try {
-                    return obj.BorderColor();
+                    return obj.BackgroundColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -56,7 +56,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetBorderColor(value);
+                    obj.SetBackgroundColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
