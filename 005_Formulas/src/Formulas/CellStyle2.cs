@@ -66,12 +66,12 @@ namespace Formulas {
             font.SetBackgroundColor(c);
         }
 
-        public string GetNumberFormat()
+        public string GetBottomBorderColor()
         {
             return format.quaternaryColor;
         }
 
-        public void SetNumberFormat(string c)
+        public void SetBottomBorderColor(string c)
         {
             format.quaternaryColor = c;
             format.reservedCount |= 512;

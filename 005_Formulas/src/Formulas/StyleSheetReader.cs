@@ -828,7 +828,7 @@ namespace Formulas
 																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 																																																			style.SetBorder(border.Top.Color);
 																																																			style.SetFormatId(CellFormatter.BorderStyleFromName(border.Bottom.Style));
-																																																			style.SetNumberFormat(border.Bottom.Color);
+																																																			style.SetBottomBorderColor(border.Bottom.Color);
 																																																			style.SetBold(format.WrapText);
 																																																			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 																																																			style.SetWeight(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
@@ -926,7 +926,7 @@ namespace Formulas
 			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
 			border.Top.Color = style.GetBorder();
 			border.Bottom.Style = CellFormatter.BorderStyleToName(style.GetFormatId());
-			border.Bottom.Color = style.GetNumberFormat();
+			border.Bottom.Color = style.GetBottomBorderColor();
 			return border;
 		}
 
@@ -1220,7 +1220,7 @@ namespace Formulas
 				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 				style.SetBorder(border.Top.Color);
 				style.SetFormatId(CellFormatter.BorderStyleFromName(border.Bottom.Style));
-				style.SetNumberFormat(border.Bottom.Color);
+				style.SetBottomBorderColor(border.Bottom.Color);
 			}
 			style.SetBold(format.WrapText);
 			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));

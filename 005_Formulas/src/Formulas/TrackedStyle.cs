@@ -26,8 +26,8 @@ namespace Formulas {
             public void SetWeight(int a) { style.SetWeight(a); if(sheet != null) sheet.SetCellContent( range, style); }
             public string BackgroundColor() { return style.GetBackgroundColor();}
             public void SetBackgroundColor(string a) { style.SetBackgroundColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public string NumberFormat() { return style.GetNumberFormat();}
-            public void SetNumberFormat(string a) { style.SetNumberFormat(a); if ( sheet != null) sheet.SetCellContent( range, style); }
+            public string BottomBorderColor() { return style.GetBottomBorderColor();}
+            public void SetBottomBorderColor(string a) { style.SetBottomBorderColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int FormatId() { return style.GetFormatId();}
             public void SetFormatId(int a) { style.SetFormatId(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int Charset() { return style.GetCharset();}

@@ -74,7 +74,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.NumberFormat();
+                    return obj.BottomBorderColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -82,7 +82,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetNumberFormat(value);
+                    obj.SetBottomBorderColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
