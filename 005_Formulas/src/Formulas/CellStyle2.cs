@@ -77,12 +77,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetFormatId()
+        public int GetBottomBorderStyle()
         {
             return format.quaternaryIndex;
         }
 
-        public void SetFormatId(int c)
+        public void SetBottomBorderStyle(int c)
         {
             format.quaternaryIndex = c;
             format.reservedCount |= 512;

@@ -827,7 +827,7 @@ namespace Formulas
 																																																			style.SetProtection(border.Right.Color);
 																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 																																																			style.SetBorder(border.Top.Color);
-																																																			style.SetFormatId(CellFormatter.BorderStyleFromName(border.Bottom.Style));
+																																																			style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 																																																			style.SetBottomBorderColor(border.Bottom.Color);
 																																																			style.SetBold(format.WrapText);
 																																																			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
@@ -925,7 +925,7 @@ namespace Formulas
 			border.Right.Color = style.GetProtection();
 			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
 			border.Top.Color = style.GetBorder();
-			border.Bottom.Style = CellFormatter.BorderStyleToName(style.GetFormatId());
+			border.Bottom.Style = CellFormatter.BorderStyleToName(style.GetBottomBorderStyle());
 			border.Bottom.Color = style.GetBottomBorderColor();
 			return border;
 		}
@@ -1219,7 +1219,7 @@ namespace Formulas
 				style.SetProtection(border.Right.Color);
 				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 				style.SetBorder(border.Top.Color);
-				style.SetFormatId(CellFormatter.BorderStyleFromName(border.Bottom.Style));
+				style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 				style.SetBottomBorderColor(border.Bottom.Color);
 			}
 			style.SetBold(format.WrapText);

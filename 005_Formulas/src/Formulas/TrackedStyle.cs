@@ -28,8 +28,8 @@ namespace Formulas {
             public void SetBackgroundColor(string a) { style.SetBackgroundColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string BottomBorderColor() { return style.GetBottomBorderColor();}
             public void SetBottomBorderColor(string a) { style.SetBottomBorderColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
-            public int FormatId() { return style.GetFormatId();}
-            public void SetFormatId(int a) { style.SetFormatId(a); if ( sheet != null) sheet.SetCellContent( range, style); }
+            public int BottomBorderStyle() { return style.GetBottomBorderStyle();}
+            public void SetBottomBorderStyle(int a) { style.SetBottomBorderStyle(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int Charset() { return style.GetCharset();}
             public void SetCharset(int a) { style.SetCharset(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string FontName() { return style.GetFontName();}

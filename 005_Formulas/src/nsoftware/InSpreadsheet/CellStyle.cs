@@ -102,7 +102,7 @@ namespace nsoftware.InSpreadsheet {
             // define pass through unchecked in both directions.
             get {
                 try {
-                    return (BorderStyles)obj.FormatId();
+                    return (BorderStyles)obj.BottomBorderStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -110,7 +110,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetFormatId((int)value);
+                    obj.SetBottomBorderStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
