@@ -214,12 +214,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public string GetPattern()
+        public string GetHorizontalBorderColor()
         {
             return format.quinaryColor;
         }
 
-        public void SetPattern(string c)
+        public void SetHorizontalBorderColor(string c)
         {
             format.quinaryColor = c;
             format.reservedCount |= 512;

@@ -61,8 +61,8 @@ namespace Formulas {
             public void SetProtection(string a) { style.SetProtection(a);  if(sheet != null) sheet.SetCellContent( range, style); }
             public int FillId() { return style.GetFillId(); }
             public void SetFillId(int a) { style.SetFillId(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public string Pattern() { return style.GetPattern(); }
-            public void SetPattern(string a) { style.SetPattern(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public string HorizontalBorderColor() { return style.GetHorizontalBorderColor(); }
+            public void SetHorizontalBorderColor(string a) { style.SetHorizontalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Wrap() { return style.GetWrap(); }
             public void SetWrap(int a) { style.SetWrap(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string Rotation() { return style.GetRotation(); }

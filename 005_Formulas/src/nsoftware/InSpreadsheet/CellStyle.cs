@@ -342,7 +342,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.Pattern();
+                    return obj.HorizontalBorderColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -350,7 +350,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetPattern(value);
+                    obj.SetHorizontalBorderColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
