@@ -225,12 +225,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetWrap()
+        public int GetHorizontalBorderStyle()
         {
             return format.quinaryIndex;
         }
 
-        public void SetWrap(int c)
+        public void SetHorizontalBorderStyle(int c)
         {
             format.quinaryIndex = c;
             format.reservedCount |= 512;

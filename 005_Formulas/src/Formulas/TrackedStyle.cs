@@ -63,8 +63,8 @@ namespace Formulas {
             public void SetFillId(int a) { style.SetFillId(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string HorizontalBorderColor() { return style.GetHorizontalBorderColor(); }
             public void SetHorizontalBorderColor(string a) { style.SetHorizontalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public int Wrap() { return style.GetWrap(); }
-            public void SetWrap(int a) { style.SetWrap(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int HorizontalBorderStyle() { return style.GetHorizontalBorderStyle(); }
+            public void SetHorizontalBorderStyle(int a) { style.SetHorizontalBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string Rotation() { return style.GetRotation(); }
             public void SetRotation(string a) { style.SetRotation(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Locked() { return style.GetLocked(); }

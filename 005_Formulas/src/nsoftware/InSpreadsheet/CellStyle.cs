@@ -368,7 +368,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (BorderStyles)obj.Wrap();
+                    return (BorderStyles)obj.HorizontalBorderStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -376,7 +376,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetWrap((int)value);
+                    obj.SetHorizontalBorderStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
