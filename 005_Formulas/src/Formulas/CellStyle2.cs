@@ -157,12 +157,12 @@ namespace Formulas {
             font.SetUnderline(c);
         }
 
-        public string GetFormatCode()
+        public string GetLeftBorderColor()
         {
             return format.primaryColor;
         }
 
-        public void SetFormatCode(string c)
+        public void SetLeftBorderColor(string c)
         {
             format.primaryColor = c;
             format.reservedCount |= 512;

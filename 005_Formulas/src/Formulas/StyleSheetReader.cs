@@ -822,7 +822,7 @@ namespace Formulas
 																																																			}
 																																																			BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 																																																			style.SetBorderId(CellFormatter.BorderStyleFromName(border.Left.Style));
-																																																			style.SetFormatCode(border.Left.Color);
+																																																			style.SetLeftBorderColor(border.Left.Color);
 																																																			style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
 																																																			style.SetProtection(border.Right.Color);
 																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
@@ -920,7 +920,7 @@ namespace Formulas
 		{
 			BorderInfo border = new BorderInfo();
 			border.Left.Style = CellFormatter.BorderStyleToName(style.GetBorderId());
-			border.Left.Color = style.GetFormatCode();
+			border.Left.Color = style.GetLeftBorderColor();
 			border.Right.Style = CellFormatter.BorderStyleToName(style.GetFillId());
 			border.Right.Color = style.GetProtection();
 			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
@@ -1214,7 +1214,7 @@ namespace Formulas
 			{
 				BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 				style.SetBorderId(CellFormatter.BorderStyleFromName(border.Left.Style));
-				style.SetFormatCode(border.Left.Color);
+				style.SetLeftBorderColor(border.Left.Color);
 				style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
 				style.SetProtection(border.Right.Color);
 				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));

@@ -45,8 +45,8 @@ namespace Formulas {
             public void SetAlignment(int a) { style.SetAlignment(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string ForegroundColor() { return style.GetForegroundColor(); }
             public void SetForegroundColor(string a) { style.SetForegroundColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
-            public string FormatCode() { return style.GetFormatCode();}
-            public void SetFormatCode(string a) { style.SetFormatCode(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public string LeftBorderColor() { return style.GetLeftBorderColor();}
+            public void SetLeftBorderColor(string a) { style.SetLeftBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public int BorderId() { return style.GetBorderId();}
             public void SetBorderId(int a) { style.SetBorderId(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string Locale() { return style.GetLocale();}

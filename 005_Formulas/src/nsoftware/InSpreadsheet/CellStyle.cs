@@ -394,7 +394,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.FormatCode();
+                    return obj.LeftBorderColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -402,7 +402,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetFormatCode(value);
+                    obj.SetLeftBorderColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
