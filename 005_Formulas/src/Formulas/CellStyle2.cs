@@ -168,12 +168,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetBorderId()
+        public int GetLeftBorderStyle()
         {
             return format.primaryIndex;
         }
 
-        public void SetBorderId(int c)
+        public void SetLeftBorderStyle(int c)
         {
             format.primaryIndex = c;
             format.reservedCount |= 512;

@@ -821,7 +821,7 @@ namespace Formulas
 																																																				style.SetUnderline(fill.PatternType);
 																																																			}
 																																																			BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
-																																																			style.SetBorderId(CellFormatter.BorderStyleFromName(border.Left.Style));
+																																																			style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
 																																																			style.SetLeftBorderColor(border.Left.Color);
 																																																			style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
 																																																			style.SetProtection(border.Right.Color);
@@ -919,7 +919,7 @@ namespace Formulas
 		private BorderInfo CreateBorder(CellStyle2 style)
 		{
 			BorderInfo border = new BorderInfo();
-			border.Left.Style = CellFormatter.BorderStyleToName(style.GetBorderId());
+			border.Left.Style = CellFormatter.BorderStyleToName(style.GetLeftBorderStyle());
 			border.Left.Color = style.GetLeftBorderColor();
 			border.Right.Style = CellFormatter.BorderStyleToName(style.GetFillId());
 			border.Right.Color = style.GetProtection();
@@ -1213,7 +1213,7 @@ namespace Formulas
 			if (!format.BorderId.Equals("0"))
 			{
 				BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
-				style.SetBorderId(CellFormatter.BorderStyleFromName(border.Left.Style));
+				style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
 				style.SetLeftBorderColor(border.Left.Color);
 				style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
 				style.SetProtection(border.Right.Color);

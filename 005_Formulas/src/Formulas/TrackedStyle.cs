@@ -47,8 +47,8 @@ namespace Formulas {
             public void SetForegroundColor(string a) { style.SetForegroundColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string LeftBorderColor() { return style.GetLeftBorderColor();}
             public void SetLeftBorderColor(string a) { style.SetLeftBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
-	        public int BorderId() { return style.GetBorderId();}
-            public void SetBorderId(int a) { style.SetBorderId(a); if ( sheet != null) sheet.SetCellContent( range, style); }
+	        public int LeftBorderStyle() { return style.GetLeftBorderStyle();}
+            public void SetLeftBorderStyle(int a) { style.SetLeftBorderStyle(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string Locale() { return style.GetLocale();}
             /// <summary>
             /// The value is registered with StyleSheetReader before anything is stored. If

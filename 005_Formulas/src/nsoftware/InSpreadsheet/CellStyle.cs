@@ -420,7 +420,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (BorderStyles)obj.BorderId();
+                    return (BorderStyles)obj.LeftBorderStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -428,7 +428,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetBorderId((int)value);
+                    obj.SetLeftBorderStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
