@@ -192,12 +192,12 @@ namespace Formulas {
             font.SetNumberFormat(c);
         }
 
-        public string GetProtection()
+        public string GetRightBorderColor()
         {
             return format.secondaryColor;
         }
 
-        public void SetProtection(string c)
+        public void SetRightBorderColor(string c)
         {
             format.secondaryColor = c;
             format.reservedCount |= 512;

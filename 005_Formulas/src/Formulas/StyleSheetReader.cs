@@ -824,7 +824,7 @@ namespace Formulas
 																																																			style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
 																																																			style.SetLeftBorderColor(border.Left.Color);
 																																																			style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
-																																																			style.SetProtection(border.Right.Color);
+																																																			style.SetRightBorderColor(border.Right.Color);
 																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 																																																			style.SetBorder(border.Top.Color);
 																																																			style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
@@ -922,7 +922,7 @@ namespace Formulas
 			border.Left.Style = CellFormatter.BorderStyleToName(style.GetLeftBorderStyle());
 			border.Left.Color = style.GetLeftBorderColor();
 			border.Right.Style = CellFormatter.BorderStyleToName(style.GetFillId());
-			border.Right.Color = style.GetProtection();
+			border.Right.Color = style.GetRightBorderColor();
 			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
 			border.Top.Color = style.GetBorder();
 			border.Bottom.Style = CellFormatter.BorderStyleToName(style.GetBottomBorderStyle());
@@ -1216,7 +1216,7 @@ namespace Formulas
 				style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
 				style.SetLeftBorderColor(border.Left.Color);
 				style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
-				style.SetProtection(border.Right.Color);
+				style.SetRightBorderColor(border.Right.Color);
 				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 				style.SetBorder(border.Top.Color);
 				style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));

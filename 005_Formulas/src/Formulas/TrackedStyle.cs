@@ -57,8 +57,8 @@ namespace Formulas {
             /// </summary>
             public void SetLocale(string a) { bool b = StyleSheetReader.TryRegisterFormat(a);
                 if(!b) throw new SpreadsheetException( 512, "Cannot parse NumberFormat." ); style.SetLocale(a); if(sheet != null) sheet.SetCellContent(range,style);}
-	        public string Protection() { return style.GetProtection();}
-            public void SetProtection(string a) { style.SetProtection(a);  if(sheet != null) sheet.SetCellContent( range, style); }
+	        public string RightBorderColor() { return style.GetRightBorderColor();}
+            public void SetRightBorderColor(string a) { style.SetRightBorderColor(a);  if(sheet != null) sheet.SetCellContent( range, style); }
             public int FillId() { return style.GetFillId(); }
             public void SetFillId(int a) { style.SetFillId(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string HorizontalBorderColor() { return style.GetHorizontalBorderColor(); }

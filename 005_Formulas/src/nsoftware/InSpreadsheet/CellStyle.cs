@@ -446,7 +446,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.Protection();
+                    return obj.RightBorderColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -454,7 +454,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetProtection(value);
+                    obj.SetRightBorderColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
