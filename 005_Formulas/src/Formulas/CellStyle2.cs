@@ -203,12 +203,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetFillId()
+        public int GetRightBorderStyle()
         {
             return format.secondaryIndex;
         }
 
-        public void SetFillId(int c)
+        public void SetRightBorderStyle(int c)
         {
             format.secondaryIndex = c;
             format.reservedCount |= 512;

@@ -823,7 +823,7 @@ namespace Formulas
 																																																			BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 																																																			style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
 																																																			style.SetLeftBorderColor(border.Left.Color);
-																																																			style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
+																																																			style.SetRightBorderStyle(CellFormatter.BorderStyleFromName(border.Right.Style));
 																																																			style.SetRightBorderColor(border.Right.Color);
 																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 																																																			style.SetBorder(border.Top.Color);
@@ -921,7 +921,7 @@ namespace Formulas
 			BorderInfo border = new BorderInfo();
 			border.Left.Style = CellFormatter.BorderStyleToName(style.GetLeftBorderStyle());
 			border.Left.Color = style.GetLeftBorderColor();
-			border.Right.Style = CellFormatter.BorderStyleToName(style.GetFillId());
+			border.Right.Style = CellFormatter.BorderStyleToName(style.GetRightBorderStyle());
 			border.Right.Color = style.GetRightBorderColor();
 			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
 			border.Top.Color = style.GetBorder();
@@ -1215,7 +1215,7 @@ namespace Formulas
 				BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 				style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
 				style.SetLeftBorderColor(border.Left.Color);
-				style.SetFillId(CellFormatter.BorderStyleFromName(border.Right.Style));
+				style.SetRightBorderStyle(CellFormatter.BorderStyleFromName(border.Right.Style));
 				style.SetRightBorderColor(border.Right.Color);
 				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
 				style.SetBorder(border.Top.Color);

@@ -59,8 +59,8 @@ namespace Formulas {
                 if(!b) throw new SpreadsheetException( 512, "Cannot parse NumberFormat." ); style.SetLocale(a); if(sheet != null) sheet.SetCellContent(range,style);}
 	        public string RightBorderColor() { return style.GetRightBorderColor();}
             public void SetRightBorderColor(string a) { style.SetRightBorderColor(a);  if(sheet != null) sheet.SetCellContent( range, style); }
-            public int FillId() { return style.GetFillId(); }
-            public void SetFillId(int a) { style.SetFillId(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int RightBorderStyle() { return style.GetRightBorderStyle(); }
+            public void SetRightBorderStyle(int a) { style.SetRightBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string HorizontalBorderColor() { return style.GetHorizontalBorderColor(); }
             public void SetHorizontalBorderColor(string a) { style.SetHorizontalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int HorizontalBorderStyle() { return style.GetHorizontalBorderStyle(); }

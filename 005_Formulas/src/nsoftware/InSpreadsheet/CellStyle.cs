@@ -472,7 +472,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (BorderStyles)obj.FillId();
+                    return (BorderStyles)obj.RightBorderStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -480,7 +480,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetFillId((int)value);
+                    obj.SetRightBorderStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
