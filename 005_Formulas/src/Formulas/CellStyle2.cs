@@ -266,12 +266,12 @@ namespace Formulas {
             font.SetScheme(c);
         }
 
-        public string GetBorder()
+        public string GetTopBorderColor()
         {
             return format.tertiaryColor;
         }
 
-        public void SetBorder(string c)
+        public void SetTopBorderColor(string c)
         {
             format.tertiaryColor = c;
             format.reservedCount |= 512;

@@ -826,7 +826,7 @@ namespace Formulas
 																																																			style.SetRightBorderStyle(CellFormatter.BorderStyleFromName(border.Right.Style));
 																																																			style.SetRightBorderColor(border.Right.Color);
 																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
-																																																			style.SetBorder(border.Top.Color);
+																																																			style.SetTopBorderColor(border.Top.Color);
 																																																			style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 																																																			style.SetBottomBorderColor(border.Bottom.Color);
 																																																			style.SetBold(format.WrapText);
@@ -924,7 +924,7 @@ namespace Formulas
 			border.Right.Style = CellFormatter.BorderStyleToName(style.GetRightBorderStyle());
 			border.Right.Color = style.GetRightBorderColor();
 			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
-			border.Top.Color = style.GetBorder();
+			border.Top.Color = style.GetTopBorderColor();
 			border.Bottom.Style = CellFormatter.BorderStyleToName(style.GetBottomBorderStyle());
 			border.Bottom.Color = style.GetBottomBorderColor();
 			return border;
@@ -1218,7 +1218,7 @@ namespace Formulas
 				style.SetRightBorderStyle(CellFormatter.BorderStyleFromName(border.Right.Style));
 				style.SetRightBorderColor(border.Right.Color);
 				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
-				style.SetBorder(border.Top.Color);
+				style.SetTopBorderColor(border.Top.Color);
 				style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 				style.SetBottomBorderColor(border.Bottom.Color);
 			}

@@ -71,8 +71,8 @@ namespace Formulas {
             public void SetLocked(int a) { style.SetLocked(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Scheme() { return style.GetScheme(); }
             public void SetScheme(int a) { style.SetScheme(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public string Border() { return style.GetBorder(); }
-            public void SetBorder(string a) { style.SetBorder(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public string TopBorderColor() { return style.GetTopBorderColor(); }
+            public void SetTopBorderColor(string a) { style.SetTopBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Xf() { return style.GetXf(); }
             public void SetXf(int a) { style.SetXf(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public bool Bold() { return style.GetBold();}

@@ -526,7 +526,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.Border();
+                    return obj.TopBorderColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -534,7 +534,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetBorder(value);
+                    obj.SetTopBorderColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
