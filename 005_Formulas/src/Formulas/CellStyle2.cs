@@ -277,12 +277,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetXf()
+        public int GetTopBorderStyle()
         {
             return format.tertiaryIndex;
         }
 
-        public void SetXf(int c)
+        public void SetTopBorderStyle(int c)
         {
             format.tertiaryIndex = c;
             format.reservedCount |= 512;

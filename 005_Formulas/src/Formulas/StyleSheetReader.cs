@@ -825,7 +825,7 @@ namespace Formulas
 																																																			style.SetLeftBorderColor(border.Left.Color);
 																																																			style.SetRightBorderStyle(CellFormatter.BorderStyleFromName(border.Right.Style));
 																																																			style.SetRightBorderColor(border.Right.Color);
-																																																			style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
+																																																			style.SetTopBorderStyle(CellFormatter.BorderStyleFromName(border.Top.Style));
 																																																			style.SetTopBorderColor(border.Top.Color);
 																																																			style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 																																																			style.SetBottomBorderColor(border.Bottom.Color);
@@ -923,7 +923,7 @@ namespace Formulas
 			border.Left.Color = style.GetLeftBorderColor();
 			border.Right.Style = CellFormatter.BorderStyleToName(style.GetRightBorderStyle());
 			border.Right.Color = style.GetRightBorderColor();
-			border.Top.Style = CellFormatter.BorderStyleToName(style.GetXf());
+			border.Top.Style = CellFormatter.BorderStyleToName(style.GetTopBorderStyle());
 			border.Top.Color = style.GetTopBorderColor();
 			border.Bottom.Style = CellFormatter.BorderStyleToName(style.GetBottomBorderStyle());
 			border.Bottom.Color = style.GetBottomBorderColor();
@@ -1217,7 +1217,7 @@ namespace Formulas
 				style.SetLeftBorderColor(border.Left.Color);
 				style.SetRightBorderStyle(CellFormatter.BorderStyleFromName(border.Right.Style));
 				style.SetRightBorderColor(border.Right.Color);
-				style.SetXf(CellFormatter.BorderStyleFromName(border.Top.Style));
+				style.SetTopBorderStyle(CellFormatter.BorderStyleFromName(border.Top.Style));
 				style.SetTopBorderColor(border.Top.Color);
 				style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 				style.SetBottomBorderColor(border.Bottom.Color);

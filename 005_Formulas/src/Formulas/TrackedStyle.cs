@@ -73,8 +73,8 @@ namespace Formulas {
             public void SetScheme(int a) { style.SetScheme(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string TopBorderColor() { return style.GetTopBorderColor(); }
             public void SetTopBorderColor(string a) { style.SetTopBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public int Xf() { return style.GetXf(); }
-            public void SetXf(int a) { style.SetXf(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int TopBorderStyle() { return style.GetTopBorderStyle(); }
+            public void SetTopBorderStyle(int a) { style.SetTopBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public bool Bold() { return style.GetBold();}
             public void SetBold(bool a) { style.SetBold(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int VertAlign() { return style.GetVertAlign(); }

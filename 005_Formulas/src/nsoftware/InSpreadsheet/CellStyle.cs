@@ -552,7 +552,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (BorderStyles)obj.Xf();
+                    return (BorderStyles)obj.TopBorderStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -560,7 +560,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetXf((int)value);
+                    obj.SetTopBorderStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
