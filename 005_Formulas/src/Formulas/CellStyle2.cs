@@ -236,12 +236,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public string GetRotation()
+        public string GetVerticalBorderColor()
         {
             return format.senaryColor;
         }
 
-        public void SetRotation(string c)
+        public void SetVerticalBorderColor(string c)
         {
             format.senaryColor = c;
             format.reservedCount |= 512;

@@ -65,8 +65,8 @@ namespace Formulas {
             public void SetHorizontalBorderColor(string a) { style.SetHorizontalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int HorizontalBorderStyle() { return style.GetHorizontalBorderStyle(); }
             public void SetHorizontalBorderStyle(int a) { style.SetHorizontalBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public string Rotation() { return style.GetRotation(); }
-            public void SetRotation(string a) { style.SetRotation(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public string VerticalBorderColor() { return style.GetVerticalBorderColor(); }
+            public void SetVerticalBorderColor(string a) { style.SetVerticalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Locked() { return style.GetLocked(); }
             public void SetLocked(int a) { style.SetLocked(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Scheme() { return style.GetScheme(); }

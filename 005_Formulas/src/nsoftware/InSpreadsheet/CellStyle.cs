@@ -604,7 +604,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.Rotation();
+                    return obj.VerticalBorderColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -612,7 +612,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetRotation(value);
+                    obj.SetVerticalBorderColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
