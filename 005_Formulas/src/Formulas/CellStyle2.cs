@@ -247,12 +247,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetLocked()
+        public int GetVerticalBorderStyle()
         {
             return format.senaryIndex;
         }
 
-        public void SetLocked(int c)
+        public void SetVerticalBorderStyle(int c)
         {
             format.senaryIndex = c;
             format.reservedCount |= 512;

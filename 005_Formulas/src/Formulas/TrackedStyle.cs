@@ -67,8 +67,8 @@ namespace Formulas {
             public void SetHorizontalBorderStyle(int a) { style.SetHorizontalBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string VerticalBorderColor() { return style.GetVerticalBorderColor(); }
             public void SetVerticalBorderColor(string a) { style.SetVerticalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public int Locked() { return style.GetLocked(); }
-            public void SetLocked(int a) { style.SetLocked(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int VerticalBorderStyle() { return style.GetVerticalBorderStyle(); }
+            public void SetVerticalBorderStyle(int a) { style.SetVerticalBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int Scheme() { return style.GetScheme(); }
             public void SetScheme(int a) { style.SetScheme(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string TopBorderColor() { return style.GetTopBorderColor(); }

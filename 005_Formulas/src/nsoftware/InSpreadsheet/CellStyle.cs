@@ -630,7 +630,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (BorderStyles)obj.Locked();
+                    return (BorderStyles)obj.VerticalBorderStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -638,7 +638,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetLocked((int)value);
+                    obj.SetVerticalBorderStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
