@@ -117,14 +117,14 @@ namespace Formulas {
             font.SetFontSize(c);
         }
 
-        public string GetFillColor()
+        public string GetFontColor()
         {
-            return font.GetFillColor();
+            return font.GetFontColor();
         }
 
-        public void SetFillColor(string c)
+        public void SetFontColor(string c)
         {
-            font.SetFillColor(c);
+            font.SetFontColor(c);
         }
 
         public int GetAlignment()

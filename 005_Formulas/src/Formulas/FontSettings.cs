@@ -17,7 +17,7 @@ namespace Formulas {
 
         private double fontSize = 11;
 
-        private string fillColor = "auto=;indexed=;rgb=;tint=;theme=";
+        private string fontColor = "auto=;indexed=;rgb=;tint=;theme=";
 
         private int alignment = 0;
         private string backgroundColor = "auto=;indexed=;rgb=;tint=;theme=";
@@ -46,7 +46,7 @@ namespace Formulas {
             a.charset = charset;
             a.fontName = fontName;
             a.fontSize = fontSize;
-            a.fillColor = fillColor;
+            a.fontColor = fontColor;
             a.alignment = alignment;
             a.backgroundColor = backgroundColor;
             a.foregroundColor = foregroundColor;
@@ -66,7 +66,7 @@ namespace Formulas {
         {
             return id == a.id && weight == a.weight && numberFormat.Equals(a.numberFormat) &&
                 charset == a.charset && alignment == a.alignment && fontSize == a.fontSize &&
-                fillColor.Equals(a.fillColor) && fontName.Equals(a.fontName) &&
+                fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
                 bold == a.bold && scheme == a.scheme && vertAlign == a.vertAlign &&
                 underline.Equals(a.underline);
@@ -134,14 +134,14 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x0020;
         }
 
-        public string GetFillColor()
+        public string GetFontColor()
         {
-            return fillColor;
+            return fontColor;
         }
 
-        public void SetFillColor(string a)
+        public void SetFontColor(string a)
         {
-            fillColor = a;
+            fontColor = a;
             DirtyFlags = DirtyFlags | 0x1000;
         }
 

@@ -811,7 +811,7 @@ namespace Formulas
 																																																			}
 																																																			style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
 																																																			style.SetCharset(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
-																																																			style.SetFillColor(font.Color);
+																																																			style.SetFontColor(font.Color);
 																																																			style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
 																																																			FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
 																																																			style.SetBackgroundColor(fill.BackgroundColor);
@@ -1040,7 +1040,7 @@ namespace Formulas
 					}
 				}
 			}
-			font.Color = style.GetFillColor();
+			font.Color = style.GetFontColor();
 			return font;
 		}
 
@@ -1197,7 +1197,7 @@ namespace Formulas
 				}
 				style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
 				style.SetCharset(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
-				style.SetFillColor(font.Color);
+				style.SetFontColor(font.Color);
 				style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
 			}
 			if (!format.FillId.Equals("0"))

@@ -39,8 +39,8 @@ namespace Formulas {
             /// </summary>
             public int FontSize() { return (int)style.GetFontSize();}
             public void SetFontSize(int a) { style.SetFontSize(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public string FillColor() { return style.GetFillColor();}
-            public void SetFillColor(string a) { style.SetFillColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
+            public string FontColor() { return style.GetFontColor();}
+            public void SetFontColor(string a) { style.SetFontColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int Alignment() { return style.GetAlignment(); }
             public void SetAlignment(int a) { style.SetAlignment(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string ForegroundColor() { return style.GetForegroundColor(); }

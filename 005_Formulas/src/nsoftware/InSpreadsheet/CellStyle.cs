@@ -128,7 +128,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.FillColor();
+                    return obj.FontColor();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -136,7 +136,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetFillColor(value);
+                    obj.SetFontColor(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
