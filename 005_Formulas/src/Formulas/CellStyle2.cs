@@ -88,12 +88,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetCharset()
-        { return font.GetCharset(); }
+        public int GetFontEffect()
+        { return font.GetFontEffect(); }
 
-        public void SetCharset( int c)
+        public void SetFontEffect( int c)
         {
-            font.SetCharset(c);
+            font.SetFontEffect(c);
         }
 
         public string GetFontName()

@@ -12,7 +12,7 @@ namespace Formulas {
         private int weight = 0;
         private string numberFormat = "0";
 
-        private int charset = 0;
+        private int fontEffect = 0;
         private string fontName = "Calibri";
 
         private double fontSize = 11;
@@ -32,7 +32,7 @@ namespace Formulas {
 
         private int vertAlign = 0;
         /// <summary>
-        /// Bits: 1 id, 2 weight, 4 numberFormat, 8 charset, 0x10 name, 0x20 size, 0x40 alignment,
+        /// Bits: 1 id, 2 weight, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 alignment,
         /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
         /// vertAlign, 0x4000 underline.
         /// </summary>
@@ -43,7 +43,7 @@ namespace Formulas {
             a.id = id;
             a.weight = weight;
             a.numberFormat = numberFormat;
-            a.charset = charset;
+            a.fontEffect = fontEffect;
             a.fontName = fontName;
             a.fontSize = fontSize;
             a.fontColor = fontColor;
@@ -65,7 +65,7 @@ namespace Formulas {
         public bool Equals(FontSettings a)
         {
             return id == a.id && weight == a.weight && numberFormat.Equals(a.numberFormat) &&
-                charset == a.charset && alignment == a.alignment && fontSize == a.fontSize &&
+                fontEffect == a.fontEffect && alignment == a.alignment && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
                 bold == a.bold && scheme == a.scheme && vertAlign == a.vertAlign &&
@@ -103,12 +103,12 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x0080;
         }
 
-        public int GetCharset()
-        { return charset; }
+        public int GetFontEffect()
+        { return fontEffect; }
 
-        public void SetCharset( int a)
+        public void SetFontEffect( int a)
         {
-            charset = a;
+            fontEffect = a;
             DirtyFlags = DirtyFlags | 0x0008;
         }
 

@@ -810,7 +810,7 @@ namespace Formulas
 																																																				style.SetFontSize(array[0]);
 																																																			}
 																																																			style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
-																																																			style.SetCharset(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
+																																																			style.SetFontEffect(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 																																																			style.SetFontColor(font.Color);
 																																																			style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
 																																																			FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
@@ -935,40 +935,40 @@ namespace Formulas
 			FontInfo font = new FontInfo();
 			font.Name = style.GetFontName();
 			font.Size = style.GetFontSize() + "";
-			if (style.GetCharset() == 0)
+			if (style.GetFontEffect() == 0)
 			{
 				font.Strikeout = "0";
 			}
 			else
 			{
-				if (style.GetCharset() == 1)
+				if (style.GetFontEffect() == 1)
 				{
 					font.Strikeout = "1";
 				}
 				else
 				{
-					if (style.GetCharset() == 5)
+					if (style.GetFontEffect() == 5)
 					{
 						font.Strikeout = "1";
 						font.VertAlign = "subscript";
 					}
 					else
 					{
-						if (style.GetCharset() == 4)
+						if (style.GetFontEffect() == 4)
 						{
 							font.Strikeout = "1";
 							font.VertAlign = "superscript";
 						}
 						else
 						{
-							if (style.GetCharset() == 2)
+							if (style.GetFontEffect() == 2)
 							{
 								font.Strikeout = "0";
 								font.VertAlign = "superscript";
 							}
 							else
 							{
-								if (style.GetCharset() == 3)
+								if (style.GetFontEffect() == 3)
 								{
 									font.Strikeout = "0";
 									font.VertAlign = "subscript";
@@ -1196,7 +1196,7 @@ namespace Formulas
 					style.SetFontSize(size[0]);
 				}
 				style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
-				style.SetCharset(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
+				style.SetFontEffect(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 				style.SetFontColor(font.Color);
 				style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
 			}

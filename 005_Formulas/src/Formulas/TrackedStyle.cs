@@ -30,8 +30,8 @@ namespace Formulas {
             public void SetBottomBorderColor(string a) { style.SetBottomBorderColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public int BottomBorderStyle() { return style.GetBottomBorderStyle();}
             public void SetBottomBorderStyle(int a) { style.SetBottomBorderStyle(a); if ( sheet != null) sheet.SetCellContent( range, style); }
-            public int Charset() { return style.GetCharset();}
-            public void SetCharset(int a) { style.SetCharset(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int FontEffect() { return style.GetFontEffect();}
+            public void SetFontEffect(int a) { style.SetFontEffect(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string FontName() { return style.GetFontName();}
             public void SetFontName(string a) { style.SetFontName(a); if (sheet != null) sheet.SetCellContent( range, style); }
             /// <summary>

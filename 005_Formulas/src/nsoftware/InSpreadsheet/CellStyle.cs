@@ -154,7 +154,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (FontEffects)obj.Charset();
+                    return (FontEffects)obj.FontEffect();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -162,7 +162,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetCharset((int)value);
+                    obj.SetFontEffect((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
