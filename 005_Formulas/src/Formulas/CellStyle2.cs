@@ -127,14 +127,14 @@ namespace Formulas {
             font.SetFontColor(c);
         }
 
-        public int GetAlignment()
+        public int GetFontStyle()
         {
-            return font.GetAlignment();
+            return font.GetFontStyle();
         }
 
-        public void SetAlignment(int c)
+        public void SetFontStyle(int c)
         {
-            font.SetAlignment(c);
+            font.SetFontStyle(c);
         }
 
         public string GetForegroundColor()

@@ -19,7 +19,7 @@ namespace Formulas {
 
         private string fontColor = "auto=;indexed=;rgb=;tint=;theme=";
 
-        private int alignment = 0;
+        private int fontStyle = 0;
         private string backgroundColor = "auto=;indexed=;rgb=;tint=;theme=";
 
         private string foregroundColor = "auto=;indexed=;rgb=;tint=;theme=";
@@ -32,7 +32,7 @@ namespace Formulas {
 
         private int vertAlign = 0;
         /// <summary>
-        /// Bits: 1 id, 2 weight, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 alignment,
+        /// Bits: 1 id, 2 weight, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
         /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
         /// vertAlign, 0x4000 underline.
         /// </summary>
@@ -47,7 +47,7 @@ namespace Formulas {
             a.fontName = fontName;
             a.fontSize = fontSize;
             a.fontColor = fontColor;
-            a.alignment = alignment;
+            a.fontStyle = fontStyle;
             a.backgroundColor = backgroundColor;
             a.foregroundColor = foregroundColor;
             a.underline = underline;
@@ -65,7 +65,7 @@ namespace Formulas {
         public bool Equals(FontSettings a)
         {
             return id == a.id && weight == a.weight && numberFormat.Equals(a.numberFormat) &&
-                fontEffect == a.fontEffect && alignment == a.alignment && fontSize == a.fontSize &&
+                fontEffect == a.fontEffect && fontStyle == a.fontStyle && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
                 bold == a.bold && scheme == a.scheme && vertAlign == a.vertAlign &&
@@ -145,12 +145,12 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x1000;
         }
 
-        public int GetAlignment()
-        { return alignment; }
+        public int GetFontStyle()
+        { return fontStyle; }
 
-        public void SetAlignment( int a)
+        public void SetFontStyle( int a)
         {
-            alignment = a;
+            fontStyle = a;
             DirtyFlags = DirtyFlags | 0x0040;
         }
 

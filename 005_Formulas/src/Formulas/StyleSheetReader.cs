@@ -809,7 +809,7 @@ namespace Formulas
 																																																			{
 																																																				style.SetFontSize(array[0]);
 																																																			}
-																																																			style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
+																																																			style.SetFontStyle(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
 																																																			style.SetFontEffect(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 																																																			style.SetFontColor(font.Color);
 																																																			style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
@@ -978,28 +978,28 @@ namespace Formulas
 					}
 				}
 			}
-			if (style.GetAlignment() == 0)
+			if (style.GetFontStyle() == 0)
 			{
 				font.Bold = "0";
 				font.Italic = "0";
 			}
 			else
 			{
-				if (style.GetAlignment() == 1)
+				if (style.GetFontStyle() == 1)
 				{
 					font.Bold = "1";
 					font.Italic = "0";
 				}
 				else
 				{
-					if (style.GetAlignment() == 2)
+					if (style.GetFontStyle() == 2)
 					{
 						font.Bold = "0";
 						font.Italic = "1";
 					}
 					else
 					{
-						if (style.GetAlignment() == 3)
+						if (style.GetFontStyle() == 3)
 						{
 							font.Bold = "1";
 							font.Italic = "1";
@@ -1195,7 +1195,7 @@ namespace Formulas
 				{
 					style.SetFontSize(size[0]);
 				}
-				style.SetAlignment(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
+				style.SetFontStyle(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
 				style.SetFontEffect(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 				style.SetFontColor(font.Color);
 				style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));

@@ -41,8 +41,8 @@ namespace Formulas {
             public void SetFontSize(int a) { style.SetFontSize(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string FontColor() { return style.GetFontColor();}
             public void SetFontColor(string a) { style.SetFontColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
-            public int Alignment() { return style.GetAlignment(); }
-            public void SetAlignment(int a) { style.SetAlignment(a); if ( sheet != null) sheet.SetCellContent( range, style); }
+            public int FontStyle() { return style.GetFontStyle(); }
+            public void SetFontStyle(int a) { style.SetFontStyle(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string ForegroundColor() { return style.GetForegroundColor(); }
             public void SetForegroundColor(string a) { style.SetForegroundColor(a); if ( sheet != null) sheet.SetCellContent( range, style); }
             public string LeftBorderColor() { return style.GetLeftBorderColor();}

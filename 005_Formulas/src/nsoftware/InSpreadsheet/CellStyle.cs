@@ -238,7 +238,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (FontStyles)obj.Alignment();
+                    return (FontStyles)obj.FontStyle();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -246,7 +246,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetAlignment((int)value);
+                    obj.SetFontStyle((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
