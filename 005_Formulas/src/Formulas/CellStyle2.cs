@@ -298,13 +298,13 @@ namespace Formulas {
         }
 
 
-        public void SetVertAlign(int c)
+        public void SetFontUnderline(int c)
         {
-            font.SetVertAlign(c);
+            font.SetFontUnderline(c);
         }
 
-        public int GetVertAlign()
-        { return font.GetVertAlign(); }
+        public int GetFontUnderline()
+        { return font.GetFontUnderline(); }
 
 
         /// <summary>

@@ -30,11 +30,11 @@ namespace Formulas {
 
         private bool bold = false;
 
-        private int vertAlign = 0;
+        private int fontUnderline = 0;
         /// <summary>
         /// Bits: 1 id, 2 weight, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
         /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
-        /// vertAlign, 0x4000 underline.
+        /// fontUnderline, 0x4000 underline.
         /// </summary>
         public int DirtyFlags = 0;
         public FontSettings Clone()
@@ -54,7 +54,7 @@ namespace Formulas {
             a.scheme = scheme;
             a.bold = bold;
             a.DirtyFlags = DirtyFlags;
-            a.vertAlign = vertAlign;
+            a.fontUnderline = fontUnderline;
             return a;
         }
 
@@ -68,7 +68,7 @@ namespace Formulas {
                 fontEffect == a.fontEffect && fontStyle == a.fontStyle && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
-                bold == a.bold && scheme == a.scheme && vertAlign == a.vertAlign &&
+                bold == a.bold && scheme == a.scheme && fontUnderline == a.fontUnderline &&
                 underline.Equals(a.underline);
         }
 
@@ -163,12 +163,12 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x0800;
         }
 
-        public int GetVertAlign()
-        { return vertAlign; }
+        public int GetFontUnderline()
+        { return fontUnderline; }
 
-        public void SetVertAlign(int a)
+        public void SetFontUnderline(int a)
         {
-            vertAlign = a;
+            fontUnderline = a;
             DirtyFlags = DirtyFlags | 0x2000;
         }
 

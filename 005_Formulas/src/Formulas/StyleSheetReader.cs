@@ -812,7 +812,7 @@ namespace Formulas
 																																																			style.SetFontStyle(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
 																																																			style.SetFontEffect(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 																																																			style.SetFontColor(font.Color);
-																																																			style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
+																																																			style.SetFontUnderline(CellFormatter.UnderlineFromName(font.Underline));
 																																																			FillInfo fill = (FillInfo)this.fills.Get(IntParser.Parse(format.FillId));
 																																																			style.SetBackgroundColor(fill.BackgroundColor);
 																																																			style.SetForegroundColor(fill.ForegroundColor);
@@ -1008,31 +1008,31 @@ namespace Formulas
 				}
 			}
 
-			if (style.GetVertAlign() == 0)
+			if (style.GetFontUnderline() == 0)
 			{
 				font.Underline = "none";
 			}
 			else
 			{
-				if (style.GetVertAlign() == 1)
+				if (style.GetFontUnderline() == 1)
 				{
 					font.Underline = "single";
 				}
 				else
 				{
-					if (style.GetVertAlign() == 2)
+					if (style.GetFontUnderline() == 2)
 					{
 						font.Underline = "double";
 					}
 					else
 					{
-						if (style.GetVertAlign() == 3)
+						if (style.GetFontUnderline() == 3)
 						{
 							font.Underline = "singleAccounting";
 						}
 						else
 						{
-							if (style.GetVertAlign() == 4)
+							if (style.GetFontUnderline() == 4)
 							{
 								font.Underline = "doubleAccounting";
 							}
@@ -1198,7 +1198,7 @@ namespace Formulas
 				style.SetFontStyle(CellFormatter.ParseTwoFlagCombination(font.Bold, font.Italic));
 				style.SetFontEffect(CellFormatter.FontScriptFromName(font.Strikeout, font.VertAlign));
 				style.SetFontColor(font.Color);
-				style.SetVertAlign(CellFormatter.UnderlineFromName(font.Underline));
+				style.SetFontUnderline(CellFormatter.UnderlineFromName(font.Underline));
 			}
 			if (!format.FillId.Equals("0"))
 			{

@@ -77,8 +77,8 @@ namespace Formulas {
             public void SetTopBorderStyle(int a) { style.SetTopBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public bool Bold() { return style.GetBold();}
             public void SetBold(bool a) { style.SetBold(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public int VertAlign() { return style.GetVertAlign(); }
-            public void SetVertAlign(int a) { style.SetVertAlign(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int FontUnderline() { return style.GetFontUnderline(); }
+            public void SetFontUnderline(int a) { style.SetFontUnderline(a); if (sheet != null) sheet.SetCellContent( range, style); }
             /// <summary>
             /// The clone gets no sheet or range, so its setters never reach a worksheet. It holds
             /// the same CellStyle2 instance, though, so a change through the clone also shows in

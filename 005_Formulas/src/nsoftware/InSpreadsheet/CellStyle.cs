@@ -264,7 +264,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (FontUnderlines)obj.VertAlign();
+                    return (FontUnderlines)obj.FontUnderline();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -272,7 +272,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetVertAlign((int)value);
+                    obj.SetFontUnderline((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
