@@ -43,17 +43,17 @@ namespace Formulas {
         public int GetFontId()
         { return font.GetId(); }
 
-        public int GetWeight()
-        { return font.GetWeight(); }
+        public int GetHorizontalAlignment()
+        { return font.GetHorizontalAlignment(); }
 
         public void SetFontId( int c)
         {
             font.SetId(c);
         }
 
-        public void SetWeight(int c)
+        public void SetHorizontalAlignment(int c)
         {
-            font.SetWeight(c);
+            font.SetHorizontalAlignment(c);
         }
 
         public string GetBackgroundColor()

@@ -9,7 +9,7 @@ namespace Formulas {
         public static FontSettings Default = new FontSettings();
 
         private int id = 0;
-        private int weight = 0;
+        private int horizontalAlignment = 0;
         private string numberFormat = "0";
 
         private int fontEffect = 0;
@@ -32,7 +32,7 @@ namespace Formulas {
 
         private int fontUnderline = 0;
         /// <summary>
-        /// Bits: 1 id, 2 weight, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
+        /// Bits: 1 id, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
         /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
         /// fontUnderline, 0x4000 underline.
         /// </summary>
@@ -41,7 +41,7 @@ namespace Formulas {
         {
             FontSettings a = new FontSettings();
             a.id = id;
-            a.weight = weight;
+            a.horizontalAlignment = horizontalAlignment;
             a.numberFormat = numberFormat;
             a.fontEffect = fontEffect;
             a.fontName = fontName;
@@ -64,7 +64,7 @@ namespace Formulas {
         /// </summary>
         public bool Equals(FontSettings a)
         {
-            return id == a.id && weight == a.weight && numberFormat.Equals(a.numberFormat) &&
+            return id == a.id && horizontalAlignment == a.horizontalAlignment && numberFormat.Equals(a.numberFormat) &&
                 fontEffect == a.fontEffect && fontStyle == a.fontStyle && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
@@ -81,14 +81,14 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 1;
         }
 
-        public int GetWeight()
+        public int GetHorizontalAlignment()
         {
-            return weight;
+            return horizontalAlignment;
         }
 
-        public void SetWeight(int a)
+        public void SetHorizontalAlignment(int a)
         {
-            weight = a;
+            horizontalAlignment = a;
             DirtyFlags = DirtyFlags | 2;
         }
 

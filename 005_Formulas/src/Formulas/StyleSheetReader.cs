@@ -831,7 +831,7 @@ namespace Formulas
 																																																			style.SetBottomBorderColor(border.Bottom.Color);
 																																																			style.SetBold(format.WrapText);
 																																																			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
-																																																			style.SetWeight(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
+																																																			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 																																																			style.SetFontId(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 																																																			if (!style.SameAs(CellStyle2.Default))
 																																																			{
@@ -1224,7 +1224,7 @@ namespace Formulas
 			}
 			style.SetBold(format.WrapText);
 			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
-			style.SetWeight(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
+			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 			style.SetFontId(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 			this.cachedStyleIndex = index;
 			this.cachedStyle = style;
@@ -1275,7 +1275,7 @@ namespace Formulas
 					format.TextRotation = style.GetScheme() + "";
 				}
 				format.WrapText = style.GetBold();
-				format.Horizontal = CellFormatter.HorizontalAlignmentToName(style.GetWeight());
+				format.Horizontal = CellFormatter.HorizontalAlignmentToName(style.GetHorizontalAlignment());
 				format.Vertical = CellFormatter.VerticalAlignmentToName(style.GetFontId());
 				if (format.WrapText || !format.TextRotation.Equals("") || !format.Vertical.Equals("") || !format.Horizontal.Equals(""))
 				{

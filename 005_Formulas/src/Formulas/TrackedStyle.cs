@@ -22,8 +22,8 @@ namespace Formulas {
             /// changed field.
             /// </summary>
             public void SetFontId(int a) { style.SetFontId(a); if( sheet != null) sheet.SetCellContent( range, style); }
-            public int Weight() { return style.GetWeight(); }
-            public void SetWeight(int a) { style.SetWeight(a); if(sheet != null) sheet.SetCellContent( range, style); }
+            public int HorizontalAlignment() { return style.GetHorizontalAlignment(); }
+            public void SetHorizontalAlignment(int a) { style.SetHorizontalAlignment(a); if(sheet != null) sheet.SetCellContent( range, style); }
             public string BackgroundColor() { return style.GetBackgroundColor();}
             public void SetBackgroundColor(string a) { style.SetBackgroundColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string BottomBorderColor() { return style.GetBottomBorderColor();}

@@ -316,7 +316,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (HorizontalAlignments)obj.Weight();
+                    return (HorizontalAlignments)obj.HorizontalAlignment();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -324,7 +324,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetWeight((int)value);
+                    obj.SetHorizontalAlignment((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
