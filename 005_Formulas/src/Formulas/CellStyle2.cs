@@ -40,15 +40,15 @@ namespace Formulas {
         public int GetCombinedFlags() { return font.DirtyFlags | format.reservedCount; }
 
 
-        public int GetFontId()
-        { return font.GetId(); }
+        public int GetVerticalAlignment()
+        { return font.GetVerticalAlignment(); }
 
         public int GetHorizontalAlignment()
         { return font.GetHorizontalAlignment(); }
 
-        public void SetFontId( int c)
+        public void SetVerticalAlignment( int c)
         {
-            font.SetId(c);
+            font.SetVerticalAlignment(c);
         }
 
         public void SetHorizontalAlignment(int c)

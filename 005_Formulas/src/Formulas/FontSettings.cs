@@ -8,7 +8,7 @@ namespace Formulas {
     {
         public static FontSettings Default = new FontSettings();
 
-        private int id = 0;
+        private int verticalAlignment = 0;
         private int horizontalAlignment = 0;
         private string numberFormat = "0";
 
@@ -32,7 +32,7 @@ namespace Formulas {
 
         private int fontUnderline = 0;
         /// <summary>
-        /// Bits: 1 id, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
+        /// Bits: 1 verticalAlignment, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
         /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
         /// fontUnderline, 0x4000 underline.
         /// </summary>
@@ -40,7 +40,7 @@ namespace Formulas {
         public FontSettings Clone()
         {
             FontSettings a = new FontSettings();
-            a.id = id;
+            a.verticalAlignment = verticalAlignment;
             a.horizontalAlignment = horizontalAlignment;
             a.numberFormat = numberFormat;
             a.fontEffect = fontEffect;
@@ -64,7 +64,7 @@ namespace Formulas {
         /// </summary>
         public bool Equals(FontSettings a)
         {
-            return id == a.id && horizontalAlignment == a.horizontalAlignment && numberFormat.Equals(a.numberFormat) &&
+            return verticalAlignment == a.verticalAlignment && horizontalAlignment == a.horizontalAlignment && numberFormat.Equals(a.numberFormat) &&
                 fontEffect == a.fontEffect && fontStyle == a.fontStyle && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
@@ -72,12 +72,12 @@ namespace Formulas {
                 underline.Equals(a.underline);
         }
 
-        public int GetId ()
-        { return id; }
+        public int GetVerticalAlignment ()
+        { return verticalAlignment; }
 
-        public void SetId(int a)
+        public void SetVerticalAlignment(int a)
         {
-            id = a;
+            verticalAlignment = a;
             DirtyFlags = DirtyFlags | 1;
         }
 

@@ -832,7 +832,7 @@ namespace Formulas
 																																																			style.SetBold(format.WrapText);
 																																																			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 																																																			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
-																																																			style.SetFontId(CellFormatter.VerticalAlignmentFromName(format.Vertical));
+																																																			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 																																																			if (!style.SameAs(CellStyle2.Default))
 																																																			{
 																																																				this.defaultCellStyle = style;
@@ -1225,7 +1225,7 @@ namespace Formulas
 			style.SetBold(format.WrapText);
 			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
-			style.SetFontId(CellFormatter.VerticalAlignmentFromName(format.Vertical));
+			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 			this.cachedStyleIndex = index;
 			this.cachedStyle = style;
 			return style;
@@ -1276,7 +1276,7 @@ namespace Formulas
 				}
 				format.WrapText = style.GetBold();
 				format.Horizontal = CellFormatter.HorizontalAlignmentToName(style.GetHorizontalAlignment());
-				format.Vertical = CellFormatter.VerticalAlignmentToName(style.GetFontId());
+				format.Vertical = CellFormatter.VerticalAlignmentToName(style.GetVerticalAlignment());
 				if (format.WrapText || !format.TextRotation.Equals("") || !format.Vertical.Equals("") || !format.Horizontal.Equals(""))
 				{
 					format.ApplyAlignment = true;

@@ -15,13 +15,13 @@ namespace Formulas {
             public TrackedStyle() { style = new CellStyle2();}
             public TrackedStyle(CellStyle2 a, Worksheet2 b, CellRange d) {style = a; sheet = b; range = d;}
             public CellStyle2 GetStyle() { return style; }
-            public int FontId() { return style.GetFontId();}
+            public int VerticalAlignment() { return style.GetVerticalAlignment();}
             /// <summary>
             /// Each setter changes the style first and applies it second, so ApplyStyle always sees
             /// the new value. Every setter reapplies the full style to the range, not just the
             /// changed field.
             /// </summary>
-            public void SetFontId(int a) { style.SetFontId(a); if( sheet != null) sheet.SetCellContent( range, style); }
+            public void SetVerticalAlignment(int a) { style.SetVerticalAlignment(a); if( sheet != null) sheet.SetCellContent( range, style); }
             public int HorizontalAlignment() { return style.GetHorizontalAlignment(); }
             public void SetHorizontalAlignment(int a) { style.SetHorizontalAlignment(a); if(sheet != null) sheet.SetCellContent( range, style); }
             public string BackgroundColor() { return style.GetBackgroundColor();}

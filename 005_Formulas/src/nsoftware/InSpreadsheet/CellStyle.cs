@@ -578,7 +578,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return (VerticalAlignments)obj.FontId();
+                    return (VerticalAlignments)obj.VerticalAlignment();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -586,7 +586,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetFontId((int)value);
+                    obj.SetVerticalAlignment((int)value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
