@@ -289,12 +289,12 @@ namespace Formulas {
         }
 
 
-        public bool GetBold()
-        { return font.GetBold(); }
+        public bool GetWrapText()
+        { return font.GetWrapText(); }
 
-        public void SetBold(bool c)
+        public void SetWrapText(bool c)
         {
-            font.SetBold(c);
+            font.SetWrapText(c);
         }
 
 

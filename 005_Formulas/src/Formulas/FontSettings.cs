@@ -28,12 +28,12 @@ namespace Formulas {
 
         private int scheme = 0;
 
-        private bool bold = false;
+        private bool wrapText = false;
 
         private int fontUnderline = 0;
         /// <summary>
         /// Bits: 1 verticalAlignment, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
-        /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 bold, 0x1000 fill, 0x2000
+        /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 wrapText, 0x1000 fill, 0x2000
         /// fontUnderline, 0x4000 underline.
         /// </summary>
         public int DirtyFlags = 0;
@@ -52,7 +52,7 @@ namespace Formulas {
             a.foregroundColor = foregroundColor;
             a.underline = underline;
             a.scheme = scheme;
-            a.bold = bold;
+            a.wrapText = wrapText;
             a.DirtyFlags = DirtyFlags;
             a.fontUnderline = fontUnderline;
             return a;
@@ -68,7 +68,7 @@ namespace Formulas {
                 fontEffect == a.fontEffect && fontStyle == a.fontStyle && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
-                bold == a.bold && scheme == a.scheme && fontUnderline == a.fontUnderline &&
+                wrapText == a.wrapText && scheme == a.scheme && fontUnderline == a.fontUnderline &&
                 underline.Equals(a.underline);
         }
 
@@ -154,12 +154,12 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x0040;
         }
 
-        public bool GetBold()
-        { return bold; }
+        public bool GetWrapText()
+        { return wrapText; }
 
-        public void SetBold(bool a)
+        public void SetWrapText(bool a)
         {
-            bold = a;
+            wrapText = a;
             DirtyFlags = DirtyFlags | 0x0800;
         }
 

@@ -829,7 +829,7 @@ namespace Formulas
 																																																			style.SetTopBorderColor(border.Top.Color);
 																																																			style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 																																																			style.SetBottomBorderColor(border.Bottom.Color);
-																																																			style.SetBold(format.WrapText);
+																																																			style.SetWrapText(format.WrapText);
 																																																			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 																																																			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 																																																			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
@@ -1222,7 +1222,7 @@ namespace Formulas
 				style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 				style.SetBottomBorderColor(border.Bottom.Color);
 			}
-			style.SetBold(format.WrapText);
+			style.SetWrapText(format.WrapText);
 			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
@@ -1274,7 +1274,7 @@ namespace Formulas
 				{
 					format.TextRotation = style.GetScheme() + "";
 				}
-				format.WrapText = style.GetBold();
+				format.WrapText = style.GetWrapText();
 				format.Horizontal = CellFormatter.HorizontalAlignmentToName(style.GetHorizontalAlignment());
 				format.Vertical = CellFormatter.VerticalAlignmentToName(style.GetVerticalAlignment());
 				if (format.WrapText || !format.TextRotation.Equals("") || !format.Vertical.Equals("") || !format.Horizontal.Equals(""))

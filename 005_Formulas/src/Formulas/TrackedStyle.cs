@@ -75,8 +75,8 @@ namespace Formulas {
             public void SetTopBorderColor(string a) { style.SetTopBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int TopBorderStyle() { return style.GetTopBorderStyle(); }
             public void SetTopBorderStyle(int a) { style.SetTopBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
-	        public bool Bold() { return style.GetBold();}
-            public void SetBold(bool a) { style.SetBold(a); if (sheet != null) sheet.SetCellContent( range, style); }
+	        public bool WrapText() { return style.GetWrapText();}
+            public void SetWrapText(bool a) { style.SetWrapText(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int FontUnderline() { return style.GetFontUnderline(); }
             public void SetFontUnderline(int a) { style.SetFontUnderline(a); if (sheet != null) sheet.SetCellContent( range, style); }
             /// <summary>

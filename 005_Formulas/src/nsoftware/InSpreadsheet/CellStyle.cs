@@ -656,7 +656,7 @@ namespace nsoftware.InSpreadsheet {
         {
             get {
                 try {
-                    return obj.Bold();
+                    return obj.WrapText();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -664,7 +664,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetBold(value);
+                    obj.SetWrapText(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
