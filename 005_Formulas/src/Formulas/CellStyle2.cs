@@ -258,12 +258,12 @@ namespace Formulas {
             format.reservedCount |= 512;
         }
 
-        public int GetScheme()
-        { return font.GetScheme(); }
+        public int GetTextOrientation()
+        { return font.GetTextOrientation(); }
 
-        public void SetScheme(int c)
+        public void SetTextOrientation(int c)
         {
-            font.SetScheme(c);
+            font.SetTextOrientation(c);
         }
 
         public string GetTopBorderColor()

@@ -26,14 +26,14 @@ namespace Formulas {
 
         private string underline = "none";
 
-        private int scheme = 0;
+        private int textOrientation = 0;
 
         private bool wrapText = false;
 
         private int fontUnderline = 0;
         /// <summary>
         /// Bits: 1 verticalAlignment, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
-        /// 0x80 background color, 0x100 foreground, 0x400 scheme, 0x800 wrapText, 0x1000 fill, 0x2000
+        /// 0x80 background color, 0x100 foreground, 0x400 textOrientation, 0x800 wrapText, 0x1000 fill, 0x2000
         /// fontUnderline, 0x4000 underline.
         /// </summary>
         public int DirtyFlags = 0;
@@ -51,7 +51,7 @@ namespace Formulas {
             a.backgroundColor = backgroundColor;
             a.foregroundColor = foregroundColor;
             a.underline = underline;
-            a.scheme = scheme;
+            a.textOrientation = textOrientation;
             a.wrapText = wrapText;
             a.DirtyFlags = DirtyFlags;
             a.fontUnderline = fontUnderline;
@@ -68,7 +68,7 @@ namespace Formulas {
                 fontEffect == a.fontEffect && fontStyle == a.fontStyle && fontSize == a.fontSize &&
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
-                wrapText == a.wrapText && scheme == a.scheme && fontUnderline == a.fontUnderline &&
+                wrapText == a.wrapText && textOrientation == a.textOrientation && fontUnderline == a.fontUnderline &&
                 underline.Equals(a.underline);
         }
 
@@ -205,12 +205,12 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x0004;
         }
 
-        public int GetScheme()
-        { return scheme; }
+        public int GetTextOrientation()
+        { return textOrientation; }
 
-        public void SetScheme(int a)
+        public void SetTextOrientation(int a)
         {
-            scheme = a;
+            textOrientation = a;
             DirtyFlags = DirtyFlags | 0x0400;
         }
     }

@@ -830,7 +830,7 @@ namespace Formulas
 																																																			style.SetBottomBorderStyle(CellFormatter.BorderStyleFromName(border.Bottom.Style));
 																																																			style.SetBottomBorderColor(border.Bottom.Color);
 																																																			style.SetWrapText(format.WrapText);
-																																																			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
+																																																			style.SetTextOrientation(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 																																																			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 																																																			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 																																																			if (!style.SameAs(CellStyle2.Default))
@@ -1223,7 +1223,7 @@ namespace Formulas
 				style.SetBottomBorderColor(border.Bottom.Color);
 			}
 			style.SetWrapText(format.WrapText);
-			style.SetScheme(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
+			style.SetTextOrientation(format.TextRotation.Equals("") ? 0 : IntParser.Parse(format.TextRotation));
 			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 			this.cachedStyleIndex = index;
@@ -1270,9 +1270,9 @@ namespace Formulas
 			}
 			if (hasAlignment)
 			{
-				if (style.GetScheme() > 0)
+				if (style.GetTextOrientation() > 0)
 				{
-					format.TextRotation = style.GetScheme() + "";
+					format.TextRotation = style.GetTextOrientation() + "";
 				}
 				format.WrapText = style.GetWrapText();
 				format.Horizontal = CellFormatter.HorizontalAlignmentToName(style.GetHorizontalAlignment());

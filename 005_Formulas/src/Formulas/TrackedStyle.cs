@@ -69,8 +69,8 @@ namespace Formulas {
             public void SetVerticalBorderColor(string a) { style.SetVerticalBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int VerticalBorderStyle() { return style.GetVerticalBorderStyle(); }
             public void SetVerticalBorderStyle(int a) { style.SetVerticalBorderStyle(a); if (sheet != null) sheet.SetCellContent( range, style); }
-            public int Scheme() { return style.GetScheme(); }
-            public void SetScheme(int a) { style.SetScheme(a); if (sheet != null) sheet.SetCellContent( range, style); }
+            public int TextOrientation() { return style.GetTextOrientation(); }
+            public void SetTextOrientation(int a) { style.SetTextOrientation(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public string TopBorderColor() { return style.GetTopBorderColor(); }
             public void SetTopBorderColor(string a) { style.SetTopBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
             public int TopBorderStyle() { return style.GetTopBorderStyle(); }

@@ -500,7 +500,7 @@ namespace nsoftware.InSpreadsheet {
             // check.
             get {
                 try {
-                    return obj.Scheme();
+                    return obj.TextOrientation();
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
@@ -508,7 +508,7 @@ namespace nsoftware.InSpreadsheet {
 
             set {
                 try {
-                    obj.SetScheme(value);
+                    obj.SetTextOrientation(value);
                 } catch (Formulas.SpreadsheetException __ex) {
                     throw new InSpreadsheetException(__ex);
                 }
