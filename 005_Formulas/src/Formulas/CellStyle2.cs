@@ -181,13 +181,13 @@ namespace Formulas {
 
 
         /// <summary>
-        /// The "locale" is kept in the font's numberFormat field, not in the ColorSpec, so it never
+        /// The number format is kept in the font's numberFormat field, not in the ColorSpec, so it never
         /// sets bit 512.
         /// </summary>
-        public string GetLocale()
+        public string GetNumberFormat()
         { return font.GetNumberFormat(); }
 
-        public void SetLocale(string c) 
+        public void SetNumberFormat(string c) 
         {
             font.SetNumberFormat(c);
         }

@@ -798,7 +798,7 @@ namespace Formulas
 																																																			CellFormat format = (CellFormat)this.cellStyleFormats.GetAt(0);
 																																																			CellStyle2 style = new CellStyle2();
 																																																			string formatCode = this.numberFormats.GetFormatCode(format.NumFmtId);
-																																																			style.SetLocale(formatCode);
+																																																			style.SetNumberFormat(formatCode);
 																																																			FontInfo font = (FontInfo)this.fonts.Get(IntParser.Parse(format.FontId));
 																																																			style.SetFontName(font.Name);
 																																																			
@@ -1088,7 +1088,7 @@ namespace Formulas
 			BorderInfo border = this.CreateBorder(style);
 			FillInfo fill = this.CreateFill(style);
 			FontInfo font = this.CreateFont(style);
-			NumberFormat numberFormat = new NumberFormat("", style.GetLocale());
+			NumberFormat numberFormat = new NumberFormat("", style.GetNumberFormat());
 			int borderIndex = this.borders.GetOrAddIndex(border);
 			int fontIndex = this.fonts.GetOrAddIndex(font);
 			int fillIndex = this.fills.GetOrAddIndex(fill);
@@ -1184,7 +1184,7 @@ namespace Formulas
 			CellFormat format = (CellFormat)this.cellFormats.Get(index);
 			CellStyle2 style = new CellStyle2();
 			string formatCode = this.numberFormats.GetFormatCode(format.NumFmtId) + "";
-			style.SetLocale(formatCode);
+			style.SetNumberFormat(formatCode);
 			if (!format.FontId.Equals("0"))
 			{
 				FontInfo font = (FontInfo)this.fonts.Get(IntParser.Parse(format.FontId));
@@ -1264,7 +1264,7 @@ namespace Formulas
 			}
 			if (hasNumberFormat)
 			{
-				string numberFormatId = this.numberFormats.GetOrAddId(new NumberFormat("", style.GetLocale()));
+				string numberFormatId = this.numberFormats.GetOrAddId(new NumberFormat("", style.GetNumberFormat()));
 				format.NumFmtId = numberFormatId;
 				format.ApplyNumberFormat = !format.NumFmtId.Equals("0");
 			}

@@ -49,14 +49,14 @@ namespace Formulas {
             public void SetLeftBorderColor(string a) { style.SetLeftBorderColor(a); if (sheet != null) sheet.SetCellContent( range, style); }
 	        public int LeftBorderStyle() { return style.GetLeftBorderStyle();}
             public void SetLeftBorderStyle(int a) { style.SetLeftBorderStyle(a); if ( sheet != null) sheet.SetCellContent( range, style); }
-            public string Locale() { return style.GetLocale();}
+            public string NumberFormat() { return style.GetNumberFormat();}
             /// <summary>
             /// The value is registered with StyleSheetReader before anything is stored. If
             /// registration fails, the exception is thrown and neither the style nor the sheet
             /// changes.
             /// </summary>
-            public void SetLocale(string a) { bool b = StyleSheetReader.TryRegisterFormat(a);
-                if(!b) throw new SpreadsheetException( 512, "Cannot parse NumberFormat." ); style.SetLocale(a); if(sheet != null) sheet.SetCellContent(range,style);}
+            public void SetNumberFormat(string a) { bool b = StyleSheetReader.TryRegisterFormat(a);
+                if(!b) throw new SpreadsheetException( 512, "Cannot parse NumberFormat." ); style.SetNumberFormat(a); if(sheet != null) sheet.SetCellContent(range,style);}
 	        public string RightBorderColor() { return style.GetRightBorderColor();}
             public void SetRightBorderColor(string a) { style.SetRightBorderColor(a);  if(sheet != null) sheet.SetCellContent( range, style); }
             public int RightBorderStyle() { return style.GetRightBorderStyle(); }

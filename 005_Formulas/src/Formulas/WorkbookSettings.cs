@@ -74,11 +74,11 @@ namespace Formulas
    public string GetCellFormat() {
       // Reads through the range object returned by the context, so it depends on that getter never
       // returning null.
-      return sheet.tl().Locale();
+      return sheet.tl().NumberFormat();
    }
    public void SetCellFormat(string k) {
       TrackedStyle s=sheet.tl();
-      s.SetLocale(k);
+      s.SetNumberFormat(k);
    }
    public string GetCellText() {
       return sheet.ti();
