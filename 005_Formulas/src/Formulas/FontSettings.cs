@@ -33,7 +33,7 @@ namespace Formulas {
         private int fontUnderline = 0;
         /// <summary>
         /// Bits: 1 verticalAlignment, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
-        /// 0x80 background color, 0x100 foreground, 0x400 textOrientation, 0x800 wrapText, 0x1000 fill, 0x2000
+        /// 0x80 background color, 0x100 foreground, 0x400 textOrientation, 0x800 wrapText, 0x1000 fontColor, 0x2000
         /// fontUnderline, 0x4000 underline.
         /// </summary>
         public int DirtyFlags = 0;
