@@ -147,14 +147,14 @@ namespace Formulas {
             font.SetForegroundColor(c);
         }
 
-        public string GetUnderline()
+        public string GetFillPattern()
         {
-            return font.GetUnderline();
+            return font.GetFillPattern();
         }
 
-        public void SetUnderline(string c)
+        public void SetFillPattern(string c)
         {
-            font.SetUnderline(c);
+            font.SetFillPattern(c);
         }
 
         public string GetLeftBorderColor()

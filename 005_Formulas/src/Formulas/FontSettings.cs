@@ -24,7 +24,7 @@ namespace Formulas {
 
         private string foregroundColor = "auto=;indexed=;rgb=;tint=;theme=";
 
-        private string underline = "none";
+        private string fillPattern = "none";
 
         private int textOrientation = 0;
 
@@ -34,7 +34,7 @@ namespace Formulas {
         /// <summary>
         /// Bits: 1 verticalAlignment, 2 horizontalAlignment, 4 numberFormat, 8 fontEffect, 0x10 name, 0x20 size, 0x40 fontStyle,
         /// 0x80 background color, 0x100 foreground, 0x400 textOrientation, 0x800 wrapText, 0x1000 fontColor, 0x2000
-        /// fontUnderline, 0x4000 underline.
+        /// fontUnderline, 0x4000 fillPattern.
         /// </summary>
         public int DirtyFlags = 0;
         public FontSettings Clone()
@@ -50,7 +50,7 @@ namespace Formulas {
             a.fontStyle = fontStyle;
             a.backgroundColor = backgroundColor;
             a.foregroundColor = foregroundColor;
-            a.underline = underline;
+            a.fillPattern = fillPattern;
             a.textOrientation = textOrientation;
             a.wrapText = wrapText;
             a.DirtyFlags = DirtyFlags;
@@ -69,7 +69,7 @@ namespace Formulas {
                 fontColor.Equals(a.fontColor) && fontName.Equals(a.fontName) &&
                 foregroundColor.Equals(a.foregroundColor) && backgroundColor.Equals(a.backgroundColor) &&
                 wrapText == a.wrapText && textOrientation == a.textOrientation && fontUnderline == a.fontUnderline &&
-                underline.Equals(a.underline);
+                fillPattern.Equals(a.fillPattern);
         }
 
         public int GetVerticalAlignment ()
@@ -183,14 +183,14 @@ namespace Formulas {
             DirtyFlags = DirtyFlags | 0x0100;
         }
 
-        public string GetUnderline()
+        public string GetFillPattern()
         {
-            return underline;
+            return fillPattern;
         }
 
-        public void SetUnderline(string a)
+        public void SetFillPattern(string a)
         {
-            underline = a;
+            fillPattern = a;
             DirtyFlags = DirtyFlags | 0x4000;
         }
 

@@ -818,7 +818,7 @@ namespace Formulas
 																																																			style.SetForegroundColor(fill.ForegroundColor);
 																																																			if (!fill.PatternType.Equals(""))
 																																																			{
-																																																				style.SetUnderline(fill.PatternType);
+																																																				style.SetFillPattern(fill.PatternType);
 																																																			}
 																																																			BorderInfo border = (BorderInfo)this.borders.Get(IntParser.Parse(format.BorderId));
 																																																			style.SetLeftBorderStyle(CellFormatter.BorderStyleFromName(border.Left.Style));
@@ -1049,7 +1049,7 @@ namespace Formulas
 			FillInfo fill = new FillInfo();
 			fill.ForegroundColor = style.GetForegroundColor();
 			fill.BackgroundColor = style.GetBackgroundColor();
-			fill.PatternType = style.GetUnderline();
+			fill.PatternType = style.GetFillPattern();
 			if (fill.PatternType.Equals("none"))
 			{
 				if (!fill.BackgroundColor.Equals("auto=;indexed=;rgb=;tint=;theme=") || !fill.ForegroundColor.Equals("auto=;indexed=;rgb=;tint=;theme="))
@@ -1207,7 +1207,7 @@ namespace Formulas
 				style.SetForegroundColor(fill.ForegroundColor);
 				if (!fill.PatternType.Equals(""))
 				{
-					style.SetUnderline(fill.PatternType);
+					style.SetFillPattern(fill.PatternType);
 				}
 			}
 			if (!format.BorderId.Equals("0"))
