@@ -21,15 +21,15 @@ namespace nsoftware.InEBank.Tests
         private static StatementRequest Session(string url, string user, string password, string accountId)
         {
             StatementRequest session = new StatementRequest(null, new object());
-            ((OfxSession)session).SetServerUrl(url);       // FIUrl
+            session.SetServerUrl(url);       // FIUrl
             session.SetUserId(user);                       // OFXUser
             session.SetUserPassword(password);             // OFXPassword
             session.SetFiOrganization("Farm Credit Bank"); // FIOrganization
             session.SetFid("4321");                        // FIId
-            ((OfxSession)session).SetAppId("QWIN");        // OFXAppId
-            ((OfxSession)session).SetAppVersion("2300");   // OFXAppVersion
-            session.SetEndDate("021000021");               // BankId
-            session.SetServerUrl(accountId);               // AccountId
+            session.SetAppId("QWIN");        // OFXAppId
+            session.SetAppVersion("2300");   // OFXAppVersion
+            session.SetBankId("021000021");               // BankId
+            session.SetAccountId(accountId);               // AccountId
             session.SetAccountType(0);                     // atChecking
             session.Config("DateFormat=yyyyMMdd");
             return session;
@@ -69,9 +69,9 @@ namespace nsoftware.InEBank.Tests
             try
             {
                 StatementRequest session = Session(url, "farmer", "s3cret", "55501234");
-                session.SetAppVersion("20240101");   // StartDate
-                session.SetAppId("20240131");        // EndDate
-                StopsAfterTheSignon(() => session.GetStatementType());
+                session.SetStartDate("20240101");   // StartDate
+                session.SetEndDate("20240131");        // EndDate
+                StopsAfterTheSignon(() => session.GetStatement());
 
                 // The bank answered the session's request with the statement of that range.
                 string response = session.GetResponseString();
@@ -93,7 +93,7 @@ namespace nsoftware.InEBank.Tests
             try
             {
                 StatementRequest session = Session(url, "farmer", "guess", "55501234");
-                OfxException error = Assert.Throws<OfxException>(() => session.GetStatementType());
+                OfxException error = Assert.Throws<OfxException>(() => session.GetStatement());
                 Assert.Equal(2001, error.GetCode());
                 Assert.Contains("(15500)", error.GetDescription());
             }
@@ -118,7 +118,7 @@ namespace nsoftware.InEBank.Tests
         public void StartDateNotInTheDateFormatIsRefused()
         {
             StatementRequest session = Session("", "", "", "55501234");
-            OfxException error = Assert.Throws<OfxException>(() => session.SetAppVersion("01/31/2024"));
+            OfxException error = Assert.Throws<OfxException>(() => session.SetStartDate("01/31/2024"));
             Assert.Equal(676, error.GetCode());
         }
 
@@ -126,7 +126,7 @@ namespace nsoftware.InEBank.Tests
         public void RequestWithoutAccountNumberIsRefusedBeforeSending()
         {
             StatementRequest session = Session("http://127.0.0.1:9/", "farmer", "s3cret", "");
-            OfxException error = Assert.Throws<OfxException>(() => session.GetStatementType());
+            OfxException error = Assert.Throws<OfxException>(() => session.GetStatement());
             Assert.Equal(2000, error.GetCode());
             Assert.Contains("Account Number", error.GetDescription());
         }

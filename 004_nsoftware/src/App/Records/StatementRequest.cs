@@ -123,7 +123,7 @@ namespace App.Records
 			}
 		}
 
-		public void SetServerUrl(string value)
+		public void SetAccountId(string value)
 		{
 			this.accountId.H(value);
 		}
@@ -137,18 +137,18 @@ namespace App.Records
 			this.accountType = value;
 		}
 
-		public void SetEndDate(string value)
+		public void SetBankId(string value)
 		{
 			this.bankId.H(value);
 		}
 
-		public int SetAppId(string value)
+		public int SetEndDate(string value)
 		{
 			this.ParseDateInto(this.endDate, value);
 			return 0;
 		}
 
-		public int SetAppVersion(string value)
+		public int SetStartDate(string value)
 		{
 			this.ParseDateInto(this.startDate, value);
 			return 0;
@@ -160,7 +160,7 @@ namespace App.Records
 			return 0;
 		}
 
-		public bool GetTimestamp()
+		public bool GetBankIdPresent()
 		{
 			return this.bankIdPresent;
 		}
@@ -170,57 +170,57 @@ namespace App.Records
 			return this.accountType;
 		}
 
-		public string GetServerUrl()
+		public string GetAccountId()
 		{
 			return this.accountId.S();
 		}
 
-		public string GetFiOrganization()
+		public string GetBankId()
 		{
 			return this.bankId.S();
 		}
 
-		public string GetFid()
+		public string GetEndDate()
 		{
 			return this.FormatDateInto(this.endDateFormatted, this.endDate.S());
 		}
 
-		public string GetAppId()
+		public string GetStartDate()
 		{
 			return this.FormatDateInto(this.startDateFormatted, this.startDate.S());
 		}
 
-		public string GetAppVersion()
+		public string GetCurrency()
 		{
 			return this.currency.S();
 		}
 
-		public string GetVersion()
+		public string GetLedgerBalance()
 		{
 			return this.FormatAmount(this.ledgerBalance.S());
 		}
 
-		public string GetUserId()
+		public string GetAvailableBalance()
 		{
 			return this.FormatAmount(this.availableBalance.S());
 		}
 
-		public string GetUserPassword()
+		public string GetLedgerBalanceDate()
 		{
 			return this.FormatDateInto(this.ledgerBalanceDateFormatted, this.ledgerBalanceDate.S());
 		}
 
-		public string GetClientUid()
+		public string GetAvailableBalanceDate()
 		{
 			return this.FormatDateInto(this.availableBalanceDateFormatted, this.availableBalanceDate.S());
 		}
 
-		public ObjectList GetUserCred1()
+		public ObjectList GetTransactions()
 		{
 			return this.transactions;
 		}
 
-		public ObjectList GetUserCred2()
+		public ObjectList GetClosings()
 		{
 			return this.closings;
 		}
@@ -259,11 +259,11 @@ namespace App.Records
 
 		private void ResetState()
 		{
-			this.SetServerUrl("");
+			this.SetAccountId("");
 			this.SetAccountType(0);
+			this.SetBankId("");
 			this.SetEndDate("");
-			this.SetAppId("");
-			this.SetAppVersion("");
+			this.SetStartDate("");
 			this.SetBankIdPresent(true);
 			this.ResetBuffers();
 		}
@@ -289,11 +289,11 @@ namespace App.Records
 		private void ValidateRequest()
 		{
 			IConfigurable config = (IConfigurable)this;
-			if (config.wi(this.GetFiOrganization()) == 0 && this.GetTimestamp())
+			if (config.wi(this.GetBankId()) == 0 && this.GetBankIdPresent())
 			{
 				throw new OfxException(2000, "Missing required field: Bank Id is missing in the request.");
 			}
-			if (config.wi(this.GetServerUrl()) == 0)
+			if (config.wi(this.GetAccountId()) == 0)
 			{
 				throw new OfxException(2000, "Missing required field: Account Number is missing in the request.");
 			}
@@ -305,8 +305,8 @@ namespace App.Records
 			string[] @as = new string[7];
 			this.GenerateGuid(this.GuidBuffer);
 			@as[0] = this.GuidBuffer.S();
-			@as[1] = this.GetFiOrganization();
-			@as[2] = this.GetServerUrl();
+			@as[1] = this.GetBankId();
+			@as[2] = this.GetAccountId();
 			@as[3] = StatementRequest.accountTypes[this.accountType];
 			TextBuffer start = new TextBuffer();
 			if (this.startDate.r() > 0)
@@ -356,14 +356,14 @@ namespace App.Records
 			}
 		}
 
-		public int GetStatementType()
+		public int GetStatement()
 		{
 			this.SetStatementType(0);
 			this.ValidateRequest();
 			return this.SendRequest();
 		}
 
-		public int GetIncludeImages()
+		public int GetClosingInfo()
 		{
 			this.SetStatementType(1);
 			this.ValidateRequest();

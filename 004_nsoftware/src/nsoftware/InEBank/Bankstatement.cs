@@ -62,26 +62,26 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
    try {
    syncObj = new object();
    obj = new StatementRequest(this, syncObj);
-			obj.SetServerUrl(@"");
+			obj.SetAccountId(@"");
 			// 0 is cast back to BankstatementAccountTypes in the AccountType getter. It has to
 			// stay the value that matches the declared default atChecking.
 			obj.SetAccountType(0);
+			obj.SetBankId(@"");
 			obj.SetEndDate(@"");
-			obj.SetAppId(@"");
 			obj.SetFid(@"");
 			obj.SetFiOrganization(@"");
-			((OfxSession)obj).SetServerUrl(@"");
+			obj.SetServerUrl(@"");
 			obj.SetImageReference(@"");
 			obj.SetIncludeImages(false);
 			obj.SetAccessKey(@"");
-			((OfxSession)obj).SetAppId(@"");
-			((OfxSession)obj).SetAppVersion(@"");
+			obj.SetAppId(@"");
+			obj.SetAppVersion(@"");
 			obj.SetUserPassword(@"");
 			obj.SetUserId(@"");
 			// "102" matches the DefaultValue on OFXVersion. If one changes, the other must change
 			// with it, or the designer will serialize or reset the property wrongly.
 			obj.SetVersion(@"102");
-			obj.SetAppVersion(@"");
+			obj.SetStartDate(@"");
 			// The 60 here matches the DefaultValue(60) on Timeout and must stay in step with it.
 			obj.SetTimeout(60);
    } catch (OfxException obde) {}
@@ -402,7 +402,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
     // A new list wrapper is built on every read, so callers should keep the returned list rather
     // than read the property inside a loop. An OfxException is rethrown as InEBankException, not
     // as the Bankstatement-specific type used by most other members.
-    try { return new ClosingDetailList(obj.GetUserCred2(), true); }
+    try { return new ClosingDetailList(obj.GetClosings(), true); }
     catch (OfxException e) { throw new InEBankException(e); }
    }
 		}
@@ -544,7 +544,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		public TransactionDetailList Transactions {
 		get{
     // This is the same per-read wrapping and the same exception type as ClosingDetails.
-    try { return new TransactionDetailList(obj.GetUserCred1(), true); }
+    try { return new TransactionDetailList(obj.GetTransactions(), true); }
     catch (OfxException e) { throw new InEBankException(e); }
    }
 		}
@@ -557,11 +557,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Browsable(true)]
 		public String AccountId {
 		get {
-   try { return obj.GetServerUrl(); }
+   try { return obj.GetAccountId(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { obj.SetServerUrl(value); }
+   try { obj.SetAccountId(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -597,7 +597,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String AvailableBalance {
 		get {
-   try { return obj.GetUserId(); }
+   try { return obj.GetAvailableBalance(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -614,7 +614,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Browsable(true)]
 		public String AvailableBalanceDate {
 		get {
-   try { return obj.GetClientUid(); }
+   try { return obj.GetAvailableBalanceDate(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -629,11 +629,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Browsable(true)]
 		public String BankId {
 		get {
-   try { return obj.GetFiOrganization(); }
+   try { return obj.GetBankId(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { obj.SetEndDate(value); }
+   try { obj.SetBankId(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -647,7 +647,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
 		public String CurrencyCode {
 		get {
-   try { return obj.GetAppVersion(); }
+   try { return obj.GetCurrency(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -662,11 +662,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DefaultValue("")]
 		public String EndDate {
 		get{
-    try { return obj.GetFid(); }
+    try { return obj.GetEndDate(); }
     catch (OfxException e) { throw new InEBankBankstatementException(e); }
    }
 		set{
-    try { obj.SetAppId(value); }
+    try { obj.SetEndDate(value); }
     catch (OfxException e) { throw new InEBankBankstatementException(e); }
    }}
 		/// <summary>
@@ -681,7 +681,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String FIId {
 		get {
-   try { return ((OfxSession)obj).GetFid(); }
+   try { return obj.GetFid(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -700,7 +700,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String FIOrganization {
 		get {
-   try { return ((OfxSession)obj).GetFiOrganization(); }
+   try { return obj.GetFiOrganization(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -719,11 +719,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Browsable(true)]
 		public String FIUrl {
 		get {
-   try { return ((OfxSession)obj).GetServerUrl(); }
+   try { return obj.GetServerUrl(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { ((OfxSession)obj).SetServerUrl(value); }
+   try { obj.SetServerUrl(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -739,7 +739,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DefaultValue("")]
 		public String ImageFileName {
 		get {
-   try { return ((OfxSession)obj).GetImageReference(); }
+   try { return obj.GetImageReference(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -758,7 +758,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DefaultValue(false)]
 		public bool IncludeImages {
 		get {
-   try { return ((OfxSession)obj).GetIncludeImages(); }
+   try { return obj.GetIncludeImages(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -776,7 +776,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
 		public String LedgerBalance {
 		get {
-   try { return obj.GetVersion(); }
+   try { return obj.GetLedgerBalance(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -790,7 +790,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String LedgerBalanceDate {
 		get {
-   try { return obj.GetUserPassword(); }
+   try { return obj.GetLedgerBalanceDate(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -805,7 +805,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String OFXAccessKey {
 		get {
-   try { return ((OfxSession)obj).GetAccessKey(); }
+   try { return obj.GetAccessKey(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -824,11 +824,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Description("OFX application identifier.")]
 		public String OFXAppId {
 		get {
-   try { return ((OfxSession)obj).GetAppId(); }
+   try { return obj.GetAppId(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { ((OfxSession)obj).SetAppId(value); }
+   try { obj.SetAppId(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -843,11 +843,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DefaultValue("")]
 		public String OFXAppVersion {
 		get {
-   try { return ((OfxSession)obj).GetAppVersion(); }
+   try { return obj.GetAppVersion(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { ((OfxSession)obj).SetAppVersion(value); }
+   try { obj.SetAppVersion(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -862,7 +862,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Description("User's password.")]
 		public String OFXPassword {
 		get {
-   try { return ((OfxSession)obj).GetUserPassword(); }
+   try { return obj.GetUserPassword(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -920,7 +920,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.DefaultValue("")]
 		public String OFXUser {
 		get {
-   try { return ((OfxSession)obj).GetUserId(); }
+   try { return obj.GetUserId(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -939,7 +939,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String OFXVersion {
 		get {
-   try { return ((OfxSession)obj).GetVersion(); }
+   try { return obj.GetVersion(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
@@ -958,11 +958,11 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
 		[System.ComponentModel.Category("BankStatement")]
 		public String StartDate {
 		get {
-   try { return obj.GetAppId(); }
+   try { return obj.GetStartDate(); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}
 		set {
-   try { obj.SetAppVersion(value); }
+   try { obj.SetStartDate(value); }
    catch(OfxException e) { throw new InEBankBankstatementException(e); }
 		}}
 		/// <summary>
@@ -1018,7 +1018,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
   }
    // The request is sent by the inner object. Results are read afterwards through ClosingDetails,
    // and an OfxException from the server comes back as InEBankBankstatementException.
-   try { obj.GetIncludeImages(); }
+   try { obj.GetClosingInfo(); }
    catch (OfxException e) { throw new InEBankBankstatementException(e); }
    finally {  }
   }
@@ -1056,7 +1056,7 @@ public class Bankstatement: Component, IErrorEvents, ISslEvents {
    rtk_pass = true;
   }
    // After this returns, Transactions and ClosingDetails both read the newly filled data.
-   try { obj.GetStatementType(); }
+   try { obj.GetStatement(); }
    catch (OfxException e) { throw new InEBankBankstatementException(e); }
    finally {  }
   }
