@@ -120,7 +120,7 @@ namespace App.Records {
         /// Sets the Account Id of the account that the statement download request applies to.
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetServerUrl(string value) {
+        public int SetAccountId(string value) {
             accountId.H(value);
             return 0;
         }
@@ -128,7 +128,7 @@ namespace App.Records {
         /// Sets the Broker Id associated with the account that the statement download request applies to.
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetDateStamp(string value) {
+        public int SetBrokerId(string value) {
             brokerId.H(value);
             return 0;
         }
@@ -144,7 +144,7 @@ namespace App.Records {
         /// Sets the Start Date for the transaction list.
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetAppId(string value) {
+        public int SetStartDate(string value) {
             this.ParseDateInto(startDate, value);
             return 0;
         }
@@ -152,7 +152,7 @@ namespace App.Records {
         /// Sets a flag that indicates whether transactions should be included in the response
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetIncludePositions(bool value) {
+        public int SetIncludeTransactions(bool value) {
             includeTransactions = value;
             return 0;
         }
@@ -160,7 +160,7 @@ namespace App.Records {
         /// Sets a flag that indicates whether positions should be included in the response
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetIncludeBalances(bool value) {
+        public int SetIncludePositions(bool value) {
             includePositions = value;
             return 0;
         }
@@ -168,7 +168,7 @@ namespace App.Records {
         /// Sets the as-of date for the positions in the request.
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetUserId(string value) {
+        public int SetAsOfDate(string value) {
             this.ParseDateInto(asOfDate, value);
             return 0;
         }
@@ -176,7 +176,7 @@ namespace App.Records {
         /// Sets a flag to indicate whether open orders should be included in the download or not
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetIncludeTransactions(bool value) {
+        public int SetIncludeOpenOrders(bool value) {
             includeOpenOrders = value;
             return 0;
         }
@@ -184,7 +184,7 @@ namespace App.Records {
         /// Sets a flag to indicate whether balances should be included or not in the download
         /// </summary>
         /// <returns>0 (zero) on success. On failure, an IBAppException is thrown.</returns>
-        public int SetIncludeOpenOrders(bool value) {
+        public int SetIncludeBalances(bool value) {
             includeBalances = value;
             return 0;
         }
@@ -193,7 +193,7 @@ namespace App.Records {
         /// Retrieves the Account Id associated with the account that the statement download request applies to.
         /// </summary>
         /// <returns>The Account Id of the account the statement download request applies to.</returns>
-        public string GetTimestamp() {
+        public string GetAccountId() {
             return accountId.S();
         }
         /// <summary>
@@ -207,67 +207,67 @@ namespace App.Records {
         /// Retrieves a flag that indicates whether transactions should be included in the response
         /// </summary>
 
-        public bool GetServerUrl() {
+        public bool GetIncludeTransactions() {
             return includeTransactions;
         }
         /// <summary>
         /// Retrieves a flag that indicates whether positions should be included in the response
         /// </summary>
-        public bool GetFiOrganization() {
+        public bool GetIncludePositions() {
             return includePositions;
         }
         /// <summary>
         /// Retrieves a flag that indicates whether any open orders should be included in the download
         /// </summary>
         /// <returns></returns>
-        public bool GetFid()
+        public bool GetIncludeOpenOrders()
         {
             return includeOpenOrders;
         }
         /// <summary>
         /// Retrieves a flag that indicates whether balances should be included in the download
         /// </summary>
-        public bool GetAppId() {
+        public bool GetIncludeBalances() {
             return includeBalances;
         }
         /// <summary>
         /// Retrieves the marketing information of the statement.
         /// </summary>
         /// <returns>The marketing information of the statement.</returns>
-        public string GetAppVersion() {
+        public string GetMarketingInfo() {
             return marketingInfo.S();
         }
         /// <summary>
         /// Retrieves the default currency of the statement.
         /// </summary>
         /// <returns>The default currency of the statement.</returns>
-        public string GetVersion() {
+        public string GetCurrency() {
             return currency.S();
         }
         /// <summary>
         /// Retrieves the formatted Start Date for the transaction list.
         /// </summary>
         /// <returns>The formatted start date.</returns>
-        public string GetUserId() {
+        public string GetStartDate() {
             return this.AppendFormattedDate(startDateText, startDate);
         }
         /// <summary>
         /// Retrieves the formatted End Date for the transaction list.
         /// </summary>
         /// <returns>The formatted end date.</returns>
-        public string GetUserPassword() {
+        public string GetEndDate() {
             return this.AppendFormattedDate(endDateText, endDate);
         }
         /// <summary>
         /// Retrieves the formatted as-of date for the positions in the request.
         /// </summary>
-        public string GetClientUid() {
+        public string GetAsOfDate() {
             return this.AppendFormattedDate(asOfDateText, asOfDate);
         }
         /// <summary>
         /// Retrieves the formatted as-of date of the statement.
         /// </summary>
-        public string GetUserCred1() {
+        public string GetStatementDate() {
             return this.AppendFormattedDate(statementDateText, statementDate);
         }
 
@@ -275,63 +275,63 @@ namespace App.Records {
         /// Retrieves the Closing List
         /// </summary>
         /// <returns>The Closing List</returns>
-        public ObjectList GetUserCred2() {
+        public ObjectList GetClosings() {
             return closingList;
         }
         /// <summary>
         /// Retrieves the Transaction List
         /// </summary>
         /// <returns>The Transaction List</returns>
-        public ObjectList GetAccessKey() {
+        public ObjectList GetTransactions() {
             return transactions;
         }
         /// <summary>
         /// Retrieves the Position List
         /// </summary>
         /// <returns>The Position List</returns>
-        public ObjectList GetAuthToken() {
+        public ObjectList GetPositions() {
             return positions;
         }
         /// <summary>
         /// Retrieves the Open Order List
         /// </summary>
         /// <returns>The Open Order List</returns>
-        public ObjectList GetNewPassword() {
+        public ObjectList GetOpenOrders() {
             return openOrders;
         }
         /// <summary>
         /// Retrieves the available cash balance for the account.
         /// </summary>
         /// <returns>The balance amount.</returns>
-        public string GetImageReference() {
+        public string GetAvailableCash() {
             return this.FormatAmount(availableCash.S());
         }
         /// <summary>
         /// Retrieves the margin balance for the account.
         /// </summary>
         /// <returns>The balance amount.</returns>
-        public string GetStatementType() {
+        public string GetMarginBalance() {
             return this.FormatAmount(marginBalance.S());
         }
         /// <summary>
         /// Retrieves the short balance for the account.
         /// </summary>
         /// <returns>The balance amount.</returns>
-        public string GetIncludeImages() {
+        public string GetShortBalance() {
             return this.FormatAmount(shortBalance.S());
         }
         /// <summary>
         /// Retrieves the buying power for the account.
         /// </summary>
         /// <returns>The balance amount.</returns>
-        public string GetTransactionList() {
+        public string GetBuyingPower() {
             return this.FormatAmount(this.buyingPower.S());
         }
         /// <summary>
         /// Retrieves the list of balance components.
         /// </summary>
         /// <returns>The balance list.</returns>
-        public ObjectList GetServerMessage() {
+        public ObjectList GetBalances() {
             return balances;
         }
 
@@ -339,7 +339,7 @@ namespace App.Records {
         /// Retrieves the list of securities.
         /// </summary>
         /// <returns>The security list.</returns>
-        public ObjectList GetDateFormat() {
+        public ObjectList GetSecurities() {
             return securities;
         }
 
@@ -379,15 +379,15 @@ namespace App.Records {
         /// A private function that is used to initialize class data members.
         /// </summary>
         private int ClearFields() {
-            this.SetServerUrl("");
-            this.SetDateStamp("");
-            this.SetAppId("");
+            this.SetAccountId("");
+            this.SetBrokerId("");
+            this.SetStartDate("");
             this.SetEndDate("");
-            this.SetIncludePositions(true);
-            this.SetIncludeBalances(true);
-            this.SetUserId("");
             this.SetIncludeTransactions(true);
+            this.SetIncludePositions(true);
+            this.SetAsOfDate("");
             this.SetIncludeOpenOrders(true);
+            this.SetIncludeBalances(true);
             this.ResetBuffers();
             return 0;
         }
@@ -432,11 +432,11 @@ namespace App.Records {
             
             
             values[1] = this.BrokerId();
-            values[2] = this.GetTimestamp();
-            values[5] = this.GetServerUrl()?"Y":"N";
-            values[6] = this.GetFiOrganization()?"Y":"N";
-            values[8] = this.GetFid()?"Y":"N";
-            values[9] = this.GetAppId()?"Y":"N";
+            values[2] = this.GetAccountId();
+            values[5] = this.GetIncludeTransactions()?"Y":"N";
+            values[6] = this.GetIncludePositions()?"Y":"N";
+            values[8] = this.GetIncludeOpenOrders()?"Y":"N";
+            values[9] = this.GetIncludeBalances()?"Y":"N";
             TextBuffer startText = new TextBuffer();
             startText.H("");
             if (startDate.r() > 0) {
@@ -499,7 +499,7 @@ namespace App.Records {
         /// <exception cref="OfxException">This exception is thrown if a required field was missed.</exception>
         private void CheckRequiredFields() {
             if (((IConfigurable)this).wi(this.BrokerId()) != 0) throw new OfxException(2000, "Missing required field: Broker Id is missing in the request.");
-            if (((IConfigurable)this).wi(this.GetTimestamp()) != 0) throw new OfxException(2000, "Missing required field: Account Number is missing in the request.");
+            if (((IConfigurable)this).wi(this.GetAccountId()) != 0) throw new OfxException(2000, "Missing required field: Account Number is missing in the request.");
         }
         /// <summary>
         /// Retrieves the statement information for an account.

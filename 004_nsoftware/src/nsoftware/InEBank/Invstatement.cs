@@ -57,28 +57,28 @@ public Invstatement(IContainer container, string rtk) {
         // The shared syncObj is passed in so the session and the event-marshaling code below lock
         // the same object.
         obj = new App.Records.OfxStatementRequest(this, syncObj);
-            obj.SetServerUrl("");
-            obj.SetUserId("");
-            obj.SetDateStamp("");
+            obj.SetAccountId("");
+            obj.SetAsOfDate("");
+            obj.SetBrokerId("");
             obj.SetEndDate("");
             obj.SetFid("");
             obj.SetFiOrganization("");
-            ((App.Records.OfxSession)obj).SetServerUrl("");
+            obj.SetServerUrl("");
             obj.SetImageReference("");
-            obj.SetIncludeOpenOrders(true);
-            obj.SetIncludeImages(false);
-            obj.SetIncludeTransactions(true);
             obj.SetIncludeBalances(true);
+            obj.SetIncludeImages(false);
+            obj.SetIncludeOpenOrders(true);
             obj.SetIncludePositions(true);
+            obj.SetIncludeTransactions(true);
             obj.SetAccessKey("");
-            ((App.Records.OfxSession)obj).SetAppId("");
+            obj.SetAppId("");
             obj.SetAppVersion("");
             obj.SetUserPassword("");
-            ((App.Records.OfxSession)obj).SetUserId("");
+            obj.SetUserId("");
             // OFXVersion reports "102" by default because of this call; setting OFXVersion changes
             // it.
             obj.SetVersion("102");
-            obj.SetAppId("");
+            obj.SetStartDate("");
             // Timeout is in seconds, going by the 60 default advertised on the Timeout property.
             obj.SetTimeout(60);
     } catch (App.Records.OfxException) {
@@ -491,7 +491,7 @@ public BalanceDetailList Balances {
 		try {
 			// A new list wrapper is built on every get. Keep the result in a variable when looping
 			// over it, instead of reading the property each time.
-			return new BalanceDetailList(obj.GetServerMessage(), true);
+			return new BalanceDetailList(obj.GetBalances(), true);
 		}
 		catch (App.Records.OfxException ex) { throw new InEBankException(ex); }
 	}
@@ -510,7 +510,7 @@ public BalanceDetailList Balances {
 public ClosingDetailList ClosingDetails {
 	get {
 		try {
-			return new ClosingDetailList(obj.GetUserCred2(), true);
+			return new ClosingDetailList(obj.GetClosings(), true);
 		}
 		catch (App.Records.OfxException ex) { throw new InEBankException(ex); }
 	}
@@ -529,7 +529,7 @@ public ClosingDetailList ClosingDetails {
 public OpenOrderDetailList OpenOrders {
 	get {
 		try {
-			return new OpenOrderDetailList(obj.GetNewPassword(), true);
+			return new OpenOrderDetailList(obj.GetOpenOrders(), true);
 		}
 		catch (App.Records.OfxException ex) { throw new InEBankException(ex); }
 	}
@@ -548,7 +548,7 @@ public OpenOrderDetailList OpenOrders {
 public PositionDetailList Positions {
 	get {
 		try {
-			return new PositionDetailList(obj.GetAuthToken(), true);
+			return new PositionDetailList(obj.GetPositions(), true);
 		}
 		catch (App.Records.OfxException ex) { throw new InEBankException(ex); }
 	}
@@ -567,7 +567,7 @@ public PositionDetailList Positions {
 public SecurityDetailList Securities {
 	get {
 		try {
-			return new SecurityDetailList(obj.GetDateFormat(), true);
+			return new SecurityDetailList(obj.GetSecurities(), true);
 		}
 		catch (App.Records.OfxException ex) { throw new InEBankException(ex); }
 	}
@@ -586,7 +586,7 @@ public SecurityDetailList Securities {
 public InvTransactionDetailList Transactions {
 	get {
 		try {
-			return new InvTransactionDetailList(obj.GetAccessKey(), true);
+			return new InvTransactionDetailList(obj.GetTransactions(), true);
 		}
 		catch (App.Records.OfxException ex) { throw new InEBankException(ex); }
 	}
@@ -695,12 +695,12 @@ public InvTransactionDetailList Transactions {
 [DefaultValue("")]
 public string AccountId {
 	get {
-		try { return obj.GetTimestamp(); }
+		try { return obj.GetAccountId(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetServerUrl(value); }
+		try { obj.SetAccountId(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -716,12 +716,12 @@ public string AccountId {
 [DefaultValue("")]
 public string AsOfDate {
 	get {
-		try { return obj.GetClientUid(); }
+		try { return obj.GetAsOfDate(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetUserId(value); }
+		try { obj.SetAsOfDate(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -739,7 +739,7 @@ public string AsOfDate {
 [ReadOnly(true)]
 public string AvailableCash {
 	get {
-		try { return obj.GetImageReference(); }
+		try { return obj.GetAvailableCash(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -760,7 +760,7 @@ public string BrokerId {
 	}
 	
 	set {
-		try { obj.SetDateStamp(value); }
+		try { obj.SetBrokerId(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -778,7 +778,7 @@ public string BrokerId {
 [ReadOnly(true)]
 public string BuyingPower {
 	get {
-		try { return obj.GetTransactionList(); }
+		try { return obj.GetBuyingPower(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -796,7 +796,7 @@ public string BuyingPower {
 [ReadOnly(true)]
 public string CurrencyCode {
 	get {
-		try { return obj.GetVersion(); }
+		try { return obj.GetCurrency(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -812,7 +812,7 @@ public string CurrencyCode {
 [DefaultValue("")]
 public string EndDate {
 	get {
-		try { return obj.GetUserPassword(); }
+		try { return obj.GetEndDate(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -833,7 +833,7 @@ public string EndDate {
 [DefaultValue("")]
 public string FIId {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetFid(); }
+		try { return obj.GetFid(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -854,7 +854,7 @@ public string FIId {
 [DefaultValue("")]
 public string FIOrganization {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetFiOrganization(); }
+		try { return obj.GetFiOrganization(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -875,12 +875,12 @@ public string FIOrganization {
 [DefaultValue("")]
 public string FIUrl {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetServerUrl(); }
+		try { return obj.GetServerUrl(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { ((App.Records.OfxSession)obj).SetServerUrl(value); }
+		try { obj.SetServerUrl(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -896,7 +896,7 @@ public string FIUrl {
 [DefaultValue("")]
 public string ImageFileName {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetImageReference(); }
+		try { return obj.GetImageReference(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -917,12 +917,12 @@ public string ImageFileName {
 [DefaultValue(true)]
 public bool IncludeBalances {
 	get {
-		try { return obj.GetAppId(); }
+		try { return obj.GetIncludeBalances(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetIncludeOpenOrders(value); }
+		try { obj.SetIncludeBalances(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -938,7 +938,7 @@ public bool IncludeBalances {
 [DefaultValue(false)]
 public bool IncludeImages {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetIncludeImages(); }
+		try { return obj.GetIncludeImages(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -959,12 +959,12 @@ public bool IncludeImages {
 [DefaultValue(true)]
 public bool IncludeOpenOrders {
 	get {
-		try { return obj.GetFid(); }
+		try { return obj.GetIncludeOpenOrders(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetIncludeTransactions(value); }
+		try { obj.SetIncludeOpenOrders(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -980,12 +980,12 @@ public bool IncludeOpenOrders {
 [DefaultValue(true)]
 public bool IncludePositions {
 	get {
-		try { return obj.GetFiOrganization(); }
+		try { return obj.GetIncludePositions(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetIncludeBalances(value); }
+		try { obj.SetIncludePositions(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1001,12 +1001,12 @@ public bool IncludePositions {
 [DefaultValue(true)]
 public bool IncludeTransactions {
 	get {
-		try { return obj.GetServerUrl(); }
+		try { return obj.GetIncludeTransactions(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetIncludePositions(value); }
+		try { obj.SetIncludeTransactions(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1024,7 +1024,7 @@ public bool IncludeTransactions {
 [ReadOnly(true)]
 public string MarginBalance {
 	get {
-		try { return obj.GetStatementType(); }
+		try { return obj.GetMarginBalance(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1042,7 +1042,7 @@ public string MarginBalance {
 [ReadOnly(true)]
 public string MarketingInfo {
 	get {
-		try { return obj.GetAppVersion(); }
+		try { return obj.GetMarketingInfo(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1058,7 +1058,7 @@ public string MarketingInfo {
 [DefaultValue("")]
 public string OFXAccessKey {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetAccessKey(); }
+		try { return obj.GetAccessKey(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -1079,12 +1079,12 @@ public string OFXAccessKey {
 [DefaultValue("")]
 public string OFXAppId {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetAppId(); }
+		try { return obj.GetAppId(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { ((App.Records.OfxSession)obj).SetAppId(value); }
+		try { obj.SetAppId(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1100,7 +1100,7 @@ public string OFXAppId {
 [DefaultValue("")]
 public string OFXAppVersion {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetAppVersion(); }
+		try { return obj.GetAppVersion(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -1121,7 +1121,7 @@ public string OFXAppVersion {
 [DefaultValue("")]
 public string OFXPassword {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetUserPassword(); }
+		try { return obj.GetUserPassword(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -1145,7 +1145,7 @@ public string OFXPassword {
 public string OFXRequest {
 	// Read-only: the request text is produced by the session and cannot be set from outside.
 	get {
-		try { return ((App.Records.OfxSession)obj).GetRequestBody(); }
+		try { return obj.GetRequestBody(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1162,7 +1162,7 @@ public string OFXRequest {
 [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 public string OFXResponse {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetResponseBody(); }
+		try { return obj.GetResponseBody(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -1185,12 +1185,12 @@ public string OFXResponse {
 [DefaultValue("")]
 public string OFXUser {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetUserId(); }
+		try { return obj.GetUserId(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { ((App.Records.OfxSession)obj).SetUserId(value); }
+		try { obj.SetUserId(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1206,7 +1206,7 @@ public string OFXUser {
 [DefaultValue("102")]
 public string OFXVersion {
 	get {
-		try { return ((App.Records.OfxSession)obj).GetVersion(); }
+		try { return obj.GetVersion(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
@@ -1229,7 +1229,7 @@ public string OFXVersion {
 [ReadOnly(true)]
 public string ShortBalance {
 	get {
-		try { return obj.GetIncludeImages(); }
+		try { return obj.GetShortBalance(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1245,12 +1245,12 @@ public string ShortBalance {
 [DefaultValue("")]
 public string StartDate {
 	get {
-		try { return obj.GetUserId(); }
+		try { return obj.GetStartDate(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 	
 	set {
-		try { obj.SetAppId(value); }
+		try { obj.SetStartDate(value); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
@@ -1268,7 +1268,7 @@ public string StartDate {
 [ReadOnly(true)]
 public string StatementDate {
 	get {
-		try { return obj.GetUserCred1(); }
+		try { return obj.GetStatementDate(); }
 		catch (App.Records.OfxException eex) { throw new InEBankInvstatementException(eex); }
 	}
 }
