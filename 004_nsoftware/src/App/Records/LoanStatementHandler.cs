@@ -16,7 +16,7 @@ namespace App.Records
 				this.P(error);
 			}
 		}
-		public void SetServerUrl(string value)
+		public void SetLoanAccountId(string value)
 		{
 			this.loanAccountId.H(value);
 		}
@@ -31,12 +31,12 @@ namespace App.Records
 			this.ParseDateInto(this.endDate, value);
 			return 0;
 		}
-		public int SetAppId(string value)
+		public int SetStartDate(string value)
 		{
 			this.ParseDateInto(this.startDate, value);
 			return 0;
 		}
-		public int GetTimestamp()
+		public int GetAccountType()
 		{
 			return this.accountType;
 		}
@@ -44,51 +44,51 @@ namespace App.Records
 		{
 			return this.loanAccountId.S();
 		}
-		public string GetServerUrl()
+		public string GetEndDate()
 		{
 			return this.FormatDateInto(this.endDateBuffer, this.endDate.S());
 		}
-		public string GetFiOrganization()
+		public string GetStartDate()
 		{
 			return this.FormatDateInto(this.startDateBuffer, this.startDate.S());
 		}
-		public string GetFid()
+		public string GetCurrency()
 		{
 			return this.currency.S();
 		}
-		public string GetAppId()
+		public string GetMarketingInfo()
 		{
 			return this.marketingInfo.S();
 		}
-		public string GetAppVersion()
+		public string GetPrincipalBalance()
 		{
 			return this.FormatAmount(this.principalBalance.S());
 		}
-		public string GetVersion()
+		public string GetPrincipalYtd()
 		{
 			return this.FormatAmount(this.principalYtd.S());
 		}
-		public string GetUserId()
+		public string GetPrincipalLtd()
 		{
 			return this.FormatAmount(this.principalLtd.S());
 		}
-		public string GetUserPassword()
+		public string GetAvailableBalance()
 		{
 			return this.FormatAmount(this.availableBalance.S());
 		}
-		public string GetClientUid()
+		public string GetBalanceDate()
 		{
 			return this.FormatDateInto(this.balanceDateBuffer, this.balanceDate.S());
 		}
-		public string GetUserCred1()
+		public string GetAvailableBalanceDate()
 		{
 			return this.FormatDateInto(this.availableBalanceDateBuffer, this.availableBalanceDate.S());
 		}
-		public ObjectList GetUserCred2()
+		public ObjectList GetTransactions()
 		{
 			return transactions;
 		}
-		public ObjectList GetAccessKey()
+		public ObjectList GetClosings()
 		{
 			return closings;
 		}
@@ -111,10 +111,10 @@ namespace App.Records
 		}
 		private void ResetProperties()
 		{
-			this.SetServerUrl("");
+			this.SetLoanAccountId("");
 			this.SetAccountType(0);
 			this.SetEndDate("");
-			this.SetAppId("");
+			this.SetStartDate("");
 			this.ResetBuffers();
 		}
 		public override int ResetBuffers()
@@ -199,14 +199,14 @@ namespace App.Records
 				buffer.U("");
 			}
 		}
-		public int GetIncludeImages()
+		public int GetStatement()
 		{
 			this.SetVersion("211");
 			this.SetStatementType(0);
 			this.ValidateRequest();
 			return this.SendRequest();
 		}
-		public int GetTransactionList()
+		public int GetClosingInfo()
 		{
 			this.SetVersion("211");
 			this.SetStatementType(1);
@@ -359,7 +359,7 @@ namespace App.Records
 			{
 				skip = !t.f();
 				if (!skip)
-					return this.GetAppId();
+					return this.GetMarketingInfo();
 			}
 			else
 			{

@@ -195,22 +195,22 @@ private static readonly object licenseManagerLock = new object();
 			// Initial property values are pushed into the new handler object here. A failure in
 			// any step is swallowed, so construction never fails because of these defaults, and
 			// later steps are skipped after the first failure.
-			obj.SetServerUrl("");
+			obj.SetLoanAccountId("");
 			obj.SetAccountType(0);
 			obj.SetEndDate("");
 			obj.SetFid("");
 			obj.SetFiOrganization("");
-			((OfxSession)obj).SetServerUrl("");
+			obj.SetServerUrl("");
 			obj.SetImageReference("");
 			obj.SetIncludeImages(false);
 			obj.SetAccessKey("");
-			((OfxSession)obj).SetAppId("");
+			obj.SetAppId("");
 			obj.SetAppVersion("");
 			obj.SetUserPassword("");
 			obj.SetUserId("");
 			// The OFX version default is "102", matching the OFXVersion DefaultValue attribute.
 			obj.SetVersion("102");
-			obj.SetAppId("");
+			obj.SetStartDate("");
 			// The default timeout of 60 matches the Timeout DefaultValue attribute.
 			obj.SetTimeout(60);
 } catch (OfxException e) {}
@@ -361,7 +361,7 @@ private static readonly object licenseManagerLock = new object();
 				try {
 					// Each read builds a new list object, so repeated reads do not return the same
 					// instance.
-					return new ClosingDetailList(obj.GetAccessKey(), true);
+					return new ClosingDetailList(obj.GetClosings(), true);
 				}
 				catch(OfxException e) {
 					throw new InEBankException(e);
@@ -494,7 +494,7 @@ private static readonly object licenseManagerLock = new object();
 			get {
 				try {
 					// A new list object is built on every read.
-					return new TransactionDetailList(obj.GetUserCred2(), true);
+					return new TransactionDetailList(obj.GetTransactions(), true);
 				}
 				catch(OfxException e) {
 					throw new InEBankException(e);
@@ -522,7 +522,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					obj.SetServerUrl(value);
+					obj.SetLoanAccountId(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -541,7 +541,7 @@ private static readonly object licenseManagerLock = new object();
 		public LoanstatementAccountTypes AccountType {
 			get {
 				try {
-					return (nsoftware.InEBank.LoanstatementAccountTypes)obj.GetTimestamp();
+					return (nsoftware.InEBank.LoanstatementAccountTypes)obj.GetAccountType();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -571,7 +571,7 @@ private static readonly object licenseManagerLock = new object();
 		public string AvailableBalance {
 			get {
 				try {
-					return obj.GetUserPassword();
+					return obj.GetAvailableBalance();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -593,7 +593,7 @@ private static readonly object licenseManagerLock = new object();
 		public string AvailableBalanceDate {
 			get {
 				try {
-					return obj.GetUserCred1();
+					return obj.GetAvailableBalanceDate();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -615,7 +615,7 @@ private static readonly object licenseManagerLock = new object();
 		public string CurrencyCode {
 			get {
 				try {
-					return obj.GetFid();
+					return obj.GetCurrency();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -634,7 +634,7 @@ private static readonly object licenseManagerLock = new object();
 		public string EndDate {
 			get {
 				try {
-					return obj.GetServerUrl();
+					return obj.GetEndDate();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -661,7 +661,7 @@ private static readonly object licenseManagerLock = new object();
 		public string FIId {
 			get {
 				try {
-					return ((OfxSession)obj).GetFid();
+					return obj.GetFid();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -688,7 +688,7 @@ private static readonly object licenseManagerLock = new object();
 		public string FIOrganization {
 			get {
 				try {
-					return ((OfxSession)obj).GetFiOrganization();
+					return obj.GetFiOrganization();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -715,7 +715,7 @@ private static readonly object licenseManagerLock = new object();
 		public string FIUrl {
 			get {
 				try {
-					return ((OfxSession)obj).GetServerUrl();
+					return obj.GetServerUrl();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -723,7 +723,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					((OfxSession)obj).SetServerUrl(value);
+					obj.SetServerUrl(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -742,7 +742,7 @@ private static readonly object licenseManagerLock = new object();
 		public string ImageFileName {
 			get {
 				try {
-					return ((OfxSession)obj).GetImageReference();
+					return obj.GetImageReference();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -769,7 +769,7 @@ private static readonly object licenseManagerLock = new object();
 		public bool IncludeImages {
 			get {
 				try {
-					return ((OfxSession)obj).GetIncludeImages();
+					return obj.GetIncludeImages();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -796,7 +796,7 @@ private static readonly object licenseManagerLock = new object();
 		public string OFXAccessKey {
 			get {
 				try {
-					return ((OfxSession)obj).GetAccessKey();
+					return obj.GetAccessKey();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -823,7 +823,7 @@ private static readonly object licenseManagerLock = new object();
 		public string OFXAppId {
 			get {
 				try {
-					return ((OfxSession)obj).GetAppId();
+					return obj.GetAppId();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -831,7 +831,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					((OfxSession)obj).SetAppId(value);
+					obj.SetAppId(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -850,7 +850,7 @@ private static readonly object licenseManagerLock = new object();
 		public string OFXAppVersion {
 			get {
 				try {
-					return ((OfxSession)obj).GetAppVersion();
+					return obj.GetAppVersion();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -877,7 +877,7 @@ private static readonly object licenseManagerLock = new object();
 		public string OFXPassword {
 			get {
 				try {
-					return ((OfxSession)obj).GetUserPassword();
+					return obj.GetUserPassword();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -956,7 +956,7 @@ private static readonly object licenseManagerLock = new object();
 		public string OFXUser {
 			get {
 				try {
-					return ((OfxSession)obj).GetUserId();
+					return obj.GetUserId();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -983,7 +983,7 @@ private static readonly object licenseManagerLock = new object();
 		public string OFXVersion {
 			get {
 				try {
-					return ((OfxSession)obj).GetVersion();
+					return obj.GetVersion();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1013,7 +1013,7 @@ private static readonly object licenseManagerLock = new object();
 		public string PrincipalBalance {
 			get {
 				try {
-					return obj.GetAppVersion();
+					return obj.GetPrincipalBalance();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1035,7 +1035,7 @@ private static readonly object licenseManagerLock = new object();
 		public string PrincipalBalanceDate {
 			get {
 				try {
-					return obj.GetClientUid();
+					return obj.GetBalanceDate();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1054,7 +1054,7 @@ private static readonly object licenseManagerLock = new object();
 		public string StartDate {
 			get {
 				try {
-					return obj.GetFiOrganization();
+					return obj.GetStartDate();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1062,7 +1062,7 @@ private static readonly object licenseManagerLock = new object();
 			}
 			set {
 				try {
-					obj.SetAppId(value);
+					obj.SetStartDate(value);
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1111,7 +1111,7 @@ private static readonly object licenseManagerLock = new object();
 		public string TotalPrincipalLTD {
 			get {
 				try {
-					return obj.GetUserId();
+					return obj.GetPrincipalLtd();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1133,7 +1133,7 @@ private static readonly object licenseManagerLock = new object();
 		public string TotalPrincipalYTD {
 			get {
 				try {
-					return obj.GetVersion();
+					return obj.GetPrincipalYtd();
 				}
 				catch(OfxException e) {
 					throw new InEBankLoanstatementException(e);
@@ -1177,7 +1177,7 @@ private static readonly object licenseManagerLock = new object();
 				rtk_pass = true;
 			}
 			try {
-				obj.GetTransactionList();
+				obj.GetClosingInfo();
 			} catch (OfxException e) {
 				throw new InEBankLoanstatementException(e);
 			}
@@ -1208,7 +1208,7 @@ private static readonly object licenseManagerLock = new object();
 				rtk_pass = true;
 			}
 			try {
-				obj.GetIncludeImages();
+				obj.GetStatement();
 			} catch (OfxException e) {
 				throw new InEBankLoanstatementException(e);
 			}
