@@ -59,12 +59,12 @@ namespace App.Records
 			clientRouting = value;
 			return 0;
 		}
-		public int SetDateStamp(string value)
+		public int SetLastUpdate(string value)
 		{
 			ParseDateInto(profileUpdateDate, value);
 			return 0;
 		}
-		public int GetTimestamp()
+		public int GetClientRouting()
 		{
 			return clientRouting;
 		}
@@ -72,68 +72,68 @@ namespace App.Records
 		{
 			return address1.S();
 		}
-		public string GetServerUrl()
+		public string GetAddress2()
 		{
 			return address2.S();
 		}
-		public string GetFiOrganization()
+		public string GetAddress3()
 		{
 			return address3.S();
 		}
-		public string GetFid()
+		public string GetCity()
 		{
 			return city.S();
 		}
-		public string GetAppId()
+		public string GetCountry()
 		{
 			return country.S();
 		}
-		public string GetAppVersion()
+		public string GetPostalCode()
 		{
 			return postalCode.S();
 		}
-		public string GetVersion()
+		public string GetState()
 		{
 			return state.S();
 		}
-		public string GetUserId()
+		public string GetCustomerServicePhone()
 		{
 			return customerServicePhone.S();
 		}
-		public string GetUserPassword()
+		public string GetEmail()
 		{
 			return email.S();
 		}
-		public string GetClientUid()
+		public string GetHomePage()
 		{
 			return url.S();
 		}
-		public string GetUserCred1()
+		public string GetTechSupportPhone()
 		{
 			return techSupportPhone.S();
 		}
-		public string GetUserCred2()
+		public string GetFiName()
 		{
 			return fiName.S();
 		}
-		public string GetAccessKey()
+		public string GetProfileDate()
 		{
 			return FormatDateInto(profileUpdatedFormatted, profileUpdated.S());
 		}
-		public string GetAuthToken()
+		public string GetLastUpdate()
 		{
 			if (profileUpdated.r() > 0) return FormatDateInto(lastProfileUpdateFormatted, profileUpdated.S()); else return FormatDateInto(lastProfileUpdateFormatted, profileUpdateDate.S());
 		}
 
-		public ObjectList GetNewPassword()
+		public ObjectList GetMessageSets()
 		{
 			return messageSets;
 		}
-		public ObjectList GetImageReference()
+		public ObjectList GetSignonInfos()
 		{
 			return signonInfos;
 		}
-		public ObjectList GetStatementType()
+		public ObjectList GetChallengeQuestions()
 		{
 			return MfaAnswerList;
 		}
@@ -199,7 +199,7 @@ namespace App.Records
 			string[] values = new string[3];
 			GenerateGuid(GuidBuffer);
 			values[0] = GuidBuffer.S();
-			values[1] = ClientRoutingNames[GetTimestamp()];
+			values[1] = ClientRoutingNames[GetClientRouting()];
 			bool flag = !(profileUpdateDate.r() == 0);
 			if (!flag) {
 				profileUpdateDate.H("20000101120000.000[+0:GMT]");
@@ -220,12 +220,12 @@ namespace App.Records
 			if (MfaAnswerList.r() == 0)
 				throw new OfxException(2000, "Missing required MFA fields: Challenge QuestionId/Answer pairs are missing in the request.");
 		}
-		public int GetOfxDateFormat()
+		public int GetProfile()
 		{
 			return SendRequest();
 		}
 
-		public int GetCurrencyFormat()
+		public int SendChallengeAnswers()
 		{
 			SendMfaAnswers = true;
 			ValidateMfaAnswers();

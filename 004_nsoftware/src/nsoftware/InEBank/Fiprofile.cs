@@ -386,7 +386,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
      try {
       // A new list wrapper is built on every read, so callers should keep the returned list
       // instead of reading the property repeatedly.
-      return new ChallengeDetailList(this.obj.GetStatementType(), false);
+      return new ChallengeDetailList(this.obj.GetChallengeQuestions(), false);
      } catch (OfxException e) {
       throw new InEBankException(e);
      }
@@ -432,7 +432,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
     get {
      try {
       // The list is rebuilt on every read, like ChallengeQuestions.
-      return new FIMessageSetList(this.obj.GetNewPassword(), true);
+      return new FIMessageSetList(this.obj.GetMessageSets(), true);
      } catch (OfxException e) {
       throw new InEBankException(e);
      }
@@ -446,7 +446,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public SignOnDetailList SignOnDetails { 
     get {
      try {
-      return new SignOnDetailList(this.obj.GetImageReference(), true);
+      return new SignOnDetailList(this.obj.GetSignonInfos(), true);
      } catch (OfxException e) {
       throw new InEBankException(e);
      }
@@ -541,7 +541,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
    try {
     // The stored integer is cast straight to the enum, so values outside FiprofileClientRoutings
     // come back as unnamed enum values.
-    return (FiprofileClientRoutings)this.obj.GetTimestamp();
+    return (FiprofileClientRoutings)this.obj.GetClientRouting();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -581,7 +581,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIAddress2 { 
   get {
    try {
-    return this.obj.GetServerUrl();
+    return this.obj.GetAddress2();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -598,7 +598,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIAddress3 { 
   get {
    try {
-    return this.obj.GetFiOrganization();
+    return this.obj.GetAddress3();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -615,7 +615,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FICity { 
   get {
    try {
-    return this.obj.GetFid();
+    return this.obj.GetCity();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -632,7 +632,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FICountry { 
   get {
    try {
-    return this.obj.GetAppId();
+    return this.obj.GetCountry();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -649,7 +649,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FICustomerServicePhone { 
   get {
    try {
-    return this.obj.GetUserId();
+    return this.obj.GetCustomerServicePhone();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -666,7 +666,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIEmailAddress { 
   get {
    try {
-    return this.obj.GetUserPassword();
+    return this.obj.GetEmail();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -683,7 +683,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIHomePage { 
   get {
    try {
-    return this.obj.GetClientUid();
+    return this.obj.GetHomePage();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -698,7 +698,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIId { 
   get {
    try {
-    return ((OfxSession)this.obj).GetFid();
+    return this.obj.GetFid();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -722,7 +722,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIName { 
   get {
    try {
-    return this.obj.GetUserCred2();
+    return this.obj.GetFiName();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -737,7 +737,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIOrganization { 
   get {
    try {
-    return ((OfxSession)this.obj).GetFiOrganization();
+    return this.obj.GetFiOrganization();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -761,7 +761,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIPostalCode { 
   get {
    try {
-    return this.obj.GetAppVersion();
+    return this.obj.GetPostalCode();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -778,7 +778,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIProfileDate { 
   get {
    try {
-    return this.obj.GetAccessKey();
+    return this.obj.GetProfileDate();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -795,7 +795,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIState { 
   get {
    try {
-    return this.obj.GetVersion();
+    return this.obj.GetState();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -812,7 +812,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FITechSupportPhone { 
   get {
    try {
-    return this.obj.GetUserCred1();
+    return this.obj.GetTechSupportPhone();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -827,7 +827,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string FIUrl { 
   get {
    try {
-    return ((OfxSession)this.obj).GetServerUrl();
+    return this.obj.GetServerUrl();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -850,14 +850,14 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string LastUpdate { 
   get {
    try {
-    return this.obj.GetAuthToken();
+    return this.obj.GetLastUpdate();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
   }
   set {
    try {
-    this.obj.SetDateStamp(value);
+    this.obj.SetLastUpdate(value);
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -872,7 +872,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string OFXAccessKey { 
   get {
    try {
-    return ((OfxSession)this.obj).GetAccessKey();
+    return this.obj.GetAccessKey();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -894,7 +894,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string OFXAppId { 
   get {
    try {
-    return ((OfxSession)this.obj).GetAppId();
+    return this.obj.GetAppId();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -916,7 +916,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string OFXAppVersion { 
   get {
    try {
-    return ((OfxSession)this.obj).GetAppVersion();
+    return this.obj.GetAppVersion();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -938,7 +938,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string OFXPassword { 
   get {
    try {
-    return ((OfxSession)this.obj).GetUserPassword();
+    return this.obj.GetUserPassword();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -1002,7 +1002,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string OFXUser { 
   get {
    try {
-    return ((OfxSession)this.obj).GetUserId();
+    return this.obj.GetUserId();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -1024,7 +1024,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
  public string OFXVersion { 
   get {
    try {
-    return ((OfxSession)this.obj).GetVersion();
+    return this.obj.GetVersion();
    } catch (OfxException e) {
     throw new InEBankFiprofileException(e);
    }
@@ -1092,7 +1092,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
     rtk_pass = true;
    }
   try {
-      this.obj.GetOfxDateFormat();
+      this.obj.GetProfile();
   } catch (OfxException e) {
    throw new InEBankFiprofileException(e);
   }
@@ -1157,7 +1157,7 @@ public class Fiprofile : System.ComponentModel.Component, IProgressEvents, ISslE
     rtk_pass = true;
    }
   try {
-      this.obj.GetCurrencyFormat();
+      this.obj.SendChallengeAnswers();
   } catch (OfxException e) {
    throw new InEBankFiprofileException(e);
   }
