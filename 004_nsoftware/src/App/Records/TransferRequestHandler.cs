@@ -56,7 +56,7 @@ namespace App.Records
 			}
 
 		
-		public AccountTransfer GetTimestamp()
+		public AccountTransfer GetTransfer()
 							{
 		return Transfer;
 			}
@@ -68,7 +68,7 @@ namespace App.Records
 			}
 
 		
-		public int SetDateStamp(String value)
+		public int SetSyncToken(String value)
 							{
 		token.H(value);
 		return 0;
@@ -88,25 +88,25 @@ namespace App.Records
 			}
 
 		
-		public int GetServerUrl()
+		public int GetRequestType()
 							{
 		return requestType;
 			}
 
 		
-		public String GetFiOrganization()
+		public String GetSyncToken()
 							{
 		return token.S();
 			}
 
 		
-		public bool GetFid()
+		public bool GetLostSync()
 							{
 		return lostSync;
 			}
 
 		
-		public ObjectList GetAppId()
+		public ObjectList GetSyncResults()
 							{
 		return syncResults;
 			}
@@ -154,7 +154,7 @@ namespace App.Records
 		
 		private int Reset()
 							{
-		this.SetDateStamp("0");
+		this.SetSyncToken("0");
 		this.ResetBuffers();
 		transferType = 0;
 		
@@ -164,7 +164,7 @@ namespace App.Records
 		
 		public override int ResetBuffers()
 							{
-		if (!(this.GetServerUrl() == 4))
+		if (!(this.GetRequestType() == 4))
 						{
 		token.H("0");
 						}
@@ -186,11 +186,11 @@ namespace App.Records
 		
 		private void ValidateRequest()
 							{
-			bool addOrModify = this.GetServerUrl() == 1 || this.GetServerUrl() == 2;
+			bool addOrModify = this.GetRequestType() == 1 || this.GetRequestType() == 2;
 
-			if (((IConfigurable)(this)).wi(Transfer.GetOriginBankId()) == 0 && this.GetServerUrl() != 3) throw (new OfxException(2000, @"Missing required field: Origin Bank Id is missing in the request."));
+			if (((IConfigurable)(this)).wi(Transfer.GetOriginBankId()) == 0 && this.GetRequestType() != 3) throw (new OfxException(2000, @"Missing required field: Origin Bank Id is missing in the request."));
 
-			if (((IConfigurable)(this)).wi(Transfer.GetOriginAccountId()) == 0 && this.GetServerUrl() != 3) throw (new OfxException(2000, @"Missing required field: Origin Account Number is missing in the request."));
+			if (((IConfigurable)(this)).wi(Transfer.GetOriginAccountId()) == 0 && this.GetRequestType() != 3) throw (new OfxException(2000, @"Missing required field: Origin Account Number is missing in the request."));
 
 			if (((IConfigurable)(this)).wi(Transfer.GetDestinationAccountId()) == 0 && addOrModify) throw (new OfxException(2000, @"Missing required field: Destination Account Number is missing in the request."));
 
@@ -221,7 +221,7 @@ namespace App.Records
 
 								TextBuffer duePart;
 
-			if (this.GetServerUrl() == 0 && this.GetBatchCount() != 0)
+			if (this.GetRequestType() == 0 && this.GetBatchCount() != 0)
 			{
 				this.SetRequestType(this.GetBatchCount());
 				this.SelectTemplate();
@@ -310,7 +310,7 @@ namespace App.Records
 
 			duePart = new TextBuffer();
 
-			if (this.GetServerUrl() == 1 || this.GetServerUrl() == 2)
+			if (this.GetRequestType() == 1 || this.GetRequestType() == 2)
 			{
 				if (((IConfigurable)(this)).wi(Transfer.GetDueDate()) == 0) Transfer.SetDueDate(duePart.S());
 				else this.ParseDateInto(dueDate, Transfer.GetDueDate());
@@ -340,7 +340,7 @@ namespace App.Records
 			}
 
 		
-		public int GetClientUid()
+		public int TransferFunds()
 							{
 		this.SetRequestType(1);
 		this.SelectTemplate();
@@ -349,7 +349,7 @@ namespace App.Records
 			}
 
 		
-		public int SetAppId(String serverTransactionId)
+		public int ModifyTransfer(String serverTransactionId)
 							{
 		this.SetRequestType(2);
 		Transfer.SetServerTransactionId(serverTransactionId);
@@ -359,7 +359,7 @@ namespace App.Records
 			}
 
 		
-		public int SetAppVersion(String serverTransactionId)
+		public int CancelTransfer(String serverTransactionId)
 							{
 		this.SetRequestType(3);
 		Transfer.SetServerTransactionId(serverTransactionId);
@@ -369,15 +369,15 @@ namespace App.Records
 			}
 
 		
-		public String SetVersion(String syncToken)
+		public String SynchronizeTransfers(String syncToken)
 							{
 		this.SetRequestType(4);
-		this.SetDateStamp(syncToken);
+		this.SetSyncToken(syncToken);
 		this.SelectTemplate();
 		this.ValidateRequest();
 		this.SendRequest();
 
-		return this.GetFiOrganization();
+		return this.GetSyncToken();
 			}
 
 		
@@ -391,7 +391,7 @@ namespace App.Records
 
 								AccountTransfer item;
 
-			if (this.GetServerUrl() == 0)
+			if (this.GetRequestType() == 0)
 			{
 				if (Document.wf("<!--")) Document.we("<!--");
 				else if (Document.wf("-->")) Document.we("-->");
@@ -404,7 +404,7 @@ namespace App.Records
 				Document.we("..");
 			}
 
-			if (this.GetServerUrl() == 1 || this.GetServerUrl() == 2 || this.GetServerUrl() == 3)
+			if (this.GetRequestType() == 1 || this.GetRequestType() == 2 || this.GetRequestType() == 3)
 			{
 				if (Document.wf("<!--")) Document.we("<!--");
 				else if (Document.wf("-->")) Document.we("-->");
@@ -421,7 +421,7 @@ namespace App.Records
 				}
 				Transfer.ReadTransfer(Document, this);
 			}
-			else if (this.GetServerUrl() == 4)
+			else if (this.GetRequestType() == 4)
 			{
 				lostSyncValue = new TextBuffer();
 

@@ -55,11 +55,11 @@ bool rtk_pass = false;
 		addr.SetFiOrganization("");
 		addr.SetServerUrl("");
 		addr.SetAccessKey("");
-		((OfxSession)addr).SetAppId("");
-		((OfxSession)addr).SetAppVersion("");
+		addr.SetAppId("");
+		addr.SetAppVersion("");
 		addr.SetUserPassword("");
 		addr.SetUserId("");
-		((OfxSession)addr).SetVersion("102");
+		addr.SetVersion("102");
 		// An OfxException during seeding is swallowed, so construction still succeeds and any
 		// field after the failing call keeps its prior value.
 		addr.SetTimeout(60);
@@ -495,7 +495,7 @@ return (cert == null) ? null : new nsoftware.InEBank.Certificate(cert);
 		// Returns a new list on each access and wraps failures in InEBankException, not the
 		// Banktransfer-specific exception type.
 		get { try {
-return new TransferDetailList(addr.GetAppId(),true);
+return new TransferDetailList(addr.GetSyncResults(),true);
 } catch(OfxException ex) { throw new InEBankException(ex); }}
 
 
@@ -511,7 +511,7 @@ return new TransferDetailList(addr.GetAppId(),true);
 		// Returns a new wrapper on each get, so edits to the returned object may not reach the
 		// component until the property is assigned.
 		get { try {
-AccountTransfer transfer=addr.GetTimestamp();
+AccountTransfer transfer=addr.GetTransfer();
 return (transfer == null) ? null : new nsoftware.InEBank.TransferDetail(transfer);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
@@ -533,7 +533,7 @@ addr.SetTransfer((value == null) ? null : value.Unwrap());
 
 	public string FIId {
 		get { try {
-return ((OfxSession)addr).GetFid();
+return addr.GetFid();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -552,7 +552,7 @@ addr.SetFid(value);
 
 	public string FIOrganization {
 		get { try {
-return ((OfxSession)addr).GetFiOrganization();
+return addr.GetFiOrganization();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -571,7 +571,7 @@ addr.SetFiOrganization(value);
 
 	public string FIUrl {
 		get { try {
-return ((OfxSession)addr).GetServerUrl();
+return addr.GetServerUrl();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -592,7 +592,7 @@ addr.SetServerUrl(value);
 
 	public bool LostSync {
 		get { try {
-return addr.GetFid();
+return addr.GetLostSync();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -625,12 +625,12 @@ addr.SetAccessKey(value);
 
 	public string OFXAppId {
 		get { try {
-return ((OfxSession)addr).GetAppId();
+return addr.GetAppId();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-((OfxSession)addr).SetAppId(value);
+addr.SetAppId(value);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -644,12 +644,12 @@ return ((OfxSession)addr).GetAppId();
 
 	public string OFXAppVersion {
 		get { try {
-return ((OfxSession)addr).GetAppVersion();
+return addr.GetAppVersion();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-((OfxSession)addr).SetAppVersion(value);
+addr.SetAppVersion(value);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -663,7 +663,7 @@ return ((OfxSession)addr).GetAppVersion();
 
 	public string OFXPassword {
 		get { try {
-return ((OfxSession)addr).GetUserPassword();
+return addr.GetUserPassword();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -719,7 +719,7 @@ addr.ProcessResponse(value);
 
 	public string OFXUser {
 		get { try {
-return ((OfxSession)addr).GetUserId();
+return addr.GetUserId();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -738,12 +738,12 @@ addr.SetUserId(value);
 
 	public string OFXVersion {
 		get { try {
-return ((OfxSession)addr).GetVersion();
+return addr.GetVersion();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
 		set { try {
-((OfxSession)addr).SetVersion(value);
+addr.SetVersion(value);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }}
 
 
@@ -781,7 +781,7 @@ addr.SetTimeout(value);
 			rtk_pass = true;
 		}
 try {
-addr.SetAppVersion(transferId);
+addr.CancelTransfer(transferId);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }
 	}
 
@@ -804,7 +804,7 @@ return ((IConfigurable)addr).Config(configurationString);
 			rtk_pass = true;
 		}
 try {
-addr.SetAppId(transferId);
+addr.ModifyTransfer(transferId);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }
 	}
 
@@ -827,7 +827,7 @@ addr.Disconnect();
 			rtk_pass = true;
 		}
 try {
-return addr.SetVersion(token);
+return addr.SynchronizeTransfers(token);
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }
 	}
 
@@ -837,7 +837,7 @@ return addr.SetVersion(token);
 			rtk_pass = true;
 		}
 try {
-addr.GetClientUid();
+addr.TransferFunds();
 } catch(OfxException ex) { throw new InEBankBanktransferException(ex); }
 	}
 
