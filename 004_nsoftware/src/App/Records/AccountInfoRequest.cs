@@ -115,13 +115,13 @@ namespace App.Records
 			}
 		}
 
-		public int SetServerUrl(string value)
+		public int SetLastUpdate(string value)
 		{
 			this.ParseDateInto(this.accountsUpdated, value);
 			return 0;
 		}
 
-		public string GetTimestamp()
+		public string GetLastUpdate()
 		{
 			return this.FormatDateInto(this.accountsUpdatedFormatted, this.accountsUpdated.S());
 		}
@@ -140,7 +140,7 @@ namespace App.Records
 			this.requestType = value;
 		}
 
-		public ObjectList GetServerUrl()
+		public ObjectList GetAccounts()
 		{
 			return this.accounts;
 		}
@@ -185,7 +185,7 @@ namespace App.Records
 
 		private int ResetState()
 		{
-			this.SetServerUrl("");
+			this.SetLastUpdate("");
 			this.ResetBuffers();
 			return 0;
 		}
@@ -290,7 +290,7 @@ namespace App.Records
 			}
 		}
 
-		public int GetVersion()
+		public int GetInfo()
 		{
 			this.SetRequestType(0);
 			this.ValidateRequest();

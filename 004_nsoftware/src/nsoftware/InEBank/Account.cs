@@ -92,8 +92,8 @@ namespace nsoftware.InEBank {
 				obj = new AccountInfoRequest(this, syncObj);
 				obj.SetFid("");
 				obj.SetFiOrganization("");
-				((OfxSession)obj).SetServerUrl("");
 				obj.SetServerUrl("");
+				obj.SetLastUpdate("");
 				obj.SetAccessKey("");
 				obj.SetAppId("");
 				obj.SetAppVersion("");
@@ -330,7 +330,7 @@ namespace nsoftware.InEBank {
 		public AccountDetailList Accounts {
 			get {
 				try {
-					return new AccountDetailList(obj.GetServerUrl(), true);
+					return new AccountDetailList(obj.GetAccounts(), true);
 				} catch (OfxException ex) {
 					throw new InEBankException(ex);
 				}
@@ -456,7 +456,7 @@ namespace nsoftware.InEBank {
 		public string FIId {
 			get {
 				try {
-					return ((OfxSession)obj).GetFid();
+					return obj.GetFid();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -477,7 +477,7 @@ namespace nsoftware.InEBank {
 		public string FIOrganization {
 			get {
 				try {
-					return ((OfxSession)obj).GetFiOrganization();
+					return obj.GetFiOrganization();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -498,14 +498,14 @@ namespace nsoftware.InEBank {
 		public string FIUrl {
 			get {
 				try {
-					return ((OfxSession)obj).GetServerUrl();
+					return obj.GetServerUrl();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
 			}
 			set {
 				try {
-					((OfxSession)obj).SetServerUrl(value);
+					obj.SetServerUrl(value);
 				}catch(OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -519,14 +519,14 @@ namespace nsoftware.InEBank {
 		public string LastUpdate {
 			get {
 				try {
-					return obj.GetTimestamp();
+					return obj.GetLastUpdate();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
 			}
 			set {
 				try {
-					obj.SetServerUrl(value);
+					obj.SetLastUpdate(value);
 				}catch(OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -561,7 +561,7 @@ namespace nsoftware.InEBank {
 		public string OFXAppId {
 			get {
 				try {
-					return ((OfxSession)obj).GetAppId();
+					return obj.GetAppId();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -582,7 +582,7 @@ namespace nsoftware.InEBank {
 		public string OFXAppVersion {
 			get {
 				try {
-					return ((OfxSession)obj).GetAppVersion();
+					return obj.GetAppVersion();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -683,7 +683,7 @@ namespace nsoftware.InEBank {
 		public string OFXVersion {
 			get {
 				try {
-					return ((OfxSession)obj).GetVersion();
+					return obj.GetVersion();
 				} catch (OfxException ex) {
 					throw new InEBankAccountException(ex);
 				}
@@ -758,7 +758,7 @@ namespace nsoftware.InEBank {
 				rtk_pass = true;
 			}
 			try {
-				obj.GetVersion();
+				obj.GetInfo();
 			} catch (OfxException ex) {
 				throw new InEBankAccountException(ex);
 			}
