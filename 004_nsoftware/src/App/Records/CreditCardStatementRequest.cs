@@ -45,7 +45,7 @@ namespace App.Records
 				P(ex);
 			}
 		}
-		public void SetServerUrl(string value)
+		public void SetAccountId(string value)
 		{
 			accountId.H(value);
 		}
@@ -64,7 +64,7 @@ namespace App.Records
 			}
 			statementIndex = index;
 		}
-		public int GetTimestamp()
+		public int GetStatementIndex()
 		{
 			return statementIndex;
 		}
@@ -72,39 +72,39 @@ namespace App.Records
 		{
 			return accountId.S();
 		}
-		public string GetServerUrl()
+		public string GetStartDate()
 		{
 			return AppendFormattedDate(startDateFormatted, startDate);
 		}
-		public string GetFiOrganization()
+		public string GetEndDate()
 		{
 			return AppendFormattedDate(endDateFormatted, endDate);
 		}
-		public string GetFid()
+		public string GetCurrency()
 		{
 			return currency.S();
 		}
-		public string GetAppId()
+		public string GetAvailableBalance()
 		{
 			return FormatAmount(availableBalance.S());
 		}
-		public string GetAppVersion()
+		public string GetLedgerBalance()
 		{
 			return FormatAmount(ledgerBalance.S());
 		}
-		public string GetVersion()
+		public string GetAvailableBalanceDate()
 		{
 			return AppendFormattedDate(availableBalanceDateFormatted, availableBalanceDate);
 		}
-		public string GetUserId()
+		public string GetLedgerBalanceDate()
 		{
 			return AppendFormattedDate(ledgerBalanceDateFormatted, ledgerBalanceDate);
 		}
-		public ObjectList GetUserPassword()
+		public ObjectList GetTransactions()
 		{
 			return transactions;
 		}
-		public ObjectList GetClientUid()
+		public ObjectList GetClosings()
 		{
 			return closings;
 		}
@@ -142,7 +142,7 @@ namespace App.Records
 		}
 		private int ResetState()
 		{
-			SetServerUrl("");
+			SetAccountId("");
 			SetEndDate("");
 			SetStartDate("");
 			SetStatementIndex(0);
@@ -222,13 +222,13 @@ namespace App.Records
 				output.U("");
 			}
 		}
-		public int GetNewPassword()
+		public int GetStatement()
 		{
 			SetStatementType(0);
 			ValidateRequest();
 			return SendRequest();
 		}
-		public int GetImageReference()
+		public int GetClosingInfo()
 		{
 			SetStatementType(1);
 			ValidateRequest();
@@ -247,10 +247,10 @@ namespace App.Records
 			flag = !Document.wf("");
 			if (!flag) {
 				SetStatementType(0);
-				flag = GetTimestamp() <= 0;
+				flag = GetStatementIndex() <= 0;
 				if (!flag) {
 					path.H("[");
-					path.K(GetTimestamp() + 1);
+					path.K(GetStatementIndex() + 1);
 					path.U("]");
 					try {
 						Document.we(path.S());
@@ -276,11 +276,11 @@ namespace App.Records
 				flag = !(e(Document.wL(), "CCSTMTTRNRS") == 0);
 				if (!flag) {
 					ProcessStatusBlock("");
-					flag = GetTimestamp() <= 0;
+					flag = GetStatementIndex() <= 0;
 					if (!flag) {
 						Document.we("..");
 						path.H("[");
-						path.K(GetTimestamp() + 1);
+						path.K(GetStatementIndex() + 1);
 						path.U("]");
 						Document.we(path.S());
 					}
