@@ -86,6 +86,34 @@ namespace selmero
 			return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Jet OLEDB:Database Password=" + passwd;
 		}
 
+		/// <summary>
+		/// Runs work on one open connection to a database of the current profile, in one transaction:
+		/// committed when work returns, rolled back when it throws (the exception goes on to the caller).
+		/// </summary>
+		public void intransaction(string dbname, Action<OleDbConnection, OleDbTransaction> work)
+		{
+			OleDbConnection conn = new OleDbConnection(getconnectionstring(dbname, false));
+			conn.Open();
+			try
+			{
+				OleDbTransaction trans = conn.BeginTransaction();
+				try
+				{
+					work(conn, trans);
+					trans.Commit();
+				}
+				catch
+				{
+					trans.Rollback();
+					throw;
+				}
+			}
+			finally
+			{
+				conn.Close();
+			}
+		}
+
 		//****************************************************************
 		// data paths
 		//****************************************************************

@@ -957,28 +957,21 @@ void loadoperatorinfo()
 		
 		void updatetranrec()
 		{
-			dbutil du=new dbutil();
-			trancn=new OleDbConnection(du.getconnectionstring("selmero",false));
-			trancn.Open();
-			try
+			new dbutil().intransaction("selmero", (cn, tx) =>
 			{
-				tran=trancn.BeginTransaction();
-				deletetranrec();
-				inserttranrec();
-				tran.Commit();
-			}
-			catch
-			{
-				if (tran!=null)
-					tran.Rollback();
-				throw;
-			}
-			finally
-			{
-				trancn.Close();
-				trancn=null;
-				tran=null;
-			}
+				trancn=cn;
+				tran=tx;
+				try
+				{
+					deletetranrec();
+					inserttranrec();
+				}
+				finally
+				{
+					trancn=null;
+					tran=null;
+				}
+			});
 		}
 		
 		

@@ -202,29 +202,23 @@ namespace selmero.CropandField
                 return;
             }
 
-            dbutil dbcmd = new dbutil();
-            tranconn = new OleDbConnection(dbcmd.getconnectionstring("selmero", false));
-            tranconn.Open();
-            trantx = tranconn.BeginTransaction();
-            try
+            new dbutil().intransaction("selmero", (cn, tx) =>
             {
-                // The delete must come first so the reused TRANS_NO does not leave two rows.
-                deletetranrec();
+                tranconn = cn;
+                trantx = tx;
+                try
+                {
+                    // The delete must come first so the reused TRANS_NO does not leave two rows.
+                    deletetranrec();
 
-                inserttranrec();
-                trantx.Commit();
-            }
-            catch
-            {
-                trantx.Rollback();
-                throw;
-            }
-            finally
-            {
-                tranconn.Close();
-                tranconn = null;
-                trantx = null;
-            }
+                    inserttranrec();
+                }
+                finally
+                {
+                    tranconn = null;
+                    trantx = null;
+                }
+            });
         }
 
         /// <summary>

@@ -512,30 +512,21 @@ namespace selmero.CropandField
 
 		private void updatetranrec()
 		{
-			dbutil dbutil = new dbutil();
-			this.trancn = new OleDbConnection(dbutil.getconnectionstring("selmero", false));
-			this.trancn.Open();
-			try
+			new dbutil().intransaction("selmero", (cn, tx) =>
 			{
-				this.tran = this.trancn.BeginTransaction();
-				this.deletetranrec();
-				this.inserttranrec();
-				this.tran.Commit();
-			}
-			catch
-			{
-				if (this.tran != null)
+				this.trancn = cn;
+				this.tran = tx;
+				try
 				{
-					this.tran.Rollback();
+					this.deletetranrec();
+					this.inserttranrec();
 				}
-				throw;
-			}
-			finally
-			{
-				this.trancn.Close();
-				this.trancn = null;
-				this.tran = null;
-			}
+				finally
+				{
+					this.trancn = null;
+					this.tran = null;
+				}
+			});
 		}
 
 		private void deletetranrec()

@@ -362,29 +362,22 @@ namespace selmero.CropandField
 		}
 		private void updaterec()
 		{
-			dbutil db=new dbutil();
-			trancn = new System.Data.OleDb.OleDbConnection(db.getconnectionstring("selmero",false));
-			trancn.Open();
-			try
+			new dbutil().intransaction("selmero", (cn, tx) =>
 			{
-				tran = trancn.BeginTransaction();
-				deletetranrec();
-				inserttranrec();
-				insertchemrec();
-				tran.Commit();
-			}
-			catch
-			{
-				if (tran != null)
-					tran.Rollback();
-				throw;
-			}
-			finally
-			{
-				trancn.Close();
-				trancn = null;
-				tran = null;
-			}
+				trancn = cn;
+				tran = tx;
+				try
+				{
+					deletetranrec();
+					inserttranrec();
+					insertchemrec();
+				}
+				finally
+				{
+					trancn = null;
+					tran = null;
+				}
+			});
 		}
 
 		private void deletetranrec()

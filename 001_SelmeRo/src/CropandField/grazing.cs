@@ -147,28 +147,21 @@ namespace selmero.CropandField
 
 			// The old row is deleted before the insert because both use the same TRANS_NO from
 			// recid.
-			dbutil dbu = new dbutil();
-			trancn = new OleDbConnection(dbu.getconnectionstring("selmero", false) );
-			trancn.Open();
-			try
+			new dbutil().intransaction("selmero", (cn, tx) =>
 			{
-				tran = trancn.BeginTransaction();
-				deletetranrec();
-				inserttranrec();
-				tran.Commit();
-			}
-			catch
-			{
-				if ( tran != null )
-					tran.Rollback();
-				throw;
-			}
-			finally
-			{
-				trancn.Close();
-				trancn = null;
-				tran = null;
-			}
+				trancn = cn;
+				tran = tx;
+				try
+				{
+					deletetranrec();
+					inserttranrec();
+				}
+				finally
+				{
+					trancn = null;
+					tran = null;
+				}
+			});
 		}
 		private void fillrecinfo()
 		{

@@ -154,27 +154,21 @@ namespace selmero.CropandField
             // An edit deletes and then reinserts under the same TRANS_NO. The order matters,
             // because the delete removes every row with that number and would also remove a row
             // inserted first. Both run in one transaction, so a failed insert keeps the old row.
-            dbutil util = new dbutil();
-            tranconn = new OleDbConnection(util.getconnectionstring("selmero", false));
-            tranconn.Open();
-            trantx = tranconn.BeginTransaction();
-            try
+            new dbutil().intransaction("selmero", (cn, tx) =>
             {
-                this.deletetranrec();
-                this.inserttranrec();
-                trantx.Commit();
-            }
-            catch
-            {
-                trantx.Rollback();
-                throw;
-            }
-            finally
-            {
-                tranconn.Close();
-                tranconn = null;
-                trantx = null;
-            }
+                tranconn = cn;
+                trantx = tx;
+                try
+                {
+                    this.deletetranrec();
+                    this.inserttranrec();
+                }
+                finally
+                {
+                    tranconn = null;
+                    trantx = null;
+                }
+            });
         }
 
         private void fillrecinfo()
