@@ -537,7 +537,7 @@ internal sealed class TildeEscaper {
         } else {
           token.f();
           while (position < pattern.r() && !(pattern.Go(position++) == this.escapeChar)) { token.V(pattern.Go(position - 1)); }
-          if (position == pattern.r()) { output.U(token.S()); } else { index = token.e(); output.U(values[index]); }
+          if (position == pattern.r() && !(pattern.Go(position - 1) == this.escapeChar)) { output.U(token.S()); } else { index = token.e(); output.U(values[index]); }
         }
       } else {
         output.V(ch);
