@@ -128,6 +128,7 @@ namespace App.Records
 			this.marketingInfo.H("");
 			this.currency.H("");
 			this.transactions.Clear();
+			this.closings.Clear();
 			return base.ResetBuffers();
 		}
 		public override void Disconnect()
