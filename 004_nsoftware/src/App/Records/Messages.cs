@@ -407,6 +407,7 @@ namespace App.Records {
             positions.Clear();
             securities.Clear();
             transactions.Clear();
+            closingList.Clear();
             return base.ResetBuffers();
         }
         /// <summary>
