@@ -168,6 +168,7 @@ namespace App.Records
 						{
 		token.H("0");
 						}
+		syncResults.Clear();
 		
 		return base.ResetBuffers();
 			}
