@@ -140,5 +140,51 @@ namespace nsoftware.InEBank.Tests
             OfxException error = Assert.Throws<OfxException>(() => new StatementTransaction().ReadTransaction(session.Document, session));
             Assert.Contains("TRNAMT", error.GetDescription());
         }
+
+        [Fact]
+        public void RequestTemplateEndingInATokenGetsItsValue()
+        {
+            TildeEscaper template = new TildeEscaper();
+            template.SetPattern("<MEMO>~0~");
+            TextBuffer request = new TextBuffer();
+            template.ExpandTokens(request, new string[] { "Seed corn for Pasture Nine" }, 1, true);
+            Assert.Equal("<MEMO>Seed corn for Pasture Nine", request.S());
+        }
+
+        [Fact]
+        public void LoanClosingsOfAnEarlierRequestAreNotKept()
+        {
+            LoanStatementHandler loan = new LoanStatementHandler(null, new object());
+            loan.GetClosings().Add(new AccountStatement());   // what the earlier closing request left
+            StopsAfterTheSignon(() => loan.ProcessOfxResponse(Path.Combine(Data, "statement.ofx")));
+            Assert.Equal(0, loan.GetClosings().r());
+        }
+
+        [Fact]
+        public void InvestmentClosingsOfAnEarlierRequestAreNotKept()
+        {
+            OfxStatementRequest investments = new OfxStatementRequest(null, new object());
+            investments.GetClosings().Add(new AccountStatement());   // what the earlier closing request left
+            StopsAfterTheSignon(() => investments.ProcessOfxResponse(Path.Combine(Data, "statement.ofx")));
+            Assert.Equal(0, investments.GetClosings().r());
+        }
+
+        [Fact]
+        public void SecondTransferSyncReportsOnlyItsOwnTransfers()
+        {
+            TransferRequestHandler transfers = new TransferRequestHandler(null, new object());
+            transfers.SetRequestType(4);   // SynchronizeTransfers
+            foreach (string id in new[] { "XFER-SYNC-7001", "XFER-SYNC-7002" })
+            {
+                transfers.ResetBuffers();   // as each request does before its response is parsed
+                transfers.Document.wx("<INTRASYNCRS><TOKEN>" + id + "</TOKEN><LOSTSYNC>N</LOSTSYNC>"
+                    + "<BANKACCTFROM><BANKID>021000021</BANKID><ACCTID>55501234</ACCTID><ACCTTYPE>CHECKING</ACCTTYPE></BANKACCTFROM>"
+                    + "<INTRATRNRS><TRNUID>" + id + "</TRNUID><STATUS><CODE>0</CODE><SEVERITY>INFO</SEVERITY></STATUS>"
+                    + "<INTRACANRS><SRVRTID>" + id + "</SRVRTID></INTRACANRS></INTRATRNRS></INTRASYNCRS>");
+                transfers.ParseSecurityList();
+            }
+            Assert.Equal(1, transfers.GetSyncResults().r());
+            Assert.Equal("XFER-SYNC-7002", ((AccountTransfer)transfers.GetSyncResults().Z(0)).GetServerTransactionId());
+        }
     }
 }
