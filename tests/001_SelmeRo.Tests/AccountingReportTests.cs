@@ -440,6 +440,41 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void ThePayrollRegisterShowsLastYearsAdvancesAsThisYearsShowsThem()
+		{
+			dbutil db = farm("Rpt Payroll History");
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('EMP','5300','Hired Hand',30,'INPUTS')");
+			exec("INSERT INTO EMPLOYEE ([SEQUENCE],ACCT_SEQ,SSN,HOURLY,WAGE) VALUES ('E1','EMP','123-45-6789',?,20)", true);
+			int year = DateTime.Parse(mainfrm.currentledgerbegdate, CultureInfo.InvariantCulture).Year - 1;
+			// last year's ledger: an advance of 300.00 paid, then a paycheck that takes it back
+			string file = (db.getdatapath(null) + "\\Ledgers\\" + mainfrm.currentledger + ".edb").Replace('\\', System.IO.Path.DirectorySeparatorChar);
+			string archive = year + "__" + mainfrm.currentledger;
+			System.IO.File.Copy(file, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(file), archive + ".edb"), true);
+			using (DbConnection c = Jet.Open(db.getconnectionstring(archive, true)))
+			{
+				Jet.Command(c, "DELETE FROM TRANDETL").ExecuteNonQuery();
+				Jet.Command(c, "DELETE FROM TRANMSTR").ExecuteNonQuery();
+				for (int i = 0; i < 2; i++)
+				{
+					DateTime day = new DateTime(year, 11 + i, 1);
+					Jet.Command(c, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,TRANS_NUM,[DATE],ACCT_SEQ,AMOUNT,VENDOR) VALUES (?,1,?,?,'CHK',?,'Hired Hand')", "H" + i, "30" + i, day, 300 + 400 * i).ExecuteNonQuery();
+					Jet.Command(c, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES (?,?,'EMP',?,?,0)", "HD" + i, "H" + i, day, 300 + 400 * i).ExecuteNonQuery();
+					Jet.Command(c, "INSERT INTO PAYROLL ([SEQUENCE],TD_SEQ,[DATE],[CHECK],HOURS_REG,GROSS,FICA_WHD,MEDI_WHD,FED_WHD,STATE_WHD,ADVANCE) VALUES (?,?,?,?,?,?,0,0,0,0,300)",
+						"HR" + i, "HD" + i, day, i == 1, 50 * i, 1000 * i).ExecuteNonQuery();
+				}
+			}
+			print<rptctl_payroll>(f =>
+			{
+				Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "startdate").Value = new DateTime(year, 6, 1);
+				Dialogs.Find<GridEX>(f, "acctgrid").CheckAllRecords();
+			});
+			// the advance paid shows as this year's rows show it, and the paycheck takes it back
+			Assert.Equal("300.00", cell("11/01/" + year, "Advance"));
+			Assert.Equal("-300.00", cell("12/01/" + year, "Advance"));
+			Assert.Equal("1000.00", cell("Grand Total:", "Net"));
+		}
+
+		[Fact]
 		public void TheLoanActivityRunsTheLoansBalance()
 		{
 			dbutil db = farm("Rpt Loan");
