@@ -158,6 +158,19 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void The1099MiscCarriesTheFederalTaxWithheld()
+		{
+			dbutil db = farm("Rpt 1099 MISC Withheld");
+			payments(db);
+			// 150.00 of federal income tax withheld from Feed Mill's rent
+			db.insertmasterrecord("W1", "1", "107", date(4, 1), "V1", "Feed Mill", "CHK", "150", "", "");
+			db.insertdetailrecord(null, "WD1", "W1", "", "RENT", date(4, 1), "150", "tax withheld", "0", "Fed Income Tax Withheld", "", "", "", "false", "");
+			// the federal income tax withheld box, apart from the rent; the 1096 totals it apart too
+			Assert.Equal(1, count(print("f1099msc"), "150.00"));
+			Assert.Contains("2,000.00\n150.00\n1.00\nX", print("f1096"));
+		}
+
+		[Fact]
 		public void The1099IntCarriesTheInterest()
 		{
 			dbutil db = farm("Rpt 1099 INT");
