@@ -186,6 +186,7 @@ namespace selmero
                     }
 
                 }
+                DialogResult = DialogResult.OK;
                 Hide();
                 Dispose();
             }
