@@ -118,7 +118,7 @@ namespace selmero
 				frm.Width=225;
 				frm.Height=125;
 				frm.StartPosition=System.Windows.Forms.FormStartPosition.CenterParent;
-				frm.ShowDialog(this);
+				if(frm.ShowDialog(this) != DialogResult.OK) { return; }
 				
 			}
 			if(profilegrid.GetValue("NAME").ToString().ToUpper() == "DEFAULT") {

@@ -82,6 +82,33 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>
+		/// Deleting a profile that has a password asks for it; a user who closes the password window
+		/// instead keeps the profile.
+		/// </summary>
+		[Fact]
+		public void AProtectedProfileStaysWhenThePasswordWindowIsClosed()
+		{
+			dbutil db = new dbutil();
+			using (profile_manage f = new profile_manage())
+			{
+				f.Show();
+				Assert.Empty(add(f, "LOCKED UNIT"));
+				// the password as the Password button keeps it (encrypted)
+				db.setprofilevalue("LOCKED UNIT", "PASSWD", "3kXq9w==");
+				Dialogs.Find<GridEX>(f, "profilegrid").Row = Array.IndexOf(listed(f), "LOCKED UNIT");
+				string asked = null;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "deletebtn"), w =>
+				{
+					asked = w.GetType().Name;
+					w.Close();
+				}));
+				Assert.Equal("passwd", asked);
+				Assert.Contains("LOCKED UNIT", listed(f));
+				Assert.True(db.profileexists("LOCKED UNIT"));
+			}
+		}
+
+		/// <summary>
 		/// Registration: Continue asks for the fields it needs; View shows the registration in the
 		/// report viewer and marks it printed (as the start asks until it is); Continue keeps it,
 		/// and the default profile gets its sample ledger. It is shown again when reopened.
