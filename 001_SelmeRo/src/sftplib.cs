@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Configuration;
 using SBSimpleSftp;
 using SBSftpCommon;
 using SBSSHCommon;
@@ -27,8 +28,8 @@ namespace selmero
             sftpclient.OnProgress += sftpclient_OnProgress;
 
             // Setup properties, username, password, hostname are mandatory
-            sftpclient.Username = "www-data";
-            sftpclient.Password = "<SFTP_PASSWORD>";
+            sftpclient.Username = ConfigurationManager.AppSettings["SftpUser"];
+            sftpclient.Password = ConfigurationManager.AppSettings["SftpPassword"];
             sftpclient.Address = "sftp.example";
             sftpclient.Port = 2200;
 

@@ -2,7 +2,7 @@
 # Stands in for the SFTP server that sftplib.cs reaches as sftp.example, port 2200: a real SFTP
 # server from Debian's python3-asyncssh, on 127.0.0.1, over a local folder (the server's root, where
 # the code's relative paths such as selmerocloud/htdocs/activation land). It takes one user and
-# password, by default the ones the code sends.
+# password, by default the ones sftplib sends (the settings of 001_SelmeRo/App.config).
 #
 #   /usr/bin/python3 stubs/SftpServer/sftpserver.py PORT FOLDER [USER PASSWORD]
 #
