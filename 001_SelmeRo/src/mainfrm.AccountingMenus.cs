@@ -67,7 +67,7 @@ namespace selmero
         private void profilecombo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Kept so the combo can be put back when a new profile is created instead or the
-            // chosen profile has no data folder.
+            // chosen profile's password window is closed or it has no data folder.
             string origprofile = currentprofile;
             if (profilecombo.Text == "<New Profile>")
             {
@@ -92,7 +92,11 @@ namespace selmero
                 pwf.Width = 225;
                 pwf.Height = 125;
                 pwf.StartPosition = FormStartPosition.CenterParent;
-                pwf.ShowDialog(this);
+                if (pwf.ShowDialog(this) != DialogResult.OK)
+                {
+                    profilecombo.Text = origprofile;
+                    return;
+                }
             }
 
             // The current profile changes before its data folder is checked. It is put back in the
@@ -415,7 +419,8 @@ namespace selmero
                 pwf.Width = 225;
                 pwf.Height = 125;
                 pwf.StartPosition = FormStartPosition.CenterParent;
-                pwf.ShowDialog(this);
+                if (pwf.ShowDialog(this) != DialogResult.OK)
+                    return;
             }
 
             // Crop and field windows are closed because they do not belong to the accounting

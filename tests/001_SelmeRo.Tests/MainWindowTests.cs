@@ -222,6 +222,16 @@ namespace SelmeRo.Tests
 			// the notice once a version
 			Assert.Empty(menu(m, "livestockManagerToolStripMenuItem_Click"));
 
+			// accounting behind its module password: closing the password window stays in the Livestock Manager
+			dbutil db = new dbutil();
+			db.setmiscvalue("SECUREMODULE", "ACCTNG");
+			db.setmiscvalue("SWITCHPASS", "3kXq9w==");
+			string asked = null;
+			Assert.Empty(Dialogs.Answer(() => MiscTests.handler(m, "lsmgrmodacctngMenuItem_Click"), w => { asked = w.GetType().Name; w.Close(); }));
+			Assert.Equal("passwd", asked);
+			Assert.Equal("SelmeRo - Livestock Manager", m.Text);
+			db.setmiscvalue("SECUREMODULE", "");
+
 			Assert.Empty(menu(m, "lsmgrmodacctngMenuItem_Click"));
 			Assert.Equal("SelmeRo - ACCOUNTING", m.Text);
 			Assert.True(field<MenuStrip>(m, "acctngmenustrip").Visible);
