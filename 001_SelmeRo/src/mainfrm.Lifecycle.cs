@@ -432,7 +432,8 @@ namespace selmero
 				pwd.Width = 225;
 				pwd.Height = 125;
 				pwd.StartPosition = FormStartPosition.CenterParent;
-				pwd.ShowDialog(this);
+				if( pwd.ShowDialog(this) != DialogResult.OK )
+					Environment.Exit(0);
 			}
 
 			string	zip = util.getreginfovalue("ZIP");
