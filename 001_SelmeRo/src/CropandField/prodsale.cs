@@ -1634,7 +1634,7 @@ namespace selmero.CropandField
 		private void storedinlist_ValueChanged(System.Object sender, System.EventArgs e)
 		{
 			dbutil u=new dbutil(); 
-			storageid.Text=storedinlist.Value.ToString(); 
+			storageid.Text=Convert.ToString(storedinlist.Value); 
 			if (contractrb.Checked) { 
 				if (storedinlist.Text!="") {
 					this.unitprice.Value=u.getacctunitcost(storedinlist.Value.ToString()); 
