@@ -496,6 +496,37 @@ namespace SelmeRo.Tests
 				Assert.Contains(line, report);
 		}
 
+		/// <summary>
+		/// A crop entered as stored in the elevator, then switched to a sale: the elevator list is
+		/// filled again for the sale with nothing chosen, the elevator is chosen again and the sale saves.
+		/// </summary>
+		[Fact]
+		public void ACropSwitchedFromStorageToSaleChoosesItsElevatorAgainAndSaves()
+		{
+			farmfield("SWITCH FARM", "CREEK 30", "2012", 30);
+			crop("Oats", "SWITCHOAT");
+			elevator("Switch Elevator");
+			string refilled = null;
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 12, w =>
+				{
+					find<Janus.Windows.EditControls.UIRadioButton>(w, "storagerb").Checked = true;
+					find<MultiColumnCombo>(w, "storedinlist").Text = "Switch Elevator";
+					find<Janus.Windows.EditControls.UIRadioButton>(w, "salerb").Checked = true;
+					refilled = find<MultiColumnCombo>(w, "storedinlist").Text + "|" + find<Control>(w, "storageid").Text;
+					sale(w, "Switch Elevator", "Oats SWITCHOAT", 400, 3);
+				});
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				Assert.Equal(1, grid.RowCount);
+				grid.Row = 0;
+				Assert.Equal("Harvest/Sales", grid.GetValue("ACTIVITY"));
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.Equal("|", refilled);
+		}
+
 		[Fact]
 		public void TheLandlordReportSplitsAShareRentedFieldByItsAgreement()
 		{
