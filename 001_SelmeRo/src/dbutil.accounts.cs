@@ -927,9 +927,10 @@ namespace selmero
 			return invoiceexists(tmseq);
 		}
 
-		public bool invoicenumexists(string invnum)
+		/// <summary>whether another invoice than invseq (the one being edited, "" for a new one) has the number</summary>
+		public bool invoicenumexists(string invnum, string invseq = "")
 		{
-			return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM INVOICE WHERE TRIM(INV_NUM)=?", (invnum ?? "").Trim()) != "0";
+			return getvalue(ledgerconnection(), "SELECT COUNT(*) FROM INVOICE WHERE TRIM(INV_NUM)=? AND INV_SEQ<>?", (invnum ?? "").Trim(), invseq ?? "") != "0";
 		}
 
 		/// <summary>the invoice (INV_SEQ) of a transaction</summary>
