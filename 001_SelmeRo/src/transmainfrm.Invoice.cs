@@ -53,6 +53,14 @@ namespace selmero
                 }
             }
 
+            //wipe away the stuff already there if we're editing the invoice
+            if (invoicemasterid.Text != "" && invoiceid.Text != "")
+            {
+            db.deletelinkedinvoicetransactions(invoicemasterid.Text);
+            db.deleteinvoicetransactions(invoicemasterid.Text);
+            invoicedeleteinvoice(invoiceid.Text);
+            }
+
             if (invoicemasterid.Text == "")
             {
                 invoicemasterid.Text = db.getnextsequence();
@@ -662,15 +670,7 @@ namespace selmero
                 return;
             }
 
-            //wipe away the stuff already there if we're editing the invoice
-            if (invoicemasterid.Text != "" && invoiceid.Text != "")
-            {
-            db.deletelinkedinvoicetransactions(invoicemasterid.Text);
-            db.deleteinvoicetransactions(invoicemasterid.Text);
-            invoicedeleteinvoice(invoiceid.Text);
-            }
-
-            if (db.invoicenumexists(invoicenum.Text))
+            if (db.invoicenumexists(invoicenum.Text, invoiceid.Text))
             {
                 System.Windows.Forms.MessageBox.Show("That invoice number already exists");
                 invoicenum.Focus();
