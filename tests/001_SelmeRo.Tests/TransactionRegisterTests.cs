@@ -532,6 +532,31 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("Due ", get<Control>(t, "invoicepaystatus").Text);
 			click(t, "invoicepaidbtn");
 			Assert.Equal(3, count("INVOICE WHERE PAID_DATE IS NOT NULL"));
+
+			// a second invoice, opened again and given the first one's number: the number is
+			// refused and the invoice stays as it was
+			click(t, "invoicecancel");
+			click(t, "createinvoicebtn");
+			Assert.Equal("1002", get<Control>(t, "invoicenum").Text);
+			billto.Text = "Miller Dairy";
+			Livestock.cell(lines, 0, "acct", "HAY SALES - [4010]");
+			Livestock.cell(lines, 0, "trandesc", "Straw");
+			Livestock.cell(lines, 0, "unitprice", "30");
+			Livestock.cell(lines, 0, "itemqty", "1");
+			Assert.Empty(Dialogs.Answer(() => click(t, "invoicesubmit")));
+			click(t, "invoiceclosebtn");
+			raw.Row = Array.IndexOf(column(raw, "TRANS_NUM"), "1002");
+			handler(t, "rawdata_doubleclick");
+			click(t, "editinvoicebtn");
+			get<Control>(t, "invoicenum").Text = "1001";
+			Assert.Equal(new[] { "That invoice number already exists" }, Dialogs.Answer(() => click(t, "invoicesubmit"), "OK"));
+			Assert.Equal(1, count("INVOICE WHERE INV_NUM='1002'"));
+			// kept at its own number, it saves
+			get<Control>(t, "invoicenum").Text = "1002";
+			Assert.Empty(Dialogs.Answer(() => click(t, "invoicesubmit")));
+			Assert.Equal(1, count("INVOICE WHERE INV_NUM='1002'"));
+			billing();
+			Assert.Single(column(raw, "TRANS_NUM"), "1002");
 			leave(m);
 		}
 
