@@ -153,10 +153,10 @@ namespace selmero
 				currentledgerbegdate=d3.Substring(0,6)+year1.ToString();
 				DateTime d5=DateTime.Parse(currentledgerbegdate,System.Globalization.CultureInfo.InvariantCulture);
 				// The end date is one day before the same day a year later. For example,
-				// 01/01/2014 gives 12/31/2014. Subtracting the day first keeps a 03/01 start
+				// 01/01/2014 gives 12/31/2014. Adding the year first keeps a 03/01 start
 				// ending on the last day of February in both leap and common years.
-				d5=d5.AddDays(-1);
 				d5=d5.AddYears(1);
+				d5=d5.AddDays(-1);
 				currentledgerenddate=d5.ToString("MM/dd/yyyy");
 			}
 			else
@@ -166,8 +166,8 @@ namespace selmero
 				// just below.
 				currentledgerbegdate=d3.Substring(0,6)+currentledgeryear;
 				DateTime d5=DateTime.Parse(currentledgerbegdate,System.Globalization.CultureInfo.InvariantCulture);
-				d5=d5.AddDays(-1);
 				d5=d5.AddYears(1);
+				d5=d5.AddDays(-1);
 				currentledgerenddate=d5.ToString("MM/dd/yyyy");
 			}
 			db.logmessage(currentledgeryear);

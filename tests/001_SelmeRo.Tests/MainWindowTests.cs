@@ -106,6 +106,9 @@ namespace SelmeRo.Tests
 			string folder = (new dbutil().getdatapath(null) + "\\Ledgers\\").Replace('\\', '/');
 			File.Copy(folder + ledger + ".edb", folder + "2019__" + ledger + ".edb");
 			File.Copy(folder + ledger + ".edb", folder + "2019~~" + ledger + ".edb");
+			// a year that begins March 1, so that 2019's ends in the leap year 2020
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+				Jet.Command(c, "UPDATE LEDGER SET BEGDATE=?,ENDDATE=? WHERE [SEQUENCE]=?", new DateTime(DateTime.Today.Year, 3, 1), new DateTime(DateTime.Today.Year + 1, 3, 1).AddDays(-1), seq).ExecuteNonQuery();
 			List<string> shown;
 			mainfrm m = StartTests.behindthecheck(out shown);
 			field<MultiColumnCombo>(m, "ledgercombo").Value = seq;
@@ -115,6 +118,8 @@ namespace SelmeRo.Tests
 			Assert.Equal(new[] { "You cannot remove the current ledger year" }, menu(m, "removeYearToolStripMenuItem_Click", "OK"));
 			years.Value = "2019";
 			Assert.Equal("2019", mainfrm.currentledgeryear);
+			Assert.Equal("03/01/2019", mainfrm.currentledgerbegdate);
+			Assert.Equal("02/29/2020", mainfrm.currentledgerenddate);
 			Assert.Equal(new[] { "Are you sure you want to remove ledger year 2019?" }, menu(m, "removeYearToolStripMenuItem_Click", "Yes"));
 			Assert.False(File.Exists(folder + "2019__" + ledger + ".edb"));
 			Assert.False(File.Exists(folder + "2019~~" + ledger + ".edb"));
