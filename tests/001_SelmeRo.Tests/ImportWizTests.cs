@@ -230,6 +230,40 @@ namespace SelmeRo.Tests
 				Assert.Equal(1, Convert.ToInt32(Jet.Command(c, "SELECT COUNT(*) FROM F_STORAG WHERE NAME='North Bin'").ExecuteScalar()));
 			}
 		}
+
+		/// <summary>
+		/// The import wizard on an 8.0 backup that Backup wrote of two ledgers with their closed
+		/// years, TEAL and BLUETEAL (whose name ends with TEAL's): importing TEAL brings back its file
+		/// and its year's file, each under its own name, and leaves BLUETEAL as it is now.
+		/// </summary>
+		[Fact]
+		public void AnEightBackupBringsBackTheLedgerAndItsYearEachUnderItsOwnName()
+		{
+			dbutil db = new dbutil();
+			string other = Session.Ledger("Blue Teal");
+			string ledger = Session.Ledger("Teal");
+			string ledgers = (db.getdatapath("DEFAULT") + "\\Ledgers\\").Replace('\\', '/');
+			File.Copy(ledgers + ledger + ".edb", ledgers + "2019__" + ledger + ".edb", true);
+			File.Copy(ledgers + other + ".edb", ledgers + "2019__" + other + ".edb", true);
+			using (DbConnection c = Jet.Open(db.getconnectionstring(ledger, true)))
+				Jet.Command(c, "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES ('TEAL1','Teal Current Co-op')").ExecuteNonQuery();
+			using (DbConnection c = Jet.Open(db.getconnectionstring("2019__" + ledger, true)))
+				Jet.Command(c, "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES ('TEAL2','Teal Closed Year Co-op')").ExecuteNonQuery();
+			string dir = Path.Combine(Session.DataHome, "TEALBACKUP");
+			string backup = Path.Combine(dir, db.backupfiles(dir, new List<string> { ledger, other }, true, false));
+			File.Delete(ledgers + ledger + ".edb");
+			File.Delete(ledgers + "2019__" + ledger + ".edb");
+			using (DbConnection c = Jet.Open(db.getconnectionstring(other, true)))
+				Jet.Command(c, "INSERT INTO VENDOR ([SEQUENCE],NAME) VALUES ('TEAL3','Blue Teal Since Backup')").ExecuteNonQuery();
+
+			Assert.Equal("shown:A ledger by the name Teal already exists, Overwrite?/The data has been imported", beside("Backup80", backup, ledger).Trim());
+			using (DbConnection c = Jet.Open(db.getconnectionstring(ledger, true)))
+				Assert.Equal("TEAL1", Jet.Command(c, "SELECT [SEQUENCE] FROM VENDOR WHERE NAME LIKE 'Teal %'").ExecuteScalar());
+			using (DbConnection c = Jet.Open(db.getconnectionstring("2019__" + ledger, true)))
+				Assert.Equal("TEAL2", Jet.Command(c, "SELECT [SEQUENCE] FROM VENDOR WHERE NAME LIKE 'Teal %'").ExecuteScalar());
+			using (DbConnection c = Jet.Open(db.getconnectionstring(other, true)))
+				Assert.Equal("TEAL3", Jet.Command(c, "SELECT [SEQUENCE] FROM VENDOR WHERE NAME LIKE '%Teal%'").ExecuteScalar());
+		}
 	}
 
 	/// <summary>What the wizard's own process runs (apart from the tests, whose start makes a data folder of its own).</summary>
@@ -307,6 +341,43 @@ namespace SelmeRo.Tests
 			view[view.Columns.OfType<DataGridViewCheckBoxColumn>().First().Index, 0].Value = true;
 			Console.WriteLine("import:" + Dialogs.Find<Control>(f, "importbtn").Enabled);
 			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "OK")));
+		}
+
+		/// <summary>
+		/// The wizard on the 8.0 backup file args[0]: the third type (8.0 backup), Next, the file,
+		/// then what Next does with it (a copy unpacked into a Migrate folder of its own, uniqval,
+		/// its ledgers listed) less its look for SelmeRo.edb, which Backup names selmero.edb and
+		/// which letter case keeps apart here; the ledger args[1] ticked, Import, Yes to overwrite.
+		/// Prints the messages that Import shows.
+		/// </summary>
+		public static void Backup80(string[] args)
+		{
+			dbutil db = new dbutil();
+			Directory.CreateDirectory(db.getdatapath(null) + "\\Migrate");
+			importwiz f = new importwiz();
+			f.Show();
+			GridEX types = Dialogs.Find<GridEX>(f, "datatypegrid");
+			types.Row = -1;
+			types.Row = 2;
+			Dialogs.Click(f, "nextbtn");
+			Dialogs.Find<TextBox>(f, "datadir").Text = args[0];
+			string uniqpath = db.getnextsequence();
+			string folder = db.getdatapath(null) + "\\Migrate\\" + uniqpath;
+			Directory.CreateDirectory(folder);
+			File.Copy(args[0], folder + "\\SelmeRo8.ebk", true);
+			db.uncompressfile(folder + "\\SelmeRo8.ebk");
+			Dialogs.Find<Control>(f, "uniqval").Text = uniqpath;
+			typeof(importwiz).GetMethod("fillledgergrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { uniqpath });
+			GridEX ledgers = Dialogs.Find<GridEX>(f, "ledgergrid");
+			Application.DoEvents();
+			DataGridView view = ledgers.Controls.OfType<DataGridView>().First();
+			for (int i = 0; i < ledgers.RowCount; i++)
+			{
+				ledgers.Row = i;
+				if (ledgers.GetValue("DIRNAME").ToString() == args[1])
+					view[view.Columns.OfType<DataGridViewCheckBoxColumn>().First().Index, i].Value = true;
+			}
+			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "Yes", "OK")));
 		}
 	}
 }
