@@ -133,10 +133,9 @@ namespace selmero
                 if(db.getsysdatavalue("PRT_VENDOR").ToUpper() == "TRUE")
                 {
                     vendorinfo1.Value += db.getvendoraddress(GetCurrentDBValue("VENDOR_SEQ").ToString()) + "\n";
-                    // vendorinfo2 is assigned only in this branch and is never cleared, so with
-                    // the setting off it keeps whatever was set on an earlier row.
-                    vendorinfo2.Value = vendorinfo1.Value.ToString();
                 }
+                // Both stubs show the same vendor lines.
+                vendorinfo2.Value = vendorinfo1.Value.ToString();
 
                 checkinfo1.Value = "";
                 string printnumber = db.getsysdatavalue("PRT_NUMBER");
