@@ -146,8 +146,8 @@ namespace selmero
                 if (util.getsysdatavalue("PRT_VENDOR").ToUpper()=="TRUE")
                 {
                   this.vendorinfo1.Value += util.getvendoraddress(GetCurrentDBValue("VENDOR_SEQ").ToString()) + "\n";
-                  this.vendorinfo2.Value = this.vendorinfo1.Value;
                 }
+                this.vendorinfo2.Value = this.vendorinfo1.Value;
 
 
                 this.checkinfo1.Value = "";
