@@ -121,5 +121,32 @@ namespace SelmeRo.Tests
 			// the year's copies are dropped when the preview closes
 			Assert.DoesNotContain("TRANMSTR__" + (year - 1), db.gettablelist(connstr), StringComparer.OrdinalIgnoreCase);
 		}
+
+		/// <summary>
+		/// A check printed on a two-stub form (10 being form 9402, 13 form 9409) as the transaction
+		/// window builds it, with the vendor's address left off (PRT_VENDOR): both stubs name the vendor.
+		/// </summary>
+		[Fact]
+		public void BothStubsOfACheckNameTheVendorWithoutItsAddress()
+		{
+			dbutil db = ledger("Stub Farm");
+			exec(connstr, "INSERT INTO VENDOR ([SEQUENCE],NAME,ADDRESS,CITYSTZIP) VALUES ('VSTUB','Stub Mill','1 Mill Rd','Town, ST 00000')");
+			string tm = db.getnextsequence();
+			db.insertmasterrecord(tm, "1", "2001", DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), "VSTUB", "Stub Mill", "CHK", "75.25", "", "seed");
+			string sql = "select TRANMSTR.[SEQUENCE],TRANMSTR.VENDOR,FORMAT(TRANMSTR.[DATE],'MM/DD/YYYY') AS CHECKDATE,TRANMSTR.AMOUNT,TRANMSTR.[MEMO],TRANMSTR.TRANS_NUM,ASSETS.ACCT&' - '&ASSETS.SUB_ACCT AS ACCTNAME, TRANMSTR.VENDOR_SEQ from TRANMSTR,ASSETS where TRANMSTR.[SEQUENCE] in ('" + tm + "') AND TRANMSTR.ACCT_SEQ=ASSETS.[SEQUENCE]";
+			// as Edit, Preferences, Check Setup saves it with "Print vendor address" cleared
+			db.setsysdatavalue("PRT_VENDOR", "False");
+			foreach (selmero.dbATReport rpt in new selmero.dbATReport[] { new rpt_check_9402(null, connstr, sql), new rpt_check_9409(null, connstr, sql) })
+			{
+				ExternalDataSource ds = new ExternalDataSource();
+				foreach (string field in new[] { "SEQUENCE", "VENDOR", "VENDOR_SEQ", "CHECKDATE", "TRANS_NUM", "ACCTNAME", "MEMO" })
+					ds.AddDataFieldSchema(field, TypeCode.String);
+				ds.AddDataFieldSchema("AMOUNT", TypeCode.Double);
+				rpt.DataSource = ds;
+				rpt.Generate();
+				// the check's payee line, the first stub and the second
+				Assert.Equal(3, Shown(rpt.Document).Split(new[] { "Stub Mill" }, StringSplitOptions.None).Length - 1);
+			}
+		}
 	}
 }
