@@ -157,6 +157,30 @@ namespace SelmeRo.Tests
 			Assert.Equal("0", value("SELECT COUNT(*) FROM LSMGR_RANCH WHERE RANCH IN ('WEST','EAST')"));
 		}
 
+		/// <summary>Ranches opened in a profile without a ledger asks for one and closes without filling its lists.</summary>
+		[Fact]
+		public void RanchesAskForALedgerFirstWhereThereIsNone()
+		{
+			string folder = db.getdatapath("DEFAULT") + "\\Profiles\\NO LEDGER RANCHES";
+			db.createprofiledir(folder);
+			db.createprofileentry("NO LEDGER RANCHES", folder);
+			string profile = mainfrm.currentprofile;
+			mainfrm.currentprofile = "NO LEDGER RANCHES";
+			try
+			{
+				lsmgr_ranch f = new lsmgr_ranch();
+				MultiColumnCombo ledgers = Dialogs.Find<MultiColumnCombo>(f, "ledgerlist");
+				Assert.Equal(new[] { "Please create an accounting ledger prior to creating a ranch" }, Dialogs.Answer(() => f.Show(), "OK"));
+				Assert.True(f.IsDisposed);
+				// the closed window's lists are not filled
+				Assert.Null(ledgers.DataSource);
+			}
+			finally
+			{
+				mainfrm.currentprofile = profile;
+			}
+		}
+
 		[Fact]
 		public void AHerdNeedsARanchAndABreed()
 		{

@@ -104,6 +104,7 @@ namespace selmero.LivestockManager
 				catch (Exception)
 				{
 				}
+				return;
 			}
 
             fillstatelist();
