@@ -289,6 +289,44 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>An animal's owner, picked and saved, stays when the animal is modified again and only its tag changed.</summary>
+		[Fact]
+		public void AnAnimalKeepsItsOwnerWhenOnlyItsTagIsChanged()
+		{
+			ranch("OWNERS", "Prairie Hay Co", "Owned Herd");
+			string cow = heifer("OW-1", "OWNERS", "Owned Herd");
+			using (lsmgr_picklists f = new lsmgr_picklists())
+			{
+				f.Show();
+				choose(f, "Owner");
+				Assert.Empty(dialog(f, "addbtn", d =>
+				{
+					type(d, "name", "Walt Ostrander");
+					Dialogs.Click(d, "savebtn");
+				}));
+			}
+			string owner = value("SELECT [SEQUENCE] FROM LSMGR_OWNER WHERE NAME='Walt Ostrander'");
+			using (lsmgr_stock f = open(new lsmgr_stock()))
+			{
+				TreeView tree = Dialogs.Find<TreeView>(f, "inventorytree");
+				raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes.Find(cow + "~STOCK", true).Single(), MouseButtons.Left, 1, 0, 0));
+				Dialogs.Click(f, "modifybtn");
+				Dialogs.Find<MultiColumnCombo>(f, "ownerlist").Value = owner;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "inventsavebtn")));
+			}
+			Assert.Equal(owner, value("SELECT OWNER_SEQ FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", cow));
+			using (lsmgr_stock f = open(new lsmgr_stock()))
+			{
+				TreeView tree = Dialogs.Find<TreeView>(f, "inventorytree");
+				raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes.Find(cow + "~STOCK", true).Single(), MouseButtons.Left, 1, 0, 0));
+				Dialogs.Click(f, "modifybtn");
+				type(f, "tagval", "OW-2");
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "inventsavebtn")));
+			}
+			DataRow kept = Assert.Single(table("SELECT TAG,OWNER_SEQ,OWNER FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", cow).Rows.Cast<DataRow>());
+			Assert.Equal(new object[] { "OW-2", owner, "Walt Ostrander" }, kept.ItemArray);
+		}
+
 		/// <summary>
 		/// A picture picked for an animal (Birth) and one for its brand (the Brand list's dialog)
 		/// are kept in the data folder's Pictures and shown again when the animal is chosen.

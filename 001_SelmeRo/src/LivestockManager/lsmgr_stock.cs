@@ -364,6 +364,8 @@ namespace selmero.LivestockManager
                         damlist.Value = recinfo.GetValue("DAM_SEQ").ToString();
                     if (recinfo.GetValue("SIRE_SEQ").ToString() != "")
                         sirelist.Value = recinfo.GetValue("SIRE_SEQ").ToString();
+                    if (recinfo.GetValue("OWNER_SEQ").ToString() != "")
+                        ownerlist.Value = recinfo.GetValue("OWNER_SEQ").ToString();
                     // Setting the text raises picseq_changed, which loads the picture file for
                     // that slot.
                     if (recinfo.GetValue("PIC_CALF_SEQ").ToString() != "")
