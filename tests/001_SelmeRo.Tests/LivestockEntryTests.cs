@@ -383,6 +383,10 @@ namespace SelmeRo.Tests
 			{
 				ComboBox name = d.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
 				Button open = d.Controls.OfType<Button>().Single(b => b.Text == "Open");
+				// Mono's dialog draws the folder's pictures on a thread that waits for this one, and Open
+				// waits for that thread: let it finish first
+				for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; )
+					Application.DoEvents();
 				name.Text = Path.GetDirectoryName(file);
 				open.PerformClick();
 				name.Text = Path.GetFileName(file);
