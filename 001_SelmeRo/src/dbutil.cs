@@ -489,6 +489,16 @@ namespace selmero
 			logmessage("Ledger file deleted: " + file);
 		}
 
+		/// <summary>
+		/// Whether file is one of the ledger's database files: its own (<ledger>.edb) or a year's
+		/// (<year>__<ledger>.edb, <year>~~<ledger>.edb); another ledger whose name ends with this one's,
+		/// e.g. "oldnorth" of "north", is not.
+		/// </summary>
+		public static bool isledgerfile(string file, string ledger)
+		{
+			return System.Text.RegularExpressions.Regex.IsMatch(Path.GetFileName(file), "^(\\d+(__|~~))?" + System.Text.RegularExpressions.Regex.Escape(ledger) + "\\.edb$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+		}
+
 		//****************************************************************
 		// sequence numbers
 		//****************************************************************

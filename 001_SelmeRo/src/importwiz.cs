@@ -1002,13 +1002,13 @@ namespace selmero
                         
                         break;
                     case "ezf80bu":
-                        // The ledger's "<dirname>.edb" and its year-prefixed names such as
+                        // The ledger's "<dirname>.edb" and its years' files such as
                         // "1998__<dirname>.edb", wherever the backup holds them (Backup puts them in
                         // its Ledgers folder), each copied under its own name; another ledger whose
                         // name ends with this one's, e.g. "OLD<dirname>.edb", is left.
                         foreach (string multf in Directory.GetFiles(dbu.getdatapath(null) + "\\Migrate\\" + uniqpath, "*" + dirname + ".edb", SearchOption.AllDirectories))
                         {
-                            if (System.Text.RegularExpressions.Regex.IsMatch(Path.GetFileName(multf), "^(\\d+__)?" + System.Text.RegularExpressions.Regex.Escape(dirname) + "\\.edb$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                            if (dbutil.isledgerfile(multf, dirname))
                                 File.Copy(multf, dbu.getdatapath(mainfrm.currentprofile) + "\\Ledgers\\" + Path.GetFileName(multf), true);
                         }
                         break;

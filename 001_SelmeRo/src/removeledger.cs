@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
-using System.Text.RegularExpressions;
 
 namespace selmero
 {
@@ -52,12 +51,12 @@ namespace selmero
 			if (removedb.Checked)
 			{
 				dbutil abc = new dbutil();
-				// The ledger's own file and its years' files (<year>__<ledger>.edb, <year>~~<ledger>.edb);
-				// another ledger whose name ends with this one's, e.g. "oldnorth" of "north", keeps its file.
+				// The ledger's own file and its years' files; another ledger whose name ends with this
+				// one's keeps its file.
 				string[] oldled = Directory.GetFiles(abc.getdatapath(mainfrm.currentprofile) + "\\Ledgers\\", "*" + mainfrm.currentledger + ".edb");
 				foreach (string currfilename in oldled)
 				{
-					if (Regex.IsMatch(Path.GetFileName(currfilename), "^(\\d+(__|~~))?" + Regex.Escape(mainfrm.currentledger) + "\\.edb$", RegexOptions.IgnoreCase))
+					if (dbutil.isledgerfile(currfilename, mainfrm.currentledger))
 						abc.deleteledgerdb(currfilename);
 				}
 			}
