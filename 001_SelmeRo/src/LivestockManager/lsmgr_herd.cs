@@ -153,9 +153,9 @@ namespace selmero.LivestockManager {
 			myConnection.Open();
 			myCmd = myConnection.CreateCommand();
 			myCommand=new OleDbDataAdapter();
-			// Only the name and description are written here; the ranch and breed stored at insert
-			// stay as they are, which matches editbtn locking the ranch list.
-			mySql="update "+myTable+" SET  [HERDNAME]=? ,[DESC]=? where [SEQUENCE]=?" ;
+			// The name, description and breed are written here; the ranch stored at insert stays
+			// as it is, which matches editbtn locking the ranch list.
+			mySql="update "+myTable+" SET  [HERDNAME]=? ,[DESC]=? ,[BREED_SEQ]=? where [SEQUENCE]=?" ;
 			
 			
 			myCmd.CommandText=mySql;
@@ -163,6 +163,7 @@ namespace selmero.LivestockManager {
 			// must stay in the same order as the ? marks in mySql.
 			myCmd.Parameters.AddWithValue("@HERDNAME", name.Text);
 			myCmd.Parameters.AddWithValue("@DESC", herddesc.Text);
+			myCmd.Parameters.AddWithValue("@BREED_SEQ", ((Janus.Windows.GridEX.GridEX) breedlist.DropDownList).GetValue("SEQUENCE").ToString());
 			myCmd.Parameters.AddWithValue("@SEQUENCE", herdid.Text);
 			myCommand.UpdateCommand =myCmd;
 			myCommand.UpdateCommand.ExecuteNonQuery();
