@@ -196,6 +196,23 @@ namespace SelmeRo.Tests
 			Assert.Equal("0", value("SELECT COUNT(*) FROM LSMGR_HERD WHERE HERDNAME='Yearlings'"));
 		}
 
+		/// <summary>A herd's breed, changed through Edit and saved, is kept.</summary>
+		[Fact]
+		public void AHerdKeepsTheBreedItIsChangedTo()
+		{
+			ranch("REBREED", "Prairie Hay Co", "Rebred Herd");
+			string shorthorn = item("Breed", "Shorthorn", f => type(f, "gestperiod", "283"));
+			using (lsmgr_herd f = open(new lsmgr_herd()))
+			{
+				GridEX herds = Dialogs.Find<GridEX>(f, "herdlist");
+				herds.Row = herds.GetRows().Single(r => r.Cells["HERDNAME"].Value.ToString() == "Rebred Herd").Position;
+				Dialogs.Click(f, "editbtn");
+				type(f, "breedlist", "Shorthorn");
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "savebtn")));
+			}
+			Assert.Equal(shorthorn, value("SELECT BREED_SEQ FROM LSMGR_HERD WHERE HERDNAME='Rebred Herd'"));
+		}
+
 		[Fact]
 		public void BulkEntrySavesTheLinesTypedAndNeedsOne()
 		{
@@ -325,6 +342,28 @@ namespace SelmeRo.Tests
 			}
 			DataRow kept = Assert.Single(table("SELECT TAG,OWNER_SEQ,OWNER FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", cow).Rows.Cast<DataRow>());
 			Assert.Equal(new object[] { "OW-2", owner, "Walt Ostrander" }, kept.ItemArray);
+		}
+
+		/// <summary>An animal's docility, changed through Modify and saved, stays when only its tag is changed next; its group is the None shown.</summary>
+		[Fact]
+		public void AnAnimalKeepsTheDocilityItIsChangedTo()
+		{
+			ranch("DOCILE", "Prairie Hay Co", "Docile Herd");
+			string cow = heifer("DC-1", "DOCILE", "Docile Herd");
+			string quiet = item("Docility Code", "Quiet");
+			foreach (Action<Form> change in new Action<Form>[] { f => type(f, "docilitylist", "Quiet"), f => type(f, "tagval", "DC-2") })
+			{
+				using (lsmgr_stock f = open(new lsmgr_stock()))
+				{
+					TreeView tree = Dialogs.Find<TreeView>(f, "inventorytree");
+					raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes.Find(cow + "~STOCK", true).Single(), MouseButtons.Left, 1, 0, 0));
+					Dialogs.Click(f, "modifybtn");
+					change(f);
+					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "inventsavebtn")));
+				}
+				DataRow kept = Assert.Single(table("SELECT DOCILITY_SEQ,GROUP_SEQ FROM LSMGR_INVENTORY WHERE [SEQUENCE]=?", cow).Rows.Cast<DataRow>());
+				Assert.Equal(new object[] { quiet, "-999" }, kept.ItemArray);
+			}
 		}
 
 		/// <summary>
