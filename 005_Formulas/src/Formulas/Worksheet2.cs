@@ -1268,9 +1268,9 @@ namespace Formulas
 			int row;
 			int col = 0;
 			bool found = false;
-			for (row = Range.startRow; row < Range.RowCount(); row++)
+			for (row = Range.startRow; row <= Range.endRow; row++)
 			{
-				for (col = Range.startColumn; col < Range.ColumnCount(); col++)
+				for (col = Range.startColumn; col <= Range.endColumn; col++)
 				{
 					if (values.GetValue(row, col) != null)
 					{
@@ -1282,7 +1282,7 @@ namespace Formulas
 					break;
 			}
 
-			if (row == Range.RowCount() || col == Range.ColumnCount())
+			if (row > Range.endRow || col > Range.endColumn)
 			{
 				row = Range.startRow;
 				col = Range.startColumn;
@@ -1638,7 +1638,7 @@ namespace Formulas
 			}
 			else if (Range.spanKind == 1)
 			{
-				for (c = Range.startColumn; c < Range.ColumnCount(); c++)
+				for (c = Range.startColumn; c <= Range.endColumn; c++)
 				{
 					sizes.SetColumnFormat(c, format == null ? null : format.Clone());
 				}
@@ -1649,7 +1649,7 @@ namespace Formulas
 				{
 					if (record[0].Format != null)
 					{
-						for (c = Range.startColumn; c < Range.ColumnCount(); c++)
+						for (c = Range.startColumn; c <= Range.endColumn; c++)
 						{
 							formats.SetValue(row[0], c, format == null ? null : format.Clone());
 							if (format != null)
@@ -1660,7 +1660,7 @@ namespace Formulas
 			}
 			else if (Range.spanKind == 2)
 			{
-				for (r = Range.startRow; r < Range.RowCount(); r++)
+				for (r = Range.startRow; r <= Range.endRow; r++)
 				{
 					sizes.SetRowFormat(r, format == null ? null : format.Clone());
 					if (format != null)
