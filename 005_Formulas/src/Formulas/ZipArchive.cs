@@ -840,11 +840,11 @@ namespace Formulas
 					}
 					else if (e && archiveFile != null)
 					{
-						Output = new StreamArchiveWriter(null, compressor, s, this);
+						Output = new StreamArchiveWriter(new FileWriter(archiveFile), compressor, s, this);
 					}
 					else if (e)
 					{
-						Output = new StreamArchiveWriter(new FileWriter(archiveFile), compressor, s, this);
+						Output = new StreamArchiveWriter(null, compressor, s, this);
 					}
 					else
 					{
