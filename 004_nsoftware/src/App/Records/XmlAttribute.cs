@@ -67,7 +67,7 @@ internal sealed class XmlAttribute :
 
     public override int GetHashCode()
     {
-        return base.GetHashCode(); ;
+        return (this.Namespace + ":" + this.Name).GetHashCode();
     }
 
     public override string ToString()
