@@ -99,6 +99,14 @@ namespace App.Records
 			SendRequest();
 		}
 
+		public override void Disconnect()
+		{
+			payee = new BillPayee();
+			payment = new BillPayment();
+			ResetBuffers();
+			base.Disconnect();
+		}
+
 		public override int ResetBuffers()
 		{
 			lostSync = false;
@@ -140,7 +148,7 @@ namespace App.Records
 		private void AppendPaymentInfo(TextBuffer target)
 		{
 			TextBuffer dueDate = new TextBuffer();
-			this.ParseDateInto(dueDate, payment.GetDueDate());
+			this.ParseDateInto(dueDate, payment.GetPaymentProcessDate());
 			target.U("<PMTINFO>\r\n<BANKACCTFROM>\r\n");
 			Element(target, "BANKID", payment.GetBankId());
 			Element(target, "ACCTID", payment.GetAcctId());
