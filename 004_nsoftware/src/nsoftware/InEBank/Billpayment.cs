@@ -998,8 +998,6 @@ namespace nsoftware.InEBank {
 				rtk_pass = true;
 			}
 			try {
-				// Reset only disconnects the engine; property values set earlier are not cleared
-				// by this call.
 				obj.Disconnect();
 			}
 			catch(OfxException ex){ throw new InEBankBillpaymentException(ex); }
