@@ -176,6 +176,7 @@ namespace App.Records
 		
 		public override void Disconnect()
 							{
+		Transfer = new AccountTransfer();
 		this.Reset();
 
 		base.Disconnect();
