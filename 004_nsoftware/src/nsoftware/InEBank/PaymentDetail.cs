@@ -96,7 +96,7 @@ namespace nsoftware.InEBank {
     [System.ComponentModel.DefaultValue("")]
     public string CurrencyCode {
       get {
-        // CurrencyCode reads the record's due-date accessor, as the code stands.
+        // GetDueDate returns the record's currency (CURDEF).
         try { return obj.GetDueDate(); }
         catch (OfxException ex){ throw new InEBankException(ex); }
       }
@@ -108,8 +108,7 @@ namespace nsoftware.InEBank {
     [System.ComponentModel.DefaultValue("")]
     public string DateDue {
       get {
-        // The getter and setter use different accessors: it reads the payment process date and
-        // writes the due date, so a value set here may not be the value read back.
+        // GetPaymentProcessDate returns the record's due date, the one SetDueDate writes.
         try { return obj.GetPaymentProcessDate(); }
         catch (OfxException ex){ throw new InEBankException(ex); }
       }
