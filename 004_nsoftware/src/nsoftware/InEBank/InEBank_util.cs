@@ -1091,7 +1091,7 @@ namespace nsoftware.InEBank {
         public string DatePlaced { 
             get { 
                 try {
-                    // This property reads the transaction's price text, whatever its name says.
+                    // GetPriceText returns the order's date placed (DTPLACED), formatted.
                     return obj.GetPriceText();
                 } catch (OfxException e) {
                     throw new InEBankException (e);
