@@ -178,8 +178,7 @@ namespace nsoftware.InEBank {
     }
 
     /// <summary>
-    /// Reads the record's IsTaxable value, not a separately named download flag. The name and the
-    /// source differ, so keep both sides in mind when changing either.
+    /// IsTaxable returns the account's SUPTXDL flag: whether it supports transaction download.
     /// </summary>
     [DefaultValue(false)]
     public bool SupportDownload {
