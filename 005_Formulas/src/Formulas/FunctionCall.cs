@@ -36,17 +36,17 @@ namespace Formulas
 			state.SetInArrayContext(function.IsPrefix());
 			object[] args;
 			args = new object[this.arguments.Length];
-			// args starts all null, so the CacheLock check tests the slot before it is filled and
-			// can only match if CacheLock is null.
 			for (int q = 0; q < arguments.Length; q++)
 			{
+				// Arguments are evaluated left to right and stop at the first error unless the
+				// function accepts errors.
+				args[q] = this.arguments[q].EvaluateWith(r, c, row, state);
+				// A value that is the CacheLock marker is passed on only at a position that
+				// IsRefArgument allows.
 				if (args[q] == ExpressionNode.CacheLock && !function.IsRefArgument(q))
 				{
 					return ExcelError.NotAvailable;
 				}
-				// Arguments are evaluated left to right and stop at the first error unless the
-				// function accepts errors.
-				args[q] = this.arguments[q].EvaluateWith(r, c, row, state);
 				if (args[q] is ExcelError && !function.AcceptsErrors())
 					return args[q];
 			}
