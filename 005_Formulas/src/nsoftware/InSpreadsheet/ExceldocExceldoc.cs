@@ -1006,10 +1006,8 @@ namespace nsoftware.InSpreadsheet {
             }
 
 			try {
-				// The cast requires the caller's stream to actually be a Formulas.ArchiveStream.
-				// Any other Stream type throws InvalidCastException, which the catch below does
-				// not wrap.
-				this.obj.AddItem((Formulas.ArchiveStream) archiveStream);
+				// The caller's stream is wrapped in the engine's stream; null clears it.
+				this.obj.AddItem(archiveStream == null ? null : new Formulas.ArchiveStream(archiveStream));
 			}
 			catch (Formulas.SpreadsheetException ex) {
 				throw new InSpreadsheetExceldocException(ex);
@@ -1025,9 +1023,8 @@ namespace nsoftware.InSpreadsheet {
             }
 
 			try {
-				// The same cast rule applies here as in SetInputStream. A plain Stream is rejected
-				// before the engine sees it.
-				this.obj.RemoveItem((Formulas.ArchiveStream) archiveStream);
+				// The caller's stream is wrapped as in SetInputStream.
+				this.obj.RemoveItem(archiveStream == null ? null : new Formulas.ArchiveStream(archiveStream));
 			}
 			catch (Formulas.SpreadsheetException ex) {
 				throw new InSpreadsheetExceldocException(ex);
