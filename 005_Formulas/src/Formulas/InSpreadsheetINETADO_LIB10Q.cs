@@ -509,6 +509,7 @@ namespace Formulas {
             body = new TextBuilder();
             contentType = new TextBuilder();
             savedMode = this.UG();
+            contentType.b(this.UU());
             authorization.b("GoogleLogin auth=");
             this.aX(3);
             this.SetContentType("application/x-www-form-urlencoded");
