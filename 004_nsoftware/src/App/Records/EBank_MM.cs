@@ -238,7 +238,6 @@ internal sealed partial class AccountTransfer : OfxElementBase, System.ICloneabl
         this.status.H("CANCELLED");
         this.processCode.H("CANCELLED");
         OfxElementBase.ReadRequiredField(reader, "SRVRTID", this.serverTransactionId);
-        reader.we("..");
       }
     }
     reader.we("..");
