@@ -314,7 +314,7 @@ namespace App.Records
 
 			if (this.GetRequestType() == 1 || this.GetRequestType() == 2)
 			{
-				if (((IConfigurable)(this)).wi(Transfer.GetDueDate()) == 0) Transfer.SetDueDate(duePart.S());
+				if (((IConfigurable)(this)).wi(Transfer.GetDueDate()) == 0) { dueDate.f(); OfxDateTime.FormatNow(dueDate, this.GetOfxDateFormat()); }
 				else this.ParseDateInto(dueDate, Transfer.GetDueDate());
 
 				duePart.H(@"<DTDUE>");
