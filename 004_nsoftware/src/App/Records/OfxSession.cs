@@ -1708,7 +1708,7 @@ namespace App.Records
 					}
 					this.SaveFile(fileName.S(), ImageBuffer);
 				}
-				else
+				else if (this.e(this.wL(), "application/x-ofx") == 0)
 				{
 					code = 2001;
 					message = new TextBuffer();
