@@ -112,8 +112,8 @@ namespace App.Records
 				{
 					this.accountTypeText.f();
 					reader.we("BANKACCTTO");
-					OfxElementBase.ReadRequiredField(reader, "BANKID", bankId);
-					OfxElementBase.ReadRequiredField(reader, "ACCTID", accountId);
+					OfxElementBase.ReadRequiredField(reader, "BANKID", this.payeeId);
+					OfxElementBase.ReadRequiredField(reader, "ACCTID", this.payeeName);
 					OfxElementBase.ReadRequiredField(reader, "ACCTTYPE", this.accountTypeText);
 					this.destAccountType = ParseAccountType(this.accountTypeText.S());
 					reader.we("..");
