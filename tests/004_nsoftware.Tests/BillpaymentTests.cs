@@ -41,6 +41,32 @@ namespace nsoftware.InEBank.Tests
         }
 
         [Fact]
+        public void CancelledTransferLeavesTheReaderAtItsResponse()
+        {
+            OfxReader reader = new OfxReader(null, new object());
+            reader.wx("<INTRASYNCRS><TOKEN>1</TOKEN><INTRATRNRS><TRNUID>1</TRNUID><INTRACANRS><SRVRTID>X77</SRVRTID></INTRACANRS></INTRATRNRS></INTRASYNCRS>");
+            reader.we("INTRATRNRS");
+            AccountTransfer transfer = new AccountTransfer();
+            transfer.ReadTransfer(reader, null);
+            Assert.Equal("X77", transfer.GetServerTransactionId());
+            Assert.Equal("INTRATRNRS", reader.wL());   // where the sync loop's ".." expects it
+        }
+
+        [Fact]
+        public void TransferWithoutDueDateCarriesNoEarlierDueDate()
+        {
+            TransferRequestHandler transfers = new TransferRequestHandler(null, new object());
+            transfers.SetServerUrl("http://127.0.0.1:9/");
+            transfers.Config("DateFormat=yyyyMMdd");
+            transfers.SetTransfer(new AccountTransfer("021000021", "55507788", 0, "55509911", 1, "40.00", "20240215"));
+            Assert.ThrowsAny<System.Exception>(() => transfers.TransferFunds());   // no server here
+            Assert.Contains("<DTDUE>20240215", transfers.GetRequestBody());
+            transfers.SetTransfer(new AccountTransfer("021000021", "55507788", 0, "55509911", 1, "40.00"));
+            Assert.ThrowsAny<System.Exception>(() => transfers.TransferFunds());
+            Assert.Contains("<DTDUE>" + System.DateTime.Now.ToString("yyyyMMdd"), transfers.GetRequestBody());
+        }
+
+        [Fact]
         public void EqualAttributesAreOneKey()
         {
             HashSet<XmlAttribute> attributes = new HashSet<XmlAttribute>();
