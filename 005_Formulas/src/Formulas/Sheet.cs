@@ -1232,12 +1232,18 @@ namespace Formulas {
                 }
 
                 owner.formatAsText = previous;
+                String text = pendingText, raw = rawText;
                 SetExpression(expression);
 
                 if (expression != ExpressionNode.Empty) {
                     pendingText = null;
                     rawText = null;
                     formattedText = null;
+                } else {
+                    // SetExpression cleared the texts; the written text is put back, and the raw
+                    // text too when it was the text written (SetText), not one left from before.
+                    pendingText = text;
+                    rawText = text.Equals(raw) ? raw : null;
                 }
             }
 
