@@ -102,6 +102,28 @@ namespace Formulas.Tests
         }
 
         [Fact]
+        public void A_loaded_formula_that_does_not_parse_keeps_its_text_when_errors_are_ignored()
+        {
+            string file = Path.Combine(folder, "unparsed.xlsx");
+            new Workbook().Number("B1", "3").SetFormula("A2", "=B1*2").Save(file);
+            using (System.IO.Compression.ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Update))
+            {
+                ZipArchiveEntry entry = zip.GetEntry("xl/worksheets/sheet1.xml");
+                string xml;
+                using (StreamReader reader = new StreamReader(entry.Open())) xml = reader.ReadToEnd();
+                entry.Delete();
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry("xl/worksheets/sheet1.xml").Open()))
+                    writer.Write(xml.Replace("<f>B1*2</f>", "<f>B1*</f>"));
+            }
+
+            Workbook again = new Workbook();
+            again.Config("IgnoreCalculationErrors=true");
+            again.Load(file);
+            Assert.Equal("=B1*", again.Formula("A2"));
+            Assert.Contains("508: Invalid formula: B1*", again.Errors);
+        }
+
+        [Fact]
         public void Saving_over_a_file_needs_Overwrite()
         {
             string file = Path.Combine(folder, "kept.xlsx");
