@@ -1227,7 +1227,7 @@ namespace Formulas
 			style.SetHorizontalAlignment(CellFormatter.HorizontalAlignmentFromName(format.Horizontal));
 			style.SetVerticalAlignment(CellFormatter.VerticalAlignmentFromName(format.Vertical));
 			this.cachedStyleIndex = index;
-			this.cachedStyle = style;
+			this.cachedStyle = style.Clone();
 			return style;
 		}
 
