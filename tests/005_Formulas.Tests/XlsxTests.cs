@@ -124,6 +124,29 @@ namespace Formulas.Tests
         }
 
         [Fact]
+        public void A_border_changed_on_a_loaded_cell_leaves_the_same_style_on_a_sheet_read_later()
+        {
+            string file = Path.Combine(folder, "borders.xlsx");
+            Workbook book = new Workbook().Set("A1", "Barley");
+            book.Engine.SetSheetCount(2);
+            book.Sheet(1).Set("A1", "Oats");
+            foreach (int index in new[] { 0, 1 })
+            {
+                book.Sheet(index).Engine.SetCell("A1");
+                new CellStyle(book.Engine.GetCellStyle()).RightBorderStyle = BorderStyles.bsThin;
+            }
+            book.Sheet(0).Save(file);
+
+            Workbook again = new Workbook();
+            again.Config("LoadAllSheet=false");
+            again.Load(file);
+            again.Engine.SetCell("A1");
+            new CellStyle(again.Engine.GetCellStyle()).RightBorderStyle = BorderStyles.bsThick;
+            again.Sheet(1).Engine.SetCell("A1");
+            Assert.Equal(BorderStyles.bsThin, new CellStyle(again.Engine.GetCellStyle()).RightBorderStyle);
+        }
+
+        [Fact]
         public void Saving_over_a_file_needs_Overwrite()
         {
             string file = Path.Combine(folder, "kept.xlsx");
