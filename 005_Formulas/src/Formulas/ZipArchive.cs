@@ -897,7 +897,6 @@ namespace Formulas
 					Output = null;
 					writeState = StateIdle;
 				}
-				return;
 			}
 			catch (System.Exception ex)
 			{
