@@ -56,6 +56,16 @@ namespace Formulas.Tests
             public void Write(string fileName, int code, int index, string description, bool[] cancel) { }
         }
 
+        private sealed class Cancelling : IOutputTarget, IProgressReporter
+        {
+            public void Write(byte[] data, string name, long position, int count) { }
+            public void Begin(int index, string[] password) { }
+            public void Configure(string[] names, bool[] overwrite) { }
+            public void Write(string fileName, int code, int index, string description, bool[] cancel) { }
+            public void Tick(int percentDone, bool[] cancel) { cancel[0] = true; }
+            public void SetLevel(int index) { }
+        }
+
         private static string Entry(Stream archive)
         {
             using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(archive, ZipArchiveMode.Read))
@@ -83,6 +93,22 @@ namespace Formulas.Tests
                 using (Stream saved = file.Length > 0 ? File.OpenRead(file) : (Stream) events.Data)
                     Assert.Equal("wheat", Entry(saved));
             }
+        }
+
+        [Fact]
+        public void A_save_cancelled_from_its_progress_leaves_no_partial_archive()
+        {
+            string file = Path.Combine(folder, "cancelled.zip");
+            ZipArchive archive = new ZipArchive(new Cancelling(), new object());
+            archive.SetArchiveName(file);
+            archive.AddEntry();
+            FileEntry entry = (FileEntry) archive.GetEntries().N(0);
+            entry.V("crops.txt");
+            entry.Ks(System.Text.Encoding.UTF8.GetBytes("wheat"));
+
+            archive.SaveArchive();
+
+            Assert.False(File.Exists(file));
         }
     }
 }
