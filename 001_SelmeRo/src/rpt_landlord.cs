@@ -862,7 +862,7 @@ namespace selmero
             this.dbATTextBox11.OutputFormat = "$#,##0.00";
             this.dbATTextBox11.Parent = this.groupFooter2;
             this.dbATTextBox11.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox11.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox11.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox11.Text = "total";
             this.dbATTextBox11.Top = 0F;
             this.dbATTextBox11.Width = 90F;
@@ -966,7 +966,7 @@ namespace selmero
             this.dbATTextBox12.OutputFormat = "0.000;0.000";
             this.dbATTextBox12.Parent = this.groupFooter4;
             this.dbATTextBox12.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox12.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox12.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox12.Text = "myshare";
             this.dbATTextBox12.Top = 0F;
             this.dbATTextBox12.Width = 114F;
@@ -980,7 +980,7 @@ namespace selmero
             this.dbATTextBox2.OutputFormat = "0.000;0.000";
             this.dbATTextBox2.Parent = this.groupFooter4;
             this.dbATTextBox2.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox2.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox2.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox2.Text = "llshare";
             this.dbATTextBox2.Top = 0F;
             this.dbATTextBox2.Width = 114F;
@@ -1022,7 +1022,7 @@ namespace selmero
             this.dbATTextBox15.OutputFormat = "$#,##0.00;$#,##0.00";
             this.dbATTextBox15.Parent = this.groupFooter4;
             this.dbATTextBox15.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox15.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox15.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox15.Text = "total";
             this.dbATTextBox15.Top = 3.84F;
             this.dbATTextBox15.Width = 90F;
@@ -1061,7 +1061,7 @@ namespace selmero
             this.dbATTextBox13.OutputFormat = "0.000;0.000";
             this.dbATTextBox13.Parent = this.groupFooter2;
             this.dbATTextBox13.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox13.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox13.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox13.Text = "myshare";
             this.dbATTextBox13.Top = 0F;
             this.dbATTextBox13.Width = 114F;
@@ -1075,7 +1075,7 @@ namespace selmero
             this.dbATTextBox16.OutputFormat = "0.000;0.000";
             this.dbATTextBox16.Parent = this.groupFooter2;
             this.dbATTextBox16.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox16.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox16.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox16.Text = "llshare";
             this.dbATTextBox16.Top = 0F;
             this.dbATTextBox16.Width = 114F;
@@ -1089,7 +1089,7 @@ namespace selmero
             this.dbATTextBox25.OutputFormat = "$#,##0.00";
             this.dbATTextBox25.Parent = this.groupFooter2;
             this.dbATTextBox25.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox25.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox25.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox25.Text = "myshare";
             this.dbATTextBox25.Top = 0F;
             this.dbATTextBox25.Width = 114F;
@@ -1103,7 +1103,7 @@ namespace selmero
             this.dbATTextBox26.OutputFormat = "$#,##0.00";
             this.dbATTextBox26.Parent = this.groupFooter2;
             this.dbATTextBox26.SummaryFunc = dbAutoTrack.DataReports.AggregateType.Sum;
-            this.dbATTextBox26.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+            this.dbATTextBox26.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
             this.dbATTextBox26.Text = "llshare";
             this.dbATTextBox26.Top = 0F;
             this.dbATTextBox26.Width = 114F;
