@@ -490,7 +490,7 @@ namespace selmero
 			this.dbATTextBox13.OutputFormat = "$#,##0.00";
 			this.dbATTextBox13.Parent = this.groupFooter1;
 			this.dbATTextBox13.SummaryFunc = dbAutoTrack.DataReports.AggregateType.DSum;
-			this.dbATTextBox13.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+			this.dbATTextBox13.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox13.Text = "perfieldacre";
 			this.dbATTextBox13.Top = 6F;
 			this.dbATTextBox13.Width = 96F;
@@ -517,7 +517,7 @@ namespace selmero
 			this.dbATTextBox12.OutputFormat = "$#,##0.00";
 			this.dbATTextBox12.Parent = this.groupFooter1;
 			this.dbATTextBox12.SummaryFunc = dbAutoTrack.DataReports.AggregateType.DSum;
-			this.dbATTextBox12.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+			this.dbATTextBox12.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox12.Text = "total";
 			this.dbATTextBox12.Top = 6F;
 			this.dbATTextBox12.Width = 90F;
@@ -821,7 +821,7 @@ namespace selmero
 			this.dbATTextBox10.OutputFormat = "$#,##0.00";
 			this.dbATTextBox10.Parent = this.groupFooter2;
 			this.dbATTextBox10.SummaryFunc = dbAutoTrack.DataReports.AggregateType.DSum;
-			this.dbATTextBox10.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+			this.dbATTextBox10.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox10.Text = "perfieldacre";
 			this.dbATTextBox10.Top = 0F;
 			this.dbATTextBox10.Width = 96F;
@@ -848,7 +848,7 @@ namespace selmero
 			this.dbATTextBox11.OutputFormat = "$#,##0.00";
 			this.dbATTextBox11.Parent = this.groupFooter2;
 			this.dbATTextBox11.SummaryFunc = dbAutoTrack.DataReports.AggregateType.DSum;
-			this.dbATTextBox11.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+			this.dbATTextBox11.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox11.Text = "total";
 			this.dbATTextBox11.Top = 0F;
 			this.dbATTextBox11.Width = 90F;
@@ -994,7 +994,7 @@ namespace selmero
 			this.dbATTextBox15.OutputFormat = "$#,##0.00;$#,##0.00";
 			this.dbATTextBox15.Parent = this.groupFooter4;
 			this.dbATTextBox15.SummaryFunc = dbAutoTrack.DataReports.AggregateType.DSum;
-			this.dbATTextBox15.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+			this.dbATTextBox15.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox15.Text = "total";
 			this.dbATTextBox15.Top = 3.84F;
 			this.dbATTextBox15.Width = 90F;
@@ -1008,7 +1008,7 @@ namespace selmero
 			this.dbATTextBox16.OutputFormat = "$#,##0.00;$#,##0.00";
 			this.dbATTextBox16.Parent = this.groupFooter4;
 			this.dbATTextBox16.SummaryFunc = dbAutoTrack.DataReports.AggregateType.DSum;
-			this.dbATTextBox16.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.All;
+			this.dbATTextBox16.SummaryRunning = dbAutoTrack.DataReports.SummaryRunning.Group;
 			this.dbATTextBox16.Text = "perfieldacre";
 			this.dbATTextBox16.Top = 3.84F;
 			this.dbATTextBox16.Width = 96F;
