@@ -825,7 +825,7 @@ namespace selmero.Reports {
                     + "SUM(IIF(INSTR(UCASE(TRANDETL.TAXTYPE),'INTEREST')>0,iif(TRANDETL.DEBITCREDI,TRANDETL.[amount]*-1,TRANDETL.[amount]),0)) AS TOTREPORTED " + System.Environment.NewLine
                     + "FROM TRANMSTR,TRANDETL,VENDOR where (TRANDETL.TAXTYPE<>'0' and UCASE(TRANDETL.TAXTYPE)<>'NONE' and TRANDETL.TAXTYPE is not NULL and " + System.Environment.NewLine
                     + "LEN(TRANDETL.TAXTYPE)>0) and ucase(TRANDETL.TAXTYPE) in ('INTEREST INCOME') and VENDOR.TEN99=True and TRANMSTR.[SEQUENCE]=TRANDETL.TM_SEQ and " + System.Environment.NewLine
-                    + "VENDOR.[SEQUENCE]=TRANMSTR.VENDOR_SEQ AND TRANMSTR.ACCT_SEQ in (" + strAcctList + ") AND TRANMSTR.TRANS_TYPE=1 AND (TRANDETL.[DATE] " + System.Environment.NewLine
+                    + "VENDOR.[SEQUENCE]=TRANMSTR.VENDOR_SEQ AND TRANMSTR.ACCT_SEQ in (" + strAcctList + ") AND TRANMSTR.TRANS_TYPE in (1,3) AND (TRANDETL.[DATE] " + System.Environment.NewLine
                     + "BETWEEN #" + startdate.Text + "# AND #" + enddate.Text + "#) ";
 
                   dbutils.debugmessage(strSQL);
