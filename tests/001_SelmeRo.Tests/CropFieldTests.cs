@@ -561,6 +561,87 @@ namespace SelmeRo.Tests
 				Assert.Contains(line, report);
 		}
 
+		/// <summary>
+		/// A landlord report of two fields, each with a sale and a fertilizer: each category's
+		/// total row and each field's net carry that category's or field's own amounts, not the
+		/// rows before them.
+		/// </summary>
+		[Fact]
+		public void TheLandlordReportTotalsEachCategoryAndFieldByItself()
+		{
+			picklist(new picklist_shareagreements(), "listid", p =>
+			{
+				find<Control>(p, "agreenum").Text = "C-3";
+				find<Control>(p, "listvalue").Text = "Brown 50/50";
+				find<NumericEditBox>(p, "production").Value = 50;
+				find<NumericEditBox>(p, "fertilizer").Value = 50;
+			});
+			fertilizer("KMAG 0-0-22", "Ton", 400, "Lbs", 100);
+			crop("Barley", "BROWNBAR");
+			elevator("Mill Elevator");
+			foreach (string[] field in new[] { new[] { "MILL 50", "50", "1000" }, new[] { "POND 30", "30", "600" } })
+			{
+				farmfield("BROWN FARM", field[0], "2008", double.Parse(field[1]), "C-3");
+				using (activities a = new activities())
+				{
+					a.Show();
+					addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "KMAG 0-0-22");
+					addactivity(a, 12, w => sale(w, "Mill Elevator", "Barley BROWNBAR", double.Parse(field[2]), 5));
+					Dialogs.Click(a, "closebtn");
+				}
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2008";
+				find<Janus.Windows.EditControls.UIRadioButton>(f, "landlordrb").Checked = true;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// the fertilizer's 1,000.00 and 600.00, half each; each field's income less expenses
+			Assert.Contains("Fertilizer\n%\n500.000\n500.000\n$1,000.00\nTotal\nEXPENSES", report);
+			Assert.Contains("Crop Sales\n%\n1500.000\n1500.000\n$3,000.00\nTotal\nINCOME", report);
+			Assert.Contains("Fertilizer\n%\n300.000\n300.000\n$600.00\nTotal\nEXPENSES\n$1,200.00\n$1,200.00\nIncome less Expenses\n$2,400.00", report);
+		}
+
+		/// <summary>
+		/// A crop/field analysis of two fields on one farm and a field on another, each with a sale
+		/// and a fertilizer: each category's total, each field's and each farm's net income carry
+		/// their own amounts, not the rows before them.
+		/// </summary>
+		[Fact]
+		public void TheCropFieldAnalysisTotalsEachCategoryFieldAndFarmByItself()
+		{
+			fertilizer("SUPER 0-46-0", "Ton", 400, "Lbs", 100);
+			crop("Rye", "GRAYRYE");
+			elevator("Gray Elevator");
+			foreach (string[] field in new[] { new[] { "GRAY FARM", "NORTH 40", "40", "800" }, new[] { "GRAY FARM", "SOUTH 20", "20", "400" }, new[] { "TEAL FARM", "RIDGE 10", "10", "200" } })
+			{
+				farmfield(field[0], field[1], "2006", double.Parse(field[2]));
+				using (activities a = new activities())
+				{
+					a.Show();
+					addactivity(a, 5, w => find<MultiColumnCombo>(w, "fertlist").Text = "SUPER 0-46-0");
+					addactivity(a, 12, w => sale(w, "Gray Elevator", "Rye GRAYRYE", double.Parse(field[3]), 5));
+					Dialogs.Click(a, "closebtn");
+				}
+			}
+			string report = null;
+			using (fieldincexp f = new fieldincexp())
+			{
+				f.Show();
+				find<MultiColumnCombo>(f, "cropyearlist").Value = "2006";
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "printbtn"), w => { report = reporttext(w); w.Close(); }));
+			}
+			// the second field's sale of 2,000.00 and fertilizer of 400.00 (100.00 and 20.00 an acre),
+			// its net, the farm's net of both fields; the other farm's net of its one field
+			Assert.Contains("Crop Sales\n$2,000.00\n$100.00\nTotal\nINCOME", report);
+			Assert.Contains("Fertilizer\n$400.00\n$20.00\nTotal\nEXPENSES\n$80.00\nField Net Income:\n$1,600.00", report);
+			Assert.Contains("Farm Net Income:\n$4,800.00", report);
+			Assert.Contains("Fertilizer\n$200.00\n$20.00\nTotal\nEXPENSES\n$80.00\nField Net Income:\n$800.00", report);
+			Assert.EndsWith("Farm Net Income:\n$800.00\n", report);
+		}
+
 		[Fact]
 		public void TheLandlordReportLeavesOutTheOperatorsShareWhenItIsNotShown()
 		{
