@@ -181,6 +181,20 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void The1096OfThe1099IntTotalsTheInterestThatTheFormsCarry()
+		{
+			dbutil db = farm("Rpt 1096 INT");
+			payments(db);
+			// more interest paid to Lee Lender, posted as transaction type 3
+			db.insertmasterrecord("I2", "3", "", date(10, 1), "V2", "Lee Lender", "CHK", "200", "", "");
+			db.insertdetailrecord(null, "ID2", "I2", "", "INT", date(10, 1), "200", "interest", "0", "Interest Income", "", "", "", "false", "");
+			Assert.Contains("41-7654321\n500.00\n123-45-0000", print("f1099int"));
+			string text = print("f1096", f => Dialogs.Find<Janus.Windows.EditControls.UIRadioButton>(f, "f1099intrb").Checked = true);
+			// the 1096 totals both, as the form does: one form of 500.00, the INT box marked
+			Assert.StartsWith("500.00\n0.00\n1.00\n\nX", text);
+		}
+
+		[Fact]
 		public void TheW2ShowsEachEmployeesYearAndTheW3TheirTotals()
 		{
 			dbutil db = farm("Rpt W2");
