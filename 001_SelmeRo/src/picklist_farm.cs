@@ -245,10 +245,10 @@ namespace selmero
 
 
 				
-				// Only the DIRNAME side is upper-cased, so this matches only when LEDGER was
-				// stored in upper case. The loop does not stop at the first match, so the last
+				// Both sides are upper-cased, so the case in which LEDGER was stored does not
+				// matter. The loop does not stop at the first match, so the last
 				// matching row wins. With no match, the ledger selection stays unchanged.
-				if(row.Cells["DIRNAME"].Value.ToString().ToUpper()==farmlist.GetValue("LEDGER").ToString())
+				if(row.Cells["DIRNAME"].Value.ToString().ToUpper()==farmlist.GetValue("LEDGER").ToString().ToUpper())
 				{
 					ledgerlist.SelectedIndex=row.Position;
 					
@@ -395,8 +395,9 @@ namespace selmero
 
 		/// <summary>
 		/// The lookup combos are filled before the farm list. Selecting the first farm assigns
-		/// statelist.Value, which needs the state rows already loaded. fillledgerlist runs last and
-		/// ends by selecting its own first row, or the fixed ledger at the "CF" level.
+		/// statelist.Value, which needs the state rows already loaded, and selects the farm's
+		/// ledger, which needs the ledger rows: fillledgerlist, which selects its own first row or
+		/// the fixed ledger at the "CF" level, runs before fillfarmlist.
 		/// </summary>
 		private void picklist_farm_Load(object sender, System.EventArgs e)
 		{
@@ -407,8 +408,8 @@ namespace selmero
 			fillpracticelist();
 			fillshareagreementlist();
 			fillstatelist();
-			fillfarmlist();
 			fillledgerlist();
+			fillfarmlist();
 			farmbox.Enabled=false;
 			fieldbox.Enabled=false;
 		}
