@@ -1210,6 +1210,9 @@ namespace selmero.CropandField
 					} 
 				} 
 			}
+			if (contractrb.Checked) { 
+				calcin="38"; 
+			} 
 			selbatchtxt="update " + tablename + " SET " + " TRANS_TYPE=" + calcin + ",SECONDTYPE=" + calcin2 + 
 				" ,[DATE]=?" + 
 				" ,[YEAR]=?" +	
