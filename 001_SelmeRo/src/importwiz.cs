@@ -866,7 +866,7 @@ namespace selmero
 
         /// <summary>
         /// The busy cursor is loaded from busy.ani beside the executable. After the import the
-        /// wizard hides and disposes itself.
+        /// wizard hides and disposes itself; a declined or failed import leaves it open.
         /// </summary>
         private void importbtn_Click(object sender, EventArgs e)
         {
@@ -876,7 +876,13 @@ namespace selmero
             switch (datatype.Text)
             {
                 case "ezf721":
-                    import_data("");
+                    // A declined or failed import leaves the payroll preferences as they are and
+                    // the wizard open.
+                    if (import_data("") == false)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        return;
+                    }
                     // Payroll preferences are carried over only for 7.21 sources. A failure is
                     // reported, but the imported ledgers are kept.
                     if (transfer_sysdata_values() == false)
@@ -886,7 +892,11 @@ namespace selmero
                     break;
 
                 case "ezf721bu":
-                    import_data(uniqval.Text);
+                    if (import_data(uniqval.Text) == false)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        return;
+                    }
                     if (transfer_sysdata_values() == false)
                     {
                         System.Windows.Forms.MessageBox.Show("A problem was encountered transfering payroll preferences, please update them manually", "Notice");
@@ -894,7 +904,11 @@ namespace selmero
                     break;
 
                 case "ezf80bu":
-                    import_data(uniqval.Text);
+                    if (import_data(uniqval.Text) == false)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        return;
+                    }
                     
                     break;
 
@@ -907,7 +921,7 @@ namespace selmero
             this.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
-        public void import_data(string uniqpath)
+        public bool import_data(string uniqpath)
         {
             dbutil dbu = new dbutil();
             CompareLibfrm compfrm = new CompareLibfrm();
@@ -916,12 +930,12 @@ namespace selmero
             fillledgerinfo(uniqpath);
 
             // This check reads the row fillledgerinfo left current, the first selected ledger.
-            // Answering No returns before anything is created or copied.
+            // Answering No returns false before anything is created or copied.
             if (dbu.ledgerexists(ledgerinfo.GetValue("DIRNAME").ToString()) == true)
             {
                 if (MessageBox.Show("A ledger by the name " + ledgerinfo.GetValue("DBA").ToString() + " already exists, Overwrite?", "ALERT", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                 {
-                    return;
+                    return false;
                 }
             }
             for (int lp = 0; lp < ledgerinfo.RowCount; lp++)
@@ -959,7 +973,7 @@ namespace selmero
                         if (compfrm.compare_and_update_db(dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + dirname + ".mdb", Application.StartupPath + "\\sample.edb", true) == false)
                         {
                             MessageBox.Show("A problem occurred migrating the data", "Alert");
-                            return;
+                            return false;
                         }
                         string curryear = "";
                         // Every subfolder of the ledger folder is taken as a history year and
@@ -988,7 +1002,7 @@ namespace selmero
                             if (compfrm.compare_and_update_db(dbu.getdatapath(null) + "\\Migrate\\" + uniqpath + "\\" + curryear + "__" + dirname + ".mdb", Application.StartupPath + "\\sample.edb", true) == false)
                             {
                                 MessageBox.Show("A problem occurred history data", "Alert");
-                                return;
+                                return false;
                             }
                             // Working copies stay under Migrate. Only the profile copy is renamed
                             // to .edb and has its password set.
@@ -1013,7 +1027,7 @@ namespace selmero
                         }
                         break;
                     default:
-                        return;
+                        return false;
                 }
                 // A ledger is registered only when no record exists yet, so overwriting an
                 // existing ledger keeps its registration.
@@ -1037,6 +1051,7 @@ namespace selmero
             // Removes the ledger list that the 7.21 folder import converted into the Migrate root.
             File.Delete(dbu.getdatapath(null) + "\\Migrate\\ledger.mdb");
             MessageBox.Show("The data has been imported", "Process Complete");
+            return true;
         }
 
         /// <summary>
