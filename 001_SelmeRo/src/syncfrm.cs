@@ -910,7 +910,7 @@ namespace selmero
                     // Only lines whose first field starts with "***" are imported. All other lines
                     // in trans.txt are skipped, so records the desktop itself exported are never
                     // inserted again.
-                    if (arrread[TRANS_TRANS_NO].Substring(0, 3) == "***")
+                    if (arrread[TRANS_TRANS_NO].StartsWith("***"))
                     {
                         try
                         {
