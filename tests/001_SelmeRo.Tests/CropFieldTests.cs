@@ -1077,6 +1077,93 @@ namespace SelmeRo.Tests
 			Assert.True(m.IsDisposed);
 		}
 
+		/// <summary>
+		/// A farm whose ledger's folder name has lower-case letters (as the import wizard registers
+		/// an older version's ledger): chosen after another farm, it shows its own ledger.
+		/// </summary>
+		[Fact]
+		public void AFarmShowsItsLedgerWhoseFolderNameHasLowerCaseLetters()
+		{
+			string lower = Session.Ledger("Mixed Case Farm Ledger");
+			string upper = Session.Ledger("Upper Case Farm Ledger");
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+			{
+				Jet.Command(c, "UPDATE LEDGER SET DIRNAME='MixedCaseFarmLedger' WHERE DIRNAME=?", lower).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO F_FARM ([SEQUENCE],FARM,LEDGER) VALUES ('MIXFARM1','MIXED LEDGER FARM','MixedCaseFarmLedger')").ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO F_FARM ([SEQUENCE],FARM,LEDGER) VALUES ('MIXFARM2','UPPER LEDGER FARM',?)", upper).ExecuteNonQuery();
+			}
+			using (picklist_farm f = new picklist_farm())
+			{
+				f.Show();
+				GridEX farmlist = find<GridEX>(f, "farmlist");
+				farmlist.Row = rowof(farmlist, "FARM", "UPPER LEDGER FARM");
+				Assert.Equal("Upper Case Farm Ledger", find<MultiColumnCombo>(f, "ledgerlist").Text);
+				farmlist.Row = rowof(farmlist, "FARM", "MIXED LEDGER FARM");
+				Assert.Equal("Mixed Case Farm Ledger", find<MultiColumnCombo>(f, "ledgerlist").Text);
+				Dialogs.Click(f, "closebtn");
+			}
+		}
+
+		/// <summary>
+		/// The farm window opens on the first farm showing that farm's ledger, and not the ledger
+		/// used last.
+		/// </summary>
+		[Fact]
+		public void TheFarmWindowOpensOnTheFirstFarmWithItsOwnLedger()
+		{
+			string first = Session.Ledger("First Farm Ledger");
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+				Jet.Command(c, "INSERT INTO F_FARM ([SEQUENCE],FARM,LEDGER) VALUES ('FIRSTFARM1','FIRST LEDGER FARM',?)", first).ExecuteNonQuery();
+			// used last, and no farm's
+			Session.Ledger("Farm Window Last Ledger");
+			using (picklist_farm f = new picklist_farm())
+			{
+				f.Show();
+				GridEX farmlist = find<GridEX>(f, "farmlist");
+				Assert.Equal(0, farmlist.Row);
+				MultiColumnCombo ledgers = find<MultiColumnCombo>(f, "ledgerlist");
+				Assert.Equal(farmlist.GetValue("LEDGER").ToString().ToUpper(), ledgers.DropDownList.GetValue("DIRNAME").ToString().ToUpper());
+				Dialogs.Click(f, "closebtn");
+			}
+		}
+
+		/// <summary>
+		/// A contract delivery entered in the activities window and then edited there: it stays a
+		/// contract delivery (type 38) with the quantity changed.
+		/// </summary>
+		[Fact]
+		public void AnEditedContractDeliveryStaysAContractDelivery()
+		{
+			farmfield("CONTRACT FARM", "DELIVERY 40", "2019", 40);
+			crop("Soybeans", "CONTRACTSOY");
+			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring(mainfrm.currentledger, true)))
+			{
+				Jet.Command(c, "INSERT INTO ASSETS ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ,UNIT_COST) VALUES ('SOYCONTRACT','1350','SOY CONTRACT',23,'1300',12.5)").ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO CONTRACT ([SEQUENCE],ACCT_SEQ,CROP) VALUES ('SOYCONTRACT1','SOYCONTRACT','Soybeans CONTRACTSOY')").ExecuteNonQuery();
+			}
+			using (activities a = new activities())
+			{
+				a.Show();
+				addactivity(a, 12, w =>
+				{
+					find<Janus.Windows.EditControls.UIRadioButton>(w, "contractrb").Checked = true;
+					find<MultiColumnCombo>(w, "storedinlist").Text = "1350 SOY CONTRACT";
+					find<MultiColumnCombo>(w, "croplist").Value = "Soybeans CONTRACTSOY";
+					find<NumericEditBox>(w, "quantity").Value = 100;
+				});
+				Assert.Equal("38|100", Convert.ToString(scalar("SELECT TRANS_TYPE&'|'&TOT_QTY FROM F_TRANS WHERE FARM='CONTRACT FARM' AND CROP='Soybeans'")));
+				GridEX grid = find<GridEX>(a, "activitygrid");
+				grid.Row = 0;
+				Assert.Empty(Dialogs.Answer(() => Dialogs.Click(a, "editbtn"), w =>
+				{
+					find<NumericEditBox>(w, "quantity").Value = 120;
+					Dialogs.Click(w, "savebtn");
+				}));
+				Dialogs.Click(a, "closebtn");
+			}
+			Assert.Equal("38|120", Convert.ToString(scalar("SELECT TRANS_TYPE&'|'&TOT_QTY FROM F_TRANS WHERE FARM='CONTRACT FARM' AND CROP='Soybeans'")));
+		}
+
 		/// <summary>A menu item's handler on the main window, its windows and message boxes answered.</summary>
 		static List<string> menu(mainfrm m, string name, Action<Form> window)
 		{
