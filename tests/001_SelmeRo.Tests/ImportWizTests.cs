@@ -148,6 +148,32 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>
+		/// The import wizard on a 7.21 data folder whose ledger is here already: No to overwriting
+		/// it leaves the payroll settings as they were, and the wizard stays open.
+		/// </summary>
+		[Fact]
+		public void NoToOverwritingALedgerKeepsThePayrollSettingsAndTheWizard()
+		{
+			string ledger = Session.Ledger("Kept Dairy");
+			string old = Path.Combine(Session.DataHome, "EZFARM721KEPT");
+			Directory.CreateDirectory(Path.Combine(old, ledger));
+			dbf(Path.Combine(old, "ledger.dbf"), new[] { "DBA C 30", "DIRNAME C 10", "SEQUENCE C 10", "BEGDATE D 8", "ENDDATE D 8", "ADDRESS C 30", "CITYSTZIP C 30",
+				"COATYPE C 1", "YEARTYPE N 1", "SSN C 11", "EIN C 10", "CASHACC N 1", "PAAC C 1", "GST L 1", "GST_INC C 10", "GST_EXP C 10", "GST_RATE N 5 2", "PST L 1", "PST_INC C 10", "PST_EXP C 10", "PST_RATE N 5 2" },
+				new[] { "Kept Dairy", ledger, "0000000301", "20190101", "20191231" });
+			dbf(Path.Combine(old, "sysdata.dbf"), new[] { "FICA_EMPL N 7 4", "MEDI_EMPL N 7 4", "TRACK_LIAB L 1", "OVERTYPE C 1", "OVERTIME N 5 2",
+				"FICA N 7 4", "MEDICARE N 7 4", "STATE_TAX N 7 4", "FED_TAX N 7 4", "MISC_TAX N 7 4", "RETIREMENT N 7 4" },
+				new[] { "0.0777", "0.0177", "T", "1", "1.75", "0.0777", "0.0177", "0", "0", "0", "0" });
+			Func<object> fica = () =>
+			{
+				using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
+					return Jet.Command(c, "SELECT FICA_EMPL FROM SYSDATA").ExecuteScalar();
+			};
+			object before = fica();
+			Assert.Equal("shown:A ledger by the name Kept Dairy already exists, Overwrite?|open:True", beside("Declined", old).Trim());
+			Assert.Equal(before, fica());
+		}
+
 		/// <summary>A FoxPro memo file (.fpt) of 64-byte blocks holding the texts, the first at block 8.</summary>
 		static void fpt(string path, params string[] texts)
 		{
@@ -341,6 +367,21 @@ namespace SelmeRo.Tests
 			view[view.Columns.OfType<DataGridViewCheckBoxColumn>().First().Index, 0].Value = true;
 			Console.WriteLine("import:" + Dialogs.Find<Control>(f, "importbtn").Enabled);
 			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "OK")));
+		}
+
+		/// <summary>
+		/// The wizard as Wizard goes through it on the 7.21 data folder args[0], the first ledger
+		/// ticked; Import, No to overwriting it. Prints the messages shown and whether the wizard
+		/// is open, "shown:...|open:...".
+		/// </summary>
+		public static void Declined(string[] args)
+		{
+			importwiz f = opened(new importwiz(), args[0]);
+			Dialogs.Answer(() => Dialogs.Click(f, "nextbtn"), "OK");
+			Application.DoEvents();
+			DataGridView view = Dialogs.Find<GridEX>(f, "ledgergrid").Controls.OfType<DataGridView>().First();
+			view[view.Columns.OfType<DataGridViewCheckBoxColumn>().First().Index, 0].Value = true;
+			Console.WriteLine("shown:" + string.Join("/", Dialogs.Answer(() => Dialogs.Click(f, "importbtn"), "No", "OK")) + "|open:" + !f.IsDisposed);
 		}
 
 		/// <summary>

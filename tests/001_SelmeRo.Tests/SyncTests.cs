@@ -120,6 +120,37 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>
+		/// Without a handheld, the trans.txt on the local disk is read: a line of a record whose
+		/// number is two characters long is passed over, and the handheld's new record comes in.
+		/// </summary>
+		[Fact]
+		public void ALineWithAShortRecordNumberIsPassedOverAndTheNewRecordComesIn()
+		{
+			string sys = farm();
+			string[] line = Enumerable.Repeat("", syncfrm.TRANS_RESOPERNAME + 1).ToArray();
+			line[syncfrm.TRANS_TRANS_TYPE] = "2";
+			line[syncfrm.TRANS_SECONDTYPE] = "0";
+			// a year of its own, so that the crop year sent to the handheld stays as it was
+			line[syncfrm.TRANS_DATE] = "04/21/2031";
+			line[syncfrm.TRANS_YEAR] = "2031";
+			line[syncfrm.TRANS_FARM] = "North Place";
+			line[syncfrm.TRANS_FIELD] = "Creek 40";
+			line[syncfrm.TRANS_CROP] = "Soybeans";
+			line[syncfrm.TRANS_TRANS_NO] = "77";
+			string older = string.Join("~", line);
+			line[syncfrm.TRANS_TRANS_NO] = "***5077";
+			File.WriteAllLines((new dbutil().getdatapath("DEFAULT") + "\\System\\trans.txt").Replace('\\', '/'), new[] { older, string.Join("~", line) });
+			using (syncfrm f = new syncfrm())
+			{
+				Assert.Equal(new[] { "No Mobile Device Found!" }, Dialogs.Answer(() => f.Show(), "OK"));
+				Dialogs.Find<Control>(f, "cropyear").Text = "2025";
+				Assert.Equal(new[] { "1 Crop & Field records have been retrieved from your Mobile Device" }, Dialogs.Answer(() => Dialogs.Click(f, "getfrombtn"), "OK"));
+			}
+			using (DbConnection c = Jet.Open(sys))
+				Assert.Equal("Soybeans", Jet.Command(c, "SELECT CROP FROM F_TRANS WHERE TRANS_NO='5077'").ExecuteScalar());
+		}
+
+		/// <summary>
 		/// Cloud, Activate: the licence key goes to the cloud's SFTP server as a file named by the
 		/// code the user is shown, and the PC is activated. Export then uploads the crop tables for
 		/// the device into the farm's folder there, and Import runs the field work that the device
