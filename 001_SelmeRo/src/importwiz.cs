@@ -871,44 +871,33 @@ namespace selmero
         private void importbtn_Click(object sender, EventArgs e)
         {
             dbutil dbu = new dbutil();
+            // A declined or failed import leaves the payroll preferences as they are and the
+            // wizard open.
+            bool imported = true;
 
             this.Cursor = AdvancedCursors.Create(System.Windows.Forms.Application.StartupPath + "\\busy.ani");
             switch (datatype.Text)
             {
                 case "ezf721":
-                    // A declined or failed import leaves the payroll preferences as they are and
-                    // the wizard open.
-                    if (import_data("") == false)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        return;
-                    }
+                    imported = import_data("");
                     // Payroll preferences are carried over only for 7.21 sources. A failure is
                     // reported, but the imported ledgers are kept.
-                    if (transfer_sysdata_values() == false)
+                    if (imported && transfer_sysdata_values() == false)
                     {
                         System.Windows.Forms.MessageBox.Show("A problem was encountered transfering payroll preferences, please update them manually", "Notice");
                     }
                     break;
 
                 case "ezf721bu":
-                    if (import_data(uniqval.Text) == false)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        return;
-                    }
-                    if (transfer_sysdata_values() == false)
+                    imported = import_data(uniqval.Text);
+                    if (imported && transfer_sysdata_values() == false)
                     {
                         System.Windows.Forms.MessageBox.Show("A problem was encountered transfering payroll preferences, please update them manually", "Notice");
                     }
                     break;
 
                 case "ezf80bu":
-                    if (import_data(uniqval.Text) == false)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        return;
-                    }
+                    imported = import_data(uniqval.Text);
                     
                     break;
 
@@ -916,8 +905,11 @@ namespace selmero
                 default:
                     return;
             }
-            this.Hide();
-            this.Dispose();
+            if (imported)
+            {
+                this.Hide();
+                this.Dispose();
+            }
             this.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
