@@ -1069,6 +1069,8 @@ namespace Formulas
 			this.numberFormats.Clear();
 			this.cellStyleFormats.Clear();
 			this.cellStylesXml = null;
+			this.colorsXml = null;
+			this.defaultCellStyle = null;
 			this.dxfsXml = null;
 			this.tableStylesXml = null;
 			this.extensionsXml = null;
@@ -1149,7 +1151,7 @@ namespace Formulas
 			}
 			if (this.dxfsXml == null)
 			{
-				builder.Append("<dxfs count=\"0\" /><tableStyles count=\"0\" defaultTableStyle=\"TableStyleMedium9\" defaultPivotStyle=\"PivotStyleLight16\" />");
+				builder.Append(this.tableStylesXml == null ? "<dxfs count=\"0\" /><tableStyles count=\"0\" defaultTableStyle=\"TableStyleMedium9\" defaultPivotStyle=\"PivotStyleLight16\" />" : "<dxfs count=\"0\" />");
 			}
 			else
 			{
