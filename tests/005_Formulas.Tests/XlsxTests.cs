@@ -147,6 +147,63 @@ namespace Formulas.Tests
         }
 
         [Fact]
+        public void A_workbook_loaded_after_another_keeps_none_of_its_colors_or_default_style()
+        {
+            string styled = Path.Combine(folder, "styled-colors.xlsx"), plain = Path.Combine(folder, "plain-after.xlsx"), again = Path.Combine(folder, "plain-again.xlsx");
+            Workbook book = new Workbook().Set("A1", "Rye");
+            book.Engine.SetCell("A1");
+            new CellStyle(book.Engine.GetCellStyle()).FontName = "Arial";
+            book.Save(styled);
+            EditStyles(styled, xml => xml.Replace("<xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\" /></cellStyleXfs>", "<xf numFmtId=\"0\" fontId=\"1\" fillId=\"0\" borderId=\"0\" /></cellStyleXfs>")
+                .Replace("</styleSheet>", "<colors><mruColors><color rgb=\"FF00AA00\"/></mruColors></colors></styleSheet>"));
+            new Workbook().Set("A1", "Millet").Save(plain);
+            EditStyles(plain, xml => xml.Replace(" <cellStyles count=\"1\"><cellStyle name=\"Normal\" xfId=\"0\" builtinId=\"0\" /></cellStyles>", ""));
+
+            Workbook reused = new Workbook();
+            reused.Load(styled);
+            reused.Load(plain);
+            reused.Engine.SetCell("C5");
+            Assert.NotEqual("Arial", new CellStyle(reused.Engine.GetCellStyle()).FontName);
+            reused.Save(again);
+            Assert.DoesNotContain("<colors>", ReadStyles(again));
+        }
+
+        [Fact]
+        public void Table_styles_without_dxfs_are_written_once()
+        {
+            string file = Path.Combine(folder, "tablestyles-nodxfs.xlsx"), saved = Path.Combine(folder, "tablestyles-saved.xlsx");
+            new Workbook().Set("A1", "Hay").Save(file);
+            EditStyles(file, xml => xml.Replace("<dxfs count=\"0\" />", ""));
+
+            Workbook book = new Workbook();
+            book.Load(file);
+            book.Save(saved);
+            string styles = ReadStyles(saved);
+            Assert.Equal(styles.IndexOf("<tableStyles"), styles.LastIndexOf("<tableStyles"));
+        }
+
+        private static void EditStyles(string file, Func<string, string> edit)
+        {
+            using (System.IO.Compression.ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Update))
+            {
+                ZipArchiveEntry entry = zip.GetEntry("xl/styles.xml");
+                string xml;
+                using (StreamReader reader = new StreamReader(entry.Open())) xml = reader.ReadToEnd();
+                Assert.NotEqual(xml, edit(xml));
+                entry.Delete();
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry("xl/styles.xml").Open()))
+                    writer.Write(edit(xml));
+            }
+        }
+
+        private static string ReadStyles(string file)
+        {
+            using (System.IO.Compression.ZipArchive zip = ZipFile.OpenRead(file))
+            using (StreamReader reader = new StreamReader(zip.GetEntry("xl/styles.xml").Open()))
+                return reader.ReadToEnd();
+        }
+
+        [Fact]
         public void Saving_over_a_file_needs_Overwrite()
         {
             string file = Path.Combine(folder, "kept.xlsx");
