@@ -59,6 +59,11 @@ namespace selmero.LivestockManager
             // This reloads the state and ledger lists, which clears any earlier ledger selection
             // before the match below and makes ranchidnum editable again.
             clearranchform();
+            // With the last ranch deleted there is no row to show, and the form stays cleared.
+            if (ranchlist.RowCount <= 0)
+            {
+                return;
+            }
             ranchidnum.Text = ((object)ranchlist.GetValue("RANCH")).ToString();
             owner.Text = ((object)ranchlist.GetValue("OWNER")).ToString();
             addr1.Text = ((object)ranchlist.GetValue("ADDR1")).ToString();
@@ -451,6 +456,10 @@ namespace selmero.LivestockManager
         private void deletebtn_Click(System.Object sender, System.EventArgs e)
         {
 
+            if (ranchlist.RowCount <= 0)
+            {
+                return;
+            }
             // The delete acts on the grid's current row, and its SEQUENCE is the key that is
             // removed.
             if (MessageBox.Show("Do you want to delete " + ((object)ranchlist.GetValue("RANCH")).ToString() + "?", 
