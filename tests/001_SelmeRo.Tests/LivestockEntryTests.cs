@@ -181,6 +181,32 @@ namespace SelmeRo.Tests
 			}
 		}
 
+		/// <summary>In a profile of its own, the only ranch deleted; Delete clicked again on the empty list does nothing.</summary>
+		[Fact]
+		public void DeleteDoesNothingWhenNoRanchIsLeft()
+		{
+			string folder = db.getdatapath("DEFAULT") + "\\Profiles\\ONE RANCH";
+			db.createprofiledir(folder);
+			db.createprofileentry("ONE RANCH", folder);
+			string profile = mainfrm.currentprofile;
+			mainfrm.currentprofile = "ONE RANCH";
+			try
+			{
+				Assert.Empty(LedgerTests.newledger("Lone Ranch Co"));
+				using (lsmgr_ranch f = open(new lsmgr_ranch()))
+				{
+					Assert.Empty(addranch(f, "LONE", "Lone Ranch Co"));
+					Assert.Equal(new[] { "Do you want to delete LONE?" }, Dialogs.Answer(() => Dialogs.Click(f, "deletebtn"), "Yes"));
+					Assert.Equal(0, Dialogs.Find<GridEX>(f, "ranchlist").RowCount);
+					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "deletebtn")));
+				}
+			}
+			finally
+			{
+				mainfrm.currentprofile = profile;
+			}
+		}
+
 		[Fact]
 		public void AHerdNeedsARanchAndABreed()
 		{
