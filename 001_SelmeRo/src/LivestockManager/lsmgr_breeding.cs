@@ -537,6 +537,8 @@ namespace selmero.LivestockManager
             thecommand = dbcon.CreateCommand();
             thedataadapter = new OleDbDataAdapter();
 
+            try
+            {
             foreach (string item in seqlist.Text.Split(",".ToCharArray()))
             {
                 foreach (Janus.Windows.GridEX.GridEXRow row in breedinggrid.GetRows())
@@ -621,7 +623,11 @@ namespace selmero.LivestockManager
                     updateinvrec(item, row.Cells["BREDDATE"].Text.ToString(), status);
                 }
             }
-            dbcon.Close();
+            }
+            finally
+            {
+                dbcon.Close();
+            }
         }
 
         private void updateinvrec(string seq, string thedate, string preg)
@@ -677,7 +683,17 @@ namespace selmero.LivestockManager
         /// </summary>
         private void savebtn_Click(object sender, EventArgs e)
         {
-            inserttranrec();
+            // A row that cannot be saved, such as one with no bred date, is reported and the form
+            // stays open. The animals before that row are already saved.
+            try
+            {
+                inserttranrec();
+            }
+            catch (Exception f)
+            {
+                MessageBox.Show(f.Message);
+                return;
+            }
 
             Hide();
             Dispose();
