@@ -297,6 +297,27 @@ namespace SelmeRo.Tests
 		}
 
 		[Fact]
+		public void ABreedingWithoutABredDateIsReportedAndNotKept()
+		{
+			List<string> shown = null;
+			using (lsmgr_activities f = activities())
+			{
+				tick(Dialogs.Find<GridEX>(f, "animalgrid"), "TAG", "C3");
+				dialog(f, "breedingbtn", v =>
+				{
+					GridEX grid = Dialogs.Find<GridEX>(v, "breedinggrid");
+					cell(grid, 0, "breedmeth", "AI");
+					cell(grid, 0, "sire", "B1");
+					shown = Dialogs.Answer(() => Dialogs.Click(v, "savebtn"), "OK");
+					Assert.True(v.Visible);
+					Dialogs.Click(v, "cancelbtn");
+				});
+			}
+			Assert.Equal(new[] { "String was not recognized as a valid DateTime." }, shown);
+			Assert.Empty(kept("TRANS_TYPE=1 AND TAG='C3'"));
+		}
+
+		[Fact]
 		public void AnEditedVaccinationKeepsItsAnimal()
 		{
 			string seq;
