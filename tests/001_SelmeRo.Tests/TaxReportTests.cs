@@ -208,5 +208,41 @@ namespace SelmeRo.Tests
 			Assert.StartsWith("2\nX\n", w3);
 			Assert.Contains("MN-1234\n\n94.00\n4,000.00\n58.00\n248.00\n400.00\n4,000.00", w3);
 		}
+
+		/// <summary>
+		/// A W-2 from a date before the ledger's year reads last year's closed ledger too, whose
+		/// employee record still holds the medical total (1,200.00) of a W-2 run there: the Hired
+		/// Hand's wages take the medical account's 100.00 of the dates chosen, with the December
+		/// paycheck and this year's two, not the stored total.
+		/// </summary>
+		[Fact]
+		public void AW2FromLastYearAddsTheMedicalOfItsDatesNotLastYearsStoredTotal()
+		{
+			dbutil db = farm("Rpt W2 History Medical");
+			paychecks(db);
+			exec("INSERT INTO ACOUNT ([SEQUENCE],ACCT,SUB_ACCT,ACCT_TYPE,GROUP_SEQ) VALUES ('HEALTH','5600','Health Insurance',3,'INPUTS')");
+			exec("UPDATE EMPLOYEE SET MEDACCTSEQ='HEALTH' WHERE ACCT_SEQ='EMP0'");
+			int year = DateTime.Parse(mainfrm.currentledgerbegdate, CultureInfo.InvariantCulture).Year - 1;
+			string file = (db.getdatapath(null) + "\\Ledgers\\" + mainfrm.currentledger + ".edb").Replace('\\', System.IO.Path.DirectorySeparatorChar);
+			string archive = year + "__" + mainfrm.currentledger;
+			System.IO.File.Copy(file, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(file), archive + ".edb"), true);
+			using (DbConnection c = Jet.Open(db.getconnectionstring(archive, true)))
+			{
+				Jet.Command(c, "DELETE FROM PAYROLL").ExecuteNonQuery();
+				Jet.Command(c, "DELETE FROM TRANDETL").ExecuteNonQuery();
+				Jet.Command(c, "DELETE FROM TRANMSTR").ExecuteNonQuery();
+				Jet.Command(c, "UPDATE EMPLOYEE SET MEDACCTTOTAL=1200 WHERE ACCT_SEQ='EMP0'").ExecuteNonQuery();
+				DateTime day = new DateTime(year, 12, 1);
+				Jet.Command(c, "INSERT INTO TRANMSTR ([SEQUENCE],TRANS_TYPE,TRANS_NUM,[DATE],ACCT_SEQ,AMOUNT,VENDOR) VALUES ('H1',1,'301',?,'CHK',800,'Hired Hand')", day).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES ('HD1','H1','EMP0',?,800,0)", day).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO PAYROLL ([SEQUENCE],TD_SEQ,[DATE],[CHECK],HOURS_REG,HOURS_OT,GROSS,PRETAX,FICA_WHD,MEDI_WHD,MEDICAL,FED_WHD,STATE_WHD,MISC_WHD,RETIRE_WHD,ADVANCE) VALUES ('HR1','HD1',?,?,50,0,1000,0,62,14.5,0,100,23.5,0,0,0)", day, true).ExecuteNonQuery();
+				// the premiums of March (before the dates) and December
+				Jet.Command(c, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES ('M1','','HEALTH',?,1100,0)", new DateTime(year, 3, 1)).ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO TRANDETL ([SEQUENCE],TM_SEQ,ACCT_SEQ,[DATE],AMOUNT,DEBITCREDI) VALUES ('M2','','HEALTH',?,100,0)", new DateTime(year, 12, 15)).ExecuteNonQuery();
+			}
+			string text = print("fw2", f => Dialogs.Find<Janus.Windows.CalendarCombo.CalendarCombo>(f, "startdate").Value = new DateTime(year, 11, 1));
+			Assert.Contains("3,100.00\n3,100.00\n3,100.00", text);
+			Assert.DoesNotContain("4,200.00", text);
+		}
 	}
 }
