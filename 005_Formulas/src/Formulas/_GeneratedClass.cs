@@ -262,9 +262,9 @@ namespace Formulas
 			return result;
 		}
 
-		public override int GetMaxArgs() => 5;
+		public override int GetMaxArgs() => 2;
 
-		public override int GetMinArgs() => 2;
+		public override int GetMinArgs() => 5;
 
 		public override string GetName() => "ADDRESS";
 	}
@@ -616,9 +616,9 @@ namespace Formulas
 
 		public override string GetName() => "VLOOKUP";
 
-		public override int GetMaxArgs() => 4;
+		public override int GetMaxArgs() => 3;
 
-		public override int GetMinArgs() => 3;
+		public override int GetMinArgs() => 4;
 
 		public override bool IsOperand() => false;
 
