@@ -13,12 +13,12 @@ namespace Formulas
 		public abstract Object EvaluateArguments(Object[] args, bool isIeee);
 
 		/// <summary>
-		/// Gets the minimum number of arguments the function accepts.
+		/// Gets the maximum number of arguments the function accepts.
 		/// </summary>
 		public abstract int GetMinArgs();
 
 		/// <summary>
-		/// Gets the maximum number of arguments the function accepts.
+		/// Gets the minimum number of arguments the function accepts.
 		/// </summary>
 		public abstract int GetMaxArgs();
 
