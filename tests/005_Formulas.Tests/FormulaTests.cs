@@ -71,6 +71,18 @@ namespace Formulas.Tests
         }
 
         [Fact]
+        public void ADDRESS_and_the_lookups_take_a_count_between_their_limits()
+        {
+            Workbook book = new Workbook().Number("A1", "1").Set("B1", "Oats").Number("A2", "2").Set("B2", "Rye");
+
+            book.Engine.SetCell("D1");
+            Assert.Equal("$C$2", book.Evaluate("ADDRESS(2,3)"));
+            Assert.Equal("Rye", book.Evaluate("VLOOKUP(2,A1:B2,2)"));
+            Assert.Equal("2", book.Evaluate("HLOOKUP(1,A1:B2,2,FALSE)"));
+            Assert.Contains("Missing arguments", Assert.Throws<SpreadsheetException>(() => book.Evaluate("VLOOKUP(2,A1:B2)")).Message);
+        }
+
+        [Fact]
         public void Ranges_reach_across_sheets_and_through_named_ranges()
         {
             Workbook book = new Workbook().Number("A1", "1").Number("A2", "2").Number("A3", "30");
