@@ -15,8 +15,8 @@ namespace Formulas
             }
             if (!format.Id.Equals("")) {
                 int id = int.Parse(format.Id);
-                if (id > StyleSheetReader.StyleCacheLimit)
-                    StyleSheetReader.StyleCacheLimit = id;
+                if (id >= StyleSheetReader.StyleCacheLimit)
+                    StyleSheetReader.StyleCacheLimit = id + 1;
             }
             formats.Add(format);
         }
