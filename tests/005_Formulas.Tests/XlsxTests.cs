@@ -204,6 +204,25 @@ namespace Formulas.Tests
         }
 
         [Fact]
+        public void A_format_added_after_a_load_gets_an_id_of_its_own()
+        {
+            string file = Path.Combine(folder, "formats.xlsx");
+            Workbook book = new Workbook().Number("B1", "1.5");
+            book.Engine.SetCellFormat("0.000");
+            book.Save(file);
+            Workbook again = new Workbook();
+            again.Load(file);
+            again.Number("C1", "1.5");
+            again.Engine.SetCellFormat("0.0000");
+            again.Save(Path.Combine(folder, "formats-again.xlsx"));
+
+            Workbook last = new Workbook();
+            last.Load(Path.Combine(folder, "formats-again.xlsx"));
+            Assert.Equal("1.500", last.Text("B1"));
+            Assert.Equal("1.5000", last.Text("C1"));
+        }
+
+        [Fact]
         public void Saving_over_a_file_needs_Overwrite()
         {
             string file = Path.Combine(folder, "kept.xlsx");
