@@ -1487,7 +1487,7 @@ namespace Formulas
 							{
 								if (formats.GetValue(row[0], to.startColumn + c) == null)
 								{
-									columnFormat = sizes.GetColumnFormat(c);
+									columnFormat = sizes.GetColumnFormat(to.startColumn + c);
 									if (columnFormat != null)
 									{
 										formats.SetValue(row[0], to.startColumn + c, columnFormat.Clone());
@@ -1507,7 +1507,7 @@ namespace Formulas
 							{
 								if (borders.GetValue(row[0], to.startColumn + c) == null)
 								{
-									columnBorder = sizes.GetColumnBorder(c);
+									columnBorder = sizes.GetColumnBorder(to.startColumn + c);
 									if (columnBorder != null)
 									{
 										borders.SetValue(row[0], to.startColumn + c, MergeBorders(rowRecords[0].Border, columnBorder));
@@ -1822,7 +1822,8 @@ namespace Formulas
 
 		/// <summary>
 		/// Determines the line style and color index of the given side of the range. The color index
-		/// is 100 when the cells along that side disagree.
+		/// is 100 when the cells along that side disagree. A range one row high or one column wide
+		/// has no inner line that way, which reads as none.
 		/// </summary>
 		/// <param name="Range">The range</param>
 		/// <param name="side">The side of the range to examine</param>
@@ -1906,8 +1907,8 @@ namespace Formulas
 							break;
 					}
 				}
-				_broderLineStyle[0] = _broderLineStyle2;
-				_broderLineColorIndex[0] = fnd2 && fnd1 ? 100 : odpc1;
+				_broderLineStyle[0] = _broderLineStyle2 == null ? "auto=;indexed=;rgb=;tint=;theme=" : _broderLineStyle2;
+				_broderLineColorIndex[0] = fnd2 || fnd1 ? 100 : odpc1 == -1 ? 0 : odpc1;
 			}
 			else if (side == 5)
 			{
@@ -1946,8 +1947,8 @@ namespace Formulas
 							break;
 					}
 				}
-				_broderLineStyle[0] = _broderLineStyle2;
-				_broderLineColorIndex[0] = fnd2 && fnd1 ? 100 : odpc1;
+				_broderLineStyle[0] = _broderLineStyle2 == null ? "auto=;indexed=;rgb=;tint=;theme=" : _broderLineStyle2;
+				_broderLineColorIndex[0] = fnd2 || fnd1 ? 100 : odpc1 == -1 ? 0 : odpc1;
 			}
 		}
 
@@ -1987,7 +1988,7 @@ namespace Formulas
 			}
 		}
 		/// <summary>
-		/// Applies the border to the cells of the range.
+		/// Applies the border to the cells of the range. A side whose cells disagree (index 100) is left as it is.
 		/// </summary>
 		/// <param name="Range"></param>
 		/// <param name="brdr"></param>
@@ -2003,7 +2004,7 @@ namespace Formulas
 			{
 				fff = this.GetRangeBorder(Range);
 
-				if (!(brdr.tertiaryIndex == 0 && fff.tertiaryIndex == 0))
+				if (brdr.tertiaryIndex != 100 && !(brdr.tertiaryIndex == 0 && fff.tertiaryIndex == 0))
 				{
 					for (i = Range.startColumn; i <= Range.endColumn; i++)
 					{
@@ -2011,7 +2012,7 @@ namespace Formulas
 					}
 				}
 
-				if (!(brdr.quaternaryIndex == 0 && fff.quaternaryIndex == 0))
+				if (brdr.quaternaryIndex != 100 && !(brdr.quaternaryIndex == 0 && fff.quaternaryIndex == 0))
 				{
 					for (i = Range.startColumn; i <= Range.endColumn; i++)
 					{
@@ -2019,7 +2020,7 @@ namespace Formulas
 					}
 				}
 
-				if (!(brdr.primaryIndex == 0 && fff.primaryIndex == 0))
+				if (brdr.primaryIndex != 100 && !(brdr.primaryIndex == 0 && fff.primaryIndex == 0))
 				{
 					for (i = Range.startRow; i <= Range.endRow; i++)
 					{
@@ -2027,14 +2028,14 @@ namespace Formulas
 					}
 				}
 
-				if (!(brdr.secondaryIndex == 0 && fff.secondaryIndex == 0))
+				if (brdr.secondaryIndex != 100 && !(brdr.secondaryIndex == 0 && fff.secondaryIndex == 0))
 				{
 					for (i = Range.startRow; i <= Range.endRow; i++)
 					{
 						SetCellSide(i, Range.endColumn, 3, brdr.secondaryColor, brdr.secondaryIndex, true);
 					}
 				}
-				if (!(brdr.quinaryIndex == 0 && fff.quinaryIndex == 0))
+				if (brdr.quinaryIndex != 100 && !(brdr.quinaryIndex == 0 && fff.quinaryIndex == 0))
 				{
 					for (i = Range.startRow; i < Range.endRow; i++)
 					{
@@ -2051,7 +2052,7 @@ namespace Formulas
 						}
 					}
 				}
-				if (!(brdr.senaryIndex == 0 && fff.senaryIndex == 0))
+				if (brdr.senaryIndex != 100 && !(brdr.senaryIndex == 0 && fff.senaryIndex == 0))
 				{
 					for (i = Range.startRow; i <= Range.endRow; i++)
 					{
