@@ -47,6 +47,23 @@ namespace Formulas.Tests
             Assert.True(sheet.HasColumnFormat(new CellRange(0, 3)));
         }
 
+        [Fact]
+        public void Whole_columns_copied_away_from_A_give_a_formatted_row_their_own_column_format()
+        {
+            HostContext book = new HostContext();
+            book.W(2);
+            book.h("C1:C1048576");
+            book.tl().SetNumberFormat("0.00");
+            book.m(1);
+            book.h("A1:XFD1");
+            book.tl().SetNumberFormat("0.0");
+
+            book.t(1).CopyRange(book.t(0), new CellRange(0, 2, 1048575, 2, 1), new CellRange(0, 4, 1048575, 4, 1), true, false);
+
+            book.h("E1");
+            Assert.Equal("0.00", book.tl().NumberFormat());
+        }
+
         private sealed class Events : IOutputTarget
         {
             public readonly MemoryStream Data = new MemoryStream();

@@ -223,6 +223,47 @@ namespace Formulas.Tests
         }
 
         [Fact]
+        public void Differing_borders_inside_and_along_a_range_read_as_mixed_and_stay_when_another_side_is_set()
+        {
+            Workbook book = new Workbook().Set("A1", "Wheat").Set("B2", "Corn");
+            book.Engine.SetCell("A1");
+            CellStyle a1 = new CellStyle(book.Engine.GetCellStyle());
+            a1.RightBorderStyle = BorderStyles.bsThin;
+            a1.BottomBorderStyle = BorderStyles.bsThin;
+            book.Engine.SetCell("B2");
+            new CellStyle(book.Engine.GetCellStyle()).BottomBorderStyle = BorderStyles.bsThin;
+
+            book.Engine.SetCell("A1:B2");
+            CellStyle range = new CellStyle(book.Engine.GetCellStyle());
+            Assert.Equal(100, (int) range.HorizontalBorderStyle);
+            Assert.Equal(100, (int) range.VerticalBorderStyle);
+            range.LeftBorderStyle = BorderStyles.bsThick;
+
+            book.Engine.SetCell("A2");
+            Assert.Equal(BorderStyles.bsNone, new CellStyle(book.Engine.GetCellStyle()).RightBorderStyle);
+            book.Engine.SetCell("B1");
+            Assert.Equal(BorderStyles.bsNone, new CellStyle(book.Engine.GetCellStyle()).BottomBorderStyle);
+            book.Engine.SetCell("A1");
+            Assert.Equal(BorderStyles.bsThin, new CellStyle(book.Engine.GetCellStyle()).RightBorderStyle);
+            Assert.Equal(BorderStyles.bsThin, new CellStyle(book.Engine.GetCellStyle()).BottomBorderStyle);
+            book.Engine.SetCell("B2");
+            Assert.Equal(BorderStyles.bsThin, new CellStyle(book.Engine.GetCellStyle()).BottomBorderStyle);
+        }
+
+        [Fact]
+        public void A_number_format_set_on_one_column_or_one_row_of_cells_is_applied()
+        {
+            Workbook book = new Workbook().Number("A1", "1.5").Number("A2", "2.5").Number("B1", "3.5");
+            book.Engine.SetCell("A1:A2");
+            book.Engine.SetCellFormat("0.00");
+            book.Engine.SetCell("A1:B1");
+            book.Engine.SetCellFormat("0.000");
+
+            Assert.Equal("2.50", book.Text("A2"));
+            Assert.Equal("3.500", book.Text("B1"));
+        }
+
+        [Fact]
         public void Saving_over_a_file_needs_Overwrite()
         {
             string file = Path.Combine(folder, "kept.xlsx");
