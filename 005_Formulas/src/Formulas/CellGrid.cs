@@ -94,9 +94,9 @@ namespace Formulas {
 					cells.s(value, column + c);
 				}
 			}
-			if (row + rowCount > maxRow) maxRow = row + rowCount;
+			if (row + rowCount - 1 > maxRow) maxRow = row + rowCount - 1;
 			if (row < minRow) minRow = row;
-			if (column + columnCount > maxColumn) maxColumn = column + columnCount;
+			if (column + columnCount - 1 > maxColumn) maxColumn = column + columnCount - 1;
 			if (column < minColumn) minColumn = column;
 		}
 
