@@ -64,6 +64,15 @@ namespace Formulas.Tests
             Assert.Equal("0.00", book.tl().NumberFormat());
         }
 
+        [Fact]
+        public void A_filled_block_ends_the_used_range_at_its_last_cell()
+        {
+            CellGrid grid = new CellGrid();
+            grid.FillRange(1, 1, 2, 3, "Oats");
+
+            Assert.Equal("B2:D3", grid.GetRangeText());
+        }
+
         private sealed class Events : IOutputTarget
         {
             public readonly MemoryStream Data = new MemoryStream();
