@@ -1301,7 +1301,8 @@ namespace selmero
             myCommand = myConnection.CreateCommand();
             myDataAdapter = new OleDbDataAdapter();
 
-            insertStr = "update " + theTable + " SET VM_SEQ=?,ACCT_SEQ=?,AMOUNT=?,[PERCENT]=?,[MEMO]=?,USECHECKMEMO=" + ",[CC_SEQ]='" + "',[TAXTYPE]=? WHERE [SEQUENCE]=?";
+            // USECHECKMEMO is written FALSE, as distsavebtn_Click inserts the distribution rows.
+            insertStr = "update " + theTable + " SET VM_SEQ=?,ACCT_SEQ=?,AMOUNT=?,[PERCENT]=?,[MEMO]=?,USECHECKMEMO=FALSE" + ",[CC_SEQ]='" + "',[TAXTYPE]=? WHERE [SEQUENCE]=?";
             myCommand.CommandText = insertStr;
             myCommand.Parameters.AddWithValue("@rmseq", rmseq);
             myCommand.Parameters.AddWithValue("@acctseq", acctseq);
