@@ -819,7 +819,7 @@ namespace selmero {
                 command.Parameters.AddWithValue("@BUSHELS", fwdconbushels.Value.ToString());
                 command.Parameters.AddWithValue("@ACCTTYPE", accttype.Value.ToString());
                 command.Parameters.AddWithValue("@CONTRACTID", fwdconid.Text);
-	        }  catch(Exception f) { MessageBox.Show(f.Message); }
+	        }  catch(Exception f) { MessageBox.Show(f.Message); conn.Close(); return; }
             code.debugmessage(cmdstr);
             command.CommandText = (cmdstr);
             adapter.SelectCommand = command;
