@@ -145,6 +145,10 @@ namespace selmero
 		/// </summary>
 		private void fieldlist_Click(object sender, System.EventArgs e)
 		{
+			if(fieldlist.RowCount<=0)
+			{
+				return;
+			}
 			legal.Text=fieldlist.GetValue("LEGAL").ToString();
 			fieldidnum.Text=fieldlist.GetValue("FIELD").ToString();
 			landlord.Text=fieldlist.GetValue("LANDLORD").ToString();
