@@ -166,14 +166,15 @@ namespace selmero
         /// </summary>
         private void changetodate_LostFocus(object sender, EventArgs e)
         {
-            if (this.recdateexists(this.changetodate.Text, acctcombo.DropDownList.GetValue("SEQUENCE").ToString()))
+            if (this.recdateexists(this.changetodate.Text, Convert.ToString(acctcombo.DropDownList.GetValue("SEQUENCE"))))
             {
                 MessageBox.Show("That statement date already exists", "Notice");
                 this.changetodate.Focus();
             }
             // DateTime.Now includes the time of day. A date picked for today parses to midnight,
-            // which is not after Now, so today passes and only tomorrow onward is refused.
-            if (DateTime.Parse(this.changetodate.Text, CultureInfo.InvariantCulture) > DateTime.Now)
+            // which is not after Now, so today passes and only tomorrow onward is refused. An
+            // empty box, as the dialog opens with it, is passed over, as recdateexists does.
+            if (this.changetodate.Text.Length > 0 && DateTime.Parse(this.changetodate.Text, CultureInfo.InvariantCulture) > DateTime.Now)
             {
                 MessageBox.Show("The statement date is in the future", "Notice");
                 this.changetodate.Focus();
