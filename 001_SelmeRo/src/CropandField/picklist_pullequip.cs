@@ -223,12 +223,12 @@ namespace selmero.CropandField
 		{
 		}
 		/// <summary>
-		/// Runs on width and speed changes. For example, width 17.5 and speed 5.0 give 17.5 / 8.75
+		/// Runs on width and speed changes. For example, width 16.5 and speed 5.0 give 16.5 / 8.25
 		/// * 5.0 = 10.0 acres per hour.
 		/// </summary>
 		private void calcacresperhour(object sender, System.EventArgs e)
 		{
-			this.acresperhour.Value = (double)this.width.Value / 8.75 * (double)this.speed.Value;
+			this.acresperhour.Value = (double)this.width.Value / 8.25 * (double)this.speed.Value;
 		
 		}
 
