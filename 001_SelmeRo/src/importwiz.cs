@@ -506,7 +506,7 @@ namespace selmero
 								// ledger folder, and the year subfolders are built under it.
 								foreach (string fl in System.IO.Directory.GetFiles(fullsourcepath,"*.act"))
 								{
-									string dir = System.IO.Path.GetFileName(fl).Replace(".act","");
+									string dir = System.IO.Path.GetFileNameWithoutExtension(fl);
 									System.IO.Directory.CreateDirectory(fullsourcepath + "\\" + dir);
 									System.IO.File.Move(fullsourcepath + "\\" + dir + ".act",fullsourcepath + "\\" + dir + "\\" + dir + ".act");
                                     dbu.uncompressfile(fullsourcepath + "\\" + dir + "\\" + dir + ".act");
