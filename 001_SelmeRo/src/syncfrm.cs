@@ -1119,12 +1119,12 @@ namespace selmero
             this.sendtobtn.Visible = false;
             this.Hide();
             MessageBox.Show(translines.ToString() + " Crop & Field records have been retrieved from your Mobile Device", "Success");
-            this.Dispose();
             // The grids are reloaded from the database after the inserts, so writedata exports the
             // stored rows. The trans.txt it writes holds no "***" lines, so a later pull does not
             // insert the same records again.
             this.filldatagrids();
             this.writedata();
+            this.Dispose();
         }
 
         private static void addtextparam(OleDbCommand cmd, string value)
