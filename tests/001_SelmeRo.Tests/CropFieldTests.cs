@@ -408,6 +408,45 @@ namespace SelmeRo.Tests
 			Assert.Equal(trans, Convert.ToString(scalar("SELECT FUEL_LINK FROM F_TRANS WHERE FIELD='WEST 40' AND TRANS_TYPE=22")));
 		}
 
+		/// <summary>
+		/// A pull implement's acres an hour, as its pick list shows them: feet wide times miles an
+		/// hour over 8.25 (43,560 square feet an acre, 5,280 feet a mile), as the field work reckons.
+		/// </summary>
+		[Fact]
+		public void ThePullEquipmentShowsTheAcresItWorksAnHour()
+		{
+			using (picklist_pullequip p = new picklist_pullequip())
+			{
+				p.Controls["equipid"].Text = "";
+				p.Show();
+				find<NumericEditBox>(p, "width").Value = 16.5;
+				find<NumericEditBox>(p, "speed").Value = 5.0;
+				Assert.Equal(10.0, (double)find<NumericEditBox>(p, "acresperhour").Value, 6);
+			}
+		}
+
+		/// <summary>A click on the field grid of a farm with no fields yet leaves the field panel empty.</summary>
+		[Fact]
+		public void AClickOnTheEmptyFieldGridOfANewFarmLeavesThePanel()
+		{
+			Session.Ledger("Cropland Farms");
+			using (picklist_farm f = new picklist_farm())
+			{
+				f.Show();
+				GridEX farmlist = find<GridEX>(f, "farmlist");
+				if (rowof(farmlist, "FARM", "ZERO FIELDS FARM") < 0)
+				{
+					Dialogs.Click(f, "farmadd");
+					find<Control>(f, "farmidnum").Text = "ZERO FIELDS FARM";
+					Assert.Empty(Dialogs.Answer(() => Dialogs.Click(f, "farmsavebtn")));
+				}
+				farmlist.Row = rowof(farmlist, "FARM", "ZERO FIELDS FARM");
+				Assert.Equal(0, find<GridEX>(f, "fieldlist").RowCount);
+				MiscTests.handler(f, "fieldlist_Click");
+				Assert.Equal("", find<Control>(f, "fieldid").Text);
+			}
+		}
+
 		[Fact]
 		public void AnApplicationTakesItsFertilizerOutOfTheLedgersInventory()
 		{
