@@ -187,6 +187,22 @@ namespace SelmeRo.Tests
 		}
 
 		/// <summary>
+		/// The Reconcile Date Editor: leaving the new date's box before an account is chosen asks
+		/// nothing.
+		/// </summary>
+		[Fact]
+		public void LeavingTheNewDateBeforeAnAccountIsChosenAsksNothing()
+		{
+			chart("Date Box Farm");
+			using (reconciledate_maint f = new reconciledate_maint())
+			{
+				Assert.Empty(Dialogs.Answer(() => f.Show()));
+				Dialogs.Find<UIRadioButton>(f, "changedaterb").Checked = true;
+				Assert.Empty(Dialogs.Answer(() => MiscTests.handler(f, "changetodate_LostFocus")));
+			}
+		}
+
+		/// <summary>
 		/// Check Group Integrity: an account whose group is no account of the chart is named, with
 		/// the request to correct it; a sound chart has no problems.
 		/// </summary>
