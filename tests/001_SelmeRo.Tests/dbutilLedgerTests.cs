@@ -205,6 +205,17 @@ namespace SelmeRo.Tests
 			Assert.Equal("", db.getnextinvnum("2", "AR3"));
 		}
 
+		/// <summary>A distribution's detail row, updated through the recurring window, takes its new account and percentage.</summary>
+		[Fact]
+		public void ADistributionDetailTakesItsNewAccountAndPercentage()
+		{
+			ledger("Distribution Update Farm");
+			exec("INSERT INTO VENDDETL ([SEQUENCE],VM_SEQ,ACCT_SEQ,AMOUNT,[PERCENT],[CC_SEQ],[TAXTYPE],[MEMO],VENDOR_SEQ,[USECHECKMEMO]) VALUES ('DD1','DM1','FEED',0,40,'','None','','V1',FALSE)");
+			using (recurringtrans f = new recurringtrans())
+				f.distupdatedetailrecord("DD1", "DM1", "SEED", "0", "60", "", "None");
+			Assert.Equal("SEED|60", Convert.ToString(scalar("SELECT ACCT_SEQ&'|'&[PERCENT] FROM VENDDETL WHERE [SEQUENCE]='DD1'")));
+		}
+
 		[Fact]
 		public void TheRecurringListNamesEachSchedule()
 		{
