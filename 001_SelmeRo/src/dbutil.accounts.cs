@@ -463,12 +463,12 @@ namespace selmero
 			return begmktval == 0 ? mktval : mktval - getbegbal(table, seq) + begmktval;
 		}
 
-		/// <summary>the total of an income or expense account's detail lines between two dates</summary>
-		public double getaccttotal(string seq, string start, string end)
+		/// <summary>the total of an income or expense account's detail lines between two dates (in table, a closed year's copy of TRANDETL)</summary>
+		public double getaccttotal(string seq, string start, string end, string table = "TRANDETL")
 		{
 			List<object> values = new List<object>();
 			values.Add(seq ?? "");
-			return getnumber(ledgerconnection(), "SELECT SUM(IIF(DEBITCREDI=TRUE,-AMOUNT,AMOUNT)) FROM TRANDETL WHERE ACCT_SEQ=?" + daterange("[DATE]", start, end, values), values.ToArray());
+			return getnumber(ledgerconnection(), "SELECT SUM(IIF(DEBITCREDI=TRUE,-AMOUNT,AMOUNT)) FROM " + table + " WHERE ACCT_SEQ=?" + daterange("[DATE]", start, end, values), values.ToArray());
 		}
 
 		double detailsum(string table, string column, string seq, string start, string end)
@@ -806,9 +806,9 @@ namespace selmero
 			return lookupvalue(ledgerconnection(), "SELECT [" + column + "] FROM EMPLOYEE WHERE ACCT_SEQ=?", acctseq ?? "");
 		}
 
-		public void updateemployeemedtotal(string acctseq, string amt)
+		public void updateemployeemedtotal(string acctseq, string amt, string table = "EMPLOYEE")
 		{
-			execute(ledgerconnection(), "UPDATE EMPLOYEE SET MEDACCTTOTAL=? WHERE ACCT_SEQ=?", tonumber(cleannum(amt)), acctseq ?? "");
+			execute(ledgerconnection(), "UPDATE " + table + " SET MEDACCTTOTAL=? WHERE ACCT_SEQ=?", tonumber(cleannum(amt)), acctseq ?? "");
 		}
 
 		/// <summary>the number of tax forms (W2, 1099-MISC, 1099-INT) to print: the accounts of the list with payments in the period</summary>

@@ -531,22 +531,10 @@ namespace selmero.Reports {
                   // The copied EMPLOYEE rows hold the medical totals stored by a W-2 run in that year.
                   // As for this year's rows above, each is set to its medical account's total for
                   // these dates, here from the copied lines.
-                  OleDbConnection histCnn = new OleDbConnection(dbutils.getconnectionstring(mainfrm.currentledger, true));
-                  histCnn.Open();
                   foreach (string acctseq in strAcctList.Replace("'", "").Split(',')) {
-                    OleDbCommand histCmd = histCnn.CreateCommand();
-                    histCmd.CommandText = "select SUM(IIF(DEBITCREDI=TRUE,-AMOUNT,AMOUNT)) from TRANDETL__" + daYear + " where ACCT_SEQ=? and [DATE] between ? and ?";
-                    histCmd.Parameters.AddWithValue("@ACCT_SEQ", dbutils.getemployeevalue(acctseq, "MEDACCTSEQ"));
-                    histCmd.Parameters.AddWithValue("@STARTDATE", startdate.Value);
-                    histCmd.Parameters.AddWithValue("@ENDDATE", enddate.Value);
-                    object medtotal = histCmd.ExecuteScalar();
-                    histCmd = histCnn.CreateCommand();
-                    histCmd.CommandText = "update EMPLOYEE__" + daYear + " set MEDACCTTOTAL=? where ACCT_SEQ=?";
-                    histCmd.Parameters.AddWithValue("@MEDACCTTOTAL", medtotal is DBNull ? (object)0 : medtotal);
-                    histCmd.Parameters.AddWithValue("@ACCT_SEQ", acctseq);
-                    histCmd.ExecuteNonQuery();
+                    Double amt = dbutils.getaccttotal(dbutils.getemployeevalue(acctseq, "MEDACCTSEQ"), startdate.Text, enddate.Text, "TRANDETL__" + daYear);
+                    dbutils.updateemployeemedtotal(acctseq, amt.ToString(), "EMPLOYEE__" + daYear);
                   }
-                  histCnn.Close();
 
                   // At this point strSQL has no ORDER BY, because the plain query is about to be
                   // used as one branch of a subquery. The text is uppercased and every table name
