@@ -1151,18 +1151,36 @@ namespace SelmeRo.Tests
 		public void TheFarmWindowOpensOnTheFirstFarmWithItsOwnLedger()
 		{
 			string first = Session.Ledger("First Farm Ledger");
-			using (DbConnection c = Jet.Open(new dbutil().getconnectionstring("selmero", false)))
-				Jet.Command(c, "INSERT INTO F_FARM ([SEQUENCE],FARM,LEDGER) VALUES ('FIRSTFARM1','FIRST LEDGER FARM',?)", first).ExecuteNonQuery();
-			// used last, and no farm's
-			Session.Ledger("Farm Window Last Ledger");
-			using (picklist_farm f = new picklist_farm())
+			string selmero = new dbutil().getconnectionstring("selmero", false);
+			// The other tests' farms are set aside while it runs, so that this farm is the first.
+			using (DbConnection c = Jet.Open(selmero))
 			{
-				f.Show();
-				GridEX farmlist = find<GridEX>(f, "farmlist");
-				Assert.Equal(0, farmlist.Row);
-				MultiColumnCombo ledgers = find<MultiColumnCombo>(f, "ledgerlist");
-				Assert.Equal(farmlist.GetValue("LEDGER").ToString().ToUpper(), ledgers.DropDownList.GetValue("DIRNAME").ToString().ToUpper());
-				Dialogs.Click(f, "closebtn");
+				Jet.Command(c, "SELECT * INTO F_FARM_ASIDE FROM F_FARM WHERE [SEQUENCE]<>'FIRSTFARM1'").ExecuteNonQuery();
+				Jet.Command(c, "DELETE * FROM F_FARM").ExecuteNonQuery();
+				Jet.Command(c, "INSERT INTO F_FARM ([SEQUENCE],FARM,LEDGER) VALUES ('FIRSTFARM1','FIRST LEDGER FARM',?)", first).ExecuteNonQuery();
+			}
+			try
+			{
+				// used last, and no farm's
+				Session.Ledger("Farm Window Last Ledger");
+				using (picklist_farm f = new picklist_farm())
+				{
+					f.Show();
+					GridEX farmlist = find<GridEX>(f, "farmlist");
+					Assert.Equal(0, farmlist.Row);
+					Assert.Equal("FIRST LEDGER FARM", farmlist.GetValue("FARM"));
+					MultiColumnCombo ledgers = find<MultiColumnCombo>(f, "ledgerlist");
+					Assert.Equal(farmlist.GetValue("LEDGER").ToString().ToUpper(), ledgers.DropDownList.GetValue("DIRNAME").ToString().ToUpper());
+					Dialogs.Click(f, "closebtn");
+				}
+			}
+			finally
+			{
+				using (DbConnection c = Jet.Open(selmero))
+				{
+					Jet.Command(c, "INSERT INTO F_FARM SELECT * FROM F_FARM_ASIDE").ExecuteNonQuery();
+					Jet.Command(c, "DROP TABLE F_FARM_ASIDE").ExecuteNonQuery();
+				}
 			}
 		}
 
